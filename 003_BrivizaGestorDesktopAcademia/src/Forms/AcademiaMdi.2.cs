@@ -1,0 +1,726 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Briviza.Gestor.Library.Components.Desktop.Forms;
+using Briviza.Gestor.Library.Components.Windows.Common;
+using Briviza.Gestor.Library.Core.Classes.Helpers;
+using Briviza.Gestor.Library.Core.Classes.Vos;
+using Briviza.Gestor.Business.BusinessLib.Component;
+using Briviza.Gestor.Library.Core.Classes.Vos.Ado;
+using Briviza.Gestor.Desktop.Academia.Forms.Aluno;
+using Briviza.Gestor.Library.Core.Classes.Loaders.Lib;
+using Briviza.Gestor.Desktop.Academia.Forms.Gerencial;
+using Briviza.Gestor.Desktop.Academia.Forms.Caixa;
+using Briviza.Gestor.Desktop.Academia.Forms.Telemarketing;
+using Briviza.Gestor.Desktop.Academia.Forms.Integracao;
+using System.Diagnostics;
+using System.Threading;
+using Briviza.Gestor.Library.Components.Windows.Containers;
+using Briviza.Gestor.Library.Components.Windows.Utils;
+
+namespace Briviza.Gestor.Desktop.Academia.Forms {
+    public partial class AcademiaMdi : BaseMdi {
+        /// <summary>
+        /// Resize is armed only when the left button goes down while the cursor already shows a
+        /// resize shape set by HomeMdi_MouseMove. A press anywhere else leaves IsResizeStarted
+        /// false, so a later drag does not resize the window.
+        /// </summary>
+        private void HomeMdi_MouseDown(object sender, MouseEventArgs e) {
+            try {
+                IsResizeStarted = e.Button == MouseButtons.Left &
+                                  (Cursor == Cursors.SizeNS | Cursor == Cursors.SizeWE | Cursor == Cursors.SizeNWSE);
+            }
+            catch (Exception ex) { ExceptHandler(ex); }
+        }
+
+        /// <summary>
+        /// Picks the resize cursor from the pointer position and, while a resize drag is active,
+        /// resizes the form to the pointer. The cursor is reset to Default first, so it ends up as
+        /// the last matching shape.
+        /// </summary>
+        private void HomeMdi_MouseMove(object sender, MouseEventArgs e) {
+            try {
+                const int rootDistance = 10;
+                Cursor = Cursors.Default;
+                // The bottom band is rootDistance + 100 = 110 pixels tall. For example, with
+                // Height 700 the SizeNS cursor shows once e.Y passes 590.
+                if (e.Y > Height - rootDistance - 100) { Cursor = Cursors.SizeNS; }
+                // The right edge band is 10 pixels wide, and it is ignored in the top 100 pixels
+                // so it does not cover the title area. Where both bands overlap, SizeWE wins
+                // because it is assigned last.
+                if ((e.X > Width - rootDistance) & (e.Y > 100)) { Cursor = Cursors.SizeWE; }
+                // Resizing happens only in the Normal state; a maximized or minimized form keeps
+                // its size. The left button must still be held, since MouseUp may not arrive when
+                // the button is released outside the form.
+                if (IsResizeStarted & FormState == FormStateList.Normal & e.Button == MouseButtons.Left) {
+                    Cursor = Cursors.SizeNWSE;
+                    // e.Y and e.X are client coordinates, so the pointer becomes the new
+                    // bottom-right corner of the form. Refresh repaints at once instead of waiting
+                    // for the next paint message.
+                    Height = e.Y;
+                    Width = e.X;
+                    Refresh();
+                }
+            }
+            catch (Exception ex) { ExceptHandler(ex); }
+        }
+
+        private void HomeMdi_MouseUp(object sender, MouseEventArgs e) { IsResizeStarted = false; }
+
+        /// <summary>
+        /// The quick search panel stays centred horizontally. It is hidden when the client area is
+        /// narrower than 1000 pixels, so it does not overlap the title controls.
+        /// </summary>
+        private void HomeMdi_Resize(object sender, EventArgs e) {
+            pnlBusca.Left = (ClientSize.Width - pnlBusca.Width) / 2;
+            pnlBusca.Visible = ClientSize.Width >= 1000;
+        }
+
+        /// <summary>
+        /// DragAt keeps the grab offset inside the title panel. Capturing the mouse keeps move
+        /// events coming to the panel even when a fast drag leaves its bounds.
+        /// </summary>
+        private void pnlFormTitle_MouseDown(object sender, MouseEventArgs e) {
+            IsMoveStarted = true;
+
+            DragAt = new Point(e.X, e.Y);
+            ((Control)sender).Capture = true;
+        }
+
+        private void pnlFormTitle_MouseMove(object sender, MouseEventArgs e) {
+            try {
+                Cursor = Cursors.SizeAll;
+
+                // Left and Top shift by the pointer's movement from the grab point. Because the
+                // panel moves with the form, e.X - DragAt.X is the change since the last event.
+                // For example, a grab at x=50 followed by a move event at x=58 moves the form 8
+                // pixels right.
+                if (IsMoveStarted & FormState == FormStateList.Normal) {
+                    Left = e.X + Left - DragAt.X;
+                    Top = e.Y + Top - DragAt.Y;
+                }
+                else {
+                    // When no move is active, the grab point keeps tracking the pointer, so a
+                    // later move does not jump from an old position.
+                    DragAt = new Point(e.X, e.Y);
+                }
+            }
+            catch (Exception ex) { ExceptHandler(ex); }
+        }
+
+        /// <summary>
+        /// Releasing capture here is required; otherwise the panel would keep taking all mouse
+        /// input after the drag ends.
+        /// </summary>
+        private void pnlFormTitle_MouseUp(object sender, MouseEventArgs e) {
+            IsMoveStarted = false;
+            ((Control)sender).Capture = false;
+        }
+
+        private void pnlFormTitle_MouseLeave(object sender, EventArgs e) { Cursor = Cursors.Default; }
+
+        private void splHomeTop_MouseMove(object sender, MouseEventArgs e) { Cursor = Cursors.Default; }
+
+        private void btnCloseForm_Click(object sender, EventArgs e) { Close(); }
+
+        /// <summary>
+        /// Toggles only between Normal and Maximize. When the form is in any other state, a click
+        /// does nothing.
+        /// </summary>
+        private void btnMaximizeForm_Click(object sender, EventArgs e) {
+            try {
+                if (FormState == FormStateList.Normal)
+                    SetFormState(FormStateList.Maximize);
+                else if (FormState == FormStateList.Maximize) SetFormState(FormStateList.Normal);
+            }
+            catch (Exception ex) { ExceptHandler(ex); }
+        }
+
+        private void btnMinimizeForm_Click(object sender, EventArgs e) {
+            try {
+                SetFormState(FormStateList.Minimize);
+            }
+            catch (Exception ex) { ExceptHandler(ex); }
+        }
+
+        /// <summary>
+        /// ColetarMensagem runs through ContextHlp.ExecuteAsync in an MTA apartment, so the timer
+        /// tick on the UI thread is not blocked while messages are collected.
+        /// </summary>
+        private void tmrBroadcast_Tick(object sender, EventArgs e) {
+            try {
+                ContextHlp.ExecuteAsync(ColetarMensagem, ApartmentState.MTA);
+            }
+            catch (Exception ex) { ExceptHandler(ex); }
+        }
+
+        private void tmrSlider_Tick(object sender, EventArgs e) {
+            try {
+                ExibirSlide();
+            }
+            catch (Exception ex) { ExceptHandler(ex); }
+        }
+
+        /// <summary>
+        /// Task alerts run in the background the same way. An error while starting them is shown
+        /// only when ContextHlp.UseShowStackTrace is set; otherwise it is silently ignored on every
+        /// tick.
+        /// </summary>
+        private void tmrTarefas_Tick(object sender, EventArgs e) {
+            try {
+                ContextHlp.ExecuteAsync(NotificarTarefas, ApartmentState.MTA);
+            }
+            catch (Exception ex) {
+                if (ContextHlp.UseShowStackTrace) ExceptHandler(ex);
+            }
+        }
+
+        private void imgMudarEmpresa_Click(object sender, EventArgs e) {
+            try {
+                // The profile menu opens right under the image: its bottom-left corner is
+                // converted to screen coordinates.
+                var p = imgMudarEmpresa.PointToScreen(new Point(0, imgMudarEmpresa.Height));
+                mnuPerfil.Show(p);
+            }
+            catch (Exception ex) { ExceptHandler(ex); }
+        }
+
+        /// <summary>
+        /// The fade-in adds 0.05 per tick. Rounding to two decimals stops floating-point drift, so
+        /// the 0.95 threshold is reached cleanly, after about 19 ticks from zero. The timer then
+        /// stops, opacity is set to exactly 1, and the form is brought forward and activated.
+        /// </summary>
+        private void tmrFadeLoad_Tick(object sender, EventArgs e) {
+            try {
+                Opacity = Math.Round(Opacity + 0.05, 2);
+                if (Opacity >= 0.95) {
+                    tmrFadeLoad.Enabled = false;
+                    Opacity = 1;
+                    BringToFront();
+                    Activate();
+                }
+            }
+            catch (Exception ex) {
+                ExceptHandler(ex);
+            }
+        }
+
+        private void picOcupacao_Click(object sender, EventArgs e) {
+            var frmName = "frmOcupacao";
+            var mdiChield = new OcupacaoFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        #region Busca Rapida
+
+        /// <summary>
+        /// Hovering over the hint label swaps it for the text box and focuses it, so the user can
+        /// type right away.
+        /// </summary>
+        private void lblBuscaDica_MouseEnter(object sender, EventArgs e) {
+            try {
+                lblBuscaDica.Visible = false;
+                txtBusca.BringToFront();
+                txtBusca.Focus();
+            }
+            catch (Exception ex) { ExceptHandler(ex); }
+        }
+
+        /// <summary>
+        /// On leaving the box, the hint label comes back only while the box is empty; typed text
+        /// stays visible and focused.
+        /// </summary>
+        private void txtBusca_MouseLeave(object sender, EventArgs e) {
+            try {
+                if (txtBusca.IsFilled) {
+                    lblBuscaDica.Visible = false;
+                    txtBusca.BringToFront();
+                    txtBusca.Focus();
+                }
+                else {
+                    lblBuscaDica.Visible = true;
+                    lblBuscaDica.BringToFront();
+                }
+            }
+            catch (Exception ex) { ExceptHandler(ex); }
+        }
+
+        /// <summary>
+        /// The search reuses an open student form when there is one: it passes the text as
+        /// PreFiltro and reruns the search there. Otherwise it opens a new form already filtered.
+        /// An empty box does nothing.
+        /// </summary>
+        private void picBusca_Click(object sender, EventArgs e) {
+            try {
+                if (txtBusca.IsFilled) {
+                    // Alunos
+                    var frmName = "frmAluno";
+                    var mdiChield = (AlunoFrm)FindChieldForm(frmName);
+                    if (mdiChield == null) {
+                        var frm = new AlunoFrm { Name = frmName, PermissionObject = frmName, PreFiltro = txtBusca.Text };
+                        ShowChieldForm(frm);
+                    }
+                    else {
+                        mdiChield.PreFiltro = txtBusca.Text;
+                        mdiChield.RefazerBusca();
+                    }
+
+                    // Limpar campos
+                    txtBusca.Text = "";
+                    lblBuscaDica.Visible = true;
+                    lblBuscaDica.BringToFront();
+                }
+            }
+            catch (Exception ex) { ExceptHandler(ex); }
+        }
+
+        private void txtBusca_TextChanged(object sender, EventArgs e) {
+            try {
+                if (txtBusca.IsFilled) {
+                    lblBuscaDica.Visible = false;
+                    txtBusca.BringToFront();
+                }
+                else {
+                    lblBuscaDica.Visible = true;
+                    lblBuscaDica.BringToFront();
+                }
+            }
+            catch (Exception ex) { ExceptHandler(ex); }
+        }
+
+        /// <summary>
+        /// Pressing Enter runs the same path as clicking the search image.
+        /// </summary>
+        private void txtBusca_KeyUp(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Return) picBusca_Click(picBusca, e); }
+
+        #endregion
+
+
+        #region Menus da MDI
+
+        #region Aluno
+
+        /// <summary>
+        /// Every menu handler below uses the same name for the child form's Name and its
+        /// PermissionObject, so that name ties the screen to its permission entry. Changing one
+        /// without the other breaks that link.
+        /// </summary>
+        private void mnuAlunoCadastro_Click(object sender, EventArgs e) {
+            var frmName = "frmAluno";
+            // An empty PreFiltro opens the student list unfiltered, unlike the quick search path.
+            var mdiChield = new AlunoFrm { Name = frmName, PermissionObject = frmName, PreFiltro = "" };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuAlunoAcoesCancPlano_Click(object sender, EventArgs e) {
+            var frmName = "frmCancelamentoContratoEditor";
+            var mdiChield = new CancelamentoContratoEditorFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuAlunoAcoesTransfCred_Click(object sender, EventArgs e) {
+            var frmName = "frmTransferenciaContratoEditor";
+            var mdiChield = new TransferenciaContratoEditorFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuAlunoAcoesMigPlano_Click(object sender, EventArgs e) {
+            var frmName = "frmMigracaoPlanoEditor";
+            var mdiChield = new MigracaoPlanoEditorFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        /// <summary>
+        /// The merge editor and the student deletion menu below open the same form name and class.
+        /// Only UseModoExclusao tells the two modes apart.
+        /// </summary>
+        private void mnuAlunoAcoesUnif_Click(object sender, EventArgs e) {
+            var frmName = "frmUnificacaoAlunoEditor";
+            var mdiChield = new UnificacaoAlunoEditorFrm { Name = frmName, PermissionObject = frmName, UseModoExclusao = false };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuAlunoAcoesEditorContrato_Click(object sender, EventArgs e) {
+            var frmName = "frmContratoEditor";
+            var mdiChield = new ContratoEditorFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuAlunoAcoesExclusaoAluno_Click(object sender, EventArgs e) {
+            var frmName = "frmUnificacaoAlunoEditor";
+            var mdiChield = new UnificacaoAlunoEditorFrm { Name = frmName, PermissionObject = frmName, UseModoExclusao = true };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuAluAgrup_Click(object sender, EventArgs e) {
+            var frmName = "frmAlunoGrupo";
+            var mdiChield = new AlunoGrupoFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuAlunoRel_Click(object sender, EventArgs e) {
+            var frmName = "frmAlunoRelatorio";
+            var mdiChield = new AlunoRelatorioFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        #endregion
+
+        #region Visitante
+
+        private void mnuVisitanteCadastro_Click(object sender, EventArgs e) {
+            var frmName = "frmVisitante";
+            var mdiChield = new VisitanteFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuVisitanteAcoesVincular_Click(object sender, EventArgs e) {
+            var frmName = "frmVinculoVisitanteEditor";
+            var mdiChield = new VinculoVisitanteEditorFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuVisitanteRelatorio_Click(object sender, EventArgs e) {
+            var frmName = "frmVisitanteRelatorio";
+            var mdiChield = new VisitanteRelatorioFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        #endregion
+
+        #region Caixa
+
+        private void mnuCaixaAbertura_Click(object sender, EventArgs e) {
+            var frmName = "frmCaixaAberturaEditor";
+            var mdiChield = new CaixaAberturaEditorFrm(true) { Name = frmName, PermissionObject = frmName, FormActionType = FormActionTypeList.New };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuCaixaConf_Click(object sender, EventArgs e) {
+            var frmName = "frmCaixa";
+            var mdiChield = new CaixaFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuCaixaLancto_Click(object sender, EventArgs e) {
+            var frmName = "frmCaixaLancto";
+            var mdiChield = new AlunoRecebimentoEditorFrm(usaCaixa: true) {
+                Name = frmName,
+                PermissionObject = frmName,
+                FormActionType = FormActionTypeList.New,
+                Title = @"Caixa - Lançamento Avulso"
+            };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuCaixaConsulta_Click(object sender, EventArgs e) {
+            var frmName = "frmMovimento";
+            var mdiChield = new MovimentoFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        /// <summary>
+        /// The movement actions below share MovimentoFrm with the movement query. Each one gets its
+        /// own form name, so it can open alongside the others, and Acao picks the operation.
+        /// </summary>
+        private void mnuCaixaAcoesAltParc_Click(object sender, EventArgs e) {
+            var frmName = "frmMovAltParc";
+            var mdiChield = new MovimentoFrm { Name = frmName, PermissionObject = frmName, Acao = MovimentoFrm.AcaoEnm.ALTERAR_PARCELA };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuCaixaAcoesExcParc_Click(object sender, EventArgs e) {
+            var frmName = "frmMovExcParc";
+            var mdiChield = new MovimentoFrm { Name = frmName, PermissionObject = frmName, Acao = MovimentoFrm.AcaoEnm.EXCLUIR_PARCELA };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuCaixaAcoesDevChq_Click(object sender, EventArgs e) {
+            var frmName = "frmMovDevChq";
+            var mdiChield = new MovimentoFrm { Name = frmName, PermissionObject = frmName, Acao = MovimentoFrm.AcaoEnm.DEVOLVER_CHEQUE };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuCaixaAcoesMudDat_Click(object sender, EventArgs e) {
+            var frmName = "frmMovMudDat";
+            var mdiChield = new MovimentoFrm { Name = frmName, PermissionObject = frmName, Acao = MovimentoFrm.AcaoEnm.MUDAR_DATA_MOVIMENTO };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuCaixaAcoesMudVct_Click(object sender, EventArgs e) {
+            var frmName = "frmMovMudVnc";
+            var mdiChield = new MovimentoFrm { Name = frmName, PermissionObject = frmName, Acao = MovimentoFrm.AcaoEnm.MUDAR_DATA_VENCIMENTO };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuCaixaAcoesMudComp_Click(object sender, EventArgs e) {
+            var frmName = "frmMovMudComp";
+            var mdiChield = new MovimentoFrm { Name = frmName, PermissionObject = frmName, Acao = MovimentoFrm.AcaoEnm.MUDAR_DATA_COMPENSACAO };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuCaixaAcoesRecalcularComp_Click(object sender, EventArgs e) {
+            var frmName = "frmRecalcularEditor";
+            var mdiChield = new RecalcularEditorFrm(true) { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuCaixaRelatorio_Click(object sender, EventArgs e) {
+            var frmName = "frmCaixaRelatorio";
+            var mdiChield = new CaixaRelatorioFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        #endregion
+
+        #region Telemarketing
+
+        private void mnuTelemAtend_Click(object sender, EventArgs e) {
+            var frmName = "frmListaContatoEditor";
+            var mdiChield = new ListaContatoEditorFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        /// <summary>
+        /// These task entries share a form class. Each has its own name and task type, so the
+        /// birthday and absence lists stay separate windows.
+        /// </summary>
+        private void mnuTarefasContacAniv_Click(object sender, EventArgs e) {
+            var frmName = "frmAlunoContatoAniv";
+            var mdiChield = new AlunoContatoFrm(usaContatoProgramado: true, tarefa: AlunoContatoEditorFrm.TarefaEnm.ANIVERSARIANTE) { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuTarefasContacAusent_Click(object sender, EventArgs e) {
+            var frmName = "frmAlunoContatoAusent";
+            var mdiChield = new AlunoContatoFrm(usaContatoProgramado: true, tarefa: AlunoContatoEditorFrm.TarefaEnm.AUSENTE) { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuTarefasAgendAval_Click(object sender, EventArgs e) {
+            var frmName = "frmAlunoAgenda";
+            var mdiChield = new AlunoAgendaFrm(usaAvaliacaoAgendada: true) { Name = frmName, PermissionObject = frmName, CategoriaAgenda = AlunoAgendaEditorFrm.CategoriaAgendaEnm.DIA };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuTelemContatAvulsoVisitante_Click(object sender, EventArgs e) {
+            var frmName = "frmVisitanteContato";
+            var mdiChield = new VisitanteContatoFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuTelemContatAvulsoAluno_Click(object sender, EventArgs e) {
+            var frmName = "frmAlunoContato";
+            var mdiChield = new AlunoContatoFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuTelemMonitorPagante_Click(object sender, EventArgs e) {
+            var frmName = "frmMonitorPagante";
+            var mdiChield = new MonitorAlunoFrm(MonitorAlunoFrm.MonitorTipoEnm.PAGANTE) { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuTelemMonitorGympass_Click(object sender, EventArgs e) {
+            var frmName = "frmMonitorGympass";
+            var mdiChield = new MonitorAlunoFrm(MonitorAlunoFrm.MonitorTipoEnm.GYMPASS) { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuTelemMonitorAtivo_Click(object sender, EventArgs e) {
+            var frmName = "frmMonitorAtivo";
+            var mdiChield = new MonitorAlunoFrm(MonitorAlunoFrm.MonitorTipoEnm.ATIVO) { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuTelemDivulgVis_Click(object sender, EventArgs e) {
+            var frmName = "frmVisitanteContatoDivulg";
+            var mdiChield = new VisitanteContatoFrm { Name = frmName, PermissionObject = frmName, UseDivulgar = true };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuTelemDivulgAlu_Click(object sender, EventArgs e) {
+            var frmName = "frmAlunoContatoDivulg";
+            var mdiChield = new AlunoContatoFrm { Name = frmName, PermissionObject = frmName, UseDivulgar = true };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuTelemAcoesTransfConsul_Click(object sender, EventArgs e) {
+            var frmName = "frmTransferenciaConsultorEditor";
+            var mdiChield = new CarteiraConsultorEditorFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuTelemRelat_Click(object sender, EventArgs e) {
+            var frmName = "frmTelemarketingRelatorio";
+            var mdiChield = new TelemarketingRelatorioFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        #endregion
+
+        #region Gerencial
+
+        private void mnuGerencial_Click(object sender, EventArgs e) {
+            var frmName = "frmGerencialRelatorio";
+            var mdiChield = new GerencialRelatorioFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuDashBoard_Click(object sender, EventArgs e) {
+            var frmName = "frmGerencialDashboard";
+            var mdiChield = new GerencialDashboardFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuGerencialCockpit_Click(object sender, EventArgs e) {
+            var frmName = "frmGerencialCockpit";
+            var mdiChield = new GerencialCockpitFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        #endregion
+
+        #region Integração
+
+        private void mnuGympayRecorrente_Click(object sender, EventArgs e) {
+            var frmName = "frmRecorrente";
+            var mdiChield = new RecorrenteFrm {
+                Name = frmName,
+                PermissionObject = frmName
+            };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuAlunoCobCar_Click(object sender, EventArgs e) {
+            var frmName = "frmCarnet";
+            var mdiChield = new CarnetFrm {
+                Name = frmName,
+                PermissionObject = frmName
+            };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuGympayCieloPortal_Click(object sender, EventArgs e) { Process.Start("https://minhaconta2.cielo.com.br/site/acessos/login"); }
+
+        private void mnuGympayCieloCadastro_Click(object sender, EventArgs e) { Process.Start("https://forms.gle/zjd6AjepVU79Z94y6"); }
+
+        private void mnuGympayRede_Click(object sender, EventArgs e) { Process.Start("https://www.userede.com.br"); }
+
+        private void mnuGympayStone_Click(object sender, EventArgs e) { Process.Start("https://www.stone.com.br"); }
+
+        private void mnuGympayGymtimeGO_Click(object sender, EventArgs e) { Process.Start("https://app.gymtime.com.br/partner"); }
+
+        private void mnuAlunoCobGmp_Click(object sender, EventArgs e) {
+            var frmName = "frmGympass";
+            var mdiChield = new GympassFrm {
+                Name = frmName,
+                PermissionObject = frmName,
+                UseAutoBuscar = true
+            };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuAlunoCobTtp_Click(object sender, EventArgs e) {
+            var frmName = "frmTotalpass";
+            var mdiChield = new TotalpassFrm {
+                Name = frmName,
+                PermissionObject = frmName,
+                UseAutoBuscar = true
+            };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuGympayNFSe_Click(object sender, EventArgs e) {
+            var frmName = "frmCaixaNFSe";
+            var mdiChield = new NFSeFrm {
+                Name = frmName,
+                PermissionObject = frmName
+            };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        /// <summary>
+        /// The document URL comes from the URL_DOCUMENTO_ONLINE parameter. When it is missing or
+        /// empty, the user gets a warning and nothing is started.
+        /// </summary>
+        private void mnuGympayDocOnline_Click(object sender, EventArgs e) {
+            var url = Global.Parametro.GetValor("URL_DOCUMENTO_ONLINE", true, "");
+            if (!string.IsNullOrEmpty(url))
+                Process.Start(url);
+            else
+                ShowDialogExclamation(
+                    "Não foi configurado o parâmetro com a URL da área de documentos on-line da unidade.");
+        }
+
+        private void mnuGympayConsultaCNPJ_Click(object sender, EventArgs e) {
+            Process.Start("https://solucoes.receita.fazenda.gov.br/servicos/cnpjreva/cnpjreva_solicitacao.asp");
+        }
+
+        private void mnuGympayBancoBrasil_Click(object sender, EventArgs e) { Process.Start("https://www.bb.com.br"); }
+
+        private void mnuGympayBancoCora_Click(object sender, EventArgs e) { Process.Start("https://www.cora.com.br"); }
+
+        private void mnuGympayBancoAsaas_Click(object sender, EventArgs e) { Process.Start("https://www.asaas.com"); }
+
+        private void mnuAlunoCobRecLogTransacao_Click(object sender, EventArgs e) {
+            var frmName = "frmTransacaoOnLine";
+            var mdiChield = new TransacaoOnLineFrm {
+                Name = frmName,
+                PermissionObject = frmName
+            };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        #endregion
+
+        #endregion
+    }
+}

@@ -1,0 +1,115 @@
+using Briviza.Gestor.Library.Components.Windows.Containers;
+using Briviza.Gestor.Desktop.Academia.Components.Aluno;
+using Briviza.Gestor.Library.Components.Desktop.Forms;
+
+namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
+{
+    partial class AlunoIdentificacaoEditorFrm
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.uscAlunoIdentificacao = new AlunoIdentificacaoUsc();
+            this.pnlFormTitle.SuspendLayout();
+            this.pnlFormContainer.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // pnlMenu
+            // 
+            this.pnlMenu.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(84)))), ((int)(((byte)(84)))), ((int)(((byte)(84)))));
+            this.pnlMenu.Size = new System.Drawing.Size(760, 28);
+            this.pnlMenu.TabIndex = 9;
+            // 
+            // pnlBottom
+            // 
+            this.pnlBottom.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)));
+            this.pnlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlBottom.Location = new System.Drawing.Point(0, 549);
+            this.pnlBottom.Size = new System.Drawing.Size(760, 28);
+            this.pnlBottom.TabIndex = 11;
+            // 
+            // pnlFormTitle
+            // 
+            this.pnlFormTitle.Size = new System.Drawing.Size(760, 20);
+            // 
+            // pnlFormContainer
+            // 
+            this.pnlFormContainer.Controls.Add(this.uscAlunoIdentificacao);
+            this.pnlFormContainer.Size = new System.Drawing.Size(762, 579);
+            this.pnlFormContainer.Controls.SetChildIndex(this.pnlFormTitle, 0);
+            this.pnlFormContainer.Controls.SetChildIndex(this.pnlMenu, 0);
+            this.pnlFormContainer.Controls.SetChildIndex(this.pnlBottom, 0);
+            this.pnlFormContainer.Controls.SetChildIndex(this.uscAlunoIdentificacao, 0);
+            // 
+            // pgbCarregando
+            // 
+            this.pgbCarregando.Tag = -1;
+            // 
+            // lblTituloJanela
+            // 
+            this.lblTituloJanela.Size = new System.Drawing.Size(238, 19);
+            this.lblTituloJanela.Text = @"Identificação do Aluno -  Cadastro";
+            // 
+            // uscAlunoIdentificacao
+            // 
+            this.uscAlunoIdentificacao.AlunoEdit = null;
+            this.uscAlunoIdentificacao.AutoSize = true;
+            this.uscAlunoIdentificacao.BackColor = System.Drawing.Color.Transparent;
+            this.uscAlunoIdentificacao.ConsultorId = 0;
+            this.uscAlunoIdentificacao.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.uscAlunoIdentificacao.FormActionType = FormActionTypeList.Visualizar;
+            this.uscAlunoIdentificacao.Location = new System.Drawing.Point(7, 52);
+            this.uscAlunoIdentificacao.Margin = new System.Windows.Forms.Padding(3, 9, 3, 9);
+            this.uscAlunoIdentificacao.Name = "uscAlunoIdentificacao";
+            this.uscAlunoIdentificacao.ProfessorId = 0;
+            this.uscAlunoIdentificacao.Size = new System.Drawing.Size(748, 496);
+            this.uscAlunoIdentificacao.TabIndex = 33;
+            this.uscAlunoIdentificacao.VisitanteEdit = null;
+            // 
+            // AlunoIdentificacaoEditorFrm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(762, 579);
+            this.FormActionType = FormActionTypeList.Cadastro;
+            this.MaximumSize = new System.Drawing.Size(762, 579);
+            this.MinimumSize = new System.Drawing.Size(762, 579);
+            this.Name = "AlunoIdentificacaoEditorFrm";
+            this.Text = @"Identificação do Aluno -  Cadastro";
+            this.Title = @"Identificação do Aluno -  Cadastro";
+            this.UseNavegar = false;
+            this.UseSep1 = false;
+            this.pnlFormTitle.ResumeLayout(false);
+            this.pnlFormTitle.PerformLayout();
+            this.pnlFormContainer.ResumeLayout(false);
+            this.pnlFormContainer.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+        #endregion
+        private AlunoIdentificacaoUsc uscAlunoIdentificacao;
+    }
+}

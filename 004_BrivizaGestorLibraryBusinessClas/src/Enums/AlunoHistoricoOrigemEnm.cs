@@ -1,0 +1,20 @@
+namespace Briviza.Gestor.Library.Business.Classes.Enums
+{
+	/// <summary>
+	/// Enu : AlunoHistorico - Origem
+	/// </summary>
+	public enum AlunoHistoricoOrigemEnm
+	{
+		/// <summary>
+		/// Origin numbers are stored, so new origins must take new numbers, not reuse existing
+		/// ones.
+		/// </summary>
+		SINCRONISMO = 0,
+		ACADEMIA = 1,
+		WEBSITE = 2,
+		IMPORTACAO = 3,
+		WEBAPP = 4,
+		FINANCEIRO = 5,
+		TOTEM = 6
+	}
+}

@@ -1,0 +1,14 @@
+namespace Briviza.Gestor.Library.Core.Classes.Helpers
+{
+    public enum AppsList : int
+    {
+        DEFAULT = 0,
+        ACADEMIA = 1,
+        ACESSO = 2,
+        TREINO = 3,
+        TOTEM = 4,
+        PORTAL = 5,
+        ECOMMERCE = 6,
+        FINANCEIRO = 7,
+    }
+}

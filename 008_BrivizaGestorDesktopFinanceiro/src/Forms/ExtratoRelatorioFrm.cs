@@ -1,0 +1,122 @@
+using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
+using Briviza.Gestor.Library.Business.Classes.Financeiro.Component;
+using Briviza.Gestor.Library.Business.Classes.Financeiro.FluentModel.CriteriaModel;
+using Briviza.Gestor.Library.Business.Classes.Financeiro.Model;
+using Briviza.Gestor.Library.Business.Classes.Financeiro.SubModel;
+using Briviza.Gestor.Library.Components.Desktop.Forms;
+using Briviza.Gestor.Library.Components.Forms.ReportViewerFrm;
+using Briviza.Gestor.Library.Core.Classes;
+using Briviza.Gestor.Library.Core.Classes.FlunetModel;
+using Briviza.Gestor.Library.Core.Classes.Helpers;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using static Briviza.Gestor.Library.Business.Classes.Financeiro.FluentModel.CriteriaModelEnum;
+using static Briviza.Gestor.Library.Business.Classes.Financeiro.FluentModel.CriteriaModelEnum.CriteriaComboEnum;
+using static Briviza.Gestor.Library.Business.Classes.Financeiro.FluentModel.CriteriaModelEnum.CriteriaDateEnum;
+using static Briviza.Gestor.Library.Business.Classes.Financeiro.FluentModel.CriteriaModelEnum.CriteriaQueryEnum;
+
+namespace Briviza.Gestor.Desktop.Financeiro.Forms
+{
+    public partial class ExtratoRelatorioFrm : BaseRelatorioFrm
+    {
+        private enum PagamentoOpcaoEnum
+        {
+            CONTA_FINANCEIRA,
+            CENTRO,
+            CREDOR,
+            CONTA_BANCARIA
+        }
+
+        private enum PagamentoDataEnum
+        {
+            EMISSAO,
+            VENCTO,
+            BAIXA
+        }
+
+        protected override void Emitir(TreeNode Node)
+        {
+            try
+            {
+                switch (Node.Name)
+                {
+                    // The case label must match the Name set on the node in the designer. Only
+                    // "Conferência por Conta Bancária" is handled, so picking any other node does
+                    // nothing.
+                    case "nde_1_1_0":
+                        // This node is always a child of "Extrato por Período", so Parent is set
+                        // and its text becomes the report title, with the node's own text as the
+                        // detail.
+                        this.EmitirExtrato(Node.Parent.Text, Node.Text);
+                        break;
+                }
+            }
+            catch (Exception ProcError)
+            {
+                // Errors are passed to ExceptHandler here, so they do not escape from Emitir.
+                ExceptHandler(ProcError);
+            }
+        }
+
+        /// <summary>
+        /// Exibe o relatório na tela
+        /// </summary>
+        /// <param name="Report"></param>
+        private void ShowReport(ReportObject Report)
+        {
+            // Global.Empresa and Global.Funcionario must hold an EmpresaMdl and a FuncionarioMdl.
+            // Any other type throws InvalidCastException, and null throws when Nome is read.
+            base.ShowReport(Report,
+                            ContextHlp.APP_NAME,                         // Title
+                            ((EmpresaMdl)Global.Empresa).Nome,           // Footer
+                            ((FuncionarioMdl)Global.Funcionario).Nome,   // Username
+                            "LogoFinanceiro.png" );                      // Imagem
+        }
+
+        /// <summary>
+        /// Emite o relatório com o préview de impressão
+        /// </summary>
+        private void EmitirRelat(string Title, string TitleDetail, string ReportFile, DataTable TableReport, string FilterDetail, List<Microsoft.Reporting.WinForms.ReportParameter> ReportParameters = null)
+        {
+            ReportObject Report = new ReportObject();
+            try
+            {
+                Report.Title = Title;
+                Report.TitleDetail = TitleDetail;
+                Report.Name = ReportFile;
+                Report.DataSources.Add(TableReport.TableName, TableReport);
+                //
+                if (ReportParameters == null)
+                {
+                    ReportParameters = new List<Microsoft.Reporting.WinForms.ReportParameter>();
+                }
+                // pFiltroDetalhe is always added, so a list passed in by the caller gains this
+                // parameter too.
+                ReportParameters.Add(new Microsoft.Reporting.WinForms.ReportParameter("pFiltroDetalhe", FilterDetail));
+                Report.Parameters = ReportParameters;
+                //
+                this.ShowReport(Report);
+            }
+            finally
+            {
+                Report = null;
+                ReportParameters = null;
+            }
+        }
+
+        /// <summary>
+        /// Construtor da classe
+        /// </summary>
+        public ExtratoRelatorioFrm()
+        {
+            InitializeComponent();
+        }
+
+        private void EmitirExtrato(string Title, string TitleDetail)
+        {
+
+        }
+    }
+}
