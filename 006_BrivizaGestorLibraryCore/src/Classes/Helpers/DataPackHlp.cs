@@ -145,7 +145,7 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
             {
                 string VlrXml = string.Empty;
 
-                using (ZipFile Uncompress = ZipFile.Read(XmlCompressed))
+                using (ZipFile Uncompress = ZipFile.Read(new MemoryStream(XmlCompressed)))
                 {
                     MemoryStream Stream = new MemoryStream();
                     // Throws if the archive has no entries; any entries after the first are

@@ -40,7 +40,7 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
             this.Solution = Message[1];
         }
 
-        public ExceptionHlp(string[] Message, object[] Params) : base(BindParams(Message[0], Params))
+        public ExceptionHlp(string[] Message, params object[] Params) : base(BindParams(Message[0], Params))
         {
             this.Solution = BindParams(Message[1], Params);
         }

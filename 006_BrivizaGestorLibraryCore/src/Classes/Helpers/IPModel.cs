@@ -1,8 +1,6 @@
 using System.Data.SqlClient;
 using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Interfaces;
-using Briviza.Gestor.Library.Core.Classes.Core;
-using Briviza.Gestor.Library.Core.Classes.Entities;
 
 namespace Briviza.Gestor.Library.Core.Classes.Helpers
 {

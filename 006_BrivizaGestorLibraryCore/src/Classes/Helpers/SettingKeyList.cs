@@ -1,7 +1,5 @@
 using System.Data.SqlClient;
 using Briviza.Gestor.Library.Core.Classes.Base;
-using Briviza.Gestor.Library.Core.Classes.Core;
-using Briviza.Gestor.Library.Core.Classes.Entities;
 
 namespace Briviza.Gestor.Library.Core.Classes.Helpers
 {

@@ -1,5 +1,4 @@
 using Briviza.Gestor.Library.Core.Classes.Base;
-using Briviza.Gestor.Library.Core.Classes.Entities;
 
 namespace Briviza.Gestor.Library.Core.Classes.Helpers
 {

@@ -1,0 +1,22 @@
+#!/usr/bin/env bash
+# Runs each test assembly in bin/ under Mono (inside Xvfb, for the WinForms tests) and prints
+# the totals as "N passed, N failed"; exits 1 when a test fails or none ran.
+set -uo pipefail
+cd "$(dirname "$0")/.."
+export MONO_IOMAP=all
+[ -f scripts/services.sh ] && bash scripts/services.sh start
+RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+out=$(mktemp -d)
+for dll in bin/*.Tests.dll; do
+  name=$(basename "$dll" .dll)
+  xvfb-run -a mono "$RUNNER" "$dll" -noappdomain -parallel none -xml "$out/$name.xml" || true
+done
+python3 - "$out" <<'PY'
+import sys, glob, xml.etree.ElementTree as ET
+p = f = 0
+for x in glob.glob(sys.argv[1] + "/*.xml"):
+    for a in ET.parse(x).getroot().iter("assembly"):
+        p += int(a.get("passed", 0)); f += int(a.get("failed", 0)) + int(a.get("errors", 0) or 0)
+print(f"{p} passed, {f} failed")
+sys.exit(1 if f or not p else 0)
+PY
