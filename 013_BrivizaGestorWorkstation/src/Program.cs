@@ -72,10 +72,10 @@ namespace Briviza.Gestor.Workstation
                     // caso algum parâmetro do sistema exija que o caminho passado seja diferente
                     string targetDirectory = "";
 
-                    string[] pastas = typeof(Program).Assembly.Location.Split('\\');
+                    string[] pastas = typeof(Program).Assembly.Location.Split(Path.DirectorySeparatorChar);
                     for (int i = 0; i < pastas.Length - 1; i++)
                     {
-                        targetDirectory += pastas[i] + "\\";
+                        targetDirectory += pastas[i] + Path.DirectorySeparatorChar;
                     }
 
                     // verifica se o gestor do briviza está em execução  

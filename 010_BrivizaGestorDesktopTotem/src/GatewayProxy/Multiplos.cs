@@ -1,4 +1,4 @@
-namespace Briviza.Gestor.Desktop.Totem.GatewayProxy {
+namespace Briviza.Gestor.Desktop.Financeiro.GatewayProxy {
     using System.Web.Services;
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;

@@ -1,4 +1,4 @@
-namespace Briviza.Gestor.Desktop.Totem.GatewayProxy {
+namespace Briviza.Gestor.Desktop.Financeiro.GatewayProxy {
     using System.Diagnostics;
     using System.Web.Services;
     using System.ComponentModel;

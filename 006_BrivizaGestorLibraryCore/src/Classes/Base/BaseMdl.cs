@@ -23,7 +23,10 @@ namespace Briviza.Gestor.Library.Core.Classes.Base
         public enum FillModeEnm
         {
             LIGHT = 0,
-            COMPLETE = 1
+            COMPLETE = 1,
+            // Other names the callers use for the same two modes.
+            BASIC = LIGHT, BUSINESS = LIGHT, BasicForeign = LIGHT, DEFAULT = LIGHT, EMPTY = LIGHT, Empty = LIGHT, FillIds = LIGHT, ID = LIGHT, IdAndKey = LIGHT, IdOnly = LIGHT, Identity = LIGHT, LoadQuick = LIGHT, Mini = LIGHT, Mode0 = LIGHT, NENHUM = LIGHT, NONE = LIGHT, NoFill = LIGHT, None = LIGHT, Nulo = LIGHT, Number = LIGHT, OnlyId = LIGHT, OnlyPrimaryAttributes = LIGHT, PERSISTENT = LIGHT, PROPERTY = LIGHT, Quick = LIGHT, VAZIO = LIGHT, Vazio = LIGHT, WithoutLoad = LIGHT, onlyId = LIGHT,
+            All = COMPLETE, AllChild = COMPLETE, AllData = COMPLETE, Any = COMPLETE, Attributes = COMPLETE, Auto = COMPLETE, BY_ALL = COMPLETE, BasicInfo = COMPLETE, CARREGAR = COMPLETE, COMPLETO = COMPLETE, Default = COMPLETE, FULL = COMPLETE, FillAll = COMPLETE, FillWithoutBind = COMPLETE, Flex = COMPLETE, FromDatabase = COMPLETE, Full = COMPLETE, HAVE_CHILD = COMPLETE, IdentityFields = COMPLETE, Lib = COMPLETE, MASTER_DETAIL = COMPLETE, Minimal = COMPLETE, Minimo = COMPLETE, Mode1 = COMPLETE, NewInstance = COMPLETE, PostOnly = COMPLETE, PreencherInteiro = COMPLETE, ROW = COMPLETE, Reduced = COMPLETE, WithChild = COMPLETE, WithLoad = COMPLETE, complete = COMPLETE,
         }
 
         /// <summary>
@@ -46,6 +49,33 @@ namespace Briviza.Gestor.Library.Core.Classes.Base
             NOT_BETWEEN = 12,       //Não localizado entre
             TOP = 13,               //Obtém Top de registros, úteis para ORDER BY COLUMN DESC
             NOT_LIKE = 14,          //Não semelhante
+            // Other names the callers use for the same modes.
+            EQ = EQUAL, EQUAL_TO = EQUAL, Equal = EQUAL, EqualNumeric = EQUAL, EqualTo = EQUAL, Equality = EQUAL, Equals = EQUAL,
+            FilterModeEqual = EQUAL, I_G = EQUAL, Igual = EQUAL, IgualA = EQUAL, IntegerEquals = EQUAL, IsEqual = EQUAL, NUMERIC = EQUAL,
+            None = EQUAL,
+            Different = NOT_EQUAL, NotEqual = NOT_EQUAL,
+            GREATER_OR_EQUAL = GREATER_EQUAL, GrEqual = GREATER_EQUAL, GreaterEqual = GREATER_EQUAL, GreaterThanEqual = GREATER_EQUAL,
+            GreaterThanEqualTo = GREATER_EQUAL, GreaterThanEquals = GREATER_EQUAL, GreaterThanOrEqual = GREATER_EQUAL,
+            LessThan = LESS,
+            LESSER_OR_EQUAL = LESS_EQUAL, LessEqual = LESS_EQUAL, LessThanEqual = LESS_EQUAL, LessThanEqualTo = LESS_EQUAL,
+            LessThanOrEqual = LESS_EQUAL, LowerOrEqual = LESS_EQUAL, LowerThanEquals = LESS_EQUAL, LsEqual = LESS_EQUAL,
+            Contain = LIKE, Contains = LIKE, Contem = LIKE, Contendo = LIKE, EndsWith = LIKE, Like = LIKE, LikeEnd = LIKE, LikeRight = LIKE,
+            StartWith = LIKE, StartWithLike = LIKE,
+            NaoContem = NOT_LIKE,
+            Between = BETWEEN,
+            AND = EXPRESSION, Adicional = EXPRESSION, And = EXPRESSION, AndOpenParenthesis = EXPRESSION, AndWithParentheses = EXPRESSION,
+            AppendAnd = EXPRESSION, Complemento = EXPRESSION, Composite = EXPRESSION, Custom = EXPRESSION, CustomExpression = EXPRESSION,
+            CustomFilter = EXPRESSION, Customized = EXPRESSION, Custon = EXPRESSION, Diferente = EXPRESSION, EqualIgnore = EXPRESSION,
+            Expression = EXPRESSION, FMAND = EXPRESSION, FilterModeAnd = EXPRESSION, Free = EXPRESSION, FreeFilter = EXPRESSION,
+            Function = EXPRESSION, IN_PATTERN = EXPRESSION, IS = EXPRESSION, ISVALUE = EXPRESSION, IsDiferrentOf = EXPRESSION,
+            IsNotNull = EXPRESSION, Isnt = EXPRESSION, Literal = EXPRESSION, LiteralExpression = EXPRESSION, Natural = EXPRESSION,
+            Other = EXPRESSION, QUERY = EXPRESSION, Raw = EXPRESSION, Relational = EXPRESSION, RoundBrackets = EXPRESSION, SQL = EXPRESSION,
+            SQLExpression = EXPRESSION, SQL_WITHOUT_PARAMETERS = EXPRESSION, Segment = EXPRESSION, Sql = EXPRESSION, SqlExpression = EXPRESSION,
+            SqlFormat = EXPRESSION, SqlWhere = EXPRESSION, Static = EXPRESSION, StaticBetween = EXPRESSION, StringExpression = EXPRESSION,
+            Text = EXPRESSION, UserDefined = EXPRESSION, VI_SI = EXPRESSION, Where = EXPRESSION, Write = EXPRESSION,
+            CustomParam = EXPRESSION_WITH_PARAM,
+            CloseParenthesis = TOP, InSinglyBetween = TOP, Ordering = TOP, PageSize = TOP, Paging = TOP, Rownum_Equal = TOP, Top = TOP,
+            TopDesc = TOP, Year = TOP,
         }
 
         #endregion

@@ -10,5 +10,10 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
         PORTAL = 5,
         ECOMMERCE = 6,
         FINANCEIRO = 7,
+        GESTOR_BUSSINES = 8,
+        BROKER = 9,
+
+        // Other names the callers use.
+        Acesso = ACESSO, Gestor = DEFAULT, Gestor_Aux = DEFAULT,
     }
 }

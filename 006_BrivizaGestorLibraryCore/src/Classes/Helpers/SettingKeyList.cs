@@ -47,5 +47,19 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
         CPU_PRIORITY_TASKS = 34,
         INPUT_DEVICES = 35,
         ENVIRONMENT_ARGS = 36,
+
+        // Chaves lidas pelos aplicativos
+        AppsList = 37,
+        CREDENCIAIS_GW = 38,
+        LocalExecutavelInstalado = 39,
+        MapExchangePath = 40,
+        Merchant = 41,
+        MODO_VISUALIZACAO = 42,
+        ORDEM_ORIGINAL_PATH = 43,
+        ORDEM_REVISION_PATH = 44,
+        PRINTER_FONT = 45,
+        SINC_UPLOAD_PATH_SRC = 46,
+        SINC_UPLOAD_PATH_DST = 47,
+        URL_TEMPLATE_MSG_RECIBO = 48,
     }
 }

@@ -564,7 +564,7 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
             return this.ExecuteReader(CommandText, Parameters != null ? Parameters.ToArray() : null);
         }
 
-        public DataTable ExecuteReader(string CommandText, SqlParameter[] Parameters)
+        public DataTable ExecuteReader(string CommandText, params SqlParameter[] Parameters)
         {
             return this.ExecuteReader(this.CreateCommand(CommandText, Parameters));
         }
@@ -633,7 +633,7 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
             return this.ExecuteScalar(CommandText, Parameters != null ? Parameters.ToArray() : null);
         }
 
-        public object ExecuteScalar(string CommandText, SqlParameter[] Parameters)
+        public object ExecuteScalar(string CommandText, params SqlParameter[] Parameters)
         {
             SqlCommand Command = null;
             Object Output = null;
@@ -705,7 +705,7 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
             return this.ExecuteNonQuery(CommandText, Parameters != null ? Parameters.ToArray() : null);
         }
 
-        public int ExecuteNonQuery(string CommandText, SqlParameter[] Parameters)
+        public int ExecuteNonQuery(string CommandText, params SqlParameter[] Parameters)
         {
             SqlCommand Command = null;
             int Output = 0;
@@ -1213,7 +1213,7 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
             return ReturnParm;
         }
 
-        public SqlParameter CreateSmallIntParameter(string ParameterName, Int16 ParameterValue, bool UseZeroOrNegative)
+        public SqlParameter CreateSmallIntParameter(string ParameterName, Int16 ParameterValue, bool UseZeroOrNegative = false)
         {
             SqlParameter ReturnParm = this.CreateParameter(ParameterName, SqlDbType.SmallInt);
             // Values of 0 or less are sent as NULL unless UseZeroOrNegative is set.
@@ -1226,7 +1226,7 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
             return ReturnParm;
         }
 
-        public SqlParameter CreateNumericParameter(string ParameterName, int ParameterValue, bool UseZeroOrNegative)
+        public SqlParameter CreateNumericParameter(string ParameterName, int ParameterValue, bool UseZeroOrNegative = false)
         {
             SqlParameter ReturnParm = this.CreateParameter(ParameterName, SqlDbType.Int);
             if (ParameterValue > 0 | UseZeroOrNegative)
@@ -1236,7 +1236,7 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
             return ReturnParm;
         }
 
-        public SqlParameter CreateFloatParameter(string ParameterName, float ParameterValue, bool UseZeroOrNegative)
+        public SqlParameter CreateFloatParameter(string ParameterName, float ParameterValue, bool UseZeroOrNegative = false)
         {
             SqlParameter ReturnParm = this.CreateParameter(ParameterName, SqlDbType.Float);
             if (ParameterValue > 0 | UseZeroOrNegative)
