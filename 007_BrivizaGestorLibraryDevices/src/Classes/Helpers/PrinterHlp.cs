@@ -44,7 +44,7 @@ namespace Briviza.Gestor.Library.Devices.Classes.Helpers
 
         public       PrinterHlp()
         {
-            _PrinterName = ContextHlp.GetSettings(SettingKeyList.PRINTER_NAME);
+            _PrinterName = ContextHlp.GetSettings(SettingKeyList.LOCAL_PRINTER);
             // The font setting is "chars|size"; an empty first part keeps 40 characters and a
             // missing second part keeps the 8 point default font.
             string[] PrinterFontData = ContextHlp.GetSettings(SettingKeyList.PRINTER_FONT).Split('|');
@@ -59,7 +59,7 @@ namespace Briviza.Gestor.Library.Devices.Classes.Helpers
                 _PrinterFont = new Font("Courier New", Convert.ToInt32(PrinterFontData[1]), FontStyle.Bold);
             }
 
-            string[] PrinterMarginData = ContextHlp.GetSettings(SettingKeyList.PRINTER_MARGIN).Split('|');
+            string[] PrinterMarginData = ContextHlp.GetSettings(SettingKeyList.MARGIN_PRINTER).Split('|');
 
             // Margins are applied only when all four values are present, read as top, right,
             // bottom, left.
