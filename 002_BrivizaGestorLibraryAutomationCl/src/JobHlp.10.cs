@@ -115,7 +115,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                             // swapped for "public", plus the agenda id. For example, agenda 42
                             // gives "email-agenda-42.jpg", so each campaign owns exactly one
                             // banner file.
-                            var caminho = FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.StorageImagePath).Replace("storage", "public") + "email-agenda-" + System.Convert.ToString(EmailAgendaId) + ".jpg");
+                            var caminho = FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_PATH).Replace("storage", "public") + "email-agenda-" + System.Convert.ToString(EmailAgendaId) + ".jpg");
 
                             file = new FileInfo(caminho);
                             // Deleting an existing file first means a resubmitted campaign

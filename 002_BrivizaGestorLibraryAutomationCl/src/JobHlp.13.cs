@@ -49,7 +49,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                     if (NFSePadrao == (int)NFSeHlp.NFSePadraoEnm.AirCon)
                     {
                         string XML = Sql.IsNull<string>(Pesquisa.Rows[0]["nfse_xml_impressao"], "");
-                        string PDFCaminho = FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.CaminhoDocumentosTemporarios), false) + "{pdfarquivo}.pdf";
+                        string PDFCaminho = FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_PATH_TEMP), false) + "{pdfarquivo}.pdf";
                         if (!string.IsNullOrEmpty(XML))
                         {
                             // Prefixing the file name with the current tick count keeps repeated
@@ -60,7 +60,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                             // The link is made from only the file name after the last backslash,
                             // appended to the temporary monitor URL.
                             string[] CaminhoFile = PDFCaminho.Split('\\');
-                            string Link = ContextHlp.GetSettings(SettingKeyList.MonitorTemporarioURL) + CaminhoFile[CaminhoFile.Length - 1];
+                            string Link = ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_URL_TEMP) + CaminhoFile[CaminhoFile.Length - 1];
                             Saida = "1|" + Link;
                         }
                     }

@@ -67,8 +67,8 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                     {
                         // A failure while cleaning the temp folder is only recorded in Result and
                         // does not stop the database maintenance.
-                        FileHlp.ClearFolder(FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.PathTemp), false), "*.*", 1, true, 0);
-                        Result = Result + "Limpeza da pasta temporária " + FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.PathTemp), false) + "; ";
+                        FileHlp.ClearFolder(FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_PATH_TEMP), false), "*.*", 1, true, 0);
+                        Result = Result + "Limpeza da pasta temporária " + FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_PATH_TEMP), false) + "; ";
                     }
                     catch (Exception ex)
                     {
@@ -399,7 +399,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
 
                         // A row without its own SMTP setting falls back to the automation setting.
                         // Either one is decrypted.
-                        tmp_Mail = new MailHlp(CryptoHlp.Decrypt(Sql.IsNull(Row["smtp"], ContextHlp.GetSettings(SettingKeyList.AutomationSmtp))));
+                        tmp_Mail = new MailHlp(CryptoHlp.Decrypt(Sql.IsNull(Row["smtp"], ContextHlp.GetSettings(SettingKeyList.DEFAULT_SMTP_STRUCTURE))));
                         tmp_Mail.MailToList = new List<string>() { Convert.ToString(Row["email"]) };
 
                         // Inclui cópia destinada a publicações
@@ -569,7 +569,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                 // When no SMTP value is given, the automation setting is used as it is, without
                 // decrypting.
                 if (string.IsNullOrEmpty(Smtp))
-                    tmp_Mail = new MailHlp(ContextHlp.GetSettings(SettingKeyList.AutomationSmtp, true));
+                    tmp_Mail = new MailHlp(ContextHlp.GetSettings(SettingKeyList.DEFAULT_SMTP_STRUCTURE, true));
                 else
                     tmp_Mail = new MailHlp(CryptoHlp.Decrypt(Smtp));
 

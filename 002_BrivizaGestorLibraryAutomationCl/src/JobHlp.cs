@@ -75,11 +75,11 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                 // by this instance.
                 if (String.IsNullOrEmpty(_EmpresaCod))
                 {
-                    var cod = ContextHlp.GetSettings(SettingKeyList.EmpresaId);
+                    var cod = ContextHlp.GetSettings(SettingKeyList.CONTEXT_EMPRESA_COD);
                     // A numeric value is taken as a plain company code: it is stored back
                     // encrypted, and the plain value is still used here. Anything else is taken as
                     // already encrypted and decrypted.
-                    if (FormatterHlp.IsNumeric(cod)) { ContextHlp.SetSettings(SettingKeyList.EmpresaId, CryptoHlp.Encrypt(cod)); } 
+                    if (FormatterHlp.IsNumeric(cod)) { ContextHlp.SetSettings(SettingKeyList.CONTEXT_EMPRESA_COD, CryptoHlp.Encrypt(cod)); } 
                     else { cod = CryptoHlp.Decrypt(cod); }
                     _EmpresaCod = cod;
                 }

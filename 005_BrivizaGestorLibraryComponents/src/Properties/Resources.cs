@@ -9,7 +9,7 @@ namespace Briviza.Gestor.Library.Components.Properties {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    public class Resources {
+    public partial class Resources {
         
         /// <summary>
         /// Created on the first read of ResourceManager and kept for the rest of the process. Every
@@ -49,7 +49,7 @@ namespace Briviza.Gestor.Library.Components.Properties {
                     // this string, construction still succeeds, but the first GetObject throws
                     // MissingManifestResourceException. Satellite assemblies for other display
                     // languages are found through this same assembly.
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Briviza.Gestor.Library.Components.Properties.Resources", typeof(Resources).Assembly);
+                    global::System.Resources.ResourceManager temp = new PlaceholderResourceManager("Briviza.Gestor.Library.Components.Properties.Resources", typeof(Resources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

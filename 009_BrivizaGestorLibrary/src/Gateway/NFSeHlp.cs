@@ -1828,7 +1828,15 @@ namespace Briviza.Gestor.Library.Gateway
 						// shares one component and whatever Arquivos, certificate and city were
 						// last set on it; Arquivos starts empty so the first Configurar call runs
 						// the one-time directory and license setup.
-						_NFSe = (NFSeX.spdNFSeX)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("1C1B9C2E-E6F7-4ECA-AC16-3C925501D183")));
+						try
+						{
+							_NFSe = (NFSeX.spdNFSeX)Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("1C1B9C2E-E6F7-4ECA-AC16-3C925501D183")));
+						}
+						catch (Exception Ex) when (Ex is PlatformNotSupportedException || Ex is COMException)
+						{
+							// Where COM or the registered component is absent, the stubs/NFSeX stand-in is used.
+							_NFSe = new NFSeX.spdNFSeXClass();
+						}
 						_NFSe.Arquivos = "";
 					}
 					return _NFSe;

@@ -145,7 +145,7 @@ namespace Briviza.Gestor.Library.Gateway
                     reference = Transacao.NumeroPedido
                 };
 
-                _transaction.CreditCard(Transacao.NumeroCartao, Transacao.CodigoSeguranca, String.Format("{0:00}", Transacao.DataValidade.Month), String.Format("{0:0000}", Transacao.DataValidade.Year), Transacao.NomePortador.NormalizeText(), true);
+                _transaction.CreditCard(Transacao.NumeroCartao, Transacao.CodigoSeguranca, String.Format("{0:00}", Transacao.DataValidade.Month), String.Format("{0:0000}", Transacao.DataValidade.Year), FormatterHlp.NormalizeText(Transacao.NomePortador), true);
                 _transaction.Capture(UseCapture);
 
                 #endregion
@@ -157,11 +157,11 @@ namespace Briviza.Gestor.Library.Gateway
                     return new ErdTransacaoRetornoHlp() { Status = Convert.ToString(Convert.ToInt16((UseCapture) ? TransacaoStatusEnm.AUTORIZADO : TransacaoStatusEnm.PENDENTE)), CodigoTransacaoOperadora = _rede.returnCode, MensagemTransacaoOperadora = _rede.returnMessage, Nsu = _rede.nsu, Autorizacao = _rede.authorizationCode, NumeroTransacao = _rede.tid, NumeroPedido = Transacao.NumeroPedido, Valor = Transacao.Valor };
                 }
 
-                return new ErdTransacaoRetornoHlp() { Status = Convert.ToString(Convert.ToInt16(TransacaoStatusEnm.NEGADO)), CodigoTransacaoOperadora = _rede.returnCode, MensagemTransacaoOperadora = _rede.returnMessage.TranslateCreditCardMessage() };
+                return new ErdTransacaoRetornoHlp() { Status = Convert.ToString(Convert.ToInt16(TransacaoStatusEnm.NEGADO)), CodigoTransacaoOperadora = _rede.returnCode, MensagemTransacaoOperadora = FormatterHlp.TranslateCreditCardMessage(_rede.returnMessage) };
             }
             catch (Exception E)
             {
-                return new ErdTransacaoRetornoHlp() { Status = Convert.ToString(Convert.ToInt16(TransacaoStatusEnm.ABORTADO)), CodigoTransacaoOperadora = "AV", MensagemTransacaoOperadora = E.FormatExceptionText(true) };
+                return new ErdTransacaoRetornoHlp() { Status = Convert.ToString(Convert.ToInt16(TransacaoStatusEnm.ABORTADO)), CodigoTransacaoOperadora = "AV", MensagemTransacaoOperadora = FormatterHlp.FormatExceptionText(E, true) };
             }
         }
 
@@ -189,14 +189,14 @@ namespace Briviza.Gestor.Library.Gateway
 
                 if (_rede.returnCode == "00")
                 {
-                    return new ErdCapturaRetornoHlp() { Status = Convert.ToString(Convert.ToInt16(TransacaoStatusEnm.AUTORIZADO)), CodigoTransacaoOperadora = _rede.returnCode, MensagemTransacaoOperadora = _rede.returnMessage.TranslateCreditCardMessage() };
+                    return new ErdCapturaRetornoHlp() { Status = Convert.ToString(Convert.ToInt16(TransacaoStatusEnm.AUTORIZADO)), CodigoTransacaoOperadora = _rede.returnCode, MensagemTransacaoOperadora = FormatterHlp.TranslateCreditCardMessage(_rede.returnMessage) };
                 }
 
-                return new ErdCapturaRetornoHlp() { Status = Convert.ToString(Convert.ToInt16(TransacaoStatusEnm.NEGADO)), CodigoTransacaoOperadora = _rede.returnCode, MensagemTransacaoOperadora = _rede.returnMessage.TranslateCreditCardMessage() };
+                return new ErdCapturaRetornoHlp() { Status = Convert.ToString(Convert.ToInt16(TransacaoStatusEnm.NEGADO)), CodigoTransacaoOperadora = _rede.returnCode, MensagemTransacaoOperadora = FormatterHlp.TranslateCreditCardMessage(_rede.returnMessage) };
             }
             catch (Exception E)
             {
-                return new ErdCapturaRetornoHlp() { Status = Convert.ToString(Convert.ToInt16(TransacaoStatusEnm.ABORTADO)), MensagemTransacaoOperadora = E.FormatExceptionText(true) };
+                return new ErdCapturaRetornoHlp() { Status = Convert.ToString(Convert.ToInt16(TransacaoStatusEnm.ABORTADO)), MensagemTransacaoOperadora = FormatterHlp.FormatExceptionText(E, true) };
             }
         }
 
@@ -258,7 +258,7 @@ namespace Briviza.Gestor.Library.Gateway
                         erdvalor = erdvalor.Substring(0, (erdvalor.Length - 2)) + "," + erdvalor.Substring(erdvalor.Length - 2, 2);
                     }
 
-                    return new ErdTransacaoRetornoHlp() { Status = erdstatus, CodigoTransacaoOperadora = _rede.authorization.returnCode, MensagemTransacaoOperadora = _rede.authorization.returnMessage.TranslateCreditCardMessage(), Nsu = _rede.authorization.nsu, Autorizacao = _rede.authorization.authorizationCode, NumeroTransacao = _rede.authorization.tid, NumeroPedido = _rede.authorization.reference, Valor = Convert.ToSingle(erdvalor, CultureInfo.GetCultureInfo("pt-BR")) };
+                    return new ErdTransacaoRetornoHlp() { Status = erdstatus, CodigoTransacaoOperadora = _rede.authorization.returnCode, MensagemTransacaoOperadora = FormatterHlp.TranslateCreditCardMessage(_rede.authorization.returnMessage), Nsu = _rede.authorization.nsu, Autorizacao = _rede.authorization.authorizationCode, NumeroTransacao = _rede.authorization.tid, NumeroPedido = _rede.authorization.reference, Valor = Convert.ToSingle(erdvalor, CultureInfo.GetCultureInfo("pt-BR")) };
                 }
 
                 //Mensagem
@@ -272,7 +272,7 @@ namespace Briviza.Gestor.Library.Gateway
             }
             catch (Exception E)
             {
-                return new ErdTransacaoRetornoHlp() { Status = Convert.ToString(Convert.ToInt16(TransacaoStatusEnm.ABORTADO)), MensagemTransacaoOperadora = E.FormatExceptionText(true) };
+                return new ErdTransacaoRetornoHlp() { Status = Convert.ToString(Convert.ToInt16(TransacaoStatusEnm.ABORTADO)), MensagemTransacaoOperadora = FormatterHlp.FormatExceptionText(E, true) };
             }
         }
 
@@ -305,14 +305,14 @@ namespace Briviza.Gestor.Library.Gateway
 
                 if ((_rede.returnCode == "359") || (_rede.returnCode == "355") || (_rede.returnCode == "360"))
                 {
-                    return new ErdCancelamentoRetornoHlp() { Status = Convert.ToString(Convert.ToInt16(TransacaoStatusEnm.CANCELADO)), CodigoTransacaoOperadora = _rede.returnCode, MensagemTransacaoOperadora = _rede.returnMessage.TranslateCreditCardMessage() };
+                    return new ErdCancelamentoRetornoHlp() { Status = Convert.ToString(Convert.ToInt16(TransacaoStatusEnm.CANCELADO)), CodigoTransacaoOperadora = _rede.returnCode, MensagemTransacaoOperadora = FormatterHlp.TranslateCreditCardMessage(_rede.returnMessage) };
                 }
 
-                return new ErdCancelamentoRetornoHlp() { Status = Convert.ToString(Convert.ToInt16(TransacaoStatusEnm.NEGADO)), CodigoTransacaoOperadora = _rede.returnCode, MensagemTransacaoOperadora = _rede.returnMessage.TranslateCreditCardMessage() };
+                return new ErdCancelamentoRetornoHlp() { Status = Convert.ToString(Convert.ToInt16(TransacaoStatusEnm.NEGADO)), CodigoTransacaoOperadora = _rede.returnCode, MensagemTransacaoOperadora = FormatterHlp.TranslateCreditCardMessage(_rede.returnMessage) };
             }
             catch (Exception E)
             {
-                return new ErdCancelamentoRetornoHlp() { Status = Convert.ToString(Convert.ToInt16(TransacaoStatusEnm.ABORTADO)), MensagemTransacaoOperadora = E.FormatExceptionText(true) };
+                return new ErdCancelamentoRetornoHlp() { Status = Convert.ToString(Convert.ToInt16(TransacaoStatusEnm.ABORTADO)), MensagemTransacaoOperadora = FormatterHlp.FormatExceptionText(E, true) };
             }
         }
 
@@ -365,24 +365,24 @@ namespace Briviza.Gestor.Library.Gateway
 
         public static String SetCardToken(String NumeroCartao, String DataValidade, String CodigoSeguranca, String NomePortador)
         {
-            return ("" +
+            return CryptoHlp.Encrypt(("" +
                     NomePortador + "|" +
                     NumeroCartao + "|" +
                     CodigoSeguranca + "|" +
                     DataValidade
-                   ).ToUpperInvariant().Encrypt();
+                   ).ToUpperInvariant());
         }
 
         public static String[] GetCardToken(String CardToken)
         {
-            return CardToken.Decrypt().Split('|');
+            return CryptoHlp.Decrypt(CardToken).Split('|');
         }
 
         public static string ExtractExceptionText(Exception Except)
         {
             string StackTrace = "";
 
-            string E = Except.FormatExceptionText(true, out StackTrace);
+            string E = FormatterHlp.FormatExceptionText(Except, true, out StackTrace);
 
             if (ContextHlp.UseShowStackTrace)
             {
@@ -394,7 +394,7 @@ namespace Briviza.Gestor.Library.Gateway
 
         public static string NumeroCartaoMascarado(string NumeroCartao)
         {
-            return NumeroCartao.CreditCardMask();
+            return FormatterHlp.CreditCardMask(NumeroCartao);
         }
 
         #endregion

@@ -1117,7 +1117,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
             this.uscAlerta.ExclamationBlack = false;
             this.uscAlerta.ExclamationText = null;
             this.uscAlerta.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.uscAlerta.FormActionType = Briviza.Gestor.Library.Components.FormActionTypeList.PESQUISAR;
+            this.uscAlerta.FormActionType = Briviza.Gestor.Library.Components.Desktop.Forms.FormActionTypeList.PESQUISAR;
             this.uscAlerta.Location = new System.Drawing.Point(673, 2);
             this.uscAlerta.Margin = new System.Windows.Forms.Padding(0);
             this.uscAlerta.MaximumSize = new System.Drawing.Size(0, 25);

@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Components.Windows.Containers;
-using Briviza.Gestor.Library.Components.Windows.Specials;
 using Briviza.Gestor.Library.Components.Windows.Menus;
 
 namespace Briviza.Gestor.Library.Components.Desktop.Forms

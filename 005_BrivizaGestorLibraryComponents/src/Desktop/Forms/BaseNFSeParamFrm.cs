@@ -6,7 +6,6 @@ using System.Security.Permissions;
 using System.Threading;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
-using Briviza.Gestor.Library.Core.Exceptions;
 using Briviza.Gestor.Library.Core.Interfaces;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Components.Windows.Containers;
@@ -19,7 +18,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
     /// </summary>
 	[ComVisible(true)]
 	[PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
-    public class BaseNFSeParamFrm : BaseFrm
+    public partial class BaseNFSeParamFrm : BaseFrm
     {
 
         #region Constantes privadas

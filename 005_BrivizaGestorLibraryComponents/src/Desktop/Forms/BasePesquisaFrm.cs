@@ -9,7 +9,6 @@ using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using System.Windows.Forms;
 using Briviza.Gestor.Library.Core.Classes;
-using Briviza.Gestor.Library.Core.Classes.Attributes;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Core.Interfaces;
 using Briviza.Gestor.Library.Components.Properties;
@@ -1044,6 +1043,15 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
         public void SetRowCount(DataGridViewCmp dtgControl)
         {
             SetRowCount(dtgControl, lblRowCount);
+        }
+
+        /// <summary>
+        /// Conta as linhas exibidas no datagrid e escreve no rótulo informado.
+        /// </summary>
+        public static void SetRowCount(DataGridViewCmp dtgControl, LabelCmp lblControl)
+        {
+            int Count = dtgControl == null ? 0 : dtgControl.Rows.Count;
+            lblControl.Text = Convert.ToString(Count) + " registro" + ((Count > 1) ? "s" : "");
         }
 
         /// <summary>

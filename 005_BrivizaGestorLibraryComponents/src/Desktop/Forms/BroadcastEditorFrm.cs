@@ -7,8 +7,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
-using Briviza.Gestor.Library.Core.Types;
-using Briviza.Gestor.Library.Core.Managers;
 using Briviza.Gestor.Library.Components.Windows.Containers;
 
 namespace Briviza.Gestor.Library.Components.Desktop.Forms

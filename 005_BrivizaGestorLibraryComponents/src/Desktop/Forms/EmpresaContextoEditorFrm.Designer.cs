@@ -162,7 +162,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms {
       this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.ClientSize = new System.Drawing.Size(291, 235);
-      this.FormActionType = Briviza.Gestor.Library.Components.Windows.Common.FormActionTypeList.OUTROS;
+      this.FormActionType = Briviza.Gestor.Library.Components.Desktop.Forms.FormActionTypeList.OUTROS;
       this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
       this.MaximumSize = new System.Drawing.Size(291, 235);
       this.MinimumSize = new System.Drawing.Size(291, 235);

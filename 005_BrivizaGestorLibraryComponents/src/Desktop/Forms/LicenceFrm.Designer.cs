@@ -95,7 +95,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
             this.exclamationMessageCmp1.ExclamationText = "Caso o boleto devido não conste na relação solicite em nossa central de atendimen" +
     "to";
             this.exclamationMessageCmp1.Font = new System.Drawing.Font("Microsoft Sans Serif", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.exclamationMessageCmp1.FormActionType = Briviza.Gestor.Library.Core.Classes.Helpers.FormActionTypeList.PESQUISAR;
+            this.exclamationMessageCmp1.FormActionType = Briviza.Gestor.Library.Components.Desktop.Forms.FormActionTypeList.PESQUISAR;
             this.exclamationMessageCmp1.Location = new System.Drawing.Point(10, 230);
             this.exclamationMessageCmp1.Margin = new System.Windows.Forms.Padding(0);
             this.exclamationMessageCmp1.MaximumSize = new System.Drawing.Size(517, 25);
@@ -298,7 +298,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(555, 115);
-            this.FormActionType = Briviza.Gestor.Library.Core.Classes.Helpers.FormActionTypeList.INCLUIR;
+            this.FormActionType = Briviza.Gestor.Library.Components.Desktop.Forms.FormActionTypeList.INCLUIR;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximumSize = new System.Drawing.Size(555, 115);
             this.MinimumSize = new System.Drawing.Size(555, 115);

@@ -54,14 +54,14 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
         /// </summary>
         protected override void Preencher()
         {
-            string Codigo = ContextHlp.GetSettings(SettingKeyList.CODIGO_ACESSO);
+            string Codigo = ContextHlp.GetSettings(SettingKeyList.CONTEXT_EMPRESA_COD);
 
             // A six-character stored code is taken as plain text, so it is encrypted and written
             // back to the settings. Any other length is taken as already encrypted and is
             // decrypted.
             if (Codigo.Length == 6)
             {
-                ContextHlp.SetSettings(SettingKeyList.CODIGO_ACESSO, CryptoHlp.Encrypt(Codigo));
+                ContextHlp.SetSettings(SettingKeyList.CONTEXT_EMPRESA_COD, CryptoHlp.Encrypt(Codigo));
             }
             else
             {
@@ -83,12 +83,12 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
                 if (Split.Length.Equals(7))
                 {
                     int Tipo = FormatterHlp.FormatStringToInt32
-                    (Split[1], "de tipo licença", throwExceptIsZero: true);
+                    (Split[1], "de tipo licença", UseExcept: true);
 
                     if (Tipo.Equals(1) || Tipo.Equals(2))
                     {
-                        // Type 1 or 2 maps to combo index 0 or 1 ("POR DATA" / "POR ALUNO"). A
-                        // zero type is already rejected by the formatter.
+                        // Type 1 or 2 maps to combo index 0 or 1 ("POR DATA" / "POR ALUNO"). Any
+                        // other type, zero included, is rejected below.
                         this.cmbTipo.SelectedIndex = Tipo - 1;
                     }
                     else
@@ -113,7 +113,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
                     this.txtValorCob.Text = CobValue[1].Replace(".", ",");
 
                     int Cob = FormatterHlp.FormatStringToInt32
-                    (CobValue[0], "de cobrança", throwExceptIsZero: true);
+                    (CobValue[0], "de cobrança", UseExcept: true);
 
                     if (Cob.Equals(1) | Cob.Equals(2))
                     {

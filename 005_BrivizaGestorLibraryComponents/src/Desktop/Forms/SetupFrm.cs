@@ -168,15 +168,15 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
       }
 
       //EMPRESA_ID
-      string u = ContextHlp.GetSettings(SettingKeyList.EMPRESA_ID);
+      string u = ContextHlp.GetSettings(SettingKeyList.CONTEXT_EMPRESA_COD);
       // A 6-character value is treated as plain text and encrypted in place. Salvar writes the
       // code in plain text, so the next opening encrypts it again.
-      if (u.Length == 6)  ContextHlp.SetSettings(SettingKeyList.EMPRESA_ID, CryptoHlp.Encrypt(u));
+      if (u.Length == 6)  ContextHlp.SetSettings(SettingKeyList.CONTEXT_EMPRESA_COD, CryptoHlp.Encrypt(u));
       else u = CryptoHlp.Decrypt(u);
       txtEmpresaCod.Text = u;
 
       //USE_STACK_TRACE
-      var useStackTrace = ContextHlp.GetSettings(SettingKeyList.USE_STACK_TRACE);
+      var useStackTrace = ContextHlp.GetSettings(SettingKeyList.SHOW_STACKTRACE);
       // Only "True" or "False" (any case) are accepted; any other text throws.
       chkStackTrace.Checked = Convert.ToBoolean(useStackTrace);
     }
@@ -249,15 +249,15 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
         }
 
         // The shared paths follow the master host.
-        ChangeParamPath(SettingKeyList.IMAGES_PATH, server);
+        ChangeParamPath(SettingKeyList.STORAGE_FILE_PATH, server);
         ChangeParamPath(SettingKeyList.ORDEM_ORIGINAL_PATH, server);
         ChangeParamPath(SettingKeyList.ORDEM_REVISION_PATH, server);
 
         // EMPRESA_ID
-        ContextHlp.SetSettings(SettingKeyList.EMPRESA_ID, txtEmpresaCod.Text);
+        ContextHlp.SetSettings(SettingKeyList.CONTEXT_EMPRESA_COD, txtEmpresaCod.Text);
 
         // USE_STACK_TRACE
-        ContextHlp.SetSettings(SettingKeyList.USE_STACK_TRACE, Convert.ToString(chkStackTrace.Checked));
+        ContextHlp.SetSettings(SettingKeyList.SHOW_STACKTRACE, Convert.ToString(chkStackTrace.Checked));
 
         // CONFIGURACOES
         if (!string.IsNullOrEmpty(txtLicencePath.Text))

@@ -393,7 +393,7 @@ namespace Briviza.Gestor.Library.Components.Windows.Common
         {
             get => base.Text;
             // A null value is passed to GetWordAlias as is.
-            set => base.Text = value.GetWordAlias();
+            set => base.Text = ContextHlp.GetWordAlias(value);
         }
 
         /// <summary>
@@ -1151,7 +1151,7 @@ namespace Briviza.Gestor.Library.Components.Windows.Common
         public override string Text
         {
             get => base.Text;
-            set => base.Text = value.GetWordAlias();
+            set => base.Text = ContextHlp.GetWordAlias(value);
         }
         
         public new void Focus()

@@ -350,5 +350,19 @@ namespace Briviza.Gestor.Library.Components.Windows.Common
     /// <summary>
     /// Selects which FormatTextValue branch runs; TEXT leaves the text as typed.
     /// </summary>
-    public enum TextBoxTypeList { TEXT, SINGLE, INTEGER, CURRENCY, MONTH_YEAR, TIME }
+    public enum TextBoxTypeList
+    {
+        TEXT, SINGLE, INTEGER, CURRENCY, MONTH_YEAR, TIME,
+
+        // Other names the callers use.
+        Text = TEXT, String = TEXT, Normal = TEXT, Texto = TEXT, Default = TEXT, None = TEXT, ALL = TEXT, LETTER_NUMBER = TEXT,
+        Character = TEXT, Nvarchar = TEXT, GeneralText = TEXT, Standard = TEXT, Nothing = TEXT, Fix = TEXT, AlphaNumeric = TEXT,
+        ttAlfa = TEXT, STRING = TEXT, NOME = TEXT, NAO_ESPEC = TEXT, Alfanumeric = TEXT, Text_NumberMask = TEXT,
+        Decimal = SINGLE, Float = SINGLE, DecimalPositivo = SINGLE, DECIMAL = SINGLE,
+        Numeric = INTEGER, Integer = INTEGER, Int = INTEGER, Numeric_WithoutSeparator = INTEGER, NumeroInteiroPositivo = INTEGER,
+        Natural = INTEGER, Inteiro = INTEGER, ByteInteiro = INTEGER, WholeNumber = INTEGER, Text_Integer = INTEGER,
+        NumeroInteiro = INTEGER, Numero = INTEGER, LongNumeric = INTEGER,
+        Currency = CURRENCY, Valor = CURRENCY, Money = CURRENCY, Dinheiro = CURRENCY,
+        Time = TIME, HoraMinutoText = TIME, Hour = TIME, Hora = TIME,
+    }
 }

@@ -3,7 +3,6 @@ using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;
 
-using Briviza.Gestor.Library.Core.Events.Args.Grids;
 using Briviza.Gestor.Library.Components.Windows.Data;
 
 namespace Briviza.Gestor.Library.Components.Windows.Data

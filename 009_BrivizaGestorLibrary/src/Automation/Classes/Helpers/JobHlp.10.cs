@@ -15,9 +15,8 @@ using static Briviza.Gestor.Library.Gateway.AsaasHlp;
 
 namespace Briviza.Gestor.Library.Automation.Classes.Helpers
 {
-    public class JobHlp
+    public partial class JobHlp
     {
-        private SqlHlp Sql { get; }
 
         /// <summary>
         /// Reconciles one installment's bank slip with the payment service and saves any local
@@ -96,7 +95,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                     {
                         // Without a matching payment record, the gateway parameters come from the
                         // contract company's first gateway row of the client gateway type.
-                        string Filter = "gateway = " + Convert.ToString(Convert.ToInt32(GatewayEnm.AsaasGestorCliente));
+                        string Filter = "gateway = " + Convert.ToString(Convert.ToInt32(GatewayEnm.ASAAS));
                         dt = Contrato.Empresa.GatewayObter(Filter);
                         if (dt != null && dt.Rows.Count > 0)
                             AsaGateway = Convert.ToString(dt.Rows[0]["parametros"]);

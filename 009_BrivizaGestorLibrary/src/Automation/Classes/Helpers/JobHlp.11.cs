@@ -18,9 +18,8 @@ using Briviza.Gestor.Library.Core.Classes;
 
 namespace Briviza.Gestor.Library.Automation.Classes.Helpers
 {
-    public class JobHlp
+    public partial class JobHlp
     {
-        private SqlHlp Sql { get; }
 
 
         /// <summary>

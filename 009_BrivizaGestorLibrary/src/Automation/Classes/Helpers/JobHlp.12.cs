@@ -24,6 +24,15 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
     public partial class JobHlp
     {
         /// <summary>
+        /// Banco do Brasil only charges by Pix here (BbpCobrarPix / BbpCobrarPixAuto), so a
+        /// recurring card instalment on this gateway is refused with the recurrence error.
+        /// </summary>
+        public void BbpCobrarCartao(ref ECommercePst ECommerce, ref RecebimentoPst Recebimento, string Auditoria, DateTime CurrentDate, int DiasLimite)
+        {
+            throw new ExceptionHlp(WebMsg.GATEWAY_RECORRENCIA_ERRO, "Banco do Brasil não cobra cartão de crédito; use a cobrança por Pix");
+        }
+
+        /// <summary>
         /// Checks one instalment's Pix charge with the bank and acts on the result: settles it,
         /// cancels it, records a remote removal or follows a changed due date. The return value is
         /// the message for the job log. Confirm is true only after a successful commit that leaves
@@ -92,7 +101,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                             }
                             else
                             {
-                                var Specification = "gateway = " + Convert.ToString((int)GatewayEnm.BancoDoBrasil);
+                                var Specification = "gateway = " + Convert.ToString((int)GatewayEnm.BANCO_DO_BRASIL);
                                 dt = Contrato.Empresa.GatewayObter(Specification);
                                 if (dt != null && dt.Rows.Count > 0)
                                 {
@@ -103,15 +112,10 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                             if (!string.IsNullOrEmpty(Parametros))
                             {
                                 BancoDoBrasilHlp.BbpParams(Parametros, "URL_GATEWAY", out Url);
-                                // Both reads write into Url. After these calls Url holds the
-                                // CERTIFICATE_PATH value, and the URL_GATEWAY value is overwritten
-                                // before the client is built.
-                                BancoDoBrasilHlp.BbpParams(Parametros, "CERTIFICATE_PATH", out Url);
+                                BancoDoBrasilHlp.BbpParams(Parametros, "CERTIFICATE_PATH", out string Certificado);
                                 BancoDoBrasilHlp.BbpParams(Parametros, "CERTIFICATE_PASS", out Senha);
 
-                                // Erro is still empty at this point, so the client receives an
-                                // empty string as its first argument.
-                                Api = new BancoDoBrasilHlp(Erro, Url, Senha);
+                                Api = new BancoDoBrasilHlp(Url, Certificado, Senha);
 
                                 // A cancelled contract with an open balance takes priority over
                                 // every bank status. The charge is cancelled without first asking

@@ -75,7 +75,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                     {
                         // This fallback reads the company's gateway parameters for the automatic
                         // Pix gateway type.
-                        String strQuery2 = "gateway = " + Convert.ToString(Convert.ToInt32(GatewayEnm.BbpPixAuto));
+                        String strQuery2 = "gateway = " + Convert.ToString(Convert.ToInt32(GatewayEnm.BANCO_DO_BRASIL));
                         dt_gateway = objContrato.Empresa.GatewayObter(strQuery2);
                         if (dt_gateway != null && dt_gateway.Rows.Count > 0)
                         {

@@ -585,8 +585,8 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                     {
                         // A failure to clear the folder is reported in the text and does not stop
                         // the database tasks.
-                        FileHlp.ClearFolder(FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.IIS_PASTA_TEMP), false), "*.*", 1, true, 0);
-                        r += "Limpeza da pasta temporária " + FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.IIS_PASTA_TEMP), false) + "; ";
+                        FileHlp.ClearFolder(FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_PATH_TEMP), false), "*.*", 1, true, 0);
+                        r += "Limpeza da pasta temporária " + FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_PATH_TEMP), false) + "; ";
                     }
                     catch (Exception ex1)
                     {

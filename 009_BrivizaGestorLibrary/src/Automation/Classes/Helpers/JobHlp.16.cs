@@ -154,7 +154,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                         string Status = Convert.ToString(Row["status"]);
 
                         // Connect SMTP.
-                        Mail = new Library.Gateway.MailHlp(CryptoHlp.Decrypt(Sql.IsNull(Row["smtp"], ContextHlp.GetSettings(SettingKeyList.MAIL_SMTP))));
+                        Mail = new Library.Gateway.MailHlp(CryptoHlp.Decrypt(Sql.IsNull(Row["smtp"], ContextHlp.GetSettings(SettingKeyList.DEFAULT_SMTP_STRUCTURE))));
                         Mail.MailToList = new List<string>() { Convert.ToString(Row["email"]) };
                         if (BccList != null && BccList.Length > 0)
                         {
@@ -282,7 +282,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                 {
                     // An empty SMTP value falls back to the MAIL_SMTP setting, used without
                     // decryption. A value that is given is decrypted.
-                    Mail = new Library.Gateway.MailHlp(ContextHlp.GetSettings(SettingKeyList.MAIL_SMTP, true));
+                    Mail = new Library.Gateway.MailHlp(ContextHlp.GetSettings(SettingKeyList.DEFAULT_SMTP_STRUCTURE, true));
                 }
                 else
                 {
@@ -420,7 +420,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                             // The image goes to the media path with "storage" replaced by
                             // "public", named email-agenda-{EmailAgendaId}.jpg. Any existing file
                             // with that name is deleted first.
-                            string ImagePath = FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.PATH_MEDIA).Replace("storage", "public") + "email-agenda-" + Convert.ToString(EmailAgendaId) + ".jpg");
+                            string ImagePath = FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_PATH).Replace("storage", "public") + "email-agenda-" + Convert.ToString(EmailAgendaId) + ".jpg");
                             Imagem = new FileInfo(ImagePath);
                             if (Imagem.Exists) Imagem.Delete();
                             // Convert.FromBase64String throws on invalid input, and the attempt is

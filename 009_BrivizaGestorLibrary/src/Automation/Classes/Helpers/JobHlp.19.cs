@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Timers;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
-using Briviza.Gestor.Library.Communication;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Financeiro;
 using Briviza.Gestor.Library.Gateway;
@@ -51,10 +50,10 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                     int NFSeConfigId = Convert.ToInt32(TableMvto.Rows[0]["nfse_config_id"]);
                     int NFSeConfigPadrao= Convert.ToInt32(TableMvto.Rows[0]["nfse_padrao"]);
 
-                    if (NFSeConfigPadrao== (int)NFSeHlp.NFSePadraoEnm.Web)
+                    if (NFSeConfigPadrao== (int)NFSeHlp.NFSePadraoEnm.TECNOSPEED)
                     {
                         string XmlNotaRetorno = this.Sql.IsNull<string>(TableMvto.Rows[0]["nfse_xml_impressao"], "");
-                        string FilePdf = FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.PathTmp), false) + @"{pdfarquivo}.pdf";
+                        string FilePdf = FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_PATH_TEMP), false) + @"{pdfarquivo}.pdf";
 
                         if (!string.IsNullOrEmpty(XmlNotaRetorno))
                         {
@@ -67,7 +66,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                             // The URL reuses only the file name after the last backslash, so the
                             // temp path must be a Windows path whose folder is served at UrlTmp.
                             string[] path = FilePdf.Split('\\');
-                            string webFileName = ContextHlp.GetSettings(SettingKeyList.UrlTmp) + path[path.Length - 1];
+                            string webFileName = ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_URL_TEMP) + path[path.Length - 1];
                             Retorno = "1|" + webFileName;
                         }
                     }

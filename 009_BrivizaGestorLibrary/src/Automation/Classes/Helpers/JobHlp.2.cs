@@ -1,6 +1,5 @@
 #region Using
 
-using Briviza.Gestor.Library.Automation.Classes.Base;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
 using Briviza.Gestor.Library.Business.Classes.Comercial;
@@ -13,7 +12,6 @@ using Briviza.Gestor.Library.Business.Classes.Fitness.Model;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
-using Briviza.Gestor.Library.Core.Classes.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -306,12 +304,12 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                                             // Caso este movimento represente um carnê
                                                             if (objAlu != null)
                                                             {
-                                                                objAlu.MudarLimiteAcesso(userCode: auditoria,
-                                                                                         id: objAlu.Id,
-                                                                                         dataLimiteAcesso: objAlu.DataLimiteAcesso,
-                                                                                         dataLimiteAcessoAnt: objAlu.DataLimiteAcessoAnt,
-                                                                                         observacao: "",
-                                                                                         funcionarioId: objFunc.Id);
+                                                                objAlu.MudarLimiteAcesso(Auditoria: auditoria,
+                                                                                         AlunoId: objAlu.Id,
+                                                                                         DataLimiteAcesso: objAlu.DataLimiteAcesso,
+                                                                                         DataLimiteAcessoAnt: objAlu.DataLimiteAcessoAnt,
+                                                                                         Observacao: "",
+                                                                                         OperadorId: objFunc.Id);
                                                             }
                                                             objAlunoHistorico.Incluir();
                                                             Sql.Commit();
@@ -614,12 +612,12 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                                             // Caso este movimento represente um carnê
                                                             if (objAlu != null)
                                                             {
-                                                                objAlu.MudarLimiteAcesso(userCode: auditoria,
-                                                                                         id: objAlu.Id,
-                                                                                         dataLimiteAcesso: objAlu.DataLimiteAcesso,
-                                                                                         dataLimiteAcessoAnt: objAlu.DataLimiteAcessoAnt,
-                                                                                         observacao: "",
-                                                                                         funcionarioId: objFunc.Id);
+                                                                objAlu.MudarLimiteAcesso(Auditoria: auditoria,
+                                                                                         AlunoId: objAlu.Id,
+                                                                                         DataLimiteAcesso: objAlu.DataLimiteAcesso,
+                                                                                         DataLimiteAcessoAnt: objAlu.DataLimiteAcessoAnt,
+                                                                                         Observacao: "",
+                                                                                         OperadorId: objFunc.Id);
                                                             }
                                                             objAlunoHistorico.Incluir();
                                                             Sql.Commit();

@@ -8,7 +8,6 @@ using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Gateway;
-using Briviza.Gestor.Library.Gateway.DataRepo;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -45,7 +44,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                         rEcommerce.Filters.Add(new BaseMdl.Filter("[contrato_id]", BaseMdl.FilterModeEnm.Equal, rContrato.Id));
                         rEcommerce.Filters.Add(new BaseMdl.Filter("[status] = 'AT'", BaseMdl.FilterModeEnm.Custon));
                         rEcommerce.Filters.Add(new BaseMdl.Filter("ISNULL([acao], 0) IN (0, 1)", BaseMdl.FilterModeEnm.Custon));
-                        rEcommerce.Filters.Add(new BaseMdl.Filter(BaseMdl.FilterModeEnm.IsNotNull, "[gateway]"));
+                        rEcommerce.Filters.Add(new BaseMdl.Filter("[gateway] IS NOT NULL", BaseMdl.FilterModeEnm.EXPRESSION));
                         rEcommerce.OrderBy = "[data_registro] DESC, [id] DESC";
 
                         dt = rEcommerce.Pesquisar();
@@ -84,7 +83,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                 case (short)GatewayEnm.CIELO:
                                     CieCobrarParcela(ref rEcommerce, ref Recebimento, Auditoria, CurrentDate, DiasLimite);
                                     break;
-                                case (short)GatewayEnm.E_REDE:
+                                case (short)GatewayEnm.REDECARD:
                                     ErdCobrarParcela(ref rEcommerce, ref Recebimento, Auditoria, CurrentDate, DiasLimite);
                                     break;
                                 case (short)GatewayEnm.GETNET:
@@ -174,7 +173,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                 {
                     r = AsaCobrarBoleto(Movimento, Auditoria, CurrentDate, Funcionario, DiasLimite, out Confirm);
                 }
-                else if (p_gateway == (short)GatewayEnm.FENIX)
+                else if (p_gateway == (short)GatewayEnm.CORA)
                 {
                     r = CorCobrarBoleto(Movimento, Auditoria, CurrentDate, Funcionario, DiasLimite, out Confirm);
                 }
@@ -308,7 +307,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                             if (!rAtivo)
                             {
                                 BancoDoBrasilHlp.PixCobrancaResponse respCharge = null;
-                                respCharge = bbpState.ConsultarPIXComVenc(rEcommerce.BbpTxid).Result;
+                                respCharge = bbpState.ConsultarCobrancaAsync(rEcommerce.BbpTxid).Result;
                                 if (respCharge == null)
                                 {
                                     throw new ExceptionHlp(WebMsg.BBP_FALHA_TRANSACAO, "Não houve retorno da API do Banco do Brasil");

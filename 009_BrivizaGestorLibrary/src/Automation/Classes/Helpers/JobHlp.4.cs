@@ -67,7 +67,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                         CieEstornarParcela(ref ecomm, auditoriaData, ValorEstornar);
                         msgEstorno = ecomm.CieMensagemVenda;
                         break;
-                    case GatewayEnm.REDE:
+                    case GatewayEnm.REDECARD:
                         ErdEstornarParcela(ref ecomm, auditoriaData, ValorEstornar);
                         msgEstorno = ecomm.ErdMensagemVenda;
                         break;

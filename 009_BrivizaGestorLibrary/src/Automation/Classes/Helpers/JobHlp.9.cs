@@ -3,7 +3,6 @@ using System.Data;
 using System.Threading;
 using Briviza.Gestor.Library.Business.Classes.Comercial;
 using Briviza.Gestor.Library.Business.Classes.Comercial.Model;
-using Briviza.Gestor.Library.Business.Classes.CrossCutting;
 using Briviza.Gestor.Library.Business.Classes.Financeiro;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Base;

@@ -1,11 +1,6 @@
 using Briviza.Gestor.Library.Automation.Classes.Helpers;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
-using Briviza.Gestor.Library.Business.Classes.Base;
-using Briviza.Gestor.Library.Business.Classes.Configuracoes;
-using Briviza.Gestor.Library.Core.Classes.Extensions;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
-using Briviza.Gestor.Library.Core.Classes.Models;
-using Gestor.Library.Automation.Classes.Helpers;
 using System.Collections.Generic;
 using System.Timers;
 
@@ -58,12 +53,12 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers {
         protected string EmpresaCod {
             get {
                 if (string.IsNullOrEmpty(_EmpresaCod)) {
-                    string e = ContextHlp.GetSettings(SettingKeyList.EmpresaCod);
+                    string e = ContextHlp.GetSettings(SettingKeyList.CONTEXT_EMPRESA_COD);
                     // A numeric setting is a plain company code. It is written back encrypted
                     // while the plain value is kept for use. Anything else is taken as already
                     // encrypted and decrypted here.
                     if (FormatterHlp.IsNumeric(e)) {
-                        ContextHlp.SetSettings(SettingKeyList.EmpresaCod, CryptoHlp.Encrypt(e));
+                        ContextHlp.SetSettings(SettingKeyList.CONTEXT_EMPRESA_COD, CryptoHlp.Encrypt(e));
                     } else {
                         e = CryptoHlp.Decrypt(e);
                     }

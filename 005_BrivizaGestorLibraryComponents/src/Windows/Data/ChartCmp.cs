@@ -1,0 +1,41 @@
+using System.Drawing;
+using System.Windows.Forms.DataVisualization.Charting;
+
+namespace Briviza.Gestor.Library.Components.Windows.Data
+{
+    /// <summary>
+    /// Gráfico das telas de indicadores. The drawing of the charts is replaced in the
+    /// reports-and-charts work; here only the members the screens call.
+    /// </summary>
+    public class ChartCmp : Chart
+    {
+        private float legendsFontSize;
+
+        /// <summary>
+        /// Tamanho da fonte das legendas (0 mantém a fonte padrão).
+        /// </summary>
+        public float LegendsFontSize
+        {
+            get { return legendsFontSize; }
+            set
+            {
+                legendsFontSize = value;
+                if (value > 0)
+                {
+                    foreach (Legend Item in Legends)
+                    {
+                        Item.Font = new Font(Item.Font.FontFamily, value);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Esconde (true) ou mostra (false) o gráfico.
+        /// </summary>
+        public void HideControl(bool Hide)
+        {
+            Visible = !Hide;
+        }
+    }
+}

@@ -1,0 +1,123 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Briviza.Gestor.Library.Components.Desktop.Forms;
+using Briviza.Gestor.Library.Components.Windows.Common;
+using Briviza.Gestor.Library.Core.Classes;
+using Briviza.Gestor.Library.Core.Classes.Helpers;
+using Briviza.Gestor.Library.Core.Interfaces;
+using Xunit;
+
+namespace Gestor.Tests.Components
+{
+    public class BaseFormsTests
+    {
+        private class Registro : DataActionItf
+        {
+            public List<string> Acoes = new List<string>();
+            public DataTable Pesquisar() { return null; }
+            public void Incluir() { Acoes.Add("Incluir"); }
+            public void Incluir(out int NewId) { NewId = 1; Acoes.Add("Incluir"); }
+            public void Alterar() { Acoes.Add("Alterar"); }
+            public void Excluir() { Acoes.Add("Excluir"); }
+            public void Carregar() { }
+            public void Preencher(DataRow Row) { }
+        }
+
+        // An editor as the apps write one: a required name checked in Validar, the record built in Salvar.
+        private class NomeEditorFrm : BaseEditorFrm
+        {
+            public TextBoxCmp txtNome = new TextBoxCmp();
+            public Registro Dao = new Registro();
+            public List<string> Erros = new List<string>();
+
+            protected override bool Validar()
+            {
+                if (!txtNome.IsFilled)
+                {
+                    throw new ExceptionHlp(GlobalMsg.CAMPO_NAO_INFORMADO, "Nome");
+                }
+                return true;
+            }
+
+            protected override DataActionItf Salvar(ref string SavedMessage)
+            {
+                return Dao;
+            }
+
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+            protected override void ShowSavedMessage(string SavedMessage) { }
+        }
+
+        private class Mdi : BaseMdi
+        {
+            public List<string> Erros = new List<string>();
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+        }
+
+        [Fact]
+        public void EditorRefusesAnEmptyRequiredFieldWithItsMessageAndSavesOnceFilled()
+        {
+            using (NomeEditorFrm Editor = new NomeEditorFrm())
+            {
+                Editor.ExecSalvar(true, false, true);
+                Assert.False(Editor.Salvou);
+                Assert.Empty(Editor.Dao.Acoes);
+                Assert.Equal(new[] { "O campo não foi informado: Nome." }, Editor.Erros);
+
+                Editor.txtNome.Text = "Maria";
+                Editor.ExecSalvar(true, false, true);
+                Assert.True(Editor.Salvou);
+                Assert.Equal(new[] { "Incluir" }, Editor.Dao.Acoes);
+                Assert.Same(Editor.Dao, Editor.ObjectSaveList[0]);
+            }
+        }
+
+        [Fact]
+        public void EditorAltersALoadedRecordAndOnlyListsWithUseSalvarLista()
+        {
+            using (NomeEditorFrm Editor = new NomeEditorFrm { FormActionType = FormActionTypeList.ALTERAR, ObjectSelectedList = new List<object> { 7 } })
+            {
+                Editor.txtNome.Text = "Maria";
+                Editor.ExecSalvar(true, false, false);
+                Assert.Equal(new[] { "Alterar" }, Editor.Dao.Acoes);
+
+                Editor.UseSalvarLista = true;
+                Editor.ExecSalvar(true, false, false);
+                Assert.Equal(new[] { "Alterar" }, Editor.Dao.Acoes);
+                Assert.Equal(2, Editor.ObjectSaveList.Count);
+            }
+        }
+
+        [Fact]
+        public void MdiOpensOnlyTheChildFormsTheOperatorIsAllowed()
+        {
+            // The session as the app sets it up: a connection instance (never opened here) and the
+            // group's permissions.
+            ContextHlp.SetCache(SqlHlp.KEY_CONNECTION_CACHE, new SqlHlp("Data Source=127.0.0.1"));
+            DataTable Permissoes = new DataTable();
+            Permissoes.Columns.Add("tipo", typeof(int));
+            Permissoes.Columns.Add("permissao_id", typeof(int));
+            Permissoes.Columns.Add("permissao_pai_id", typeof(int));
+            Permissoes.Columns.Add("permissao_objeto", typeof(string));
+            Permissoes.Columns.Add("permissao_nome", typeof(string));
+            Permissoes.Columns.Add("tag", typeof(string));
+            Permissoes.Rows.Add(0, 1, DBNull.Value, "frmAluno", "Alunos", "");
+            ContextHlp.LoadPermission(Permissoes);
+
+            using (Mdi Janela = new Mdi())
+            {
+                Janela.Show();
+                Janela.ShowChieldForm(new BaseFrm { Name = "frmCaixa", PermissionObject = "frmCaixa", Title = "Caixa" });
+                Assert.Empty(Janela.MdiChildren);
+                Assert.Equal(new[] { "Operador sem permissão para esta tarefa: Caixa." }, Janela.Erros);
+
+                Janela.ShowChieldForm(new BaseFrm { Name = "frmAluno", PermissionObject = "frmAluno" });
+                Assert.Single(Janela.MdiChildren);
+                Assert.Equal("frmAluno", Janela.MdiChildren[0].Name);
+                Janela.Close();
+            }
+            ContextHlp.RemoveCache("ContextHlp.TablePermission");
+        }
+    }
+}
