@@ -15,7 +15,6 @@ using Briviza.Gestor.Library.Core.Classes.Helpers;
 
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
-using Briviza.Gestor.Library.Business.Classes.Acesso;
 
 using Briviza.Gestor.Library.Components;
 using Briviza.Gestor.Library.Components.Windows.Menus;

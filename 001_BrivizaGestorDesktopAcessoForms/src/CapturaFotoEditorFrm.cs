@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Threading;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
-using Briviza.Gestor.Library.Core.Domain.DataEntities;
 using Briviza.Gestor.Library.Core.Interfaces;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Windows.Common;

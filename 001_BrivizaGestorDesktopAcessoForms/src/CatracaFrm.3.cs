@@ -10,7 +10,6 @@ using AForge.Video;
 using AForge.Video.DirectShow;
 
 using Briviza.Gestor.Library.Business.Classes.Administracao;
-using Briviza.Gestor.Library.Business.Classes.Description;
 using Briviza.Gestor.Library.Business.Classes.Enums;
 using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Business.Classes.Recepcao;

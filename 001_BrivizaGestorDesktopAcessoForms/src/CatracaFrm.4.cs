@@ -1,11 +1,6 @@
-using Briviza.Gestor.Desktop.Classes;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Comum;
-using Briviza.Gestor.Library.Business.Classes.DataObjects;
 using Briviza.Gestor.Library.Business.Classes.Enums;
-using Briviza.Gestor.Library.Business.Classes.Gateway;
-using Briviza.Gestor.Library.Business.Classes.Sped;
-using Briviza.Gestor.Library.Business.Classes.Sql;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Components.Windows.Containers;
@@ -20,14 +15,6 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
 {
     partial class CatracaFrm
     {
-        #region Delegates
-        public delegate void OnNoticeEvent(string Notice);
-        /// <summary>
-        /// Carries the same values Face_OnCapture passes for a matched face.
-        /// </summary>
-        public delegate void OnInputEvent(AcessoTipoUsuarioEnm userType, int bioId, AcessoTipoEnm type, string userCode);
-        #endregion
-
         #region Métodos Privados
         /// <summary>
         /// Device flags come from this machine's settings, where any value above 0 enables a
@@ -55,9 +42,9 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                 this.Refresh();
 
                 // Ler as configurações do computador
-                UseInner = Convert.ToInt32(ContextHlp.GetSettings(SettingKeyList.AccessCatracaInner)) > 0;
-                UseBiometric = Convert.ToInt32(ContextHlp.GetSettings(SettingKeyList.AccessCatracaBiometria)) > 0;
-                UseFacial = Convert.ToInt32(ContextHlp.GetSettings(SettingKeyList.AccessCatracaFacial)) > 0;
+                UseInner = Convert.ToInt32(ContextHlp.GetSettings(SettingKeyList.INNER_USAGE)) > 0;
+                UseBiometric = Convert.ToInt32(ContextHlp.GetSettings(SettingKeyList.BIOMETRIC_USAGE)) > 0;
+                UseFacial = Convert.ToInt32(ContextHlp.GetSettings(SettingKeyList.FACE_USAGE)) > 0;
                 UseBiometria2 = Global.Parametro.GetValor(ParametroKeyEnm.USE_BIOMETRIA_2, true) == "1";
 
                 // Configurar biometria

@@ -1,21 +1,12 @@
-using Briviza.Gestor.Desktop.Acesso.Classes;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Briviza.Gestor.Library.Business.Classes.Automation;
 using Briviza.Gestor.Library.Business.Classes.Fitness;
-using Briviza.Gestor.Library.Business.Classes.Map.Fit;
-using Briviza.Gestor.Library.Business.Classes.Map.Rec;
-using Briviza.Gestor.Library.Business.Classes.Map.Seg;
-using Briviza.Gestor.Library.Business.Classes.Map.Sis;
 using Briviza.Gestor.Library.Business.Classes.Recepcao;
-using Briviza.Gestor.Library.Business.Classes.Segmentacao;
-using Briviza.Gestor.Library.Business.Classes.Sistema;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Windows.Common;
-using Briviza.Gestor.Library.Components.Windows.Video;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Devices.Classes;
 

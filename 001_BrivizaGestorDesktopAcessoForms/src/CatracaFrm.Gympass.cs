@@ -5,7 +5,6 @@ using System.Linq;
 
 using Briviza.Gestor.Library.Core;
 using Briviza.Gestor.Library.Core.Classes;
-using Briviza.Gestor.Library.Core.Classes.Exceptions;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Components;
@@ -14,7 +13,6 @@ using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
 using Briviza.Gestor.Library.Business.Classes.Fitness;
-using Briviza.Gestor.Library.Business.Classes.Fitness.Report;
 using Briviza.Gestor.Library.Business.Classes.Recepcao;
 using Briviza.Gestor.Library.Business.Classes.Enums;
 
@@ -22,12 +20,6 @@ using System.IO.Ports;
 
 using Briviza.Gestor.Library.Devices;
 using Briviza.Gestor.Library.Devices.Classes.Helpers;
-using Briviza.Gestor.Library.Devices.Sagem;
-using Briviza.Gestor.Library.Devices.ControlID;
-using Briviza.Gestor.Library.Devices.Futronic;
-using Briviza.Gestor.Library.Devices.Hikvision;
-using Briviza.Gestor.Library.Devices.Raciocinio;
-using Briviza.Gestor.Library.Devices.Classes.Enums;
 using System.Timers;
 
 namespace Briviza.Gestor.Desktop.Acesso.Forms
@@ -186,7 +178,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                                     Observacao = "",
                                     Operador = new FuncionarioPst() { Id = Global.Funcionario.Id },
                                 };
-                                UserType = UserTypeList.ALUNO;
+                                UserType = (short)AcessoTipoUsuarioEnm.ALUNO;
                                 string codigoControle;
                                 // The id is sent with a "1" in front, e.g. id 42 becomes 142. An
                                 // id of ten digits makes the string exceed Int32 and
@@ -215,7 +207,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                                         Observacao = "",
                                         Operador = new FuncionarioPst() { Id = Global.Funcionario.Id },
                                     };
-                                    UserType = UserTypeList.FUNCIONARIO;
+                                    UserType = (short)AcessoTipoUsuarioEnm.FUNCIONARIO;
                                     string codigoControle;
                                     // Employees get the same "1" prefix as members here.
                                     accessPst.ValidarEntrada(UserType, Convert.ToInt32("1" + Convert.ToString(table.Rows[0]["id"])), Convert.ToInt16(AcessoTipoEnm.LIVRE), Global.Empresa.Id, "", out codigoControle);

@@ -3,21 +3,16 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Briviza.Gestor.Desktop.Classes;
 using Briviza.Gestor.Library.Business.Classes;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Comum;
-using Briviza.Gestor.Library.Business.Classes.Educacao;
 using Briviza.Gestor.Library.Business.Classes.Enums;
 using Briviza.Gestor.Library.Business.Classes.Fitness;
-using Briviza.Gestor.Library.Business.Classes.Sql;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Devices.Classes.Helpers;
-using Briviza.Gestor.Library.Gateway.Classes.Api;
-using Briviza.Gestor.Library.Business.Classes.Gateway;
 
 namespace Briviza.Gestor.Desktop.Acesso.Forms
 {

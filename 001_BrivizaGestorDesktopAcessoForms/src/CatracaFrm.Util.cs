@@ -1,11 +1,6 @@
-using Briviza.Gestor.Desktop.Classes;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Comum;
-using Briviza.Gestor.Library.Business.Classes.DataObjects;
 using Briviza.Gestor.Library.Business.Classes.Enums;
-using Briviza.Gestor.Library.Business.Classes.Gateway;
-using Briviza.Gestor.Library.Business.Classes.Sped;
-using Briviza.Gestor.Library.Business.Classes.Sql;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Components.Windows.Containers;

@@ -10,13 +10,10 @@ using Briviza.Gestor.Library.Business.Classes.Recepcao;
 using Briviza.Gestor.Library.Business.Classes.Recepcao.Model;
 using Briviza.Gestor.Library.Components;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
-using Briviza.Gestor.Library.Core.Classes.Exceptions;
-using Briviza.Gestor.Library.Business.Classes.Integracoes;
-using Briviza.Gestor.Library.Components.Information;
 using Briviza.Gestor.Library.Devices.Classes.Helpers;
 using AForge.Video.DirectShow;
 using ZXing;
-using Briviza.Gestor.Desktop.Acesso.GatewayProxy;
+using Briviza.Gestor.Desktop.Financeiro.GatewayProxy;
 using System.Timers;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Components.Windows.Containers;
@@ -631,27 +628,27 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                             }
                         }
                         //INCLUIDO O CANCELADO PARA SE COMPORTAR DE FORMA DIFERENTE, COM COR PRÓPRIA
-                        else if (Situacao.Equals(SituacaoDic[((short)(SituacaoMdl.LIBERADO))]))
+                        else if (Situacao.Equals(SituacaoDic[((short)(SituacaoPessoaEnm.Liberado))]))
                         {
                             ForeColor = pnlCorLiberado.ForeColor;
                             BackColor = pnlCorLiberado.BackColor;
                         }
-                        else if (Situacao.Equals(SituacaoDic[((short)(SituacaoMdl.VENCIDO))]))
+                        else if (Situacao.Equals(SituacaoDic[((short)(SituacaoPessoaEnm.Vencido))]))
                         {
                             ForeColor = pnlCorVencido.ForeColor;
                             BackColor = pnlCorVencido.BackColor;
                         }
-                        else if (Situacao.Equals(SituacaoDic[((short)(SituacaoMdl.BLOQUEADO))]))
+                        else if (Situacao.Equals(SituacaoDic[((short)(SituacaoPessoaEnm.Bloqueado))]))
                         {
                             ForeColor = pnlCorBloqueado.ForeColor;
                             BackColor = pnlCorBloqueado.BackColor;
                         }
-                        else if (Situacao.Equals(SituacaoDic[((short)(SituacaoMdl.CANCELADO))]))
+                        else if (Situacao.Equals(SituacaoDic[((short)(SituacaoPessoaEnm.Cancelado))]))
                         {
                             ForeColor = pnlCorCancelado.ForeColor;
                             BackColor = pnlCorCancelado.BackColor;
                         }
-                        else if (Situacao.Equals(SituacaoDic[((short)(SituacaoMdl.TRANCADO))]))
+                        else if (Situacao.Equals(SituacaoDic[((short)(SituacaoPessoaEnm.Trancado))]))
                         {
                             ForeColor = pnlCorTrancado.ForeColor;
                             BackColor = pnlCorTrancado.BackColor;

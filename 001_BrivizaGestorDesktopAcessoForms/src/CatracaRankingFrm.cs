@@ -7,9 +7,6 @@ using Briviza.Gestor.Library.Business.Classes.Recepcao;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Core.Classes.Base;
-using Briviza.Gestor.Library.Core.Classes.Recepcao;
-using Briviza.Gestor.Library.Core.Interfaces.Base;
-using Briviza.Gestor.Library.Core.Resources;
 
 namespace Briviza.Gestor.Desktop.Acesso.Forms
 {

@@ -32,9 +32,9 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                         Global.Empresa = new EmpresaPst(Convert.ToInt32(Token));
                     }
 
-                    if (ContextHlp.GetSettings(SettingKeyList.ComputadorCodigo) != Global.Empresa.CodigoExterno)
+                    if (ContextHlp.GetSettings(SettingKeyList.WORKSTATION) != Global.Empresa.CodigoExterno)
                     {
-                        ContextHlp.SetSettings(SettingKeyList.ComputadorCodigo, Global.Empresa.CodigoExterno);
+                        ContextHlp.SetSettings(SettingKeyList.WORKSTATION, Global.Empresa.CodigoExterno);
                     }
 
                     if (Sql.UseConnectionSlave)

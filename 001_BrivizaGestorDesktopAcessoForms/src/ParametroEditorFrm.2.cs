@@ -1,18 +1,11 @@
 using System;
 using System.Collections;
 using AForge.Video.DirectShow;
-using Briviza.Gestor.Library.Business.Models;
-using Briviza.Gestor.Library.Commons.Constants;
-using Briviza.Gestor.Library.Commons.Enumerators;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
-using Briviza.Gestor.Library.Components.Enumerators;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Components.Windows.Containers;
-using Briviza.Gestor.Library.Components.Windows.General;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
-using Briviza.Gestor.Library.Core.Classes.Security;
 using Briviza.Gestor.Library.Devices.Classes.Helpers;
-using Briviza.Gestor.Library.Gateway.Interfaces;
 using Briviza.Gestor.Library.Automation.Classes.Helpers;
 
 
@@ -95,7 +88,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
             if (cmbBiometriaTopdata.SelectedIndex == 1 || cmbBiometriaTopdata.SelectedIndex == 2) {
                 
                 if (cmbBiometriaTopdata.SelectedIndex == 1) {
-                    manufacturerId = BiometricHlp.ManufacturerEnm.Nitgen;
+                    manufacturerId = BiometricHlp.ManufacturerEnm.NITGEN;
                 }
                 else if (cmbBiometriaTopdata.SelectedIndex == 2) {
                     manufacturerId = BiometricHlp.ManufacturerEnm.LC;
@@ -115,10 +108,10 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                 }
             }
 
-            if (manufacturerId == BiometricHlp.ManufacturerEnm.DigitalPersona) {
+            if (manufacturerId == BiometricHlp.ManufacturerEnm.DIGITAL_PERSONA) {
                 cmbBiometria.SelectedIndex = 1;
             }
-            else if (manufacturerId == BiometricHlp.ManufacturerEnm.Nitgen) {
+            else if (manufacturerId == BiometricHlp.ManufacturerEnm.NITGEN) {
                 cmbBiometria.SelectedIndex = 2;
 
                 // If the key is absent, the Hashtable returns null and Convert.ToString gives "",
@@ -126,10 +119,10 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                 if (argumentos.ContainsKey("INNER_BIOMETRICO") || cmbBiometriaTopdata.SelectedIndex == 1) 
                     chkEmbarcadoNitgen.Checked = Convert.ToString(argumentos["INNER_BIOMETRICO"]) == "1";
             }
-            else if (manufacturerId == BiometricHlp.ManufacturerEnm.Suprema) {
+            else if (manufacturerId == BiometricHlp.ManufacturerEnm.SUPREMA) {
                 cmbBiometria.SelectedIndex = 3;
             }
-            else if (manufacturerId == BiometricHlp.ManufacturerEnm.Sdk) {
+            else if (manufacturerId == BiometricHlp.ManufacturerEnm.GRIAULE) {
                 cmbBiometria.SelectedIndex = 4;
             }
             else if (manufacturerId == BiometricHlp.ManufacturerEnm.LC) {

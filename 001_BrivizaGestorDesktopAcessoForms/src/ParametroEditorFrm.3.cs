@@ -37,7 +37,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                 FaceHlp.ManufacturerEnm sensorFacial = (FaceHlp.ManufacturerEnm) this.cmbSensorFacial.SelectedIndex;
                 InnerHlp.ConnectionEnm conexao = InnerHlp.ConnectionEnm.Serial;
                 string spinWait = "";
-                if (manufacturer == InnerHlp.ManufacturerEnm.Serial)
+                if (manufacturer == InnerHlp.ManufacturerEnm.InnerSerial)
                 {
                     // A port typed into the box is accepted even when no list item is selected; it
                     // fails only when both are missing.
@@ -82,7 +82,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                     conexao = InnerHlp.ConnectionEnm.Serial;
                     spinWait = "0";
                 }
-                else if (manufacturer == InnerHlp.ManufacturerEnm.Topdata)
+                else if (manufacturer == InnerHlp.ManufacturerEnm.InnerTopdata)
                 {
                     if (this.txtPortaTopdata.Text == "")
                     {
@@ -159,7 +159,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                     }
                     spinWait = this.chkGiroTopData.Checked ? "1" : "0";
                 }
-                else if (manufacturer == InnerHlp.ManufacturerEnm.TCA)
+                else if (manufacturer == InnerHlp.ManufacturerEnm.InnerTCA)
                 {
                     if (this.txtPortaTCA.Text == "")
                     {
@@ -178,7 +178,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                     conexao = InnerHlp.ConnectionEnm.DLL;
                     spinWait = "0";
                 }
-                else if (manufacturer == InnerHlp.ManufacturerEnm.Ritmo)
+                else if (manufacturer == InnerHlp.ManufacturerEnm.InnerUSB)
                 {
                     if (this.txtPortaUSB.Text == "")
                     {
@@ -197,7 +197,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                     conexao = InnerHlp.ConnectionEnm.USB;
                     spinWait = "0";
                 }
-                else if (manufacturer == InnerHlp.ManufacturerEnm.Henry)
+                else if (manufacturer == InnerHlp.ManufacturerEnm.InnerCatracaHenry)
                 {
                     if (this.txtPortaHenry.Text == "")
                     {
@@ -244,7 +244,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                 Global.Parametro.SetValor("INNER_SPIN_WAIT" + sufixo, spinWait);
                 // Nitgen without the embedded box stores empty biometric arguments, which clears
                 // any earlier value.
-                if ((biometria == BiometricHlp.ManufacturerEnm.Nitgen) && this.chkEmbarcadoNitgen.Checked)
+                if ((biometria == BiometricHlp.ManufacturerEnm.NITGEN) && this.chkEmbarcadoNitgen.Checked)
                 {
                     argumentosBiometria = "INNER_BIOMETRICO=1";
                 }

@@ -4,23 +4,9 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using Briviza.Gestor.Business.Acesso;
-using Briviza.Gestor.Business.Acesso.Entity;
-using Briviza.Gestor.Business.Acesso.ValueObject;
-using Briviza.Gestor.Business.Gateway;
-using Briviza.Gestor.Component.Mifare;
-using Briviza.Gestor.Core;
-using Briviza.Gestor.Core.Acesso.Arquivo.Software;
-using Briviza.Gestor.Core.Crypto;
-using Briviza.Gestor.Core.Extension;
-using Briviza.Gestor.Core.Types;
 using Briviza.Gestor.Desktop.Acesso.Properties;
-using Briviza.Gestor.Devices;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Windows.Common;
-using Briviza.Gestor.Library.Components.Windows.DataBind;
-using Gestor.Gateway.Notificador.Entity.Request.Command;
-using Gestor.Gateway.Notificador.ValueObject.Define;
 
 namespace Briviza.Gestor.Desktop.Acesso.Forms
 {

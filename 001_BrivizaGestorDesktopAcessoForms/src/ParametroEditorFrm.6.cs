@@ -1,11 +1,3 @@
-using Briviza.Gestor.Desktop.Acesso.Containers;
-using Briviza.Gestor.Desktop.Acesso.Controls;
-using Briviza.Gestor.Desktop.Acesso.Devices.Engines;
-using Briviza.Gestor.Desktop.Acesso.Gateway;
-using Briviza.Gestor.Desktop.Acesso.GettersSetters;
-using Briviza.Gestor.Desktop.Acesso.Reports;
-using Briviza.Gestor.Desktop.Acesso.Shared;
-using Briviza.Gestor.Desktop.Acesso.Tasks;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using System;
@@ -14,13 +6,7 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Briviza.Gestor.Business.Engines;
-using Briviza.Gestor.Business.Enumerations;
-using Briviza.Gestor.Desktop.Acesso.Adicionais.Forms;
-using Briviza.Gestor.Desktop.Acesso.Adicionais.Tasks;
 using Briviza.Gestor.Desktop.Acesso.Properties;
-using Briviza.Gestor.Library.Components.Desktop.Menus;
-using Briviza.Gestor.Library.Components.Windows.Forms;
 using Briviza.Gestor.Library.Components.Desktop.Containers;
 
 namespace Briviza.Gestor.Desktop.Acesso.Forms

@@ -1,11 +1,11 @@
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
 using Briviza.Gestor.Library.Business.Classes.Fitness;
+using Briviza.Gestor.Library.Business.Classes.Enums;
 using Briviza.Gestor.Library.Business.Classes.Recepcao;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
-using Briviza.Gestor.Library.Core.Enum;
 using Briviza.Gestor.Library.Core.Interfaces;
 using System;
 using System.Collections.Generic;
@@ -18,10 +18,11 @@ using Briviza.Gestor.Library.Components.Windows.Menus;
 using Briviza.Gestor.Library.Components.Windows.Data;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Components.Windows.Containers;
-using Components = Briviza.Gestor.Library.Components;
 
 namespace Briviza.Gestor.Desktop.Acesso.Forms
 {
+    using Components = Briviza.Gestor.Library.Components;
+
     /// <summary>
     /// Editor that returns an AcessoPst for a manual release (Tipo 3) from the Base or Clube tab,
     /// or for a fingerprint import (Tipo -1) from the Clube tab.
@@ -430,7 +431,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                     }
 
                     // Somente se for aluno ou colab
-                    if (UserType == (Int16)TipoPessoaEnm.Aluno)
+                    if (UserType == (Int16)AcessoTipoUsuarioEnm.ALUNO)
                     {
                         // UserId and UserType come from the selected row. When no row with an id
                         // is selected, they keep their current values, which are the public
@@ -440,7 +441,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                             Id = UserId
                         };
                     }
-                    else if (UserType == (Int16)TipoPessoaEnm.Funcionario)
+                    else if (UserType == (Int16)AcessoTipoUsuarioEnm.FUNCIONARIO)
                     {
                         AcessoPst.Funcionario = new FuncionarioPst
                         {

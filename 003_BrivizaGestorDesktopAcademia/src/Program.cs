@@ -4,7 +4,7 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using Briviza.Gestor.Desktop.Academia.Forms;
-using Briviza.Gestor.Desktop.Academia.GatewayProxy;
+using Briviza.Gestor.Desktop.Financeiro.GatewayProxy;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
 using Briviza.Gestor.Library.Core.Classes;
@@ -92,7 +92,7 @@ namespace Briviza.Gestor.Desktop.Academia
             ComponentsHlp.CheckPreviousRun();
 
             //Acessa o contexto anterior
-            string Token = ContextHlp.GetSettings(SettingKeyList.ContextEmpresaCod);
+            string Token = ContextHlp.GetSettings(SettingKeyList.CONTEXT_EMPRESA_COD);
 
             if (string.IsNullOrEmpty(Token) && !ContextHlp.UseTempSettings)
             {
@@ -118,7 +118,7 @@ namespace Briviza.Gestor.Desktop.Academia
             {
                 if (FormatterHlp.IsNumeric(Token))
                 {
-                    ContextHlp.SetSettings(SettingKeyList.ContextEmpresaCod, CryptoHlp.Encrypt(Token));
+                    ContextHlp.SetSettings(SettingKeyList.CONTEXT_EMPRESA_COD, CryptoHlp.Encrypt(Token));
                 }
                 else
                 {
@@ -278,11 +278,11 @@ namespace Briviza.Gestor.Desktop.Academia
 
                 if (string.IsNullOrEmpty(Token))
                 {
-                    EmpresaCod = ContextHlp.GetSettings(SettingKeyList.ContextEmpresaCod);
+                    EmpresaCod = ContextHlp.GetSettings(SettingKeyList.CONTEXT_EMPRESA_COD);
 
                     if (FormatterHlp.IsNumeric(EmpresaCod))
                     {
-                        ContextHlp.SetSettings(SettingKeyList.ContextEmpresaCod, CryptoHlp.Encrypt(EmpresaCod));
+                        ContextHlp.SetSettings(SettingKeyList.CONTEXT_EMPRESA_COD, CryptoHlp.Encrypt(EmpresaCod));
                     }
                     else
                     {

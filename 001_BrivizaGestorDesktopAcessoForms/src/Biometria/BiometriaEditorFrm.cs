@@ -1,7 +1,6 @@
 namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
 {
     using Briviza.Gestor.Desktop.Acesso;
-    using Briviza.Gestor.Desktop.Acesso.Classes;
     using Briviza.Gestor.Library.Business.Classes.Administracao;
     using Briviza.Gestor.Library.Business.Classes.Fitness;
     using Briviza.Gestor.Library.Business.Classes.Recepcao;
@@ -11,7 +10,6 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
     using Briviza.Gestor.Library.Core.Classes;
     using Briviza.Gestor.Library.Core.Classes.Base;
     using Briviza.Gestor.Library.Core.Classes.Helpers;
-    using Briviza.Gestor.Library.Core.Classes.Sql;
     using Briviza.Gestor.Library.Core.Interfaces;
     using Briviza.Gestor.Library.Devices.Classes.Helpers;
     using System;

@@ -1,4 +1,3 @@
-using Briviza.Gestor.Desktop.Components;
 using Briviza.Gestor.Library.Business.Classes;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
@@ -206,7 +205,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
 
                 // The enum is sent as its numeric value. qtd receives how many records were
                 // collected and is shown in the message below.
-                Library.Core.Classes.Global.CadastroColetarWS(Convert.ToInt16(Entidade), Convert.ToString(Nome), out qtd);
+                Global.CadastroColetarWS(Convert.ToInt16(Entidade), Convert.ToString(Nome), out qtd);
 
                 ShowDialogInformation("Concluído" + ContextHlp.NEW_LINE +
                             Convert.ToString(qtd) + " registro(s) coletado(s)");

@@ -7,15 +7,11 @@ using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Financeiro;
-using Briviza.Gestor.Library.Components.Desktop.Common;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Desktop.Containers;
-using Briviza.Gestor.Library.Components.Desktop.Data;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Components.Windows.Containers;
 using Briviza.Gestor.Library.Components.Windows.Data;
-using Briviza.Gestor.Library.Components.Windows.Enums;
-using Briviza.Gestor.Library.Components.Windows.FindFlow;
 #endregion
 
 namespace Briviza.Gestor.Desktop.Academia.BancoDeDados

@@ -1,7 +1,6 @@
 using Briviza.Gestor.Library.Components.Desktop.Containers;
 using Briviza.Gestor.Library.Components.Windows.Containers;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
-using Briviza.Gestor.Library.Core.Extensions;
 using System.Windows.Forms;
 
 namespace Briviza.Gestor.Desktop.Academia.Components

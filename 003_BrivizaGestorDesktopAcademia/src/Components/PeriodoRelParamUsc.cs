@@ -3,7 +3,6 @@ using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Components.Windows.Containers;
 using Briviza.Gestor.Library.Components.Desktop.Containers;
 using System.Collections.Generic;
-using Briviza.Gestor.Library.Core.Extensions;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 
 namespace Briviza.Gestor.Desktop.Academia.Components

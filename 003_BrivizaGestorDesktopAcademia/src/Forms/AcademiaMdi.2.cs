@@ -1,22 +1,36 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
-using Briviza.Gestor.Library.Core.Classes.Vos;
-using Briviza.Gestor.Business.BusinessLib.Component;
-using Briviza.Gestor.Library.Core.Classes.Vos.Ado;
 using Briviza.Gestor.Desktop.Academia.Forms.Aluno;
-using Briviza.Gestor.Library.Core.Classes.Loaders.Lib;
 using Briviza.Gestor.Desktop.Academia.Forms.Gerencial;
 using Briviza.Gestor.Desktop.Academia.Forms.Caixa;
 using Briviza.Gestor.Desktop.Academia.Forms.Telemarketing;
 using Briviza.Gestor.Desktop.Academia.Forms.Integracao;
 using System.Diagnostics;
+using Briviza.Gestor.Desktop.Academia.BancoDeDados;
+using Briviza.Gestor.Desktop.Academia.Forms.Administracao;
+using Briviza.Gestor.Desktop.Academia.Forms.Agenda;
+using Briviza.Gestor.Desktop.Academia.Forms.Comercial;
+using Briviza.Gestor.Desktop.Academia.Forms.Ferramentas;
+using Briviza.Gestor.Library.Automation.Classes.Helpers;
+using Briviza.Gestor.Library.Business.Classes.Administracao;
+using Briviza.Gestor.Library.Business.Classes.Comercial;
+using Briviza.Gestor.Library.Business.Classes.Financeiro;
+using Briviza.Gestor.Library.Business.Classes.Fitness;
+using Briviza.Gestor.Library.Business.Classes.Recepcao;
+using Briviza.Gestor.Library.Business.Classes.Telemarketing;
+using Briviza.Gestor.Library.Components;
+using Briviza.Gestor.Library.Core.Classes;
+using Briviza.Gestor.Library.Core.Classes.Base;
+using Briviza.Gestor.Library.Core.Interfaces;
+using Briviza.Gestor.Library.Gateway;
 using System.Threading;
 using Briviza.Gestor.Library.Components.Windows.Containers;
-using Briviza.Gestor.Library.Components.Windows.Utils;
 
 namespace Briviza.Gestor.Desktop.Academia.Forms {
     public partial class AcademiaMdi : BaseMdi {
@@ -717,6 +731,320 @@ namespace Briviza.Gestor.Desktop.Academia.Forms {
             };
 
             ShowChieldForm(mdiChield);
+        }
+
+        #endregion
+
+                #region Arquivo
+
+        /// <summary>
+        /// Abre uma lista simples (BasePesquisaFrm) sobre a classe de persistência da entidade, para os cadastros
+        /// que não têm janela própria.
+        /// </summary>
+        private void AbrirCadastro(string frmName, string titulo, Func<DataActionItf> busca, Func<BaseEditorFrm> editor = null) {
+            var mdiChield = new CadastroPesquisaFrm { Name = frmName, PermissionObject = frmName, Title = titulo, Busca = busca, Editor = editor };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuArquivoAdmColab_Click(object sender, EventArgs e) {
+            AbrirCadastro("frmFuncionario", "Funcionário", () => new FuncionarioPst { Filters = new List<BaseMdl.Filter> { new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.Id) } });
+        }
+
+        private void mnuArquivoAdmPers_Click(object sender, EventArgs e) {
+            AbrirCadastro("frmPersonal", "Personal", () => new AlunoPersonalPst());
+        }
+
+        private void mnuAdmUnidade_Click(object sender, EventArgs e) {
+            var frmName = "frmEmpresaEditor";
+            var mdiChield = new EmpresaEditorFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuComPlano_Click(object sender, EventArgs e) {
+            AbrirCadastro("frmPlano", "Plano", () => new PlanoPst(), () => new PlanoEditorFrm());
+        }
+
+        private void mnuComArqTaxa_Click(object sender, EventArgs e) {
+            AbrirCadastro("frmTaxa", "Taxa (Produto ou Serviço)", () => new TaxaPst());
+        }
+
+        private void mnuComArqTermo_Click(object sender, EventArgs e) {
+            AbrirCadastro("frmTermoAdesao", "Termo de Adesão (Contrato)", () => new TermoAdesaoPst(), () => new TermoAdesaoEditorFrm());
+        }
+
+        private void mnuComArqBanco_Click(object sender, EventArgs e) {
+            AbrirCadastro("frmBanco", "Banco", () => new BancoPst());
+        }
+
+        private void mnuComComissao_Click(object sender, EventArgs e) {
+            AbrirCadastro("frmComissao", "Comissão", () => new ComissaoPst());
+        }
+
+        private void mnuArqAdmOperCartao_Click(object sender, EventArgs e) {
+            AbrirCadastro("frmOperadoraCartao", "Operadora de Cartão", () => new OperadoraCartaoPst());
+        }
+
+        private void mnuMotSuspensao_Click(object sender, EventArgs e) {
+            AbrirCadastro("frmAcessoBloqueioMotivo", "Motivo de Bloqueio/Suspensão", () => new AcessoBloqueioMotivoPst());
+        }
+
+        private void mnuCargo_Click(object sender, EventArgs e) {
+            AbrirCadastro("frmCargo", "Cargo", () => new CargoPst());
+        }
+
+        private void mnuArqTmkScript_Click(object sender, EventArgs e) {
+            AbrirCadastro("frmContatoScript", "Script para Contato", () => new ContatoScriptPst());
+        }
+
+        private void mnuArqTelemarkMotivContAlu_Click(object sender, EventArgs e) {
+            AbrirCadastro("frmAlunoContatoMotivo", "Resposta do Aluno", () => new AlunoContatoMotivoPst());
+        }
+
+        private void mnuArqTelemarkMotivContVis_Click(object sender, EventArgs e) {
+            AbrirCadastro("frmVisitanteContatoMotivo", "Resposta do Visitante", () => new VisitanteContatoMotivoPst());
+        }
+
+        private void mnuArqAdmParam_Click(object sender, EventArgs e) {
+            AbrirCadastro("frmParametro", "Parâmetros", () => new ParametroPst(Global.Empresa.Id));
+        }
+
+        private void mnuArqAdmPermRest_Click(object sender, EventArgs e) {
+            var frmName = "frmPermissao";
+            var mdiChield = new PermissaoFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuLog_Click(object sender, EventArgs e) {
+            var frmName = "frmLog";
+            var mdiChield = new LogFrm { Name = frmName, PermissionObject = frmName, TipoLog = LogFrm.TipoLogEnm.BANCO_DADOS };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuLogFunc_Click(object sender, EventArgs e) {
+            var frmName = "frmLogFuncionario";
+            var mdiChield = new LogFrm { Name = frmName, PermissionObject = frmName, TipoLog = LogFrm.TipoLogEnm.FUNCIONARIO };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuLogFuncTransfCarteira_Click(object sender, EventArgs e) {
+            var frmName = "frmLogTransfCarteira";
+            var mdiChield = new LogFrm { Name = frmName, PermissionObject = frmName, TipoLog = LogFrm.TipoLogEnm.ALUNO };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuMensagem_Click(object sender, EventArgs e) {
+            var frmName = "frmBroadcast";
+            var mdiChield = new BroadcastFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        #endregion
+
+        #region Agenda
+
+        private void mnuAgendaCadastro_Click(object sender, EventArgs e) {
+            var frmName = "frmAgendaCadastro";
+            var mdiChield = new AlunoAgendaFrm { Name = frmName, PermissionObject = frmName, CategoriaAgenda = AlunoAgendaEditorFrm.CategoriaAgendaEnm.TODAS };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuAgendaCadastroAtiv_Click(object sender, EventArgs e) {
+            AbrirCadastro("frmHorarioAula", "Cadastro de Atividade", () => new HorarioAulaPst(), () => new HorarioAulaEditorFrm());
+        }
+
+        private void mnuAgendaCalendarioAgend_Click(object sender, EventArgs e) {
+            var frmName = "frmAgendaCalendario";
+            var mdiChield = new AgendaCalendarioFrm(AgendaCalendarioFrm.CalendarioEnm.AGENDA) { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuAgendaCalendarioAtiv_Click(object sender, EventArgs e) {
+            var frmName = "frmAtividadeCalendario";
+            var mdiChield = new AgendaCalendarioFrm(AgendaCalendarioFrm.CalendarioEnm.ATIVIDADE) { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuAgendaCalendarioProgAcomp_Click(object sender, EventArgs e) {
+            var frmName = "frmProgAcompCalendario";
+            var mdiChield = new AgendaCalendarioFrm(AgendaCalendarioFrm.CalendarioEnm.ACOMPANHAMENTO) { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuAgendaParticipacaoAtiv_Click(object sender, EventArgs e) {
+            AbrirCadastro("frmAudienciaAula", "Histórico de Participação", () => new AudienciaAulaPst());
+        }
+
+        private void mnuTarefasAudienciaAula_Click(object sender, EventArgs e) {
+            var frmName = "frmOcupacaoAula";
+            var mdiChield = new OcupacaoFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        #endregion
+
+        #region Gympay
+
+        private void mnuAlunoCobRecPortador_Click(object sender, EventArgs e) {
+            var frmName = "frmRecorrentePortador";
+            var mdiChield = new RecorrentePortadorFrm { Name = frmName, PermissionObject = frmName };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuCaixaAcoesConvertCarnet_Click(object sender, EventArgs e) {
+            var frmName = "frmMovConvCarnet";
+            var mdiChield = new MovimentoFrm { Name = frmName, PermissionObject = frmName, Acao = MovimentoFrm.AcaoEnm.CONVERTER_CARNET };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuCaixaAcoesConvertRecorr_Click(object sender, EventArgs e) {
+            var frmName = "frmMovConvRecorrente";
+            var mdiChield = new MovimentoFrm { Name = frmName, PermissionObject = frmName, Acao = MovimentoFrm.AcaoEnm.CONVERTER_RECORRENTE };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuGympayRelatorio_Click(object sender, EventArgs e) {
+            var frmName = "frmGympayRelatorio";
+            var mdiChield = new CaixaRelatorioFrm { Name = frmName, PermissionObject = frmName, UseOnLine = true };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        private void mnuAlunoCobGytConheca_Click(object sender, EventArgs e) { Process.Start("https://www.gymtime.com.br"); }
+
+        private void mnuAlunoCobGytPortal_Click(object sender, EventArgs e) { Process.Start("https://app.gymtime.com.br"); }
+
+        #endregion
+
+        #region Ferramentas
+
+        private void mnuFerramLicenca_Click(object sender, EventArgs e) {
+            var frmName = "frmLicenca";
+            var mdiChield = new LicenceFrm { Name = frmName, PermissionObject = frmName, EmpresaId = Global.Empresa.Id, EmpresaNome = Global.Empresa.Nome, Licenca = Global.Empresa.Licenca };
+
+            ShowChieldForm(mdiChield);
+        }
+
+        /// <summary>
+        /// As tarefas de banco de dados rodam forçadas pelo JobHlp da unidade, fora da linha da interface; o
+        /// resultado é exibido ao final.
+        /// </summary>
+        private void ExecutarTarefa(Func<JobHlp, string> tarefa) {
+            ContextHlp.ExecuteAsync(() => {
+                try {
+                    ShowDialogInformation(tarefa(JobHlp.New(Global.Empresa.Id)));
+                }
+                catch (Exception ex) { ExceptHandler(ex); }
+            }, ApartmentState.MTA);
+        }
+
+        private void mnuFerramBackup_Click(object sender, EventArgs e) { ExecutarTarefa(job => job.Backup(true)); }
+
+        private void mnuFerramJob_Click(object sender, EventArgs e) { ExecutarTarefa(job => job.JobExec(true)); }
+
+        private void mnuFerramVerify_Click(object sender, EventArgs e) { ExecutarTarefa(job => job.Verify(true)); }
+
+        private void mnuBancoPrompt_Click(object sender, EventArgs e) {
+            try { Process.Start("cmd.exe"); }
+            catch (Exception ex) { ExceptHandler(ex); }
+        }
+
+        private void mnuFerramRedutorLink_Click(object sender, EventArgs e) {
+            try {
+                var url = ComponentsHlp.ShowInputBox("Redutor de Link", "Informe o endereço (URL) que será reduzido.", "", this);
+                if (!string.IsNullOrEmpty(url))
+                    ComponentsHlp.ShowInputBox("Redutor de Link", "Endereço reduzido:", Global.CreateGateway().ReduzirUrl(url), this);
+            }
+            catch (Exception ex) { ExceptHandler(ex); }
+        }
+
+        private void mnuFerramTesteEmail_Click(object sender, EventArgs e) {
+            try {
+                var email = ComponentsHlp.ShowInputBox("Testar E-Mail", "Informe o e-mail que receberá o teste.", Global.Funcionario.EMail, this);
+                if (!string.IsNullOrEmpty(email)) {
+                    var mail = new MailHlp(Global.Empresa.Smtp) {
+                        MailToList = new List<string> { email },
+                        Subject = "TESTE DE E-MAIL - " + Global.Empresa.Nome,
+                        BodyMessage = "E-mail de teste enviado por " + Global.AppInf
+                    };
+                    mail.SendMail();
+                    ShowDialogInformation(GlobalMsg.MESSAGE_EMAIL_SENDED);
+                }
+            }
+            catch (Exception ex) { ExceptHandler(ex); }
+        }
+
+        private void mnuFerramAtual_Click(object sender, EventArgs e) {
+            try {
+                var codigo = Global.UsePivot ? Global.Parametro.GetValor("SINC_EMPRESA_COD", true, "") : Global.Empresa.CodigoExterno;
+                ComponentsHlp.UpdateCheck(new SincHlp().ObterVersaoEmpresa(codigo), FormatterHlp.FormatVersion(ContextHlp.ApplicationVersion, true));
+            }
+            catch (Exception ex) { ExceptHandler(ex); }
+        }
+
+        private void mnuFerramAtalhoAcesso_Click(object sender, EventArgs e) {
+            try { ContextHlp.UpdateShortcut("Gestor.Acesso.vbs", ContextHlp.UseTempSettings ? "Web" : ""); }
+            catch (Exception ex) { ExceptHandler(ex); }
+        }
+
+        private void mnuFerramAtalhoAcademia_Click(object sender, EventArgs e) {
+            try { ContextHlp.UpdateShortcut("Gestor." + Global.APP_MODULE + ".vbs", ContextHlp.UseTempSettings ? "Web" : ""); }
+            catch (Exception ex) { ExceptHandler(ex); }
+        }
+
+        private void mnuFerramAtalhoFinanceiro_Click(object sender, EventArgs e) {
+            try { ContextHlp.UpdateShortcut("Gestor.Financeiro.vbs", ContextHlp.UseTempSettings ? "Web" : ""); }
+            catch (Exception ex) { ExceptHandler(ex); }
+        }
+
+        private void mnuFerramAtalhoTotem_Click(object sender, EventArgs e) {
+            try { ContextHlp.UpdateShortcut("Gestor.Totem.vbs", ContextHlp.UseTempSettings ? "Web" : ""); }
+            catch (Exception ex) { ExceptHandler(ex); }
+        }
+
+        private void mnuFerramAtalhoTreino_Click(object sender, EventArgs e) {
+            try { ContextHlp.UpdateShortcut("Gestor.Treino.vbs", ContextHlp.UseTempSettings ? "Web" : ""); }
+            catch (Exception ex) { ExceptHandler(ex); }
+        }
+
+        #endregion
+
+        #region Ajuda
+
+        private void mnuAjudaBase_Click(object sender, EventArgs e) {
+            try {
+                var url = Global.Parametro.GetValor("URL_AJUDA_ACADEMIA", true, "");
+                if (!string.IsNullOrEmpty(url)) Process.Start(url);
+            }
+            catch (Exception ex) { ExceptHandler(ex); }
+        }
+
+        private void mnuAjudaContactarSuporte_Click(object sender, EventArgs e) {
+            var frmName = "frmSuporte";
+            ShowChieldForm(new SuporteFrm {
+                Name = frmName,
+                PermissionObject = frmName,
+                EMailSuporte = Global.Parametro.GetValor("SUPPORT_MAIL", true, ""),
+                TelSuporte = Global.Parametro.GetValor("SUPPORT_TEL", true, "")
+            });
+        }
+
+        private void mnuAjudaSobre_Click(object sender, EventArgs e) {
+            ShowDialogInformation(Global.AppInf + ContextHlp.NEW_LINE + ContextHlp.APP_MANUFACTURER);
         }
 
         #endregion

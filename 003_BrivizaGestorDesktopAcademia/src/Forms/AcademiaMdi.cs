@@ -1,6 +1,12 @@
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
+using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
+using Briviza.Gestor.Library.Components;
+using Briviza.Gestor.Library.Core.Classes;
+using Briviza.Gestor.Library.Core.Classes.Helpers;
+using System;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Briviza.Gestor.Desktop.Academia.Forms
@@ -31,6 +37,236 @@ namespace Briviza.Gestor.Desktop.Academia.Forms
         /// Tarefas para o usuário
         /// </summary>
         private DataTable[] Tarefas;
+        #endregion
+
+        #region Construtores
+
+        public AcademiaMdi()
+        {
+            InitializeComponent();
+            // A janela começa transparente; o efeito de carregamento a exibe depois do Load.
+            Opacity = 0;
+        }
+
+        #endregion
+
+        #region Métodos Privados
+
+        /// <summary>
+        /// Aplica o contexto do usuário e da unidade na janela principal.
+        /// </summary>
+        private void Carregar()
+        {
+            Title = Global.APP_MODULE + " " + FormatterHlp.FormatVersion(ContextHlp.ApplicationVersion, true);
+            Text = Title;
+            lblFuncionario.Text = "Bem vindo, " + FormatterHlp.Abbreviate(Global.Funcionario.Nome.Split(' ')[0], 0, true);
+            lblFuncionarioPerfil.Text = Global.Funcionario.Cargo != null ? ((CargoMdl)Global.Funcionario.Cargo).Nome.ToUpperInvariant() : ((GrupoMdl)Global.Funcionario.Grupo).Nome.ToUpperInvariant();
+
+            Image imgAvatarLogo = null;
+            try
+            {
+                if (Global.Funcionario.Foto != null && Global.Funcionario.Foto.Id > 0)
+                {
+                    imgAvatarLogo = Global.Funcionario.ObterReplicaFoto(new ArquivoPst(Global.Funcionario.Foto.Id));
+                }
+            }
+            catch { }
+
+            if (imgAvatarLogo == null)
+            {
+                imgAvatar.Image = Properties.Resources.Logotipo;
+            }
+            else
+            {
+                imgAvatar.RoundImage(imgAvatarLogo);
+            }
+
+            lblUnidade.Text = Global.Empresa.Nome;
+            lblVersao.Text = (Global.UsePivot ? "WEB" : "LOCAL") + " " + FormatterHlp.FormatVersion(ContextHlp.ApplicationVersion, true);
+            Icon = Properties.Resources.Icon;
+            uscAlerta.BackColor = mnuJanela.BackColor;
+
+            // Segurança: as regras do grupo habilitam ou escondem os menus.
+            PermissionObject = "AcademiaMdi";
+            SetSecurityRules(Controls);
+
+            mnuFerramAtual.Enabled = (ContextHlp.GetSettings(SettingKeyList.Merchant) == "1");
+            mnuJanela.CheckWordAlias(null);
+
+            // Broadcast de mensagens e aviso de tarefas, no intervalo configurado.
+            int Segundos = Convert.ToInt32(Global.Parametro.GetValor("SEGUNDOS_NOTIFICAR_MENSAGEM", true, "0"));
+            if (Segundos > 0)
+            {
+                tmrBroadcast = new System.Windows.Forms.Timer();
+                tmrBroadcast.Tick += new EventHandler(tmrBroadcast_Tick);
+                tmrBroadcast.Interval = Segundos * 1000;
+                tmrBroadcast.Enabled = true;
+
+                tmrTarefas = new System.Windows.Forms.Timer();
+                tmrTarefas.Tick += new EventHandler(tmrTarefas_Tick);
+                tmrTarefas.Interval = Segundos * 1000;
+                tmrTarefas.Enabled = true;
+            }
+
+            if (mnuPerfil == null)
+            {
+                mnuPerfil = new ToolStripDropDown();
+                mnuPerfil.AutoClose = true;
+                mnuPerfil.BackColor = ThemeHlp.SelectedMenuBackColor;
+
+                ToolStripMenuItem Sair = new ToolStripMenuItem("Sair");
+                Sair.ForeColor = ThemeHlp.MenuForeColor;
+                Sair.Click += delegate { Program.Exit(); };
+                mnuPerfil.Items.Add(Sair);
+            }
+        }
+
+        /// <summary>
+        /// Exibe os slides da página inicial, caso tenha.
+        /// </summary>
+        private void ExibirSlide()
+        {
+            if (BackgroundImage == null)
+            {
+                BackgroundImage = Properties.Resources.LogotipoAcademia;
+                BackgroundImageLayout = ImageLayout.Center;
+            }
+        }
+
+        /// <summary>
+        /// Carrega o operador com a conexão de notificação (uma vez), para as consultas dos timers.
+        /// </summary>
+        private FuncionarioPst ObterOperador()
+        {
+            if (Operador == null)
+            {
+                Operador = new FuncionarioPst
+                {
+                    Id = Global.Funcionario.Id,
+                    Nome = Global.Funcionario.Nome,
+                    CodigoExterno = Global.Funcionario.CodigoExterno,
+                    SqlCustom = SqlHlp.InstanceNotify
+                };
+            }
+            return Operador;
+        }
+
+        /// <summary>
+        /// Coleta mensagens para exibição em forma de broadcast.
+        /// </summary>
+        private void ColetarMensagem()
+        {
+            DataTable Tabela = null;
+
+            try
+            {
+                if (!IsDisposed && !Sql.IsTransactionActive)
+                {
+                    Tabela = ObterOperador().Notificar(true, Global.Empresa.Id);
+
+                    if (Tabela != null && Tabela.Rows.Count > 0 && Tabela.Select("tipo = 1").Length > 0)
+                    {
+                        mnuMensagem.UseBackgroundImageAnimation = true;
+
+                        if (!UseAvisoBroadcast)
+                        {
+                            ComponentsHlp.ShowPopupNotify(ContextHlp.APP_NAME + ": NOVA MENSAGEM", Convert.ToString(Tabela.Select("tipo = 1")[0]["notificacao"]));
+                            UseAvisoBroadcast = true;
+                        }
+                    }
+                    else
+                    {
+                        UseAvisoBroadcast = false;
+                        mnuMensagem.UseBackgroundImageAnimation = false;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                tmrBroadcast.Enabled = false;
+                if (ContextHlp.UseShowStackTrace) { ExceptHandler(ex); }
+            }
+            finally
+            {
+                Tabela = null;
+            }
+        }
+
+        /// <summary>
+        /// Coleta as tarefas do operador (notificações que não são broadcast) e avisa uma vez por lote.
+        /// </summary>
+        private void NotificarTarefas()
+        {
+            try
+            {
+                if (!IsDisposed && !Sql.IsTransactionActive)
+                {
+                    Tarefas = new DataTable[] { ObterOperador().Notificar(false, Global.Empresa.Id) };
+
+                    bool Pendente = Tarefas[0] != null && Tarefas[0].Rows.Count > 0;
+                    mnuTelemTarefas.UseBackgroundImageAnimation = Pendente;
+
+                    if (Pendente && !UseAvisoTarefa)
+                    {
+                        ComponentsHlp.ShowPopupNotify(ContextHlp.APP_NAME + ": TAREFAS", Convert.ToString(Tarefas[0].Rows[0]["notificacao"]));
+                    }
+                    UseAvisoTarefa = Pendente;
+                }
+            }
+            catch (Exception ex)
+            {
+                tmrTarefas.Enabled = false;
+                if (ContextHlp.UseShowStackTrace) { ExceptHandler(ex); }
+            }
+        }
+
+        private void HomeMdi_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                foreach (Control ctl in Controls)
+                {
+                    if (ctl is MdiClient)
+                    {
+                        ((MdiClient)ctl).MouseDown += HomeMdi_MouseDown;
+                        ((MdiClient)ctl).MouseMove += HomeMdi_MouseMove;
+                        ((MdiClient)ctl).MouseUp += HomeMdi_MouseUp;
+                        MdiClientContainer = (MdiClient)ctl;
+                        break;
+                    }
+                }
+
+                Carregar();
+                ExibirSlide();
+            }
+            catch (Exception ex) { ExceptHandler(ex); }
+            finally
+            {
+                // Mesmo com falha no carregamento a janela aparece.
+                tmrFadeLoad = new System.Windows.Forms.Timer();
+                tmrFadeLoad.Tick += tmrFadeLoad_Tick;
+                tmrFadeLoad.Interval = 20;
+                tmrFadeLoad.Enabled = true;
+            }
+        }
+
+        private void HomeMdi_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            try
+            {
+                if (ShowDialogQuestion(DesktopMsg.USE_ENCERRAR_APLICACAO) == DialogResult.Yes)
+                {
+                    try { if (Sql != null) { Sql.Close(); } } catch { }
+                    try { Program.Exit(); } catch { }
+                }
+                else
+                {
+                    e.Cancel = true;
+                }
+            }
+            catch (Exception ex) { ExceptHandler(ex); }
+        }
+
         #endregion
 
         #region Componentes Gráficos

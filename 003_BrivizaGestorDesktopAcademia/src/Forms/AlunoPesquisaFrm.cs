@@ -1,4 +1,3 @@
-using Briviza.Gestor.Library.Components.Common;
 using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Core.Interfaces;
 using System;

@@ -1,5 +1,4 @@
 using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
-using Briviza.Gestor.Library.Business.Classes.Cadastro.Model;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Core.Interfaces;
@@ -82,7 +81,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
         {
             get
             {
-                var ArquivoUploadDir = ContextHlp.GetSettings(SettingKeyList.ARQUIVO_UPLOAD_DIR);
+                var ArquivoUploadDir = ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_PATH);
 
                 // "~" in the setting is replaced with the install folder.
                 if (ArquivoUploadDir.Contains("~"))
@@ -342,7 +341,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
 
         public string UploadImageFileTemp(FileUpload uplFile, int NewWidth = 0, int NewHeight = 0)
         {
-            double ArquivoTamanhoMax = Convert.ToInt32(ContextHlp.GetSettings(SettingKeyList.ARQUIVO_TAMANHO_MAX));
+            double ArquivoTamanhoMax = Convert.ToInt32(ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_MAXLENGTH));
 
             // The size limit is in decimal megabytes: with a setting of 5, a file of 5,000,001
             // bytes is 5.000001 MB and is rejected.
@@ -363,7 +362,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
                         // colliding; spaces are removed from the stored name.
                         string FileName = Convert.ToString(DateTime.Now.Ticks) + "_" + uplFile.FileName.Replace(" ", "");
 
-                        Temp = FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.ARQUIVO_TEMP_UPLOAD_DIR), false);
+                        Temp = FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_PATH_TEMP), false);
 
                         FileHlp.CreateDir(Temp);
 
@@ -406,7 +405,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
             // "0071<ticks>_img.bmp".
             string FileName = string.Format("{0:000}", EmpresaId) + (ContextHlp.UseTempSettings ? "1" : "0") + Convert.ToString(DateTime.Now.Ticks) + "_img.bmp";
 
-            string Temp = FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.ARQUIVO_TEMP_UPLOAD_DIR), false);
+            string Temp = FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_PATH_TEMP), false);
 
             FileHlp.CreateDir(Temp);
 
@@ -486,11 +485,11 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
 
             try
             {
-                File = new FileInfo(FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.ARQUIVO_UPLOAD_DIR) + NomeRelativo, false));
+                File = new FileInfo(FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_PATH) + NomeRelativo, false));
 
                 if (File.Exists)
                 {
-                    string ArquivoTempDir = FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.ARQUIVO_TEMP_DIR), false);
+                    string ArquivoTempDir = FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_PATH_TEMP), false);
 
                     FileHlp.CreateDir(ArquivoTempDir);
 
@@ -539,14 +538,14 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
             // file is looked up in the temp upload folder by its relative name.
             if (this.FileObject == null)
             {
-                string TempPathFile = FormatterHlp.ToBaseDirectoryChecked(FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.ARQUIVO_TEMP_UPLOAD_DIR), false) + NomeRelativo, false);
+                string TempPathFile = FormatterHlp.ToBaseDirectoryChecked(FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_PATH_TEMP), false) + NomeRelativo, false);
 
                 this.FileObject = new FileInfo(TempPathFile);
             }
 
             if (this.FileObject.Exists)
             {
-                string ArquivoUploadDir = FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.ARQUIVO_UPLOAD_DIR), false);
+                string ArquivoUploadDir = FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_PATH), false);
 
                 string PathObjetoDir = FormatterHlp.ToBaseDirectoryChecked(ArquivoUploadDir + NomeRelativo, false);
 
@@ -594,7 +593,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
 
             try
             {
-                string ArquivoUploadDir = ContextHlp.GetSettings(SettingKeyList.ARQUIVO_UPLOAD_DIR);
+                string ArquivoUploadDir = ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_PATH);
 
                 if (!string.IsNullOrEmpty(ArquivoUploadDir))
                 {
@@ -635,8 +634,8 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
             {
                 // If the file cannot be found locally, the plain URL is returned instead of a data
                 // URI and is not cached.
-                ImageResult = ContextHlp.GetSettings(SettingKeyList.ARQUIVO_URL) + NomeRelativo;
-                string ArquivoUploadDir = ContextHlp.GetSettings(SettingKeyList.ARQUIVO_UPLOAD_DIR);
+                ImageResult = ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_URL) + NomeRelativo;
+                string ArquivoUploadDir = ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_PATH);
 
                 if (!string.IsNullOrEmpty(ArquivoUploadDir))
                 {
@@ -673,11 +672,11 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
             if (!ContextHlp.UsePivot)
             {
                 // UsePivot opens the file URL instead of the local path.
-                Diretorio = FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.ARQUIVO_UPLOAD_DIR) + NomeRelativo);
+                Diretorio = FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_PATH) + NomeRelativo);
             }
             else
             {
-                Diretorio = ContextHlp.GetSettings(SettingKeyList.ARQUIVO_URL) + NomeRelativo;
+                Diretorio = ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_URL) + NomeRelativo;
             }
 
             System.Diagnostics.Process.Start(Convert.ToString(Diretorio));

@@ -393,7 +393,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
             }
             catch (Exception ex)
             {
-                ContextHlp.WriteLog(DateTime.Now, "Erro ao incluir LOG de funcionario", ex.Message, LogClasseList.FuncionarioPst, "S");
+                ContextHlp.WriteLog(DateTime.Now, "Erro ao incluir LOG de funcionario", ex.Message, LogClasseList.FuncionarioPst, "S", "");
             }
         }
 

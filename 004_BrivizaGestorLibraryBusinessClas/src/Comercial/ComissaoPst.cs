@@ -6,9 +6,7 @@ using System.Data.SqlClient;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Comercial.Model;
 using Briviza.Gestor.Library.Business.Classes.Enums;
-using Briviza.Gestor.Library.Core.Classes.Attributes;
 using Briviza.Gestor.Library.Core.Classes.Base;
-using Briviza.Gestor.Library.Core.Classes.Data;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Core.Interfaces;
 

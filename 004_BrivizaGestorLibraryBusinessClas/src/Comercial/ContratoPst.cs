@@ -731,7 +731,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Comercial
         /// </summary>
         public void Incluir(out int NewId)
         {
-            base.Incluir("EXEC [comercial].[stp_contrato_incluir] @id OUTPUT, " + COMMON_ATTRIBUTES_INSERT_UPDATE, Parametrizar(), EC: out NewId, PersistHistoricFields: false);
+            base.Incluir("EXEC [comercial].[stp_contrato_incluir] @id OUTPUT, " + COMMON_ATTRIBUTES_INSERT_UPDATE, Parametrizar(), out NewId);
             RegistrarItemContrato(InternalActionType: InternalActionTypeList.INCLUIR, ContratoId: NewId);
             RegistrarMovimento(InternalActionType: InternalActionTypeList.INCLUIR, ContratoId: NewId);
             RegistrarRecebimento(InternalActionType: InternalActionTypeList.INCLUIR, ContratoId: NewId);
@@ -771,7 +771,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Comercial
                         return;
                     }
                 }
-                throw new ExceptionHlp(msg: GlobalMsg.BIND_NOT_FOUND, args: new object[] { "Contrato" });
+                throw new ExceptionHlp(GlobalMsg.BIND_NOT_FOUND, new object[] { "Contrato" });
             }
             finally
             {
@@ -786,15 +786,15 @@ namespace Briviza.Gestor.Library.Business.Classes.Comercial
             this.Status = Sql.IsNull(Row["status"], "");
             this.Auditoria = Sql.IsNull(Row["auditoria"], "");
             this.CodigoExterno = Sql.IsNull(Row["codigo_externo"], "");
-            this.Empresa = EmpresaPst.Preencher(Row: Row["empresa_id"], FillMode: FillModeEnm.BASIC);
-            this.Aluno = AlunoPst.Preencher(Row: Row["aluno_id"], FillMode: FillModeEnm.BASIC);
-            this.Consultor = FuncionarioPst.Preencher(Row: Row["consultor_id"], FillMode: FillModeEnm.BASIC);
-            this.Plano = PlanoPst.Preencher(Row: Row["plano_id"], FillMode: FillModeEnm.BASIC);
+            this.Empresa = EmpresaPst.Preencher(RowId: Row["empresa_id"], FillMode: FillModeEnm.BASIC);
+            this.Aluno = AlunoPst.Preencher(RowId: Row["aluno_id"], FillMode: FillModeEnm.BASIC);
+            this.Consultor = FuncionarioPst.Preencher(RowId: Row["consultor_id"], FillMode: FillModeEnm.BASIC);
+            this.Plano = PlanoPst.Preencher(RowId: Row["plano_id"], FillMode: FillModeEnm.BASIC);
             this.DataVigenciaInicio = Sql.IsNull(Row["data_vigencia_inicio"], default(DateTime));
             this.DataVigenciaFinal = Sql.IsNull(Row["data_vigencia_final"], default(DateTime));
             this.Origem = (OrigemContratoEnm)Sql.IsNull<short>(Row["origem"], 0);
-            this.Operador = FuncionarioPst.Preencher(Row: Row["operador_id"], FillMode: FillModeEnm.BASIC);
-            this.Concessor = FuncionarioPst.Preencher(Row: Row["concessor_id"], FillMode: FillModeEnm.BASIC);
+            this.Operador = FuncionarioPst.Preencher(RowId: Row["operador_id"], FillMode: FillModeEnm.BASIC);
+            this.Concessor = FuncionarioPst.Preencher(RowId: Row["concessor_id"], FillMode: FillModeEnm.BASIC);
             this.Observacao = Sql.IsNull(Row["observacao"], "");
             this.DataCadastro = Sql.IsNull(Row["data_cadastro"], default(DateTime));
             this.Clube = Convert.ToBoolean(Sql.IsNull<short>(Row["clube"], 0));
@@ -802,7 +802,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Comercial
             this.DataLimiteAcessoCancel = Sql.IsNull(Row["data_limite_acesso_cancel"], default(DateTime));
             this.DataLimiteAcessoAnt = Sql.IsNull(Row["data_limite_acesso_ant"], default(DateTime));
             this.UrlConPdf = Sql.IsNull(Row["url_con_pdf"], "");
-            this.TermoAdesao = TermoAdesaoPst.Preencher(Row: Row["termo_adesao_id"], FillMode: FillModeEnm.BASIC);
+            this.TermoAdesao = TermoAdesaoPst.Preencher(RowId: Row["termo_adesao_id"], FillMode: FillModeEnm.BASIC);
             this.DataTransferencia = Sql.IsNull(Row["data_transferencia"], default(DateTime));
             this.DataProrrogacao = Sql.IsNull(Row["data_prorrogacao"], default(DateTime));
         }
@@ -1383,7 +1383,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Comercial
                     }
                     else
                     {
-                        throw new ExceptionHlp(msg: WebMsg.GATEWAY_RECORRENCIA_ERRO, args: new object[] { "O movimento vinculado ao recebimento não foi encontrado (recebimento_id = " + Convert.ToString(Recebimento.Id) + ")" });
+                        throw new ExceptionHlp(WebMsg.GATEWAY_RECORRENCIA_ERRO, new object[] { "O movimento vinculado ao recebimento não foi encontrado (recebimento_id = " + Convert.ToString(Recebimento.Id) + ")" });
                     }
                     //Atualisando o status do recebimento
                     Recebimento.Status = "BX";

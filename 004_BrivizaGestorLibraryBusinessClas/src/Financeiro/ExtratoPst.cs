@@ -196,7 +196,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Financeiro
             FillMode = FillModeEnm.None;
         }
         public ExtratoPst(int Id)
-            : this(Id, FillModeEnm.None)
+            : this(Id, FillModeEnm.COMPLETE)
         {
         }
         /// <summary>

@@ -147,7 +147,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Financeiro
             FillMode = FillModeEnm.None;
         }
         public PagamentoArquivoPst(int Id)
-            : this(Id, FillModeEnm.None)
+            : this(Id, FillModeEnm.COMPLETE)
         {
         }
         /// <summary>

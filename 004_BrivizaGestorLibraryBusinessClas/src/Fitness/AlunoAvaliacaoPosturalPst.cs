@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using Briviza.Gestor.Library.Core;
-using Briviza.Gestor.Library.Core.Base;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Core.Interfaces;
-using Briviza.Gestor.Library.Persistence.Classes;
 using System.Data.SqlClient;
 using System.Data;
 using Briviza.Gestor.Library.Business.Classes.Fitness.Model;

@@ -1,4 +1,4 @@
-using Briviza.Gestor.Library.Core.Classes.Base.BaseMdl;
+using static Briviza.Gestor.Library.Core.Classes.Base.BaseMdl;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -855,7 +855,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
                 , base.Sql.CreateParameter("@use_admissao", SqlDbType.Bit, UseAdmissao) });
             if (TaxaTransf != null)
             {
-                string mAuditoria = this.Sql.UserName + " - " + this.Sql.GetDate().FormatDateTimeToString() + " - INCLUIR";
+                string mAuditoria = this.Sql.UserName + " - " + FormatterHlp.FormatDateTimeToString(this.Sql.GetDate()) + " - INCLUIR";
                 foreach (MovimentoPst Movimento in MovimentoList)
                 {
                     int NewMovId = 0;
@@ -1014,7 +1014,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
                                     }
                                     else if (BuscaModo.Equals(1))
                                     {
-                                        RetList.Add(new Filter(BuscaCampo.Replace("`", "'"), FilterModeEnm.Like)
+                                        RetList.Add(new Filter(BuscaCampo.Replace("`", "'"), FilterModeEnm.EXPRESSION_WITH_PARAM)
                                         {
                                             FixedParamName = "@busca",
                                             FieldValue = FormatterHlp.FormatToLikeExpression(Busca)
@@ -1032,21 +1032,21 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
                                 case 31:    //DATE
                                     if (BuscaModo.Equals(0))
                                     {
-                                        RetList.Add(new Filter(BuscaCampo.Replace("`", "'"), FilterModeEnm.Equal, Busca.FormatStringToDate("de busca")));
+                                        RetList.Add(new Filter(BuscaCampo.Replace("`", "'"), FilterModeEnm.Equal, FormatterHlp.FormatStringToDate(Busca, "de busca")));
                                     }
                                     else if (BuscaModo.Equals(1))
                                     {
-                                        RetList.Add(new Filter(BuscaCampo.Replace("`", "'"), FilterModeEnm.Like)
+                                        RetList.Add(new Filter(BuscaCampo.Replace("`", "'"), FilterModeEnm.EXPRESSION_WITH_PARAM)
                                         {
                                             FixedParamName = "@busca",
-                                            FieldValue = Busca.FormatStringToDate("de busca")
+                                            FieldValue = FormatterHlp.FormatStringToDate(Busca, "de busca")
                                         });
                                     }
                                     else if (BuscaModo.Equals(2))
                                     {
                                         RetList.Add(new Filter(BuscaCampo.Replace("`", "'"), FilterModeEnm.Between
-                                            , BuscaIni.FormatStringToDate("de busca inicial")
-                                            , BuscaFin.FormatStringToDate("de busca final")));
+                                            , FormatterHlp.FormatStringToDate(BuscaIni, "de busca inicial")
+                                            , FormatterHlp.FormatStringToDate(BuscaFin, "de busca final")));
                                     }
                                     else
                                     {
@@ -1057,21 +1057,21 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
                                     if (BuscaModo.Equals(0))
                                     {
                                         RetList.Add(new Filter(BuscaCampo.Replace("`", "'"), FilterModeEnm.Equal
-                                            , Busca.FormatStringToInt32("de busca", true)));
+                                            , FormatterHlp.FormatStringToInt32(Busca, "de busca", true)));
                                     }
                                     else if (BuscaModo.Equals(1))
                                     {
-                                        RetList.Add(new Filter(BuscaCampo.Replace("`", "'"), FilterModeEnm.Like)
+                                        RetList.Add(new Filter(BuscaCampo.Replace("`", "'"), FilterModeEnm.EXPRESSION_WITH_PARAM)
                                         {
                                             FixedParamName = "@busca",
-                                            FieldValue = Busca.FormatStringToInt32("de busca", true)
+                                            FieldValue = FormatterHlp.FormatStringToInt32(Busca, "de busca", true)
                                         });
                                     }
                                     else if (BuscaModo.Equals(2))
                                     {
                                         RetList.Add(new Filter(BuscaCampo.Replace("`", "'"), FilterModeEnm.Between
-                                            , BuscaIni.FormatStringToInt32("de busca inicial", true)
-                                            , BuscaFin.FormatStringToInt32("de busca final", true)));
+                                            , FormatterHlp.FormatStringToInt32(BuscaIni, "de busca inicial", true)
+                                            , FormatterHlp.FormatStringToInt32(BuscaFin, "de busca final", true)));
                                     }
                                     else
                                     {
@@ -1082,21 +1082,21 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
                                     if (BuscaModo.Equals(0))
                                     {
                                         RetList.Add(new Filter(BuscaCampo.Replace("`", "'"), FilterModeEnm.Equal
-                                            , Busca.FormatStringToInt16("de busca", true)));
+                                            , FormatterHlp.FormatStringToInt16(Busca, "de busca", true)));
                                     }
                                     else if (BuscaModo.Equals(1))
                                     {
-                                        RetList.Add(new Filter(BuscaCampo.Replace("`", "'"), FilterModeEnm.Like)
+                                        RetList.Add(new Filter(BuscaCampo.Replace("`", "'"), FilterModeEnm.EXPRESSION_WITH_PARAM)
                                         {
                                             FixedParamName = "@busca",
-                                            FieldValue = Busca.FormatStringToInt16("de busca", true)
+                                            FieldValue = FormatterHlp.FormatStringToInt16(Busca, "de busca", true)
                                         });
                                     }
                                     else if (BuscaModo.Equals(2))
                                     {
                                         RetList.Add(new Filter(BuscaCampo.Replace("`", "'"), FilterModeEnm.Between
-                                            , BuscaIni.FormatStringToInt16("de busca inicial", true)
-                                            , BuscaFin.FormatStringToInt16("de busca final", true)));
+                                            , FormatterHlp.FormatStringToInt16(BuscaIni, "de busca inicial", true)
+                                            , FormatterHlp.FormatStringToInt16(BuscaFin, "de busca final", true)));
                                     }
                                     else
                                     {
@@ -1106,7 +1106,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
                                 case 2: //BIT
                                     if (BuscaModo.Equals(3))
                                     {
-                                        RetList.Add(new Filter(BuscaCampo.Replace("`", "'"), FilterModeEnm.Like)
+                                        RetList.Add(new Filter(BuscaCampo.Replace("`", "'"), FilterModeEnm.EXPRESSION_WITH_PARAM)
                                         {
                                             FixedParamName = "@busca",
                                             FieldValue = BuscaOpcao

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Fitness.Model;
-using Briviza.Gestor.Library.Core.Base.Classes.Actions;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes.Helpers;

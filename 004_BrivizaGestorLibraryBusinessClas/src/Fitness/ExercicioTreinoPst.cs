@@ -9,8 +9,6 @@ using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Enums;
-using Briviza.Gestor.Library.Business.Classes.Financial.Model;
-using Briviza.Gestor.Library.Business.Classes.Registrations;
 using System.Drawing;
 
 namespace Briviza.Gestor.Library.Business.Classes.Fitness

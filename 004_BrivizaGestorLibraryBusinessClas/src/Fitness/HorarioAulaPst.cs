@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using Briviza.Gestor.Library.Business.Classes.Fitness.Model;
-using Briviza.Gestor.Library.Business.Classes.Registrations;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Core.Interfaces;
 using Briviza.Gestor.Library.Core.Classes.Base;

@@ -7,7 +7,6 @@ using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Core.Interfaces;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Business.Classes.Fitness.Model;
-using Briviza.Gestor.Library.Business.Classes.Base;
 using Briviza.Gestor.Library.Business.Classes.Enums;
 
 namespace Briviza.Gestor.Library.Business.Classes.Fitness

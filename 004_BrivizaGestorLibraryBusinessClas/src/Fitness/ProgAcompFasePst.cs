@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using Briviza.Gestor.Library.Business.Classes.Interfaces;
-using Briviza.Gestor.Library.Business.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes.Helpers;

@@ -1,7 +1,6 @@
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Fitness.Model;
 using Briviza.Gestor.Library.Core.Classes.Base;
-using Briviza.Gestor.Library.Core.Classes.Data;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Core.Interfaces;
 using System;

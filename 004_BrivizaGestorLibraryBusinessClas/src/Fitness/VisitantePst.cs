@@ -48,7 +48,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
             // name changed in more than letter case. For example, "ana" to "ANA" is not logged,
             // while "Ana" to "Ane" is.
             if (!string.IsNullOrEmpty(_NomeOriginal) && Editor != null && !_NomeOriginal.Equals(this.Nome, StringComparison.InvariantCultureIgnoreCase))
-                Editor.IncluirLog("ALTERAÇÃO DE NOME DO VISITANTE " + this.CodigoExterno + ": DE " + _NomeOriginal + " PARA " + this.Nome);
+                Editor.IncluirLog("ALTERAÇÃO DE NOME DO VISITANTE " + this.CodigoExterno + ": DE " + _NomeOriginal + " PARA " + this.Nome, ContextHlp.GetHostName());
         }
 
         public void Excluir(){  base.Excluir("EXEC [fitness].[stp_visitante_excluir] @id, @auditoria", this.Parametrizar()); }

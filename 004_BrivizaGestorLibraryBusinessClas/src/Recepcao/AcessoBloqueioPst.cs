@@ -6,7 +6,6 @@ using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Core.Interfaces;
-using Briviza.Gestor.Library.Core.Providers;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;

@@ -1,16 +1,8 @@
-using Briviza.Gestor.Desktop.Totem.Domain;
 using Briviza.Gestor.Desktop.Totem.Properties;
-using Briviza.Gestor.Desktop.Totem.Services;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
-using Briviza.Gestor.Library.Components.Desktop.System;
-using Briviza.Gestor.Library.Components.Windows.Core;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
-using Briviza.Gestor.Library.Desktop.Controllers;
-using Briviza.Gestor.Library.Transaction.Services;
 using System;
-using Briviza.Gestor.Library.Components.Windows.Display;
 using System.Windows.Forms;
-using Briviza.Gestor.Library.ScienceMetrics.Controllers;
 
 namespace Briviza.Gestor.Desktop.Totem.Forms
 {

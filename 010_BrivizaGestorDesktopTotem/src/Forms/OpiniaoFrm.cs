@@ -1,4 +1,3 @@
-using Briviza.Gestor.Desktop.Totem.Globals;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
 using Briviza.Gestor.Library.Business.Classes.Enums;
@@ -360,7 +359,7 @@ namespace Briviza.Gestor.Desktop.Totem.Forms {
                 if ((pctFeedback.BackgroundImage != null) && (pctFeedback.Tag != null)) {
 
                     // ATRIBUIR
-                    Pst.Tipo = OpiniaoTipoEnm.Funcionario;
+                    Pst.Tipo = OpiniaoTipoEnm.FEEDBACK;
                     // Unlike the categories, the feedback row is gated on pctFeedback.Tag. That
                     // Tag holds the AlunoId from the dialog and is set only once an answer is
                     // given.

@@ -1,10 +1,6 @@
 using Briviza.Gestor.Desktop.Totem.Components;
-using Briviza.Gestor.Library.Core.Classes.Functions;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
-using Briviza.Gestor.Library.Core.Enumerator;
-using Briviza.Gestor.Library.Core.Interfaces.Core;
 using Briviza.Gestor.Library.Components.Windows.Common;
-using Briviza.Gestor.Library.DTO.Core;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using System;
 using System.Collections.Generic;

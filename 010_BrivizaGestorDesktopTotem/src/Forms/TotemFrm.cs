@@ -9,18 +9,13 @@ using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 
 using Briviza.Gestor.Library.Components.Windows.Data;
-using Briviza.Gestor.Desktop.Totem.Common;
 using Briviza.Gestor.Desktop.Totem.Components;
-using Briviza.Gestor.Library.Port.WebServices;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Components.Windows.Containers;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using System.Collections.Generic;
 using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Business.Classes.Fitness;
-using Briviza.Gestor.Library.Components.DataArgs;
-using Briviza.Gestor.Library.Business.Classes.Base;
-using Briviza.Gestor.Library.Port.Devices;
 #endregion
 
 namespace Briviza.Gestor.Desktop.Totem.Forms

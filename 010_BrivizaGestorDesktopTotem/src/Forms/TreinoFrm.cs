@@ -13,11 +13,11 @@ using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Windows.Data;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Base;
-using Briviza.Gestor.Library.Core.Classes.Entities;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Core.Interfaces;
 using Briviza.Gestor.Library.Devices.Classes.Helpers;
 using Briviza.Gestor.Library.Gateway;
+using GatewayProxy = Briviza.Gestor.Desktop.Financeiro.GatewayProxy;
 
 namespace Briviza.Gestor.Desktop.Totem.Forms
 {
@@ -215,7 +215,7 @@ namespace Briviza.Gestor.Desktop.Totem.Forms
                     if (UseValidAvalFisicaTreino)
                     {
                         RowAluno = new AlunoPst(AlunoId, BaseMdl.FillModeEnm.Attributes, 
-                        AlunoPst.ViewList.Vencimen).Attributes;
+                        AlunoPst.ViewList.AVL_TREINO).Attributes;
                         UseAcesso = (Convert.ToString(RowAluno["avaliacao_vigencia_desc"]) == "VIGENTE");
                     }
                     else

@@ -1,4 +1,3 @@
-using Briviza.Gestor.Desktop.Totem.Classes;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Helpers;

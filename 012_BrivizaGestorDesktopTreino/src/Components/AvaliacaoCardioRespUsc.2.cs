@@ -6,16 +6,10 @@ using System.Windows.Forms;
 
 using Briviza.Gestor.Library.Business.Classes;
 using Briviza.Gestor.Library.Business.Classes.Enums;
-using Briviza.Gestor.Library.Business.Domains;
-using Briviza.Gestor.Library.Business.Helpers;
-using Briviza.Gestor.Library.Business.Helpers.Exceptions;
 using Briviza.Gestor.Library.Components.Windows;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Components.Desktop.Containers;
-using Briviza.Gestor.Library.Components.Windows.Treino;
 
-using Briviza.Gestor.Desktop.Treino.Business;
-using Briviza.Gestor.Desktop.Treino.Business.Domains;
 
 #endregion
 
@@ -190,7 +184,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                     string[] PanelTitle = new string[] { "Pista: Cooper (12 minutos)", "Pista: 1 Milha (1609 metros)", "Bicicleta: Astrand (5 minutos)", "Banco: Katch & McArdle", "Banco: Balke" };
                     grpProtocolo.Text = PanelTitle[Convert.ToInt16(Protocolo) - 1];
 
-                    if (Protocolo == AvaliacaoCardioRespProtocoloEnm.Cooper12Min)
+                    if (Protocolo == AvaliacaoCardioRespProtocoloEnm.PISTA_COOPER)
                     {
                         pnlPista.Visible = true;
                         // On the track combo, index equals the enum value, so index 0 is the empty
@@ -202,7 +196,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                         pnlCooper12Min.BringToFront();
                         Cooper_CalcularVOMaxObtido();
                     }
-                    else if (Protocolo == AvaliacaoCardioRespProtocoloEnm.CooperMilha)
+                    else if (Protocolo == AvaliacaoCardioRespProtocoloEnm.PISTA_1_MILHA)
                     {
                         pnlPista.Visible = true;
                         this.cmbProtocoloPista.SelectedIndex = Convert.ToInt16(Protocolo);
@@ -211,7 +205,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                         pnlCooper1Milha.BringToFront();
                         UmaMilha_CalcularVOMaxObtido();
                     }
-                    else if (Protocolo == AvaliacaoCardioRespProtocoloEnm.Astrand)
+                    else if (Protocolo == AvaliacaoCardioRespProtocoloEnm.BICICLETA_ASTRAND)
                     {
                         pnlBicicleta.Visible = true;
                         this.cmbProtocoloPista.SelectedIndex = 0;
@@ -221,7 +215,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                         pnlAstrand.BringToFront();
                         Astrand_CalcularVOMaxObtido();
                     }
-                    else if (Protocolo == AvaliacaoCardioRespProtocoloEnm.Katch)
+                    else if (Protocolo == AvaliacaoCardioRespProtocoloEnm.BANCO_KATCH)
                     {
                         pnlBanco.Visible = true;
                         this.cmbProtocoloPista.SelectedIndex = 0;
@@ -232,7 +226,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                         pnlKatch.BringToFront();
                         Katch_CalcularVOMaxObtido();
                     }
-                    else if (Protocolo == AvaliacaoCardioRespProtocoloEnm.Balke)
+                    else if (Protocolo == AvaliacaoCardioRespProtocoloEnm.BANCO_BALKE)
                     {
                         pnlBanco.Visible = true;
                         this.cmbProtocoloPista.SelectedIndex = 0;
@@ -536,7 +530,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
             {
                 // Index 0 is the empty entry and is ignored. Otherwise the index is cast straight
                 // to the enum.
-                if (cmbProtocoloPista.SelectedIndex >= (int)AvaliacaoCardioRespProtocoloEnm.Cooper12Min)
+                if (cmbProtocoloPista.SelectedIndex >= (int)AvaliacaoCardioRespProtocoloEnm.PISTA_COOPER)
                 {
                     AvaliacaoCardioRespProtocoloEnm Protocolo = (AvaliacaoCardioRespProtocoloEnm)cmbProtocoloPista.SelectedIndex;
                     ExibirProtocolo(Protocolo);
@@ -550,7 +544,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
             try
             {
                 // The bike combo index is shifted by 2 to reach the enum value.
-                if (cmbProtocoloBicicleta.SelectedIndex >= (int)AvaliacaoCardioRespProtocoloEnm.Astrand - 2)
+                if (cmbProtocoloBicicleta.SelectedIndex >= (int)AvaliacaoCardioRespProtocoloEnm.BICICLETA_ASTRAND - 2)
                 {
                     AvaliacaoCardioRespProtocoloEnm Protocolo = (AvaliacaoCardioRespProtocoloEnm)cmbProtocoloBicicleta.SelectedIndex + 2;
                     ExibirProtocolo(Protocolo);
@@ -563,7 +557,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
             try
             {
                 // The bench combo index is shifted by 3 to reach the enum value.
-                if (cmbProtocoloBanco.SelectedIndex >= (int)AvaliacaoCardioRespProtocoloEnm.Katch - 3)
+                if (cmbProtocoloBanco.SelectedIndex >= (int)AvaliacaoCardioRespProtocoloEnm.BANCO_KATCH - 3)
                 {
                     AvaliacaoCardioRespProtocoloEnm Protocolo = (AvaliacaoCardioRespProtocoloEnm)cmbProtocoloBanco.SelectedIndex + 3;
                     ExibirProtocolo(Protocolo);

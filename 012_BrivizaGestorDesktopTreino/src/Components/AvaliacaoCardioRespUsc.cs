@@ -162,7 +162,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
 
         public void Carregar(AlunoPst Aluno, AlunoAvaliacaoCardioRespPst AlunoAvaliacaoCardioResp)
         {
-            Low.AvaliacaoCardioRespProtocoloEnm protocolo = Low.AvaliacaoCardioRespProtocoloEnm.CooperAndandoPista;
+            Low.AvaliacaoCardioRespProtocoloEnm protocolo = Low.AvaliacaoCardioRespProtocoloEnm.PISTA_COOPER;
 
             AlunoAvaliacaoCardioRespEdit = AlunoAvaliacaoCardioResp;
 

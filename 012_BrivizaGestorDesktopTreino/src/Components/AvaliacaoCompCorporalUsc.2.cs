@@ -1,9 +1,7 @@
 using Briviza.Gestor.Library.Components.Windows.Common;
-using Briviza.Gestor.Library.Components.Windows.DataSource;
 using Briviza.Gestor.Library.Business.Classes.Enums;
 using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Components.Desktop.Containers;
-using Briviza.Gestor.Library.Core.Classes.Common;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using System;
 

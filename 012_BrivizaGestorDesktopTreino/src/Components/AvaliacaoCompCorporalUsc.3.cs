@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using Briviza.Gestor.Library.Business.Classes.Enums;
-using Briviza.Gestor.Library.Business.Classes.Listings;
 using Briviza.Gestor.Library.Components.Desktop.Containers;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Core.Classes.Helpers;

@@ -4,126 +4,30 @@ using Briviza.Gestor.Library.Components.Windows.Containers;
 
 namespace Briviza.Gestor.Desktop.Treino.Components {
     public partial class AvaliacaoCompCorporalUsc : UserControlCmp {
-        private GroupBoxCmp groupBoxCmp1;
-        private GroupBoxCmp groupBoxCmp4;
-        private GroupBoxCmp groupBoxCmp6;
-        private LabelCustomCmp lblGorduraPctIdealCol;
-        private LabelCustomCmp lblPrognostico;
-        private GroupBoxCmp groupBoxCmp7;
-        private LabelCustomCmp labelCustomCmp6;
-        private LabelCustomCmp lblRefProg;
-        private LabelCustomCmp lblMuitoRuim;
-        private LabelCustomCmp lblRuim;
-        private LabelCustomCmp lblAbaixoMedia;
-        private LabelCustomCmp lblMedia;
-        private LabelCustomCmp lblAcimaMedia;
-        private LabelCustomCmp lblBom;
-        private LabelCustomCmp lblExcelente;
         /// <summary>
         /// Each "Col" label holds a category name. The matching label without "Col" holds its value
         /// and starts as "...".
         /// </summary>
-        private LabelCustomCmp lblMuitoRuimCol;
-        private LabelCustomCmp lblRuimCol;
-        private LabelCustomCmp lblAbaixoMediaCol;
-        private LabelCustomCmp lblMediaCol;
-        private LabelCustomCmp lblAcimaMediaCol;
-        private LabelCustomCmp lblBomCol;
-        private LabelCustomCmp lblExcelenteCol;
-        private GroupBoxCmp groupBoxCmp5;
-        private LabelCustomCmp labelCustomCmp5;
         /// <summary>
         /// txtMedidaN_M holds reading M (1 to 3) for row N. From the layout, the rows are 1
         /// Peitoral, 2 Abdominal, 3 Coxa, 4 Tricipital, 5 Supra-ilíaca, 6 Subescapular, 7 Axilar
         /// and 8 Panturrilha. Each reading allows at most 5 characters.
         /// </summary>
-        private TextBoxCmp txtMedida2_2;
-        private LabelCmp labelCmp14;
-        private TextBoxCmp txtMedida1_1;
         /// <summary>
         /// txtMediaN shows the average for row N. It is disabled and read-only, and is formatted
         /// with "{0:##0.0}".
         /// </summary>
-        private TextBoxCmp txtMedia8;
-        private LabelCustomCmp labelCustomCmp1;
-        private TextBoxCmp txtMedida8_3;
-        private TextBoxCmp txtMedida1_2;
-        private TextBoxCmp txtMedida8_2;
-        private LabelCustomCmp labelCustomCmp2;
-        private TextBoxCmp txtMedida8_1;
-        private TextBoxCmp txtMedida1_3;
-        private LabelCmp labelCmp13;
-        private LabelCustomCmp labelCustomCmp3;
-        private TextBoxCmp txtMedia7;
-        private TextBoxCmp txtMedia1;
-        private TextBoxCmp txtMedida7_3;
-        private LabelCustomCmp labelCustomCmp4;
-        private TextBoxCmp txtMedida7_2;
-        private LabelCmp labelCmp7;
-        private TextBoxCmp txtMedida7_1;
-        private TextBoxCmp txtMedida2_1;
-        private LabelCmp labelCmp12;
-        private TextBoxCmp txtMedida2_3;
-        private TextBoxCmp txtMedia6;
-        private TextBoxCmp txtMedia2;
-        private TextBoxCmp txtMedida6_3;
-        private LabelCmp labelCmp8;
-        private TextBoxCmp txtMedida6_2;
-        private TextBoxCmp txtMedida3_1;
-        private TextBoxCmp txtMedida6_1;
-        private TextBoxCmp txtMedida3_2;
-        private LabelCmp labelCmp11;
-        private TextBoxCmp txtMedida3_3;
-        private TextBoxCmp txtMedia5;
-        private TextBoxCmp txtMedia3;
-        private TextBoxCmp txtMedida5_3;
-        private LabelCmp labelCmp9;
-        private TextBoxCmp txtMedida5_2;
-        private TextBoxCmp txtMedida4_1;
-        private TextBoxCmp txtMedida5_1;
-        private TextBoxCmp txtMedida4_2;
-        private LabelCmp labelCmp10;
-        private TextBoxCmp txtMedida4_3;
-        private TextBoxCmp txtMedia4;
         /// <summary>
         /// The items are added in a fixed order with "Selecionar" at index 0. Reordering them
         /// changes the index each protocol has when SelectedIndexChanged fires.
         /// </summary>
-        private ComboBoxCmp cmbProtocolo;
-        private LabelCmp labelCmp5;
-        private LabelCustomCmp lblMassaMagra;
-        private LabelCustomCmp lblMassaGorda;
         /// <summary>
         /// grpCircunferencia and grpReferenciaGordura have the same size and sit one pixel apart,
         /// so they overlap on screen.
         /// </summary>
-        private GroupBoxCmp grpCircunferencia;
-        private LabelCustomCmp lblAltura;
-        private LabelCustomCmp lblPeso;
-        private GroupBoxCmp grpReferenciaGordura;
-        private TextBoxCmp txtGorduraPctMedida;
-        private LabelCustomCmp lblGorduraPctMedidaCol;
-        private GroupBoxCmp groupBoxCmp12;
-        private LabelCustomCmp lblObeso3;
-        private LabelCustomCmp lblObeso3Col;
-        private LabelCustomCmp lblObeso2;
-        private LabelCustomCmp lblObeso2Col;
-        private LabelCustomCmp labelCustomCmp13;
-        private LabelCustomCmp lblObeso1;
-        private LabelCustomCmp lblObeso1Col;
-        private LabelCustomCmp lblPreObeso;
-        private LabelCustomCmp lblPreObesoCol;
-        private LabelCustomCmp lblPesoNormal;
-        private LabelCustomCmp lblPesoNormalCol;
-        private LabelCustomCmp lblBaixoPeso;
         /// <summary>
         /// The label text contains the literal tokens {peso} and {altura_quadrado}.
         /// </summary>
-        private LabelCmp lblImcInfo;
-        private LabelCustomCmp lblBaixoPesoCol;
-        private TextBoxCmp txtImc;
-        private LabelCmp labelCmp27;
-        private LabelCustomCmp lblGorduraPctIdeal;
 
         /// <summary>
         /// Designer layout. All 24 reading boxes share txtMedida_KeyUp and txtMedida_Validated.

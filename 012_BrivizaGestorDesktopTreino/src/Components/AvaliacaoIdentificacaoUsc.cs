@@ -125,7 +125,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                 return;
             }
 
-            if (Global.Funcionario.Grupo.Codigo == GrupoEnm.Professor)
+            if (Global.Funcionario.Grupo.Codigo == GrupoEnm.PROFESSOR_DE_ACADEMIA)
             {
                 cmbAvaliador.SelectedValue = Global.Funcionario.Id;
             }
@@ -144,7 +144,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
             // Index order must match the cmbStatus items: 0 is "AT (Ativa)", 1 is "EN
             // (Encerrada)".
             avaliacao.Status = cmbStatus.SelectedIndex == 0 ? "AT" : "EN";
-            avaliacao.Tipo = TipoAlunoAvaliacaoEnm.Fisica;
+            avaliacao.Tipo = TipoAlunoAvaliacaoEnm.COMPLETA;
             avaliacao.Aluno = AlunoEdit;
             // Cleared first so that an empty evaluator combo saves null instead of keeping the
             // evaluator of a reused record.

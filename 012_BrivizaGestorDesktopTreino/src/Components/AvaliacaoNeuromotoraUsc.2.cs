@@ -3,21 +3,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Briviza.Gestor.Library.Business.Base;
-using Briviza.Gestor.Library.Business.Core;
 using Briviza.Gestor.Library.Components.Desktop.Containers;
 using Briviza.Gestor.Library.Components.Windows.Common;
-using Briviza.Gestor.Library.DataAccess;
-using Briviza.Gestor.Library.Components.Windows.Buttons;
-using Briviza.Gestor.Library.Components.Windows.Paging;
-using Briviza.Gestor.Library.Components.Windows.Panels;
-using Briviza.Gestor.Library.Components.Windows.Dropdowns;
-using Briviza.Gestor.Library.Business.Enum;
-using Briviza.Gestor.Library.Business.composite;
-using Briviza.Gestor.Library.Business.Managers;
-using Briviza.Gestor.Desktop.Screen;
-using Briviza.Gestor.Library.Business.Composite;
-using Briviza.Gestor.Library.Business.Managers.Query;
 #endregion
 
 namespace Briviza.Gestor.Desktop.Treino.Components

@@ -6,7 +6,6 @@ using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Business.Classes.Fitness.Model;
 using Briviza.Gestor.Library.Components.Desktop.Containers;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
-using Briviza.Gestor.Library.Core.Enums;
 using System.Drawing;
 using System.Collections.Generic;
 

@@ -5,14 +5,6 @@ using Briviza.Gestor.Library.Business.Classes.Fitness;
 using System.Data.SqlClient;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Components.Desktop;
-using Briviza.Gestor.Desktop.Gestao.Classes;
-using Briviza.Gestor.Library.Components.Desktop.ComboBox;
-using Briviza.Gestor.Desktop.Academia.Enumeracoes;
-using Briviza.Gestor.Library.Business.Classes.Fitness.Seguranca;
-using Briviza.Gestor.Library.Business.Classes.Sistema;
-using Briviza.Gestor.Library.Business.Classes.Financial;
-using Briviza.Gestor.Library.Business.Classes.Fitness.Gestao;
-using Briviza.Gestor.Desktop.Academia.Utilitario;
 
 namespace Briviza.Gestor.Desktop.Academia.Components.Aluno
 {
@@ -57,15 +49,6 @@ namespace Briviza.Gestor.Desktop.Academia.Components.Aluno
         public AlunoIdentificacaoUsc() : base()
         {
             InitializeComponent();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
     }
 }

@@ -1,11 +1,8 @@
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Enums;
 using Briviza.Gestor.Library.Business.Classes.Fitness;
-using Briviza.Gestor.Library.Business.Classes.Fitness.Filter;
 using Briviza.Gestor.Library.Business.Classes.Fitness.Model;
 using Briviza.Gestor.Library.Components.Windows.Common;
-using Briviza.Gestor.Library.Components.Windows.Dialogs;
-using Briviza.Gestor.Library.Components.Windows.Mvp;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using System;
 using System.Data;

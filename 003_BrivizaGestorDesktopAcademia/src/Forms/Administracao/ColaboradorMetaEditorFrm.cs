@@ -10,7 +10,6 @@ using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
 using Briviza.Gestor.Library.Core.Interfaces;
 using System.ComponentModel;
 using Briviza.Gestor.Library.Components.Windows.Common;
-using Briviza.Gestor.Library.Components.Windows.Beans;
 
 namespace Briviza.Gestor.Desktop.Academia.Forms.Administracao
 {

@@ -677,7 +677,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
 
         private void Cobrar()
         {
-            Desktop.Academia.GatewayProxy.GatewayWsv service = null;
+            Desktop.Financeiro.GatewayProxy.GatewayWsv service = null;
 
             try
             {
@@ -910,7 +910,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
 
         private void Baixar(string MovimentoCod, string Auditoria, float TotPago)
         {
-            Desktop.Academia.GatewayProxy.GatewayWsv service = null;
+            Desktop.Financeiro.GatewayProxy.GatewayWsv service = null;
 
             try
             {
@@ -978,7 +978,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                                 var codigo = dtgParcelas.GetRowValue("codigo_externo");
 
                                 // With no code, the address ends right after "movimento_cod=".
-                                AbrirUrl(Convert.ToString(ContextHlp.GetSettings(SettingKeyList.UrlPortal) + "webforms/qrcpagtopge.aspx?movimento_cod=" + (codigo != null ? codigo.ToString() : null)));
+                                AbrirUrl(Convert.ToString(ContextHlp.GetSettings(SettingKeyList.URL_WEB_APPLICATION) + "webforms/qrcpagtopge.aspx?movimento_cod=" + (codigo != null ? codigo.ToString() : null)));
                             }
                             else if (opcao == DialogResult.No)
                             {
@@ -1002,7 +1002,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                         {
                             var codigo = dtgParcelas.GetRowValue("codigo_externo");
 
-                            AbrirUrl(Convert.ToString(ContextHlp.GetSettings(SettingKeyList.UrlPortal) + "webforms/qrcpagtopge.aspx?movimento_cod=" + (codigo != null ? codigo.ToString() : null)));
+                            AbrirUrl(Convert.ToString(ContextHlp.GetSettings(SettingKeyList.URL_WEB_APPLICATION) + "webforms/qrcpagtopge.aspx?movimento_cod=" + (codigo != null ? codigo.ToString() : null)));
                         }
                     }
                 }

@@ -1,20 +1,13 @@
 using Briviza.Gestor.Library.Business.Classes.Administracao;
-using Briviza.Gestor.Library.Business.Classes.Administracao.Enums;
 using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
 using Briviza.Gestor.Library.Business.Classes.Comercial;
 using Briviza.Gestor.Library.Business.Classes.Financeiro;
 using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Base;
-using Briviza.Gestor.Library.Core.Classes.Bussines;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
-using Briviza.Gestor.Library.Core.Classes.Reports.Flyer;
-using Briviza.Gestor.Library.Core.Classes.Research;
 using Briviza.Gestor.Library.Core.Interfaces;
-using Briviza.Gestor.Library.Core.Interfaces.Reports.Flyer;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
-using Briviza.Gestor.Library.Components.Desktop.UserControls.Flyer;
-using Briviza.Gestor.Library.Components.Desktop.Resources;
 using Briviza.Gestor.Library.Components;
 using Briviza.Gestor.Library.Devices.Classes.Helpers;
 using System;
@@ -23,7 +16,6 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using Briviza.Gestor.Library.Gateway;
-using Briviza.Gestor.Library.Gateway.Helpers;
 
 namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
 {
@@ -582,7 +574,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                             // The payload is encrypted first and then URL-encoded, so it can be
                             // placed in the query string without breaking on reserved characters.
                             dados = CryptoHlp.UrlEncode(CryptoHlp.Encrypt(dados));
-                            string url = ContextHlp.GetSettings(SettingKeyList.WebForms_URL) + "webforms/prtdadospge.aspx?dados={dados}";
+                            string url = ContextHlp.GetSettings(SettingKeyList.URL_WEB_APPLICATION) + "webforms/prtdadospge.aspx?dados={dados}";
                             url = url.Replace("{dados}", dados);
                             // The long receipt URL is shortened by the gateway before it is put
                             // into the short message body.

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Briviza.Gestor.Library.Components.Exceptions;
 using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Business.Classes.Fitness.Model;
 using Briviza.Gestor.Library.Business.Classes.Comercial;
@@ -12,19 +11,13 @@ using Briviza.Gestor.Library.Core.Interfaces;
 using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
 using Briviza.Gestor.Library.Components.Windows.Data;
 using System.Data;
-using Briviza.Gestor.Library.Business.Classes.Atendimento;
 using System.IO;
-using Briviza.Gestor.Library.Business.Classes.Atendimento.Model;
-using Briviza.Gestor.Library.Business.Classes.Arquivos;
 using Briviza.Gestor.Library.Components;
 using Briviza.Gestor.Library.Business.Classes.Financeiro;
 using Briviza.Gestor.Desktop.Academia.Forms.Telemarketing;
 using Briviza.Gestor.Library.Devices.Classes.Helpers;
-using Gestor.Devices.Classes.Forms;
-using Briviza.Gestor.Library.Components.Windows.Forms;
+
 using Briviza.Gestor.Library.Components.Desktop.Forms;
-using Filter = Briviza.Gestor.Library.Core.Classes.Base.BaseMdl.Filter;
-using FilterModeEnm = Briviza.Gestor.Library.Core.Classes.Base.BaseMdl.FilterModeEnm;
 
 namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
 {
@@ -116,7 +109,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                                 // because the ciphertext goes into a query string parameter.
                                 DADOS = CryptoHlp.UrlEncode(CryptoHlp.Encrypt(DADOS));
 
-                                var PRINT_OPGE_URL = ContextHlp.GetSettings(SettingKeyList.URLPrtOpge) + "webforms/prtdadospge.aspx?dados={dados}";
+                                var PRINT_OPGE_URL = ContextHlp.GetSettings(SettingKeyList.URL_WEB_APPLICATION) + "webforms/prtdadospge.aspx?dados={dados}";
                                 PRINT_OPGE_URL = PRINT_OPGE_URL.Replace("{dados}", DADOS);
                                 // The full link is replaced by the shortened one returned by the
                                 // gateway, and that shorter link is what goes into the text

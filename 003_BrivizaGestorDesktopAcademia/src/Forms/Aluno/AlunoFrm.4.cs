@@ -2,25 +2,16 @@ using System.Collections.Generic;
 using System.Data;
 using System.Threading;
 using System.Windows.Forms;
-using Briviza.Gestor.Library.Components.Desktop.Extensions;
-using Briviza.Gestor.Business.Academia.BusinessLogic;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
-using Briviza.Gestor.Library.Core.Classes.Security;
 using Briviza.Gestor.Library.Core.Interfaces;
-using Briviza.Gestor.Business.Academia.Model;
 using Briviza.Gestor.Library.Components.Windows.Data;
 using Briviza.Gestor.Library.Components.Windows.Menus;
 using System;
-using Briviza.Gestor.Desktop.Academia.Reports.Vendas;
-using Briviza.Gestor.Business.Gateway;
 using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Core.Classes;
-using Briviza.Gestor.Library.Core.Classes.Sql;
-using Briviza.Gestor.Library.Components.Desktop.Classes;
-using Briviza.Gestor.Library.Modules.Marketing;
 
 namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
 {

@@ -12,7 +12,6 @@ using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Components.Windows.Containers;
 using Briviza.Gestor.Library.Components.Windows.Data;
-using Briviza.Gestor.Library.Components.Windows.Helpers;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
 using Briviza.Gestor.Library.Business.Classes.Comercial;
@@ -20,7 +19,7 @@ using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Gateway;
 using static Briviza.Gestor.Library.Gateway.WhatsAppHlp;
 using Briviza.Gestor.Library.Devices.Classes.Helpers;
-using Briviza.Gestor.Desktop.Academia.GatewayProxy;
+using Briviza.Gestor.Desktop.Financeiro.GatewayProxy;
 using System.Drawing;
 
 namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
@@ -468,7 +467,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                                 lDados = CryptoHlp.UrlEncode(CryptoHlp.Encrypt(lDados));
 
 
-                                string lUrl = ContextHlp.GetSettings(SettingKeyList.SERVER_CUSTOM_FILES_URL_ADDR) + @"webforms/prtdadospge.aspx?dados={dados}";
+                                string lUrl = ContextHlp.GetSettings(SettingKeyList.URL_WEB_APPLICATION) + @"webforms/prtdadospge.aspx?dados={dados}";
 
                                 lUrl = lUrl.Replace("{dados}", lDados);
 

@@ -7,7 +7,6 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
     using System.Drawing;
     using System.Windows.Forms;
     using Briviza.Gestor.Library.Business.Classes.Administracao;
-    using Briviza.Gestor.Library.Business.Classes.Administracao.Interfaces;
     using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
     using Briviza.Gestor.Library.Business.Classes.Comercial;
     using Briviza.Gestor.Library.Business.Classes.Fitness;
@@ -396,7 +395,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                                 var movimentoCod = this.dtgMovimento.GetRowValue("codigo_externo");
                                 System.Diagnostics.Process.Start(
                                     new System.Diagnostics.ProcessStartInfo(
-                                        Convert.ToString(ContextHlp.GetSettings(SettingKeyList.WeburlsYapay) + "webforms/qrcpagtopge.aspx?movimento_cod=" + movimentoCod)));
+                                        Convert.ToString(ContextHlp.GetSettings(SettingKeyList.URL_WEB_APPLICATION) + "webforms/qrcpagtopge.aspx?movimento_cod=" + movimentoCod)));
                             }
                             else if (resultDialog == DialogResult.No)
                             {
@@ -426,7 +425,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                                 var movimentoCod = this.dtgMovimento.GetRowValue("codigo_externo");
                                 System.Diagnostics.Process.Start(
                                     new System.Diagnostics.ProcessStartInfo(
-                                        Convert.ToString(ContextHlp.GetSettings(SettingKeyList.WeburlsYapay) + "webforms/qrcpagtopge.aspx?movimento_cod=" + movimentoCod)));
+                                        Convert.ToString(ContextHlp.GetSettings(SettingKeyList.URL_WEB_APPLICATION) + "webforms/qrcpagtopge.aspx?movimento_cod=" + movimentoCod)));
                             }
                         }
                     }

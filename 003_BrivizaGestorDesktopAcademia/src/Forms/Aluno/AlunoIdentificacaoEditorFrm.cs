@@ -4,7 +4,6 @@ using Briviza.Gestor.Desktop.Academia.Components.Aluno;
 using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Windows.Containers;
-using Briviza.Gestor.Library.Components.Windows.Controls;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Core.Interfaces;
 

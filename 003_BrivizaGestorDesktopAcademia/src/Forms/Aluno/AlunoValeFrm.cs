@@ -1,5 +1,4 @@
 using Briviza.Gestor.Library.Business.Classes.Administracao;
-using Briviza.Gestor.Library.Business.Classes.Administracao.Enums;
 using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
 using Briviza.Gestor.Library.Business.Classes.Comercial;
 using Briviza.Gestor.Library.Business.Classes.Enums;

@@ -61,7 +61,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Caixa
                     // In debug mode everything up to and including "/websync/" (9 characters) is
                     // replaced by the local home URL. For example, ".../websync/pagto.aspx?x=1"
                     // becomes home + "pagto.aspx?x=1".
-                    urlenv = ContextHlp.GetSettings(SettingKeyList.WebUrlHome) + urlenv.Substring(urlenv.IndexOf("/websync/") + 9);
+                    urlenv = ContextHlp.GetSettings(SettingKeyList.URL_WEB_APPLICATION) + urlenv.Substring(urlenv.IndexOf("/websync/") + 9);
                 }
 
                 // The id must join any existing query. For example, "pagto.aspx" becomes

@@ -4,22 +4,14 @@ using System.Drawing;
 using System.Windows.Forms;
 using Briviza.Gestor.Library.Components.Windows.Containers;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
-using Briviza.Gestor.Library.Core.Helpers;
 using Briviza.Gestor.Library.Business.Classes.Financeiro;
 using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
-using Briviza.Gestor.Library.Business.Classes.Gateway;
 using Briviza.Gestor.Library.Core.Classes.Base;
-using Briviza.Gestor.Library.Core.Constants;
 using Briviza.Gestor.Library.Core.Interfaces;
-using Briviza.Gestor.Library.Core.Enums;
-using Briviza.Gestor.Library.Core.Containers;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
-using Briviza.Gestor.Library.Business.Classes.Academia;
-using Briviza.Gestor.Library.Business.Classes.Academia.Model;
 using System.Collections.Generic;
 using System.Data;
-using Briviza.Gestor.Library.Business.Classes.Administracao.List;
 using Briviza.Gestor.Library.Components.Windows.Common;
 
 namespace Briviza.Gestor.Desktop.Academia.Forms.Caixa

@@ -9,10 +9,8 @@ using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Components.Windows.Containers;
 using Briviza.Gestor.Library.Components.Windows.Data;
 using Briviza.Gestor.Library.Business.Classes.Financeiro;
-using Briviza.Gestor.Library.Business.Interfaces.Comercial;
 using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library;
-using Briviza.Gestor.Library.Core.Extensions;
 namespace Briviza.Gestor.Desktop.Academia.Forms.Comercial
 {
     public partial class PlanoEditorFrm : BaseEditorFrm

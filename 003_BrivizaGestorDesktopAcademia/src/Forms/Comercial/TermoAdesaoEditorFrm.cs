@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Res = Briviza.Gestor.Desktop.Academia.Properties.Resources;
 using System.IO;
 
 using ContextHlp = Briviza.Gestor.Library.Core.Classes.Helpers.ContextHlp;
@@ -11,7 +10,6 @@ using FormatterHlp = Briviza.Gestor.Library.Core.Classes.Helpers.FormatterHlp;
 using SettingKeyList = Briviza.Gestor.Library.Core.Classes.Helpers.SettingKeyList;
 using EmpresaPst = Briviza.Gestor.Library.Business.Classes.Administracao.EmpresaPst;
 using DataActionItf = Briviza.Gestor.Library.Core.Interfaces.DataActionItf;
-using WordHlp = Briviza.Gestor.Library.Components.WordHlp;
 using System.Data;
 using Briviza.Gestor.Library.Business.Classes.Comercial;
 
@@ -150,7 +148,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Comercial
             try
             {
                 // The templates folder sits under the LayoutFilesPath setting.
-                diretorioBase = FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.LayoutFilesPath) + @"\templates\", false);
+                diretorioBase = FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_PATH) + @"\templates\", false);
                 System.Diagnostics.Process.Start("Explorer", diretorioBase);
             }
             catch (Exception ex)

@@ -1,23 +1,14 @@
 using System;
 using System.Windows.Forms;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
-using Briviza.Gestor.Library.Core.Database;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Components.Windows.Data;
-using Briviza.Gestor.Library.Core.Classes.Datasources;
-using Briviza.Gestor.Library.Core.Classes.Databases;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using System.Data;
 using System.Drawing;
-using Briviza.Gestor.Library.Core.Helpers;
 using Briviza.Gestor.Library.Business.Classes;
 using Briviza.Gestor.Library.Core.Classes.Base;
 using System.Collections.Generic;
-using Briviza.Gestor.Library.Components.Desktop.Forms.Dialog;
-using Briviza.Gestor.Library.Business.Classes.Relatorio;
-using Briviza.Gestor.Library.Core.Classes.Reports;
-using Briviza.Gestor.Library.Business.Classes.Gestor;
-using Briviza.Gestor.Library.Business.Classes.Seguranca;
 using Briviza.Gestor.Library.Core.Interfaces;
 
 namespace Briviza.Gestor.Desktop.Academia.Forms.Ferramentas

@@ -1,5 +1,4 @@
 using Briviza.Gestor.Library.Components.Desktop.Forms;
-using Briviza.Gestor.Library.Core.Abstracts;
 using Briviza.Gestor.Library.Core.Interfaces;
 using System;
 using System.ComponentModel;

@@ -4,7 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using Briviza.Gestor.Desktop.Academia.GatewayProxy;
+using Briviza.Gestor.Desktop.Financeiro.GatewayProxy;
 using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
 using Briviza.Gestor.Library.Components.Desktop;
 using Briviza.Gestor.Library.Components.Desktop.Containers;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using Briviza.Gestor.Desktop.Academia.GatewayProxy;
+using Briviza.Gestor.Desktop.Financeiro.GatewayProxy;
 using Briviza.Gestor.Library.Business.Classes.Enums;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Windows.Common;

@@ -8,8 +8,6 @@ using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Windows.Data;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Base;
-using Briviza.Gestor.Library.Core.Common;
-using Briviza.Gestor.Library.Core.References;
 
 namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
 {

@@ -1,5 +1,4 @@
 using Briviza.Gestor.Library.Components.Desktop.Forms;
-using Briviza.Gestor.Library.Components.Windows.Controls;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;

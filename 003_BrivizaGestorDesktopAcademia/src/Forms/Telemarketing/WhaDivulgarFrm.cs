@@ -1,6 +1,6 @@
 #region Imports
 
-using Briviza.Gestor.Desktop.Academia.GatewayProxy;
+using Briviza.Gestor.Desktop.Financeiro.GatewayProxy;
 using Briviza.Gestor.Library.Automation.Classes.Helpers;
 using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
 using Briviza.Gestor.Library.Business.Classes.Fitness;

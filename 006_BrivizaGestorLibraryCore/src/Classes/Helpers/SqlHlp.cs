@@ -902,7 +902,7 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
             return this.ExecuteXmlReader(CommandText, Parameters != null ? Parameters.ToArray() : null);
         }
 
-        public XmlDocument ExecuteXmlReader(string CommandText, SqlParameter[] Parameters)
+        public XmlDocument ExecuteXmlReader(string CommandText, params SqlParameter[] Parameters)
         {
             return this.ExecuteXmlReader(this.CreateCommand(CommandText, Parameters));
         }
@@ -1284,6 +1284,11 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
         public T IsNull<T>(object Value, T ValueIfNull)
         {
             return FormatterHlp.Coalesce<T>(Value, ValueIfNull);
+        }
+
+        public T IsNull<T>(object Value)
+        {
+            return IsNull<T>(Value, default(T));
         }
 
         public string LikeExpression(string Value)

@@ -9,5 +9,8 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
         BLACK = 2,
         ORANGE = 3,
         GREEN = 4,
+
+        // Other names the callers use.
+        Acesso = GREEN,
     }
 }

@@ -95,7 +95,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Atividade
 			HorarioAulaPst horarioAula = HorarioAulaEdit ?? new HorarioAulaPst { Status = "AT", Empresa = new EmpresaPst { Id = Global.Empresa.Id } };
 
 			// The type follows the product only, so saving an existing record can change its Tipo.
-			horarioAula.Tipo = (Global.APP_PRODUCT != "Academia") ? HorarioAulaTipoEnm.Wod : HorarioAulaTipoEnm.Treinamento;
+			horarioAula.Tipo = (Global.APP_PRODUCT != "Academia") ? HorarioAulaTipoEnm.WOD : HorarioAulaTipoEnm.ATIVIDADE;
 
 			// The audit text joins user, server time and action, for example "joao - <date> -
 			// Alterar".

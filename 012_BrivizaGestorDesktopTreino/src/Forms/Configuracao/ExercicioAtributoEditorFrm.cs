@@ -4,16 +4,10 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using Briviza.Gestor.Library.Core.Enums;
-using Briviza.Gestor.Library.Core.Exceptions;
 using Briviza.Gestor.Library.Core.Interfaces;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Desktop.Treino.Forms.Configuracao;
-using Briviza.Gestor.Library.Desktop.Helpers;
-using Briviza.Gestor.Library.Components.Windows.Enums;
-using Briviza.Gestor.Library.Components.Windows.ComboBoxes;
-using Briviza.Gestor.Library.Components.Desktop.Enums;
 using Briviza.Gestor.Library.Components.Windows.Containers;
 
 

@@ -7,7 +7,6 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
     using System.Windows.Forms;
     using Library.Business.Classes.Fitness;
     using Library.Business.Classes.Fitness.Model;
-    using Library.Components.Desktop.Attributes;
     using Library.Components.Windows.Common;
     using Briviza.Gestor.Library.Components.Desktop.Forms;
     using Library.Core.Classes.Helpers;

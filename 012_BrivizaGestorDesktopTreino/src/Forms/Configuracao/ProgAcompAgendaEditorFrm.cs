@@ -26,7 +26,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
 
                 ProgAcompPsq = new ProgAcompPst { Filters = new List<BaseMdl.Filter>() };
                 // Only active programmes of the current company are offered.
-                ProgAcompPsq.Filters.Add(new BaseMdl.Filter("[status] = 'AT'", BaseMdl.FilterModeEnm.Igual));
+                ProgAcompPsq.Filters.Add(new BaseMdl.Filter("[status] = 'AT'", BaseMdl.FilterModeEnm.EXPRESSION));
                 ProgAcompPsq.Filters.Add(new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.IgualA, Global.Empresa.Id));
                 this.cmbProgAcomp.LoadDataSource("descricao", "id", ProgAcompPsq.Pesquisar(), true, false);
 

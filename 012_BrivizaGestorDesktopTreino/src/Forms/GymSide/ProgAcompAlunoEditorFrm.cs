@@ -8,7 +8,6 @@ using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Core.Interfaces;
-using Global = Briviza.Gestor.Desktop.Treino.Forms.BaseForm.Global;
 using Briviza.Gestor.Desktop.Treino.Forms.Professor;
 
 namespace Briviza.Gestor.Desktop.Treino.Forms.GymSide

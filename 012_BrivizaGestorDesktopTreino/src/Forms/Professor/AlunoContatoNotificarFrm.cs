@@ -1,5 +1,5 @@
 using System;
-using Briviza.Gestor.Desktop.Treino.GatewayProxy;
+using Briviza.Gestor.Desktop.Financeiro.GatewayProxy;
 using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Core.Classes;

@@ -16,8 +16,6 @@ using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Interfaces;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Business.Classes.Fitness;
-using Briviza.Gestor.Library.Components.Desktop.Controls;
-using Briviza.Gestor.Library.Core.Services;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using static Briviza.Gestor.Library.Core.Classes.Base.BaseMdl;
 
@@ -93,7 +91,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
             // Must match the Tipo written on save, or newly registered stage changes would not
             // appear in the history.
             data.Filters.Add(new Filter("[status] <> 'EX'", FilterModeEnm.StringExpression));
-            data.Filters.Add(new Filter("[tipo]", FilterModeEnm.Equal, Convert.ToInt32(AlunoHistoricoTipoEnm.AvisoTreino3_Nota)));
+            data.Filters.Add(new Filter("[tipo]", FilterModeEnm.Equal, Convert.ToInt32(AlunoHistoricoTipoEnm.ESTAGIO_TREINO)));
             data.Filters.Add(new Filter("[aluno_id]", FilterModeEnm.Equal, this.AlunoEdit.Id));
             data.OrderBy = "data_evento DESC";
             return data;
@@ -510,8 +508,8 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
                     {
                         Id = Convert.ToInt32(this.cmbProfessor.SelectedValue)
                     },
-                    Tipo = AlunoHistoricoTipoEnm.AvisoTreino3_Nota,
-                    Origem = AlunoHistoricoOrigemEnm.Funcionario,
+                    Tipo = AlunoHistoricoTipoEnm.ESTAGIO_TREINO,
+                    Origem = AlunoHistoricoOrigemEnm.ACADEMIA,
                     DataEvento = ADMCOR_DATA_ATU,
                     Titulo = ProximoEstagio,
                     Detalhe = txtComentario.Text + (Convert.ToInt32(this.cmbProfessor.SelectedValue) != Global.Funcionario.Id ? " - REGISTRADO POR " + Global.Funcionario.Nome : "")

@@ -8,10 +8,7 @@ using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Base;
-using Briviza.Gestor.Library.Core.Classes.Datatypes;
-using Briviza.Gestor.Library.Core.Classes.GatewayDb;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
-using Briviza.Gestor.Library.Core.Classes.Printer;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -59,7 +56,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
 
                     // Approval mode applies only to a pending (PD) sheet opened by a staff member
                     // who is not an intern.
-                    UseModoAut = (AlunoFichaTreinoAtual.Status.Equals("PD") && Global.Funcionario.Grupo.Codigo != GrupoEnm.Estagiario); //Modo Mais: Aprovação/Autorização
+                    UseModoAut = (AlunoFichaTreinoAtual.Status.Equals("PD") && Global.Funcionario.Grupo.Codigo != GrupoEnm.ESTAGIARIO_DE_ACADEMIA); //Modo Mais: Aprovação/Autorização
 
                     txtFichaDescricao.Text = AlunoFichaTreinoAtual.Descricao;
                     cmbFichaObjetivo.SelectedIndex = Convert.ToInt16(AlunoFichaTreinoAtual.Objetivo);
@@ -68,7 +65,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
                     // view-only: exercise buttons, import and copy are disabled. With 1, the
                     // status list is left as it is. Otherwise, and for 2 when the sheet is not
                     // active, the AT option is removed and the sheet is shown as pending.
-                    if (FormActionType != FormActionTypeList.View && Global.Funcionario.Grupo.Codigo == GrupoEnm.Estagiario)
+                    if (FormActionType != FormActionTypeList.View && Global.Funcionario.Grupo.Codigo == GrupoEnm.ESTAGIARIO_DE_ACADEMIA)
                     {
                         bool UserGrantAut = true;
                         if (UseAutoAutEstag == 2)
@@ -125,7 +122,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
 
                     // For a new sheet, an intern with any UseAutoAutEstag above 0 cannot choose
                     // AT, and the status always starts as PD.
-                    if (Global.Funcionario.Grupo.Codigo == GrupoEnm.Estagiario)
+                    if (Global.Funcionario.Grupo.Codigo == GrupoEnm.ESTAGIARIO_DE_ACADEMIA)
                     {
                         if (UseAutoAutEstag > 0)
                         {
@@ -222,7 +219,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
         /// ModoApply -1 disables every exercise button, 0 is normal browsing, 1 is editing a row
         /// (only apply and undo), and 2 is a selected row (add, apply, remove and undo).
         /// </summary>
-        private void HabilitarAplicarExerc(short ModoApply)
+        private void HabilitarAplicarExerc(short ModoApply = 0)
         {
             foreach (ButtonCmp item in new ButtonCmp[] { btnExercAdicionar, btnExercAplicar, btnExercRemover, btnExercDesfazer, btnExercSubir, btnExercDescer, btnExercCopiar, btnExercRepetir }) { item.Enabled = false; }
             ExibirAlerta(false);
@@ -252,7 +249,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
         /// and load, so the next exercise in the same division can be entered quickly. ModoClear 0
         /// leaves the values unchanged.
         /// </summary>
-        private void HabilitarPreenchExerc(bool UseEnable, short ModoClear)
+        private void HabilitarPreenchExerc(bool UseEnable = true, short ModoClear = 0)
         {
             foreach (Control item in new Control[] { cmbExercDivisao, cmbExercDescricao, txtExercSerie, txtExercRepeticao, txtExercInterv, txtExercCarga, txtExercObservacao }) { item.Enabled = UseEnable; }
             if (ModoClear == 1)

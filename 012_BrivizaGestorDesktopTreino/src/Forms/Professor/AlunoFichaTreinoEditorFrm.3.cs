@@ -8,22 +8,15 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
     using System.Drawing;
     using Briviza.Gestor.Library.Core.Classes;
     using Briviza.Gestor.Library.Components.Desktop.Forms;
-    using Briviza.Gestor.Library.Components.Desktop.Controllers;
     using Briviza.Gestor.Library.Components.Windows.Common;
     using Briviza.Gestor.Library.Components.Windows.Containers;
-    using Briviza.Gestor.Library.Components.Desktop.Datasource;
     using Briviza.Gestor.Library.Core.Classes.Helpers;
-    using Briviza.Gestor.Library.Core.Classes.Common;
     using Briviza.Gestor.Library.Business.Classes.Fitness.Model;
     using Briviza.Gestor.Library.Business.Classes.Fitness;
     using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
     using Briviza.Gestor.Library.Business.Classes.Administracao;
-    using Briviza.Gestor.Library.Business.Classes.Crm;
     using Briviza.Gestor.Library.Gateway;
-    using Briviza.Gestor.Desktop.Treino.DataSource.Fitness;
-    using Briviza.Gestor.Library.Business.Classes.Common;
-    using Briviza.Gestor.Desktop.Treino.DataSource.Administracao;
-    using Briviza.Gestor.Desktop.Treino.GatewayProxy;
+    using Briviza.Gestor.Desktop.Financeiro.GatewayProxy;
     using Briviza.Gestor.Desktop.Treino.Forms.Configuracao;
 
     #endregion
@@ -144,7 +137,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
                     // URL encoding comes after encryption because the encrypted text can hold
                     // characters that would break the query string.
                     DadosCrypto = CryptoHlp.UrlEncode(CryptoHlp.Encrypt(DadosCrypto));
-                    string LinkPrinccipal = ContextHlp.GetSettings(SettingKeyList.WEB_FRAMEWORK_ENTERPRISE_SERVER_URL);
+                    string LinkPrinccipal = ContextHlp.GetSettings(SettingKeyList.URL_WEB_APPLICATION);
                     LinkPrinccipal += @"webforms/prtdadospge.aspx?dados={dados}";
                     LinkPrinccipal = LinkPrinccipal.Replace("{dados}", DadosCrypto);
                     // The full link is shortened through the gateway before it goes into the

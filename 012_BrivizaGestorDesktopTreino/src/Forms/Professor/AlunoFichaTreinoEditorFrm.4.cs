@@ -5,8 +5,6 @@ using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Windows.Common;
-using Briviza.Gestor.Library.Business.Classes.Svc;
-using Briviza.Gestor.Library.Business.Classes.Internal;
 
 namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
 {
@@ -29,7 +27,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
             InitializeComponent();
 
             // Label especial para Dark Mode
-            if (Global.AppTheme == ThemeList.Dark) 
+            if (Global.AppTheme == ThemeList.BLACK) 
                 lblAutoSalvar.ForeColor = Color.White;
         }
 

@@ -11,7 +11,6 @@ using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Core.Interfaces;
 using Briviza.Gestor.Library.Devices.Classes.Helpers;
-using Briviza.Gestor.Library.Gateway.Services;
 
 namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
 {
@@ -488,7 +487,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
                     this.grpExerc.Text = "Exercícios (Treino)";
 
                     //indicar que a FT está em AT e pode ser usada para prescrever um aluno
-                    if (((FuncionarioPst)Global.Funcionario).Grupo.Codigo == GrupoEnm.PAAC_PE)
+                    if (((FuncionarioPst)Global.Funcionario).Grupo.Codigo == GrupoEnm.ESTAGIARIO_DE_ACADEMIA)
                     {
                         //se aut estag=0, mantem 'AT' como opção válida
                         if ((this.UseAutoAutEstag != 1) && (!this.cmbFichaStatus.Items.Contains("AT")))
@@ -728,7 +727,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
                 //criar instância
                 ft = new FichaTreinoPst() { Status = "AT", EmpresaGrupo = new EmpresaPst() { Id = Global.Empresa.EmpresaGrupo.Id } };
                 // The audit text records the database user, the database time and this action.
-                ft.Auditoria = this.Sql.UserName + " - " + this.Sql.GetDate().FormatDateTimeToString() +
+                ft.Auditoria = this.Sql.UserName + " - " + FormatterHlp.FormatDateTimeToString(this.Sql.GetDate()) +
                     " - CONVERTER FICHA DE ALUNO EM MODELO";
                 ft.Descricao = lcDesc;
                 ft.Status = "AT";

@@ -5,10 +5,8 @@ using Briviza.Gestor.Library.Components.Windows.Data;
 using Briviza.Gestor.Library.Business.Classes.Enums;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
-using Briviza.Gestor.Library.Business.Classes.Middleware;
 using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Business.Classes.Fitness.Model;
-using Briviza.Gestor.Library.Business.Classes.Gym;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
@@ -19,7 +17,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using System.Threading;
-using Briviza.Gestor.Desktop.Treino.Forms.Admin;
 using Briviza.Gestor.Desktop.Treino.Components;
 using Briviza.Gestor.Library.Components.Desktop.Containers;
 using GroupBoxCmp = Briviza.Gestor.Library.Components.Windows.Containers.GroupBoxCmp;
@@ -213,7 +210,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
 						Text = Text,
 						Name = "mnuConverter",
 						Image = GetIcon(Global.CurrentResources, "Executar"),
-						Enabled = !UseModoDet & !((GrupoMdl)((FuncionarioMdl)Global.Funcionario).Grupo).Codigo.Equals(GrupoEnm.Admin)
+						Enabled = !UseModoDet & !((GrupoMdl)((FuncionarioMdl)Global.Funcionario).Grupo).Codigo.Equals(GrupoEnm.ADMINISTRADOR)
 					};
 					mnuItem.Click += new EventHandler(mnuConverter_Click);
 					mnuJanela.Items.Add(mnuItem);
@@ -379,7 +376,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
 			}
 			AlunoFichaTreino.Status = cmbFichaStatus.Text;
 			AlunoFichaTreino.Auditoria = Sql.UserName + " - " + FormatterHlp.FormatDateTimeToString(DateServer) + " - " + FormActionType;
-			AlunoFichaTreino.Objetivo = TreinoObjetivoEnm.Nenhum;
+			AlunoFichaTreino.Objetivo = TreinoObjetivoEnm.NULL_VALUE;
 			
 			if (cmbFichaObjetivo.IsSelected) {
 				// The objective is stored as the combo's selected index cast to the enum, so the

@@ -10,14 +10,12 @@ using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Windows.Menus;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
-using Briviza.Gestor.Library.Components.Desktop.Helper;
 using Briviza.Gestor.Library.Core.Classes.Base;
 
 using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Core.Interfaces;
 
-using Briviza.Gestor.Library.Business.Classes.Acesso;
 
 #endregion
 

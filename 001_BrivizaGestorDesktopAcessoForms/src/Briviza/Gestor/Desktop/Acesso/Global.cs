@@ -16,6 +16,7 @@ using Briviza.Gestor.Library.Automation.Classes.Helpers;
 using System.IO;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing.Imaging;
+using GatewayProxy = Briviza.Gestor.Desktop.Financeiro.GatewayProxy;
 
 namespace Briviza.Gestor.Desktop.Acesso
 {
@@ -319,7 +320,7 @@ namespace Briviza.Gestor.Desktop.Acesso
 
             try
             {
-                string PathName = FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.FtpPathPublished) + @"\templates\", false);
+                string PathName = FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_PATH) + @"\templates\", false);
                 System.IO.DirectoryInfo DirectoryInfo = new System.IO.DirectoryInfo(PathName);
                 FileList = DirectoryInfo.GetFiles();
                 if (FileList != null && FileList.Length > 0)
@@ -368,7 +369,7 @@ namespace Briviza.Gestor.Desktop.Acesso
         {
             if (String.IsNullOrEmpty(UrlServiceSinc))
             {
-                UrlServiceSinc = ContextHlp.GetSettings(SettingKeyList.UrlServiceSinc);
+                UrlServiceSinc = ContextHlp.GetSettings(SettingKeyList.URL_SERVICE_SINC);
             }
 
             if (!String.IsNullOrEmpty(UrlServiceSinc))

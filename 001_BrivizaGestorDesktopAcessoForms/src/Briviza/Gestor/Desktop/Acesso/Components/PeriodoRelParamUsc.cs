@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using Briviza.Gestor.Library.Core.Classes.Data;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Components.Windows.Containers;
 

@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Briviza.Gestor.Library.Business.Classes.Administracao;
+using Briviza.Gestor.Library.Business.Classes.Enums;
+using Briviza.Gestor.Library.Business.Classes.Financeiro;
+using Briviza.Gestor.Library.Business.Classes.Fitness;
+using Briviza.Gestor.Library.Components.Desktop.Containers;
+using Briviza.Gestor.Library.Components.Desktop.Forms;
+using Briviza.Gestor.Library.Core.Classes;
+using Briviza.Gestor.Library.Core.Classes.Helpers;
+
+namespace Briviza.Gestor.Desktop.Academia.Components.Caixa
+{
+    /// <summary>
+    /// Formas de pagamento de um recebimento: cada pagamento inserido vira um movimento (MovimentoPst) do valor
+    /// informado; Salvar devolve os movimentos e confere falta, sobra e valor zerado conforme as críticas ligadas.
+    /// </summary>
+    public partial class CaixaFormaPagamentoUsc : UserControlCmp
+    {
+        private readonly List<MovimentoPst> MovimentoList = new List<MovimentoPst>();
+
+        public AlunoPst AlunoEdit { get; set; }
+        public EmpresaPst EmpresaEdit { get; set; }
+        public DateTime DataMovimSugerida { get; set; }
+        public string EmissorSugerido { get; set; }
+        public FormActionTypeList FormActionType { get; set; }
+        public List<object> FormaPagtoInvalidaList { get; set; }
+        public OperacaoEnm Operacao { get; set; }
+        public int ParcelasSugerida { get; set; }
+        public float ValorPagar { get; set; }
+        public float SaldoPagar { get; set; }
+        public float ValorPago { get; set; }
+        public bool UseApenasRepetir { get; set; }
+        public bool UseCriticaFalta { get; set; }
+        public bool UseCriticaSobra { get; set; }
+        public bool UseCriticaZerado { get; set; }
+        public bool UseGympass { get; set; }
+        public bool UseRecorCreditoDireto { get; set; }
+        public bool UseTextoDevolver { get; set; }
+
+        public void Inicializar()
+        {
+            MovimentoList.Clear();
+            ValorPago = 0;
+            txtValor.Text = FormatterHlp.FormatCurrencyToString(SaldoPagar);
+            lblSaldo.Text = "Saldo: " + FormatterHlp.FormatCurrencyToString(SaldoPagar);
+        }
+
+        /// <summary>
+        /// Insere o pagamento do valor digitado e abate do saldo.
+        /// </summary>
+        private void btnInserirPagto_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                float Valor = FormatterHlp.FormatStringToCurrency(txtValor.Text, "de valor do pagamento");
+                if (Valor <= 0) { throw new ExceptionHlp(DesktopMsg.SEM_MOVIMENTO); }
+
+                MovimentoList.Add(new MovimentoPst { Empresa = EmpresaEdit, Aluno = AlunoEdit, Valor = Valor, DataMovimento = DataMovimSugerida });
+                ValorPago += Valor;
+                SaldoPagar = ValorPagar - ValorPago;
+                txtValor.Text = FormatterHlp.FormatCurrencyToString(Math.Max(SaldoPagar, 0));
+                lblSaldo.Text = "Saldo: " + FormatterHlp.FormatCurrencyToString(SaldoPagar);
+            }
+            catch (Exception ex)
+            {
+                ExceptHandler(ex);
+            }
+        }
+
+        /// <summary>
+        /// Devolve os movimentos inseridos (null quando não há nenhum).
+        /// </summary>
+        public List<MovimentoPst> Salvar(ref string SavedMessage)
+        {
+            if (UseCriticaZerado && ValorPagar <= 0) { throw new ExceptionHlp(DesktopMsg.SEM_MOVIMENTO); }
+            if (UseCriticaFalta && SaldoPagar > 0.005) { throw new ExceptionHlp("Falta " + FormatterHlp.FormatCurrencyToString(SaldoPagar) + " para completar o pagamento."); }
+            if (UseCriticaSobra && SaldoPagar < -0.005) { throw new ExceptionHlp("O pagamento passa em " + FormatterHlp.FormatCurrencyToString(-SaldoPagar) + " o valor a pagar."); }
+
+            return MovimentoList.Count > 0 ? new List<MovimentoPst>(MovimentoList) : null;
+        }
+
+        public CaixaFormaPagamentoUsc()
+        {
+            InitializeComponent();
+        }
+    }
+}

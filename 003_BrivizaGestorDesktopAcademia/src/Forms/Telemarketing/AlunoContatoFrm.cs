@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Briviza.Gestor.Library.Components.Desktop.Forms;
+using Briviza.Gestor.Library.Core.Classes;
+using Briviza.Gestor.Library.Core.Classes.Base;
+using Briviza.Gestor.Library.Core.Classes.Helpers;
+using Briviza.Gestor.Library.Core.Interfaces;
+using Briviza.Gestor.Library.Business.Classes.Fitness;
+
+namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
+{
+    /// <summary>
+    /// Contatos com alunos (avulsos, programados ou divulgação).
+    /// </summary>
+    public partial class AlunoContatoFrm : BasePesquisaFrm
+    {
+        public bool UsaContatoProgramado { get; private set; }
+        public AlunoContatoEditorFrm.TarefaEnm Tarefa { get; private set; }
+        public bool UseDivulgar { get; set; }
+
+        public AlunoContatoFrm(bool usaContatoProgramado = false, AlunoContatoEditorFrm.TarefaEnm tarefa = AlunoContatoEditorFrm.TarefaEnm.NENHUMA) : base(true)
+        {
+            InitializeComponent();
+            UsaContatoProgramado = usaContatoProgramado;
+            Tarefa = tarefa;
+        }
+
+        protected override DataActionItf CriarBusca()
+        {
+            return new AlunoContatoPst();
+        }
+    }
+}

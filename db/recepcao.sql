@@ -1,0 +1,512 @@
+-- ---------------------------------------------------------------------------------------------
+-- Section: turnstile access (issue 14, Acesso). Written from the callers in 004 AcessoPst
+-- (Incluir, ValidarEntrada, Localizar, RegistrarPonto, HoraPesquisar, RankingPesquisar,
+-- Detalhar, Listar) and 001 CatracaFrm; the full recepcao schema is issue 24.
+-- Person ids reach the procedures with a leading type digit, as CatracaFrm sends them
+-- ("1" + id): the digit is dropped before the lookup.
+-- ---------------------------------------------------------------------------------------------
+CREATE TABLE [tbl_acesso] (
+    [id] INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    [status] VARCHAR(2) NULL,
+    [auditoria] VARCHAR(255) NULL,
+    [empresa_id] INT NULL,
+    [data_acesso] DATETIME NULL,
+    [aluno_id] INT NULL,
+    [funcionario_id] INT NULL,
+    [tipo] INT NULL,
+    [observacao] VARCHAR(255) NULL,
+    [operador_id] INT NULL,
+    [codigo_externo] VARCHAR(25) NULL,
+    [hora] TIME NULL
+);
+
+CREATE TABLE [tbl_acesso_bloqueio] (
+    [id] INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+    [status] VARCHAR(2) NULL,
+    [tipo] SMALLINT NULL,
+    [motivo_id] INT NULL,
+    [data_inicio] DATE NULL,
+    [data_final] DATE NULL,
+    [aluno_id] INT NULL,
+    [observacao] VARCHAR(1024) NULL
+);
+
+DELIMITER //
+
+CREATE PROCEDURE [stp_acesso_incluir](OUT p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255),
+    IN p_empresa_id INT, IN p_data_acesso DATETIME, IN p_aluno_id INT, IN p_funcionario_id INT, IN p_tipo INT,
+    IN p_observacao VARCHAR(255), IN p_operador_id INT, IN p_codigo_externo VARCHAR(25))
+BEGIN
+  INSERT INTO [recepcao].[tbl_acesso] ([status], [auditoria], [empresa_id], [data_acesso], [aluno_id], [funcionario_id],
+      [tipo], [observacao], [operador_id], [codigo_externo], [hora])
+  VALUES (p_status, p_auditoria, p_empresa_id, p_data_acesso, p_aluno_id, p_funcionario_id,
+      p_tipo, p_observacao, p_operador_id, p_codigo_externo, TIME(p_data_acesso));
+  SET p_id = LAST_INSERT_ID();
+END //
+
+-- The person found by a typed code: the student's or employee's access code, or the student's id.
+CREATE PROCEDURE [stp_acesso_localizar](IN p_empresa_id INT, IN p_digitacao VARCHAR(25))
+BEGIN
+  SELECT CAST(CONCAT('1', a.[id]) AS SIGNED) AS [id], 0 AS [user_type], a.[nome] AS [user_name]
+    FROM [fitness].[tbl_aluno] a
+   WHERE a.[empresa_id] = p_empresa_id AND (a.[codigo_acesso] = p_digitacao OR CAST(a.[id] AS CHAR) = p_digitacao)
+  UNION ALL
+  SELECT CAST(CONCAT('1', f.[id]) AS SIGNED), 1, f.[nome]
+    FROM [administracao].[tbl_funcionario] f
+   WHERE f.[empresa_id] = p_empresa_id AND f.[codigo_acesso] = p_digitacao;
+END //
+
+-- The access rules: returns the turnstile text for a person let in; refuses (error) an unknown,
+-- inactive, blocked or expired one with the reason.
+CREATE PROCEDURE [stp_acesso_validar_entrada](IN p_user_type SMALLINT, IN p_user_id INT, IN p_access_type SMALLINT,
+    IN p_empresa_id INT, IN p_observacao VARCHAR(255))
+BEGIN
+  DECLARE v_id INT DEFAULT CAST(SUBSTRING(CAST(p_user_id AS CHAR), 2) AS SIGNED);
+  DECLARE v_nome VARCHAR(255);
+  DECLARE v_status VARCHAR(2);
+  DECLARE v_limite DATE;
+  DECLARE v_msg VARCHAR(255);
+  IF p_user_type = 0 THEN
+    SELECT [nome], [status], [data_limite_acesso] INTO v_nome, v_status, v_limite
+      FROM [fitness].[tbl_aluno] WHERE [id] = v_id LIMIT 1;
+    IF v_nome IS NULL THEN
+      SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'ACESSO NEGADO: CADASTRO NÃO LOCALIZADO';
+    ELSEIF v_status <> 'AT' THEN
+      SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'ACESSO NEGADO: CADASTRO INATIVO';
+    ELSEIF EXISTS (SELECT 1 FROM [recepcao].[tbl_acesso_bloqueio] b
+                    WHERE b.[aluno_id] = v_id AND b.[status] = 'AT'
+                      AND IFNULL(b.[data_inicio], CURDATE()) <= CURDATE()
+                      AND IFNULL(b.[data_final], CURDATE()) >= CURDATE()) THEN
+      SELECT CONCAT('ACESSO NEGADO: BLOQUEADO', IFNULL(CONCAT(' - ', MAX(b.[observacao])), '')) INTO v_msg
+        FROM [recepcao].[tbl_acesso_bloqueio] b WHERE b.[aluno_id] = v_id AND b.[status] = 'AT';
+      SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = v_msg;
+    ELSEIF v_limite IS NOT NULL AND v_limite < CURDATE() THEN
+      SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'ACESSO NEGADO: VENCIDO';
+    END IF;
+    SELECT CONCAT('BEM VINDO ', UPPER(SUBSTRING_INDEX(v_nome, ' ', 1)));
+  ELSEIF p_user_type = 1 THEN
+    SELECT [nome], [status] INTO v_nome, v_status FROM [administracao].[tbl_funcionario] WHERE [id] = v_id LIMIT 1;
+    IF v_nome IS NULL OR v_status <> 'AT' THEN
+      SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'ACESSO NEGADO: COLABORADOR NÃO LOCALIZADO';
+    END IF;
+    SELECT CONCAT('BEM VINDO ', UPPER(SUBSTRING_INDEX(v_nome, ' ', 1)));
+  ELSE
+    SELECT NULL;
+  END IF;
+END //
+
+-- Time clock: one entry per call (employee, type, day and hour).
+CREATE PROCEDURE [stp_acesso_empresa_registrar](IN p_empresa_id INT, IN p_data_acesso DATE, IN p_aluno_id INT,
+    IN p_funcionario_id INT, IN p_tipo SMALLINT, IN p_hora TIME, IN p_observacao VARCHAR(255), IN p_use_ponto INT)
+BEGIN
+  INSERT INTO [recepcao].[tbl_acesso] ([status], [auditoria], [empresa_id], [data_acesso], [aluno_id], [funcionario_id],
+      [tipo], [observacao], [hora])
+  VALUES ('AT', 'PONTO', p_empresa_id, TIMESTAMP(p_data_acesso, p_hora), p_aluno_id, p_funcionario_id,
+      p_tipo, p_observacao, p_hora);
+END //
+
+CREATE PROCEDURE [stp_acesso_detalhar](IN p_id INT)
+BEGIN
+  SELECT 'data' AS [label], DATE_FORMAT(a.[data_acesso], '%d/%m/%Y %H:%i') AS [info], a.[tipo] AS [tipo]
+    FROM [recepcao].[tbl_acesso] a WHERE a.[id] = p_id;
+END //
+
+CREATE PROCEDURE [stp_acesso_listar](IN p_empresa_id INT)
+BEGIN
+  SELECT a.[id], a.[data_acesso], IFNULL(al.[nome], f.[nome]) AS [nome], a.[observacao]
+    FROM [recepcao].[tbl_acesso] a
+    LEFT JOIN [fitness].[tbl_aluno] al ON al.[id] = a.[aluno_id]
+    LEFT JOIN [administracao].[tbl_funcionario] f ON f.[id] = a.[funcionario_id]
+   WHERE a.[empresa_id] = p_empresa_id AND DATE(a.[data_acesso]) = CURDATE()
+   ORDER BY a.[data_acesso] DESC;
+END //
+
+-- Accesses in the period and hour range; referencia_desc is ALUNO, FUNCIONARIO or '' for all.
+CREATE PROCEDURE [stp_acesso_hora_pesquisar](IN p_empresa_id INT, IN p_referencia_desc VARCHAR(100), IN p_hora_inicio SMALLINT,
+    IN p_hora_final SMALLINT, IN p_data_inicio DATE, IN p_data_final DATE)
+BEGIN
+  SELECT * FROM (
+    SELECT a.[data_acesso], IFNULL(a.[aluno_id], a.[funcionario_id]) AS [matricula], IFNULL(al.[nome], f.[nome]) AS [nome],
+           CASE WHEN a.[aluno_id] IS NOT NULL THEN 'ALUNO' ELSE 'FUNCIONARIO' END AS [referencia_desc]
+      FROM [recepcao].[tbl_acesso] a
+      LEFT JOIN [fitness].[tbl_aluno] al ON al.[id] = a.[aluno_id]
+      LEFT JOIN [administracao].[tbl_funcionario] f ON f.[id] = a.[funcionario_id]
+     WHERE a.[empresa_id] = p_empresa_id
+       AND DATE(a.[data_acesso]) BETWEEN p_data_inicio AND p_data_final
+       AND (p_hora_inicio IS NULL OR p_hora_inicio < 0 OR HOUR(a.[data_acesso]) >= p_hora_inicio)
+       AND (p_hora_final IS NULL OR p_hora_final < 0 OR HOUR(a.[data_acesso]) <= p_hora_final)) t
+   WHERE IFNULL(p_referencia_desc, '') = '' OR t.[referencia_desc] = p_referencia_desc
+   ORDER BY t.[data_acesso];
+END //
+
+-- Students ranked by number of accesses in the period (only active ones when use_ativo).
+CREATE PROCEDURE [stp_acesso_ranking_pesquisar](IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE,
+    IN p_use_ativo BIT, IN p_max_rank SMALLINT)
+BEGIN
+  SELECT al.[id] AS [matricula], al.[nome], COUNT(*) AS [total]
+    FROM [recepcao].[tbl_acesso] a
+    JOIN [fitness].[tbl_aluno] al ON al.[id] = a.[aluno_id]
+   WHERE a.[empresa_id] = p_empresa_id AND DATE(a.[data_acesso]) BETWEEN p_data_inicio AND p_data_final
+     AND (p_use_ativo = 0 OR al.[status] = 'AT')
+   GROUP BY al.[id], al.[nome]
+   ORDER BY COUNT(*) DESC, al.[nome]
+   LIMIT p_max_rank;
+END //
+
+DELIMITER ;
+-- End of section: turnstile access (issue 14).
+
+-- ---------------------------------------------------------------------------------------------
+-- Recepcao entities and business procedures (issue 24): what 004's AcessoPst,
+-- AcessoBloqueioPst, AcessoBloqueioMotivoPst, RecepcaoRelatorioStc and RecepcaoGraficoStc call
+-- that the turnstile section above does not hold
+-- ---------------------------------------------------------------------------------------------
+ALTER TABLE [tbl_acesso_bloqueio] ADD COLUMN [auditoria] VARCHAR(255) NULL, ADD COLUMN [operador_id] INT NULL, ADD COLUMN [contrato_id] INT NULL,
+  ADD COLUMN [codigo_externo] VARCHAR(25) NULL, ADD COLUMN [data_registro] DATETIME(3) NULL, ADD COLUMN [autorizador_id] INT NULL;
+
+CREATE TABLE [tbl_acesso_bloqueio_motivo] (
+  [id] INT AUTO_INCREMENT PRIMARY KEY,
+  [status] VARCHAR(2) NOT NULL DEFAULT 'AT',
+  [auditoria] VARCHAR(255) NULL,
+  [empresa_grupo_id] INT NULL,
+  [nome] VARCHAR(255) NOT NULL,
+  [tipo] SMALLINT NULL,
+  [escopo] VARCHAR(2) NULL,
+  [codigo_externo] VARCHAR(25) NULL
+);
+
+-- The block types (BloqueioTipoEnm).
+CREATE TABLE [tbl_acesso_bloqueio_tipo] (
+  [id] SMALLINT NOT NULL PRIMARY KEY,
+  [nome] VARCHAR(255) NOT NULL
+);
+
+-- Face ids the turnstile's camera registered (AcessoPst.RedefinirIdFacial empties it).
+CREATE TABLE [tbl_facial] (
+  [id] INT AUTO_INCREMENT PRIMARY KEY,
+  [empresa_id] INT NULL,
+  [aluno_id] INT NULL,
+  [funcionario_id] INT NULL,
+  [facial_id] INT NULL
+);
+
+-- Fingerprints enrolled lately, for the turnstiles to load the new ones (ult_bio_id onwards).
+CREATE TABLE [tbl_ultima_biometria] (
+  [id] INT AUTO_INCREMENT PRIMARY KEY,
+  [empresa_id] INT NOT NULL,
+  [aluno_id] INT NULL,
+  [funcionario_id] INT NULL,
+  [biometria_1] TEXT NULL,
+  [biometria_2] TEXT NULL,
+  [data_registro] DATETIME(3) NOT NULL
+);
+
+-- Every access with the person's name; viw_acesso_empresa: the staff's entries (time clock).
+CREATE VIEW [viw_acesso] AS
+  SELECT A.*, IFNULL(AL.[nome], F.[nome]) AS [nome], CASE WHEN A.[aluno_id] IS NOT NULL THEN 0 ELSE 1 END AS [tipo_usuario], O.[nome] AS [operador_nome]
+    FROM [recepcao].[tbl_acesso] AS A
+    LEFT JOIN [fitness].[tbl_aluno] AS AL ON AL.[id] = A.[aluno_id]
+    LEFT JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = A.[funcionario_id]
+    LEFT JOIN [administracao].[tbl_funcionario] AS O ON O.[id] = A.[operador_id];
+
+CREATE VIEW [viw_acesso_empresa] AS
+  SELECT A.*, F.[nome], 1 AS [tipo_usuario], O.[nome] AS [operador_nome]
+    FROM [recepcao].[tbl_acesso] AS A
+   INNER JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = A.[funcionario_id]
+    LEFT JOIN [administracao].[tbl_funcionario] AS O ON O.[id] = A.[operador_id];
+
+DELIMITER //
+-- The search over the view AcessoPst names; any other name reads viw_acesso.
+CREATE PROCEDURE [stp_acesso_pesquisar](IN p_view VARCHAR(255))
+BEGIN
+  SELECT CASE WHEN p_view = '[recepcao].[viw_acesso_empresa]'
+              THEN 'SELECT A.* FROM [recepcao].[viw_acesso_empresa] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[data_acesso] DESC;'
+              ELSE 'SELECT A.* FROM [recepcao].[viw_acesso] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[data_acesso] DESC;' END AS [sql_text];
+END//
+
+CREATE PROCEDURE [stp_acesso_alterar](IN p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255), IN p_empresa_id INT, IN p_data_acesso DATETIME,
+  IN p_aluno_id INT, IN p_funcionario_id INT, IN p_tipo INT, IN p_observacao VARCHAR(255), IN p_operador_id INT, IN p_codigo_externo VARCHAR(25))
+BEGIN
+  UPDATE [recepcao].[tbl_acesso] SET [status] = IFNULL(p_status, [status]), [auditoria] = p_auditoria, [empresa_id] = p_empresa_id,
+         [data_acesso] = IFNULL(p_data_acesso, [data_acesso]), [hora] = TIME(IFNULL(p_data_acesso, [data_acesso])), [aluno_id] = p_aluno_id,
+         [funcionario_id] = p_funcionario_id, [tipo] = p_tipo, [observacao] = p_observacao, [operador_id] = p_operador_id, [codigo_externo] = p_codigo_externo
+   WHERE [id] = p_id;
+END//
+
+CREATE PROCEDURE [stp_acesso_excluir](IN p_id INT, IN p_auditoria VARCHAR(255))
+BEGIN
+  UPDATE [recepcao].[tbl_acesso] SET [status] = 'EX', [auditoria] = p_auditoria WHERE [id] = p_id;
+END//
+
+-- The fingerprints the turnstile loads: the unit's active students and staff, or one person
+-- (user_id with its leading type digit, as the turnstile sends it).
+CREATE PROCEDURE [stp_acesso_preparar](IN p_empresa_id INT, IN p_user_id INT)
+BEGIN
+  SELECT CAST(CONCAT('1', A.[id]) AS SIGNED) AS [id], A.[nome], A.[id] AS [aluno_id], NULL AS [funcionario_id], A.[biometria_1], A.[biometria_2]
+    FROM [fitness].[tbl_aluno] AS A
+   WHERE A.[empresa_id] = p_empresa_id AND A.[status] = 'AT' AND A.[biometria_1] IS NOT NULL
+     AND (IFNULL(p_user_id, 0) = 0 OR CONCAT('1', A.[id]) = CAST(p_user_id AS CHAR))
+  UNION ALL
+  SELECT CAST(CONCAT('1', F.[id]) AS SIGNED), F.[nome], NULL, F.[id], F.[biometria_1], F.[biometria_2]
+    FROM [administracao].[tbl_funcionario] AS F
+   WHERE F.[empresa_id] = p_empresa_id AND F.[status] = 'AT' AND F.[biometria_1] IS NOT NULL
+     AND (IFNULL(p_user_id, 0) = 0 OR CONCAT('1', F.[id]) = CAST(p_user_id AS CHAR));
+END//
+
+-- The people the registry form and the turnstile list: the unit's active students and staff.
+CREATE PROCEDURE [stp_acesso_listar_pessoas](IN p_empresa_id INT)
+BEGIN
+  SELECT CAST(CONCAT('1', A.[id]) AS SIGNED) AS [id], 0 AS [user_type], A.[id] AS [aluno_id], NULL AS [funcionario_id], A.[nome], A.[codigo_acesso]
+    FROM [fitness].[tbl_aluno] AS A
+   WHERE A.[empresa_id] = p_empresa_id AND A.[status] = 'AT'
+  UNION ALL
+  SELECT CAST(CONCAT('1', F.[id]) AS SIGNED), 1, NULL, F.[id], F.[nome], F.[codigo_acesso]
+    FROM [administracao].[tbl_funcionario] AS F
+   WHERE F.[empresa_id] = p_empresa_id AND F.[status] = 'AT'
+   ORDER BY 5;
+END//
+
+-- Club members of the group marked at another unit (administracao.stp_empresa_clube_marcar).
+CREATE PROCEDURE [stp_acesso_listar_clubes](IN p_empresa_grupo_id INT, IN p_empresa_id INT)
+BEGIN
+  SELECT A.[id] AS [aluno_id], A.[codigo_externo] AS [aluno_cod], A.[nome] AS [aluno_nome], A.[biometria_1], A.[biometria_2], M.[data_acesso], M.[empresa_id]
+    FROM [administracao].[tbl_empresa_clube] AS M
+   INNER JOIN [administracao].[tbl_empresa] AS E ON E.[id] = M.[empresa_id]
+   INNER JOIN [fitness].[tbl_aluno] AS A ON A.[id] = M.[aluno_id]
+   WHERE E.[empresa_grupo_id] = p_empresa_grupo_id AND M.[empresa_id] = p_empresa_id
+   ORDER BY A.[nome];
+END//
+
+CREATE PROCEDURE [stp_acesso_ultima_biometria_incluir](IN p_empresa_id INT, IN p_aluno_id INT, IN p_funcionario_id INT, IN p_biometria_1 TEXT, IN p_biometria_2 TEXT)
+BEGIN
+  IF p_aluno_id IS NULL AND p_funcionario_id IS NULL THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Informe o aluno ou o funcionário da biometria.'; END IF;
+  IF p_aluno_id IS NOT NULL THEN
+    UPDATE [fitness].[tbl_aluno] SET [biometria_1] = p_biometria_1, [biometria_2] = p_biometria_2 WHERE [id] = p_aluno_id;
+  ELSE
+    UPDATE [administracao].[tbl_funcionario] SET [biometria_1] = p_biometria_1, [biometria_2] = p_biometria_2 WHERE [id] = p_funcionario_id;
+  END IF;
+  INSERT INTO [recepcao].[tbl_ultima_biometria] ([empresa_id], [aluno_id], [funcionario_id], [biometria_1], [biometria_2], [data_registro])
+  VALUES (p_empresa_id, p_aluno_id, p_funcionario_id, p_biometria_1, p_biometria_2, NOW(3));
+  SELECT LAST_INSERT_ID() AS [id];
+END//
+
+CREATE PROCEDURE [stp_acesso_ultima_biometria_obter](IN p_empresa_id INT, IN p_ult_bio_id INT)
+BEGIN
+  SELECT U.[id], IFNULL(A.[nome], F.[nome]) AS [nome], U.[aluno_id], U.[funcionario_id], U.[biometria_1], U.[biometria_2]
+    FROM [recepcao].[tbl_ultima_biometria] AS U
+    LEFT JOIN [fitness].[tbl_aluno] AS A ON A.[id] = U.[aluno_id]
+    LEFT JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = U.[funcionario_id]
+   WHERE U.[empresa_id] = p_empresa_id AND U.[id] > IFNULL(p_ult_bio_id, 0)
+   ORDER BY U.[id];
+END//
+
+-- Bloqueio ---------------------------------------------------------------------------------------
+CREATE PROCEDURE [stp_acesso_bloqueio_pesquisar]()
+BEGIN
+  SELECT 'SELECT A.* FROM (SELECT B.*, M.[nome] AS [motivo_nome], T.[nome] AS [tipo_nome]
+                             FROM [recepcao].[tbl_acesso_bloqueio] AS B
+                             LEFT JOIN [recepcao].[tbl_acesso_bloqueio_motivo] AS M ON M.[id] = B.[motivo_id]
+                             LEFT JOIN [recepcao].[tbl_acesso_bloqueio_tipo] AS T ON T.[id] = B.[tipo]) AS A
+           WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[data_inicio] DESC;' AS [sql_text];
+END//
+
+-- A block needs its start on or before its end; with use_validar, no other active block of the
+-- member may cover the same days.
+CREATE PROCEDURE [stp_acesso_bloqueio_incluir](OUT p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255), IN p_tipo SMALLINT, IN p_motivo_id INT,
+  IN p_data_inicio DATE, IN p_data_final DATE, IN p_aluno_id INT, IN p_operador_id INT, IN p_observacao VARCHAR(1024), IN p_contrato_id INT,
+  IN p_codigo_externo VARCHAR(25), IN p_data_registro DATETIME(3), IN p_autorizador_id INT, IN p_use_validar SMALLINT)
+BEGIN
+  IF p_aluno_id IS NULL THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Informe o aluno do bloqueio.'; END IF;
+  IF p_data_inicio IS NULL OR (p_data_final IS NOT NULL AND p_data_final < p_data_inicio) THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'A data inicial do bloqueio deve ser anterior ou igual à data final.';
+  END IF;
+  IF p_use_validar = 1 AND EXISTS (SELECT 1 FROM [recepcao].[tbl_acesso_bloqueio] AS B
+                                    WHERE B.[aluno_id] = p_aluno_id AND B.[status] = 'AT'
+                                      AND B.[data_inicio] <= IFNULL(p_data_final, '9999-12-31') AND p_data_inicio <= IFNULL(B.[data_final], '9999-12-31')) THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Já existe um bloqueio ativo do aluno neste período.';
+  END IF;
+  INSERT INTO [recepcao].[tbl_acesso_bloqueio] ([status], [auditoria], [tipo], [motivo_id], [data_inicio], [data_final], [aluno_id], [operador_id], [observacao],
+    [contrato_id], [codigo_externo], [data_registro], [autorizador_id])
+  VALUES (IFNULL(p_status, 'AT'), p_auditoria, IFNULL(p_tipo, 0), p_motivo_id, p_data_inicio, p_data_final, p_aluno_id, p_operador_id, p_observacao,
+    p_contrato_id, p_codigo_externo, IFNULL(p_data_registro, NOW(3)), p_autorizador_id);
+  SET p_id = LAST_INSERT_ID();
+END//
+
+CREATE PROCEDURE [stp_acesso_bloqueio_alterar](IN p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255), IN p_tipo SMALLINT, IN p_motivo_id INT,
+  IN p_data_inicio DATE, IN p_data_final DATE, IN p_aluno_id INT, IN p_operador_id INT, IN p_observacao VARCHAR(1024), IN p_contrato_id INT,
+  IN p_codigo_externo VARCHAR(25), IN p_data_registro DATETIME(3), IN p_autorizador_id INT)
+BEGIN
+  IF p_data_inicio IS NULL OR (p_data_final IS NOT NULL AND p_data_final < p_data_inicio) THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'A data inicial do bloqueio deve ser anterior ou igual à data final.';
+  END IF;
+  UPDATE [recepcao].[tbl_acesso_bloqueio] SET [status] = IFNULL(p_status, [status]), [auditoria] = p_auditoria, [tipo] = IFNULL(p_tipo, [tipo]),
+         [motivo_id] = p_motivo_id, [data_inicio] = p_data_inicio, [data_final] = p_data_final, [aluno_id] = IFNULL(p_aluno_id, [aluno_id]),
+         [operador_id] = p_operador_id, [observacao] = p_observacao, [contrato_id] = p_contrato_id, [codigo_externo] = p_codigo_externo,
+         [data_registro] = IFNULL(p_data_registro, [data_registro]), [autorizador_id] = p_autorizador_id
+   WHERE [id] = p_id;
+END//
+
+-- With use_validar the removal needs the employee who authorised it.
+CREATE PROCEDURE [stp_acesso_bloqueio_excluir](IN p_id INT, IN p_auditoria VARCHAR(255), IN p_autorizador_id INT, IN p_use_validar BIT, IN p_use_afetar_saldo BIT)
+BEGIN
+  IF p_use_validar = 1 AND p_autorizador_id IS NULL THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Informe quem autorizou a exclusão do bloqueio.';
+  END IF;
+  UPDATE [recepcao].[tbl_acesso_bloqueio] SET [status] = 'EX', [auditoria] = p_auditoria, [autorizador_id] = IFNULL(p_autorizador_id, [autorizador_id])
+   WHERE [id] = p_id;
+END//
+
+CREATE PROCEDURE [stp_acesso_bloqueio_tipo_listar]()
+BEGIN
+  SELECT T.[id], T.[nome] FROM [recepcao].[tbl_acesso_bloqueio_tipo] AS T ORDER BY T.[id];
+END//
+
+-- The member's suspended days: the length of its active suspensions (tipo 2).
+CREATE PROCEDURE [stp_acesso_bloqueio_saldo_obter](IN p_aluno_id INT)
+BEGIN
+  SELECT CAST(IFNULL(SUM(DATEDIFF(IFNULL(B.[data_final], B.[data_inicio]), B.[data_inicio]) + 1), 0) AS SIGNED) AS [saldo]
+    FROM [recepcao].[tbl_acesso_bloqueio] AS B
+   WHERE B.[aluno_id] = p_aluno_id AND B.[status] = 'AT' AND B.[tipo] = 2;
+END//
+
+-- 1 when an active automatic block (tipo 1, a pending debt) of the contract covers the date.
+CREATE FUNCTION [stf_acesso_bloqueio_pendencia_existe](p_contrato_id INT, p_data DATETIME(3)) RETURNS SMALLINT
+  READS SQL DATA
+BEGIN
+  RETURN IF(EXISTS (SELECT 1 FROM [recepcao].[tbl_acesso_bloqueio] AS B
+                     WHERE B.[contrato_id] = p_contrato_id AND B.[status] = 'AT' AND B.[tipo] = 1
+                       AND B.[data_inicio] <= DATE(p_data) AND (B.[data_final] IS NULL OR B.[data_final] >= DATE(p_data))), 1, 0);
+END//
+
+-- Motivo -----------------------------------------------------------------------------------------
+CREATE PROCEDURE [stp_acesso_bloqueio_motivo_pesquisar]()
+BEGIN
+  SELECT 'SELECT A.* FROM [recepcao].[tbl_acesso_bloqueio_motivo] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[nome];' AS [sql_text];
+END//
+
+CREATE PROCEDURE [stp_acesso_bloqueio_motivo_incluir](OUT p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255), IN p_empresa_grupo_id INT, IN p_nome VARCHAR(255),
+  IN p_tipo SMALLINT, IN p_escopo VARCHAR(2), IN p_codigo_externo VARCHAR(25))
+BEGIN
+  IF p_nome IS NULL THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Informe o nome do motivo.'; END IF;
+  INSERT INTO [recepcao].[tbl_acesso_bloqueio_motivo] ([status], [auditoria], [empresa_grupo_id], [nome], [tipo], [escopo], [codigo_externo])
+  VALUES (IFNULL(p_status, 'AT'), p_auditoria, p_empresa_grupo_id, p_nome, p_tipo, p_escopo, p_codigo_externo);
+  SET p_id = LAST_INSERT_ID();
+END//
+
+CREATE PROCEDURE [stp_acesso_bloqueio_motivo_alterar](IN p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255), IN p_empresa_grupo_id INT, IN p_nome VARCHAR(255),
+  IN p_tipo SMALLINT, IN p_escopo VARCHAR(2), IN p_codigo_externo VARCHAR(25))
+BEGIN
+  UPDATE [recepcao].[tbl_acesso_bloqueio_motivo] SET [status] = IFNULL(p_status, [status]), [auditoria] = p_auditoria, [empresa_grupo_id] = p_empresa_grupo_id,
+         [nome] = IFNULL(p_nome, [nome]), [tipo] = p_tipo, [escopo] = p_escopo, [codigo_externo] = p_codigo_externo
+   WHERE [id] = p_id;
+END//
+
+CREATE PROCEDURE [stp_acesso_bloqueio_motivo_excluir](IN p_id INT, IN p_auditoria VARCHAR(255))
+BEGIN
+  UPDATE [recepcao].[tbl_acesso_bloqueio_motivo] SET [status] = 'EX', [auditoria] = p_auditoria WHERE [id] = p_id;
+END//
+
+-- The group's active reason of a scope (NULL when none).
+CREATE FUNCTION [stf_acesso_bloqueio_motivo_escopo](p_escopo VARCHAR(25), p_empresa_grupo_id INT) RETURNS INT
+  READS SQL DATA
+BEGIN
+  RETURN (SELECT M.[id] FROM [recepcao].[tbl_acesso_bloqueio_motivo] AS M
+           WHERE M.[escopo] = p_escopo AND M.[status] = 'AT' AND (M.[empresa_grupo_id] = p_empresa_grupo_id OR M.[empresa_grupo_id] IS NULL)
+           ORDER BY M.[empresa_grupo_id] IS NULL, M.[id] LIMIT 1);
+END//
+
+-- Reports and chart ------------------------------------------------------------------------------
+-- Accesses per day of the unit (or of its group with use_grupo), of students (tipo 0) or staff (1).
+CREATE PROCEDURE [stp_relatorio_acesso_dia](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE, IN p_tipo SMALLINT,
+  IN p_use_grupo BIT, IN p_matricula VARCHAR(25))
+BEGIN
+  SELECT A.[id], A.[data_acesso], DATE(A.[data_acesso]) AS [data], A.[hora], IFNULL(A.[aluno_id], A.[funcionario_id]) AS [matricula], A.[nome],
+         E.[nome] AS [empresa_nome], A.[tipo], A.[observacao], A.[operador_nome]
+    FROM [recepcao].[viw_acesso] AS A
+   INNER JOIN [administracao].[tbl_empresa] AS E ON E.[id] = A.[empresa_id]
+   WHERE A.[status] = 'AT' AND DATE(A.[data_acesso]) BETWEEN p_data_inicio AND p_data_final
+     AND ((p_use_grupo = 1 AND E.[empresa_grupo_id] = p_empresa_grupo_id) OR (IFNULL(p_use_grupo, 0) = 0 AND A.[empresa_id] = p_empresa_id))
+     AND (p_tipo IS NULL OR A.[tipo_usuario] = p_tipo)
+     AND (p_matricula IS NULL OR CAST(IFNULL(A.[aluno_id], A.[funcionario_id]) AS CHAR) = p_matricula)
+   ORDER BY A.[data_acesso];
+END//
+
+CREATE PROCEDURE [stp_relatorio_acesso_dia_consol](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE, IN p_tipo SMALLINT)
+BEGIN
+  SELECT DATE(A.[data_acesso]) AS [data], E.[nome] AS [empresa_nome], COUNT(*) AS [quantidade],
+         COUNT(DISTINCT IFNULL(A.[aluno_id], -A.[funcionario_id])) AS [pessoas]
+    FROM [recepcao].[viw_acesso] AS A
+   INNER JOIN [administracao].[tbl_empresa] AS E ON E.[id] = A.[empresa_id]
+   WHERE A.[status] = 'AT' AND DATE(A.[data_acesso]) BETWEEN p_data_inicio AND p_data_final
+     AND (IFNULL(p_empresa_id, 0) = 0 OR A.[empresa_id] = p_empresa_id)
+     AND (IFNULL(p_empresa_grupo_id, 0) = 0 OR E.[empresa_grupo_id] = p_empresa_grupo_id)
+     AND (p_tipo IS NULL OR A.[tipo_usuario] = p_tipo)
+   GROUP BY DATE(A.[data_acesso]), E.[nome]
+   ORDER BY 1, 2;
+END//
+
+-- Staff time clock: each entry, or with use_resumo one row per employee and day (first and last).
+CREATE PROCEDURE [stp_relatorio_acesso_ponto](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE, IN p_use_grupo BIT,
+  IN p_funcionario_nome VARCHAR(255), IN p_use_resumo BIT)
+BEGIN
+  IF p_use_resumo = 1 THEN
+    SELECT A.[funcionario_id], A.[nome], DATE(A.[data_acesso]) AS [data], MIN(TIME(A.[data_acesso])) AS [entrada], MAX(TIME(A.[data_acesso])) AS [saida],
+           COUNT(*) AS [registros]
+      FROM [recepcao].[viw_acesso_empresa] AS A
+     INNER JOIN [administracao].[tbl_empresa] AS E ON E.[id] = A.[empresa_id]
+     WHERE A.[status] = 'AT' AND DATE(A.[data_acesso]) BETWEEN p_data_inicio AND p_data_final
+       AND ((p_use_grupo = 1 AND E.[empresa_grupo_id] = p_empresa_grupo_id) OR (IFNULL(p_use_grupo, 0) = 0 AND A.[empresa_id] = p_empresa_id))
+       AND (p_funcionario_nome IS NULL OR A.[nome] LIKE CONCAT('%', p_funcionario_nome, '%'))
+     GROUP BY A.[funcionario_id], A.[nome], DATE(A.[data_acesso])
+     ORDER BY A.[nome], 3;
+  ELSE
+    SELECT A.[id], A.[funcionario_id], A.[nome], A.[data_acesso], DATE(A.[data_acesso]) AS [data], TIME(A.[data_acesso]) AS [hora], A.[tipo], A.[observacao]
+      FROM [recepcao].[viw_acesso_empresa] AS A
+     INNER JOIN [administracao].[tbl_empresa] AS E ON E.[id] = A.[empresa_id]
+     WHERE A.[status] = 'AT' AND DATE(A.[data_acesso]) BETWEEN p_data_inicio AND p_data_final
+       AND ((p_use_grupo = 1 AND E.[empresa_grupo_id] = p_empresa_grupo_id) OR (IFNULL(p_use_grupo, 0) = 0 AND A.[empresa_id] = p_empresa_id))
+       AND (p_funcionario_nome IS NULL OR A.[nome] LIKE CONCAT('%', p_funcionario_nome, '%'))
+     ORDER BY A.[nome], A.[data_acesso];
+  END IF;
+END//
+
+-- Accesses per weekday (1 = Sunday) and hour.
+CREATE PROCEDURE [stp_relatorio_acesso_mapa_hora](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE)
+BEGIN
+  SELECT DAYOFWEEK(A.[data_acesso]) AS [dia], HOUR(A.[data_acesso]) AS [hora], COUNT(*) AS [quantidade]
+    FROM [recepcao].[tbl_acesso] AS A
+   INNER JOIN [administracao].[tbl_empresa] AS E ON E.[id] = A.[empresa_id]
+   WHERE A.[status] = 'AT' AND DATE(A.[data_acesso]) BETWEEN p_data_inicio AND p_data_final
+     AND (IFNULL(p_empresa_id, 0) = 0 OR A.[empresa_id] = p_empresa_id)
+     AND (IFNULL(p_empresa_grupo_id, 0) = 0 OR E.[empresa_grupo_id] = p_empresa_grupo_id)
+   GROUP BY DAYOFWEEK(A.[data_acesso]), HOUR(A.[data_acesso])
+   ORDER BY 1, 2;
+END//
+
+-- Yesterday's accesses per unit, as one XML document (the caller reads it with ExecuteXmlReader).
+CREATE PROCEDURE [stp_relatorio_acesso_dia_anterior](IN p_empresa_grupo_id INT, IN p_empresa_id INT)
+BEGIN
+  SELECT CONCAT('<acessos data="', DATE_FORMAT(CURDATE() - INTERVAL 1 DAY, '%Y-%m-%d'), '">',
+                IFNULL(GROUP_CONCAT(CONCAT('<empresa id="', T.[empresa_id], '" quantidade="', T.[quantidade], '"/>') SEPARATOR ''), ''), '</acessos>') AS [xml]
+    FROM (SELECT A.[empresa_id], COUNT(*) AS [quantidade]
+            FROM [recepcao].[tbl_acesso] AS A
+           INNER JOIN [administracao].[tbl_empresa] AS E ON E.[id] = A.[empresa_id]
+           WHERE A.[status] = 'AT' AND DATE(A.[data_acesso]) = CURDATE() - INTERVAL 1 DAY
+             AND (IFNULL(p_empresa_id, 0) = 0 OR A.[empresa_id] = p_empresa_id)
+             AND (IFNULL(p_empresa_grupo_id, 0) = 0 OR E.[empresa_grupo_id] = p_empresa_grupo_id)
+           GROUP BY A.[empresa_id]) AS T;
+END//
+
+-- The unit's access indicators of the reference day: accesses, distinct students and staff.
+CREATE PROCEDURE [stp_grafico_indic](IN p_empresa_id INT, IN p_data_ref DATE)
+BEGIN
+  SELECT COUNT(*) AS [acessos], COUNT(DISTINCT A.[aluno_id]) AS [alunos], COUNT(DISTINCT A.[funcionario_id]) AS [funcionarios]
+    FROM [recepcao].[tbl_acesso] AS A
+   WHERE A.[empresa_id] = p_empresa_id AND A.[status] = 'AT' AND DATE(A.[data_acesso]) = IFNULL(p_data_ref, CURDATE());
+END//
+DELIMITER ;
+
+INSERT INTO [tbl_acesso_bloqueio_tipo] ([id], [nome]) VALUES (0, 'BLOQUEIO'), (1, 'AUTOMÁTICO'), (2, 'SUSPENSÃO'), (3, 'VALE');
+-- ---------------------------------------------------------------------------------------------
+-- End of the issue 24 recepcao section.
+-- ---------------------------------------------------------------------------------------------
