@@ -1437,10 +1437,10 @@ BEGIN
   END IF;
 END//
 
--- The plan's allowed hours and classes are saved again as a whole: the old ones are removed.
+-- The plan's allowed hours and classes are saved again as a whole, as its items are.
 CREATE PROCEDURE [stp_plano_horario_preparar](IN p_plano_id INT)
 BEGIN
-  DELETE FROM [tbl_plano_horario] WHERE [plano_id] = p_plano_id;
+  UPDATE [tbl_plano_horario] SET [status] = 'EX' WHERE [plano_id] = p_plano_id;
 END//
 
 CREATE PROCEDURE [stp_plano_horario_validar](IN p_action SMALLINT, IN p_id INT, IN p_status VARCHAR(2), IN p_plano_id INT,
@@ -1460,7 +1460,7 @@ END//
 
 CREATE PROCEDURE [stp_plano_horario_aula_preparar](IN p_plano_id INT)
 BEGIN
-  DELETE FROM [tbl_plano_horario_aula] WHERE [plano_id] = p_plano_id;
+  UPDATE [tbl_plano_horario_aula] SET [status] = 'EX' WHERE [plano_id] = p_plano_id;
 END//
 
 CREATE PROCEDURE [stp_plano_horario_aula_validar](IN p_action SMALLINT, IN p_id INT, IN p_status VARCHAR(2), IN p_plano_id INT,
@@ -1610,3 +1610,265 @@ BEGIN
 END//
 DELIMITER ;
 -- End of section: comercial business procedures (issue 20).
+
+-- ---------------------------------------------------------------------------------------------
+-- Section: comercial reports, cockpit and charts (issue 20): ComercialRelatorioStc,
+-- ComercialCockpitStc, ComercialGraficoStc. Plain totals over contracts and their movements;
+-- p_empresa_id 0 or NULL covers the whole group. p_anomes is yyyymm.
+-- ---------------------------------------------------------------------------------------------
+DELIMITER //
+CREATE PROCEDURE [stp_cockpit_indic](IN p_empresa_id INT, IN p_data_ref DATE)
+BEGIN
+  SELECT (SELECT COUNT(*) FROM [tbl_contrato] WHERE [empresa_id] = p_empresa_id AND [status] = 'AT'
+             AND p_data_ref BETWEEN [data_vigencia_inicio] AND IFNULL([data_vigencia_final], p_data_ref)) AS [ativos],
+         (SELECT COUNT(*) FROM [tbl_contrato] WHERE [empresa_id] = p_empresa_id AND [status] <> 'EX'
+             AND YEAR([data_cadastro]) = YEAR(p_data_ref) AND MONTH([data_cadastro]) = MONTH(p_data_ref)) AS [adesoes],
+         (SELECT COUNT(*) FROM [tbl_contrato] WHERE [empresa_id] = p_empresa_id
+             AND YEAR([data_cancel]) = YEAR(p_data_ref) AND MONTH([data_cancel]) = MONTH(p_data_ref)) AS [cancelamentos],
+         (SELECT IFNULL(SUM([valor]), 0) FROM [financeiro].[tbl_movimento] WHERE [empresa_id] = p_empresa_id AND [status] = 'AT'
+             AND [contrato_id] IS NOT NULL AND YEAR([data_movimento]) = YEAR(p_data_ref) AND MONTH([data_movimento]) = MONTH(p_data_ref)) AS [faturamento];
+END//
+
+CREATE PROCEDURE [stp_cockpit_resumo](IN p_empresa_grupo_id INT, IN p_ano SMALLINT, IN p_mes SMALLINT, IN p_empresa_list VARCHAR(4000))
+BEGIN
+  SELECT E.[id] AS [empresa_id], E.[nome] AS [empresa_nome],
+         (SELECT COUNT(*) FROM [tbl_contrato] AS C WHERE C.[empresa_id] = E.[id] AND C.[status] <> 'EX'
+             AND YEAR(C.[data_cadastro]) = p_ano AND MONTH(C.[data_cadastro]) = p_mes) AS [adesoes],
+         (SELECT COUNT(*) FROM [tbl_contrato] AS C WHERE C.[empresa_id] = E.[id]
+             AND YEAR(C.[data_cancel]) = p_ano AND MONTH(C.[data_cancel]) = p_mes) AS [cancelamentos],
+         (SELECT IFNULL(SUM(M.[valor]), 0) FROM [financeiro].[tbl_movimento] AS M WHERE M.[empresa_id] = E.[id] AND M.[status] = 'AT'
+             AND YEAR(M.[data_movimento]) = p_ano AND MONTH(M.[data_movimento]) = p_mes) AS [faturamento]
+    FROM [administracao].[tbl_empresa] AS E
+   WHERE E.[empresa_grupo_id] = p_empresa_grupo_id AND (IFNULL(p_empresa_list, '') = '' OR FIND_IN_SET(E.[id], REPLACE(p_empresa_list, ' ', '')) > 0)
+   ORDER BY E.[nome];
+END//
+
+-- The chart: per day of the reference month, the new contracts and their billing.
+CREATE PROCEDURE [stp_grafico_indic](IN p_empresa_id INT, IN p_data_ref DATE, IN p_auditoria VARCHAR(255), IN p_acao SMALLINT)
+BEGIN
+  SELECT CAST(C.[data_cadastro] AS DATE) AS [data], COUNT(*) AS [adesoes],
+         IFNULL(SUM([comercial].[stf_contrato_valor_bruto_pago](C.[id])), 0) AS [valor]
+    FROM [tbl_contrato] AS C
+   WHERE C.[empresa_id] = p_empresa_id AND C.[status] <> 'EX'
+     AND YEAR(C.[data_cadastro]) = YEAR(p_data_ref) AND MONTH(C.[data_cadastro]) = MONTH(p_data_ref)
+   GROUP BY CAST(C.[data_cadastro] AS DATE) ORDER BY 1;
+END//
+
+CREATE PROCEDURE [stp_relatorio_fatur_plano](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE,
+    IN p_plano_id INT, IN p_use_nome_plano_oper BIT)
+BEGIN
+  SELECT P.[id] AS [plano_id], P.[descricao] AS [plano_descricao], COUNT(DISTINCT C.[id]) AS [contratos], IFNULL(SUM(M.[valor]), 0) AS [valor]
+    FROM [tbl_contrato] AS C
+   INNER JOIN [tbl_plano] AS P ON P.[id] = C.[plano_id]
+    LEFT JOIN [financeiro].[tbl_movimento] AS M ON M.[contrato_id] = C.[id] AND M.[status] = 'AT'
+   WHERE (IFNULL(p_empresa_id, 0) = 0 OR C.[empresa_id] = p_empresa_id) AND (p_plano_id IS NULL OR P.[id] = p_plano_id)
+     AND CAST(C.[data_cadastro] AS DATE) BETWEEN p_data_inicio AND p_data_final AND C.[status] <> 'EX'
+   GROUP BY P.[id], P.[descricao] ORDER BY P.[descricao];
+END//
+
+CREATE PROCEDURE [stp_relatorio_fatur_data](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE)
+BEGIN
+  SELECT CAST(M.[data_movimento] AS DATE) AS [data], COUNT(*) AS [quantidade], SUM(M.[valor]) AS [valor]
+    FROM [financeiro].[tbl_movimento] AS M
+   WHERE (IFNULL(p_empresa_id, 0) = 0 OR M.[empresa_id] = p_empresa_id) AND M.[status] = 'AT' AND M.[contrato_id] IS NOT NULL
+     AND CAST(M.[data_movimento] AS DATE) BETWEEN p_data_inicio AND p_data_final
+   GROUP BY CAST(M.[data_movimento] AS DATE) ORDER BY 1;
+END//
+
+CREATE PROCEDURE [stp_relatorio_fatur_consultor](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE,
+    IN p_use_forma_plano BIT, IN p_use_comissao_real_car BIT, IN p_use_comissao_real_tps BIT)
+BEGIN
+  SELECT C.[consultor_id], F.[nome] AS [consultor_nome], IF(IFNULL(p_use_forma_plano, 0) = 1, P.[forma], NULL) AS [plano_forma],
+         COUNT(DISTINCT C.[id]) AS [contratos], IFNULL(SUM(M.[valor]), 0) AS [valor]
+    FROM [tbl_contrato] AS C
+    LEFT JOIN [tbl_plano] AS P ON P.[id] = C.[plano_id]
+    LEFT JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = C.[consultor_id]
+    LEFT JOIN [financeiro].[tbl_movimento] AS M ON M.[contrato_id] = C.[id] AND M.[status] = 'AT'
+   WHERE (IFNULL(p_empresa_id, 0) = 0 OR C.[empresa_id] = p_empresa_id) AND C.[status] <> 'EX'
+     AND CAST(C.[data_cadastro] AS DATE) BETWEEN p_data_inicio AND p_data_final
+   GROUP BY C.[consultor_id], F.[nome], IF(IFNULL(p_use_forma_plano, 0) = 1, P.[forma], NULL) ORDER BY F.[nome];
+END//
+
+-- Commission per consultant: the billing of their contracts and the commission of the company's
+-- range it falls in (tipo 1 a percentage, else a fixed value), by the plan's charge type.
+CREATE PROCEDURE [stp_relatorio_fatur_comissao](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE,
+    IN p_use_comissao_real_car BIT, IN p_use_comissao_real_tps BIT, IN p_opcao SMALLINT)
+BEGIN
+  SELECT X.[consultor_id], X.[consultor_nome], X.[cobranca], X.[valor],
+         IFNULL((SELECT CASE X.[cobranca] WHEN 1 THEN IF(K.[mensal_recor_tipo] = 1, X.[valor] * K.[mensal_recor_comissao] / 100, K.[mensal_recor_comissao])
+                                           WHEN 2 THEN IF(K.[mensal_carnet_tipo] = 1, X.[valor] * K.[mensal_carnet_comissao] / 100, K.[mensal_carnet_comissao])
+                                           WHEN 3 THEN IF(K.[mensal_gympass_tipo] = 1, X.[valor] * K.[mensal_gympass_comissao] / 100, K.[mensal_gympass_comissao])
+                                           ELSE IF(K.[mensal_comum_tipo] = 1, X.[valor] * K.[mensal_comum_comissao] / 100, K.[mensal_comum_comissao]) END
+                   FROM [tbl_comissao] AS K
+                  WHERE K.[status] = 'AT' AND (IFNULL(p_empresa_id, 0) = 0 OR K.[empresa_id] = p_empresa_id)
+                    AND X.[valor] BETWEEN IFNULL(K.[valor_faixa_inicio], 0) AND IFNULL(K.[valor_faixa_final], X.[valor]) LIMIT 1), 0) AS [comissao]
+    FROM (SELECT C.[consultor_id], F.[nome] AS [consultor_nome], IFNULL(P.[cobranca], 0) AS [cobranca], IFNULL(SUM(M.[valor]), 0) AS [valor]
+            FROM [tbl_contrato] AS C
+            LEFT JOIN [tbl_plano] AS P ON P.[id] = C.[plano_id]
+            LEFT JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = C.[consultor_id]
+            LEFT JOIN [financeiro].[tbl_movimento] AS M ON M.[contrato_id] = C.[id] AND M.[status] = 'AT'
+                  AND CAST(M.[data_movimento] AS DATE) BETWEEN p_data_inicio AND p_data_final
+           WHERE (IFNULL(p_empresa_id, 0) = 0 OR C.[empresa_id] = p_empresa_id) AND C.[status] <> 'EX'
+           GROUP BY C.[consultor_id], F.[nome], IFNULL(P.[cobranca], 0)) AS X
+   ORDER BY X.[consultor_nome];
+END//
+
+CREATE PROCEDURE [stp_relatorio_estat_adesao](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_anomes INT, IN p_consultor_id INT,
+    IN p_opcao SMALLINT, IN p_plano_id INT, IN p_use_sintetico BIT)
+BEGIN
+  SELECT C.[consultor_id], F.[nome] AS [consultor_nome], C.[plano_id], P.[descricao] AS [plano_descricao], COUNT(*) AS [adesoes]
+    FROM [tbl_contrato] AS C
+    LEFT JOIN [tbl_plano] AS P ON P.[id] = C.[plano_id]
+    LEFT JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = C.[consultor_id]
+   WHERE (IFNULL(p_empresa_id, 0) = 0 OR C.[empresa_id] = p_empresa_id) AND C.[status] <> 'EX'
+     AND YEAR(C.[data_cadastro]) * 100 + MONTH(C.[data_cadastro]) = p_anomes
+     AND (p_consultor_id IS NULL OR C.[consultor_id] = p_consultor_id) AND (p_plano_id IS NULL OR C.[plano_id] = p_plano_id)
+   GROUP BY C.[consultor_id], F.[nome], C.[plano_id], P.[descricao] ORDER BY F.[nome], P.[descricao];
+END//
+
+-- Retention: the contracts ending in the month and whether the student renewed (a later contract).
+CREATE PROCEDURE [stp_relatorio_estat_retencao](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_anomes INT, IN p_consultor_id INT,
+    IN p_opcao SMALLINT, IN p_plano_id INT, IN p_use_sintetico BIT)
+BEGIN
+  SELECT C.[consultor_id], F.[nome] AS [consultor_nome], COUNT(*) AS [vencimentos],
+         SUM(EXISTS (SELECT 1 FROM [tbl_contrato] AS N WHERE N.[aluno_id] = C.[aluno_id] AND N.[id] > C.[id] AND N.[status] <> 'EX')) AS [renovacoes]
+    FROM [tbl_contrato] AS C
+    LEFT JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = C.[consultor_id]
+   WHERE (IFNULL(p_empresa_id, 0) = 0 OR C.[empresa_id] = p_empresa_id) AND C.[status] <> 'EX'
+     AND YEAR(C.[data_vigencia_final]) * 100 + MONTH(C.[data_vigencia_final]) = p_anomes
+     AND (p_consultor_id IS NULL OR C.[consultor_id] = p_consultor_id) AND (p_plano_id IS NULL OR C.[plano_id] = p_plano_id)
+   GROUP BY C.[consultor_id], F.[nome] ORDER BY F.[nome];
+END//
+
+CREATE PROCEDURE [stp_relatorio_dados_adesao](IN p_empresa_id INT, IN p_anomes INT, IN p_opcao SMALLINT)
+BEGIN
+  SELECT C.*, P.[descricao] AS [plano_descricao], A.[codigo] AS [aluno_codigo], A.[nome] AS [aluno_nome]
+    FROM [tbl_contrato] AS C
+    LEFT JOIN [tbl_plano] AS P ON P.[id] = C.[plano_id]
+    LEFT JOIN [fitness].[tbl_aluno] AS A ON A.[id] = C.[aluno_id]
+   WHERE C.[empresa_id] = p_empresa_id AND C.[status] <> 'EX' AND YEAR(C.[data_cadastro]) * 100 + MONTH(C.[data_cadastro]) = p_anomes
+   ORDER BY C.[data_cadastro];
+END//
+
+CREATE PROCEDURE [stp_relatorio_dados_retencao](IN p_empresa_id INT, IN p_anomes INT, IN p_opcao SMALLINT)
+BEGIN
+  SELECT C.*, P.[descricao] AS [plano_descricao], A.[codigo] AS [aluno_codigo], A.[nome] AS [aluno_nome],
+         EXISTS (SELECT 1 FROM [tbl_contrato] AS N WHERE N.[aluno_id] = C.[aluno_id] AND N.[id] > C.[id] AND N.[status] <> 'EX') AS [renovado]
+    FROM [tbl_contrato] AS C
+    LEFT JOIN [tbl_plano] AS P ON P.[id] = C.[plano_id]
+    LEFT JOIN [fitness].[tbl_aluno] AS A ON A.[id] = C.[aluno_id]
+   WHERE C.[empresa_id] = p_empresa_id AND C.[status] <> 'EX' AND YEAR(C.[data_vigencia_final]) * 100 + MONTH(C.[data_vigencia_final]) = p_anomes
+   ORDER BY C.[data_vigencia_final];
+END//
+
+-- Feedback: contracts cancelled in the period with the reason noted.
+CREATE PROCEDURE [stp_relatorio_estat_feedback](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE, IN p_use_sintetico BIT)
+BEGIN
+  SELECT C.[observacao], COUNT(*) AS [quantidade]
+    FROM [tbl_contrato] AS C
+   WHERE (IFNULL(p_empresa_id, 0) = 0 OR C.[empresa_id] = p_empresa_id) AND C.[data_cancel] BETWEEN p_data_inicio AND p_data_final
+   GROUP BY C.[observacao] ORDER BY 2 DESC;
+END//
+
+CREATE PROCEDURE [stp_relatorio_conc_desc](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE)
+BEGIN
+  SELECT C.[id] AS [contrato_id], C.[concessor_id], F.[nome] AS [concessor_nome], C.[data_cadastro],
+         [comercial].[stf_contrato_valor_desconto](C.[id]) AS [valor_desconto]
+    FROM [tbl_contrato] AS C
+    LEFT JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = C.[concessor_id]
+   WHERE (IFNULL(p_empresa_id, 0) = 0 OR C.[empresa_id] = p_empresa_id) AND C.[status] <> 'EX'
+     AND CAST(C.[data_cadastro] AS DATE) BETWEEN p_data_inicio AND p_data_final AND [comercial].[stf_contrato_valor_desconto](C.[id]) > 0
+   ORDER BY C.[data_cadastro];
+END//
+
+CREATE PROCEDURE [stp_relatorio_hist_oper](IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE, IN p_operador_nome VARCHAR(255))
+BEGIN
+  SELECT C.[id] AS [contrato_id], C.[data_cadastro], C.[status], F.[nome] AS [operador_nome], C.[auditoria], C.[observacao]
+    FROM [tbl_contrato] AS C
+    LEFT JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = C.[operador_id]
+   WHERE C.[empresa_id] = p_empresa_id AND CAST(C.[data_cadastro] AS DATE) BETWEEN p_data_inicio AND p_data_final
+     AND (IFNULL(p_operador_nome, '') = '' OR F.[nome] LIKE CONCAT('%', p_operador_nome, '%'))
+   ORDER BY C.[data_cadastro];
+END//
+
+-- The students with an active contract on the reference date.
+CREATE PROCEDURE [stp_relatorio_ativo](IN p_empresa_id INT, IN p_data_referencia DATE, IN p_aluno_codigo VARCHAR(25), IN p_aluno_nome VARCHAR(255),
+    IN p_variacao VARCHAR(255), IN p_observacao VARCHAR(255))
+BEGIN
+  SELECT C.[id] AS [contrato_id], A.[codigo] AS [aluno_codigo], A.[nome] AS [aluno_nome], P.[descricao] AS [plano_descricao],
+         C.[data_vigencia_inicio], C.[data_vigencia_final], C.[observacao]
+    FROM [tbl_contrato] AS C
+    LEFT JOIN [tbl_plano] AS P ON P.[id] = C.[plano_id]
+    LEFT JOIN [fitness].[tbl_aluno] AS A ON A.[id] = C.[aluno_id]
+   WHERE C.[empresa_id] = p_empresa_id AND C.[status] = 'AT'
+     AND p_data_referencia BETWEEN C.[data_vigencia_inicio] AND IFNULL(C.[data_vigencia_final], p_data_referencia)
+     AND (IFNULL(p_aluno_codigo, '') = '' OR A.[codigo] = p_aluno_codigo)
+     AND (IFNULL(p_aluno_nome, '') = '' OR A.[nome] LIKE CONCAT('%', p_aluno_nome, '%'))
+     AND (IFNULL(p_observacao, '') = '' OR C.[observacao] LIKE CONCAT('%', p_observacao, '%'))
+   ORDER BY A.[nome];
+END//
+
+-- Paying students on the reference date (p_acao 0 the list), with their plan and consultant.
+CREATE PROCEDURE [stp_relatorio_pagante](IN p_acao SMALLINT, IN p_empresa_id INT, IN p_data_referencia DATE, IN p_aluno_codigo VARCHAR(25),
+    IN p_aluno_nome VARCHAR(255), IN p_consultor_nome VARCHAR(255), IN p_pagante_desc VARCHAR(255), IN p_cobranca_desc VARCHAR(255),
+    IN p_forma_plano_desc VARCHAR(255), IN p_plano_desc VARCHAR(255), IN p_escopo_desc VARCHAR(255), IN p_variacao_desc VARCHAR(255))
+BEGIN
+  SELECT C.[id] AS [contrato_id], A.[codigo] AS [aluno_codigo], A.[nome] AS [aluno_nome], F.[nome] AS [consultor_nome],
+         P.[descricao] AS [plano_descricao], P.[cobranca], P.[forma], P.[escopo],
+         [comercial].[stf_contrato_valor_mensalidade](C.[id], NULL) AS [valor_mensalidade]
+    FROM [tbl_contrato] AS C
+    LEFT JOIN [tbl_plano] AS P ON P.[id] = C.[plano_id]
+    LEFT JOIN [fitness].[tbl_aluno] AS A ON A.[id] = C.[aluno_id]
+    LEFT JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = C.[consultor_id]
+   WHERE C.[empresa_id] = p_empresa_id AND C.[status] = 'AT'
+     AND p_data_referencia BETWEEN C.[data_vigencia_inicio] AND IFNULL(C.[data_vigencia_final], p_data_referencia)
+     AND IFNULL([comercial].[stf_contrato_valor_mensalidade](C.[id], NULL), 0) > 0
+     AND (IFNULL(p_aluno_codigo, '') = '' OR A.[codigo] = p_aluno_codigo)
+     AND (IFNULL(p_aluno_nome, '') = '' OR A.[nome] LIKE CONCAT('%', p_aluno_nome, '%'))
+     AND (IFNULL(p_consultor_nome, '') = '' OR F.[nome] LIKE CONCAT('%', p_consultor_nome, '%'))
+     AND (IFNULL(p_plano_desc, '') = '' OR P.[descricao] LIKE CONCAT('%', p_plano_desc, '%'))
+   ORDER BY A.[nome];
+END//
+
+-- Fees received in the period (movements with a fee), by fee.
+CREATE PROCEDURE [stp_relatorio_receb_taxas](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE,
+    IN p_taxa_desc VARCHAR(255), IN p_use_avaliador BIT)
+BEGIN
+  SELECT T.[id] AS [taxa_id], T.[descricao] AS [taxa_descricao], COUNT(*) AS [quantidade], SUM(M.[valor]) AS [valor]
+    FROM [financeiro].[tbl_movimento] AS M
+   INNER JOIN [financeiro].[tbl_taxa] AS T ON T.[id] = M.[taxa_id]
+   WHERE (IFNULL(p_empresa_id, 0) = 0 OR M.[empresa_id] = p_empresa_id) AND M.[status] = 'AT'
+     AND CAST(M.[data_movimento] AS DATE) BETWEEN p_data_inicio AND p_data_final
+     AND (IFNULL(p_taxa_desc, '') = '' OR T.[descricao] LIKE CONCAT('%', p_taxa_desc, '%'))
+   GROUP BY T.[id], T.[descricao] ORDER BY T.[descricao];
+END//
+
+CREATE PROCEDURE [stp_relatorio_resumo_cancel](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE,
+    IN p_consultor_nome VARCHAR(255), IN p_use_operador_sistema BIT)
+BEGIN
+  SELECT C.[id] AS [contrato_id], C.[data_cancel], P.[descricao] AS [plano_descricao], F.[nome] AS [consultor_nome], C.[observacao],
+         [comercial].[stf_contrato_meses_uso](C.[id], C.[data_cancel]) AS [meses_uso]
+    FROM [tbl_contrato] AS C
+    LEFT JOIN [tbl_plano] AS P ON P.[id] = C.[plano_id]
+    LEFT JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = IF(IFNULL(p_use_operador_sistema, 0) = 1, C.[operador_id], C.[consultor_id])
+   WHERE (IFNULL(p_empresa_id, 0) = 0 OR C.[empresa_id] = p_empresa_id) AND C.[data_cancel] BETWEEN p_data_inicio AND p_data_final
+     AND (IFNULL(p_consultor_nome, '') = '' OR F.[nome] LIKE CONCAT('%', p_consultor_nome, '%'))
+   ORDER BY C.[data_cancel];
+END//
+
+CREATE PROCEDURE [stp_relatorio_resumo_empresa](IN p_empresa_grupo_id INT, IN p_ano SMALLINT, IN p_mes SMALLINT, IN p_empresa_list VARCHAR(4000))
+BEGIN
+  CALL [comercial].[stp_cockpit_resumo](p_empresa_grupo_id, p_ano, p_mes, p_empresa_list);
+END//
+
+-- Average ticket of the month: billing over the contracts billed.
+CREATE PROCEDURE [stp_relatorio_ticket_medio](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_ano SMALLINT, IN p_mes SMALLINT)
+BEGIN
+  SELECT COUNT(DISTINCT M.[contrato_id]) AS [contratos], IFNULL(SUM(M.[valor]), 0) AS [valor],
+         IFNULL(SUM(M.[valor]) / NULLIF(COUNT(DISTINCT M.[contrato_id]), 0), 0) AS [ticket_medio]
+    FROM [financeiro].[tbl_movimento] AS M
+   WHERE (IFNULL(p_empresa_id, 0) = 0 OR M.[empresa_id] = p_empresa_id) AND M.[status] = 'AT' AND M.[contrato_id] IS NOT NULL
+     AND YEAR(M.[data_movimento]) = p_ano AND MONTH(M.[data_movimento]) = p_mes;
+END//
+DELIMITER ;
+-- End of section: comercial reports, cockpit and charts (issue 20).

@@ -754,9 +754,14 @@ BEGIN
    WHERE [id] = p_id;
 END//
 
-CREATE PROCEDURE [stp_caixa_excluir](IN p_id INT, IN p_auditoria VARCHAR(255), IN p_use_forcar BIT)
+-- With the third argument 1 the row is hidden (status EX) instead of deleted.
+CREATE PROCEDURE [stp_caixa_excluir](IN p_id INT, IN p_auditoria VARCHAR(255), IN p_use_ocultar BIT)
 BEGIN
-  DELETE FROM [tbl_caixa] WHERE [id] = p_id;
+  IF IFNULL(p_use_ocultar, 0) = 1 THEN
+    UPDATE [tbl_caixa] SET [status] = 'EX', [auditoria] = p_auditoria WHERE [id] = p_id;
+  ELSE
+    DELETE FROM [tbl_caixa] WHERE [id] = p_id;
+  END IF;
 END//
 
 CREATE PROCEDURE [stp_movimento_incluir](OUT p_id INT,
@@ -870,9 +875,14 @@ BEGIN
    WHERE [id] = p_id;
 END//
 
-CREATE PROCEDURE [stp_movimento_excluir](IN p_id INT, IN p_auditoria VARCHAR(255), IN p_use_forcar BIT)
+-- With the third argument 1 the row is hidden (status EX) instead of deleted.
+CREATE PROCEDURE [stp_movimento_excluir](IN p_id INT, IN p_auditoria VARCHAR(255), IN p_use_ocultar BIT)
 BEGIN
-  DELETE FROM [tbl_movimento] WHERE [id] = p_id;
+  IF IFNULL(p_use_ocultar, 0) = 1 THEN
+    UPDATE [tbl_movimento] SET [status] = 'EX', [auditoria] = p_auditoria WHERE [id] = p_id;
+  ELSE
+    DELETE FROM [tbl_movimento] WHERE [id] = p_id;
+  END IF;
 END//
 
 CREATE PROCEDURE [stp_recebimento_incluir](OUT p_id INT,
@@ -1140,3 +1150,699 @@ END//
 DELIMITER ;
 
 -- End of section: financeiro entities (issue 21).
+
+-- ---------------------------------------------------------------------------------------------
+-- Section: financeiro lists, searches, views and functions (issue 21).
+-- ---------------------------------------------------------------------------------------------
+CREATE TABLE [tbl_operacao] (
+  [id] INT AUTO_INCREMENT PRIMARY KEY,
+  [status] VARCHAR(2) NOT NULL DEFAULT 'AT',
+  [nome] VARCHAR(255) NOT NULL
+);
+
+-- Payment forms: prefixo is the code the programs look them up by (TPS, CAR, BAN, TRF, ...);
+-- opcao the screen they are offered on (FormaPagamentoMdl.OpcaoList, 0 all).
+CREATE TABLE [tbl_forma_pagamento] (
+  [id] INT AUTO_INCREMENT PRIMARY KEY,
+  [prefixo] VARCHAR(3) NOT NULL,
+  [descritivo] VARCHAR(255) NOT NULL,
+  [opcao] SMALLINT NOT NULL DEFAULT 0
+);
+
+CREATE TABLE [tbl_bandeira_cartao] (
+  [id] INT AUTO_INCREMENT PRIMARY KEY,
+  [status] VARCHAR(2) NOT NULL DEFAULT 'AT',
+  [nome] VARCHAR(255) NOT NULL
+);
+
+-- A company's card operators as the synchronizer hands them on (SincHlp), with the bank account
+-- their receivables go to.
+CREATE TABLE [tbl_operadora_cartao_config] (
+  [id] INT AUTO_INCREMENT PRIMARY KEY,
+  [empresa_id] INT NOT NULL,
+  [operadora_cartao_id] INT NOT NULL,
+  [nome] VARCHAR(255) NULL,
+  [nfse_config_id] INT NULL,
+  [conta_bancaria_id] INT NULL
+);
+
+-- Service invoices (NFS-e): a company's issuing configuration and its parameters, the invoices
+-- of movements and the batches they are sent in.
+CREATE TABLE [tbl_movimento_nfse_config] (
+  [id] INT AUTO_INCREMENT PRIMARY KEY,
+  [status] VARCHAR(2) NOT NULL DEFAULT 'AT',
+  [empresa_grupo_id] INT NULL,
+  [empresa_id] INT NULL,
+  [nfse_titulo] VARCHAR(255) NULL,
+  [nfse_detalhe] VARCHAR(2048) NULL,
+  [cert_digit_arquivo] TEXT NULL,
+  [cert_digit_senha] VARCHAR(255) NULL,
+  [limite_rps_lote] INT NULL,
+  [ultimo_lotenum] INT NULL,
+  [ultimo_rpsnum] INT NULL
+);
+
+CREATE TABLE [tbl_movimento_nfse_config_params] (
+  [id] INT AUTO_INCREMENT PRIMARY KEY,
+  [nfse_config_id] INT NOT NULL,
+  [aliquota_iss] DOUBLE NULL,
+  [param_nome] VARCHAR(255) NOT NULL,
+  [param_valor] VARCHAR(2048) NULL
+);
+
+CREATE TABLE [tbl_movimento_nfse] (
+  [id] INT AUTO_INCREMENT PRIMARY KEY,
+  [status] VARCHAR(2) NOT NULL DEFAULT 'PD',
+  [auditoria] VARCHAR(255) NULL,
+  [nfse_config_id] INT NULL,
+  [movimento_id] INT NULL,
+  [operador_id] INT NULL,
+  [data_rps] DATE NULL,
+  [data_emissao] DATETIME NULL,
+  [data_cancel] DATETIME NULL,
+  [nfse_num] VARCHAR(255) NULL,
+  [nfse_codverif] VARCHAR(255) NULL,
+  [observacao] VARCHAR(255) NULL,
+  [nfse_serie] VARCHAR(255) NULL,
+  [nfse_situacao] VARCHAR(255) NULL,
+  [chave_cancel] VARCHAR(255) NULL,
+  [nfse_tipo] VARCHAR(255) NULL,
+  [nfse_motivo] VARCHAR(255) NULL,
+  [nfse_xml_impressao] TEXT NULL,
+  [rps_num] INT NULL,
+  [nfse_lote_id] INT NULL,
+  [cpf_cnpj_tomador] VARCHAR(255) NULL,
+  [razao_social_tomador] VARCHAR(255) NULL
+);
+
+CREATE TABLE [tbl_movimento_nfse_lote] (
+  [id] INT AUTO_INCREMENT PRIMARY KEY,
+  [status] VARCHAR(2) NOT NULL,
+  [empresa_id] INT NULL,
+  [protocolo] VARCHAR(1024) NULL,
+  [numero] INT NULL,
+  [resumo] VARCHAR(1024) NULL,
+  [data] DATETIME NULL
+);
+
+INSERT INTO [tbl_operacao] ([id], [nome]) VALUES (1, 'Recebimento comum'), (2, 'Adesão de plano'), (3, 'Conferência de caixa'),
+  (4, 'Pagamento de vale'), (5, 'Transferência de aluno'), (6, 'Ativação de clube'), (7, 'Cancelamento de plano'),
+  (8, 'Recebimento de cobrança'), (9, 'Pagamento');
+INSERT INTO [tbl_forma_pagamento] ([prefixo], [descritivo], [opcao]) VALUES ('DIN', 'Dinheiro', 0), ('CHQ', 'Cheque', 0),
+  ('CAR', 'Cartão de crédito', 0), ('CAD', 'Cartão de débito', 0), ('BAN', 'Boleto bancário', 5), ('TRF', 'Transferência', 5),
+  ('PIX', 'Pix', 0), ('TPS', 'Cobrança recorrente', 2);
+INSERT INTO [tbl_bandeira_cartao] ([nome]) VALUES ('Visa'), ('Mastercard'), ('Elo'), ('American Express'), ('Hipercard');
+
+CREATE VIEW [viw_movimento] AS
+  SELECT M.*, O.[nome] AS [operacao_nome], F.[prefixo] AS [especie_prefixo], F.[descritivo] AS [especie_descritivo],
+         U.[nome] AS [funcionario_nome]
+    FROM [financeiro].[tbl_movimento] AS M
+    LEFT JOIN [financeiro].[tbl_operacao] AS O ON O.[id] = M.[operacao_id]
+    LEFT JOIN [financeiro].[tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id]
+    LEFT JOIN [administracao].[tbl_funcionario] AS U ON U.[id] = M.[funcionario_id];
+
+CREATE VIEW [viw_movimento_detalhe] AS
+  SELECT M.*, O.[nome] AS [operacao_nome], F.[prefixo] AS [especie_prefixo], F.[descritivo] AS [especie_descritivo],
+         U.[nome] AS [funcionario_nome], C.[nome] AS [cartao_operadora_nome], B.[nome] AS [cartao_bandeira_nome],
+         T.[descricao] AS [taxa_descricao], E.[nome] AS [empresa_nome]
+    FROM [financeiro].[tbl_movimento] AS M
+    LEFT JOIN [financeiro].[tbl_operacao] AS O ON O.[id] = M.[operacao_id]
+    LEFT JOIN [financeiro].[tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id]
+    LEFT JOIN [administracao].[tbl_funcionario] AS U ON U.[id] = M.[funcionario_id]
+    LEFT JOIN [financeiro].[tbl_operadora_cartao] AS C ON C.[id] = M.[cartao_operadora_id]
+    LEFT JOIN [financeiro].[tbl_bandeira_cartao] AS B ON B.[id] = M.[cartao_bandeira_id]
+    LEFT JOIN [financeiro].[tbl_taxa] AS T ON T.[id] = M.[taxa_id]
+    LEFT JOIN [administracao].[tbl_empresa] AS E ON E.[id] = M.[empresa_id];
+
+-- Movements with their service invoice, when they have one.
+CREATE VIEW [viw_movimento_nfse] AS
+  SELECT M.*, N.[id] AS [nfse_id], N.[status] AS [nfse_status], N.[nfse_num], N.[data_rps], N.[data_emissao] AS [nfse_data_emissao],
+         N.[nfse_config_id], N.[rps_num], N.[nfse_lote_id]
+    FROM [financeiro].[tbl_movimento] AS M
+    LEFT JOIN [financeiro].[tbl_movimento_nfse] AS N ON N.[movimento_id] = M.[id];
+
+-- The students' totals of active movements.
+CREATE VIEW [viw_movimento_ranking] AS
+  SELECT MIN(M.[id]) AS [id], M.[empresa_id], M.[aluno_id], COUNT(*) AS [quantidade], SUM(M.[valor]) AS [valor]
+    FROM [financeiro].[tbl_movimento] AS M
+   WHERE M.[status] = 'AT' AND M.[aluno_id] IS NOT NULL
+   GROUP BY M.[empresa_id], M.[aluno_id];
+
+-- Movements with a balance still to collect.
+CREATE VIEW [viw_movimento_cobranca] AS
+  SELECT M.*, O.[nome] AS [operacao_nome]
+    FROM [financeiro].[tbl_movimento] AS M
+    LEFT JOIN [financeiro].[tbl_operacao] AS O ON O.[id] = M.[operacao_id]
+   WHERE M.[status] = 'AT' AND M.[saldo] > 0;
+
+CREATE VIEW [viw_pagamento] AS
+  SELECT P.*, F.[nome] AS [fornecedor_nome], C.[nome] AS [conta_financeira_nome], T.[nome] AS [centro_nome],
+         B.[nome] AS [conta_bancaria_nome], D.[descritivo] AS [tipo_documento_descritivo]
+    FROM [financeiro].[tbl_pagamento] AS P
+    LEFT JOIN [financeiro].[tbl_fornecedor] AS F ON F.[id] = P.[fornecedor_id]
+    LEFT JOIN [financeiro].[tbl_conta_financeira] AS C ON C.[id] = P.[conta_financeira_id]
+    LEFT JOIN [financeiro].[tbl_centro] AS T ON T.[id] = P.[centro_id]
+    LEFT JOIN [financeiro].[tbl_conta_bancaria] AS B ON B.[id] = P.[conta_bancaria_id]
+    LEFT JOIN [financeiro].[tbl_forma_pagamento] AS D ON D.[id] = P.[tipo_documento_id];
+
+-- Paid payments, with what a receipt prints of the supplier and the company.
+CREATE VIEW [viw_pagamento_recibo] AS
+  SELECT P.*, F.[nome] AS [fornecedor_nome], F.[cpf] AS [fornecedor_cpf], F.[cnpj] AS [fornecedor_cnpj],
+         E.[nome] AS [empresa_nome], E.[razao_social] AS [empresa_razao_social], E.[cnpj] AS [empresa_cnpj]
+    FROM [financeiro].[tbl_pagamento] AS P
+    LEFT JOIN [financeiro].[tbl_fornecedor] AS F ON F.[id] = P.[fornecedor_id]
+    LEFT JOIN [administracao].[tbl_empresa] AS E ON E.[id] = P.[empresa_id]
+   WHERE P.[status] = 'BX';
+
+DELIMITER //
+CREATE PROCEDURE [stp_banco_pesquisar]()
+BEGIN
+  SELECT 'SELECT A.* FROM [financeiro].[tbl_banco] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[nome];' AS [sql_text];
+END//
+
+CREATE PROCEDURE [stp_bandeira_cartao_pesquisar]()
+BEGIN
+  SELECT 'SELECT A.* FROM [financeiro].[tbl_bandeira_cartao] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[nome];' AS [sql_text];
+END//
+
+-- The years a card's validity can be in: this one and the next ten.
+CREATE PROCEDURE [stp_bandeira_cartao_obter_anovalidade]()
+BEGIN
+  WITH RECURSIVE A ([ano]) AS (SELECT YEAR(CURDATE()) UNION ALL SELECT [ano] + 1 FROM A WHERE [ano] < YEAR(CURDATE()) + 10)
+  SELECT [ano] AS [id], CAST([ano] AS CHAR) AS [nome] FROM A;
+END//
+
+CREATE PROCEDURE [stp_caixa_pesquisar]()
+BEGIN
+  SELECT 'SELECT A.* FROM [financeiro].[tbl_caixa] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[data_abertura] DESC;' AS [sql_text];
+END//
+
+CREATE PROCEDURE [stp_centro_pesquisar]()
+BEGIN
+  SELECT 'SELECT A.* FROM [financeiro].[tbl_centro] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[nome];' AS [sql_text];
+END//
+
+CREATE PROCEDURE [stp_conta_bancaria_pesquisar]()
+BEGIN
+  SELECT 'SELECT A.* FROM [financeiro].[tbl_conta_bancaria] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[nome];' AS [sql_text];
+END//
+
+CREATE PROCEDURE [stp_conta_financeira_pesquisar]()
+BEGIN
+  SELECT 'SELECT A.* FROM [financeiro].[tbl_conta_financeira] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[codigo], A.[nome];' AS [sql_text];
+END//
+
+CREATE PROCEDURE [stp_extrato_pesquisar]()
+BEGIN
+  SELECT 'SELECT A.* FROM [financeiro].[tbl_extrato] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[data_lancto];' AS [sql_text];
+END//
+
+CREATE PROCEDURE [stp_forma_pagamento_pesquisar]()
+BEGIN
+  SELECT 'SELECT A.* FROM [financeiro].[tbl_forma_pagamento] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[descritivo];' AS [sql_text];
+END//
+
+CREATE PROCEDURE [stp_fornecedor_pesquisar]()
+BEGIN
+  SELECT 'SELECT A.* FROM [financeiro].[tbl_fornecedor] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[nome];' AS [sql_text];
+END//
+
+CREATE PROCEDURE [stp_movimento_pesquisar](IN p_view VARCHAR(255))
+BEGIN
+  SELECT CONCAT('SELECT A.* FROM ',
+                CASE p_view WHEN '[financeiro].[viw_movimento_nfse]' THEN '[financeiro].[viw_movimento_nfse]'
+                            WHEN '[financeiro].[viw_movimento_detalhe]' THEN '[financeiro].[viw_movimento_detalhe]'
+                            WHEN '[financeiro].[viw_movimento_ranking]' THEN '[financeiro].[viw_movimento_ranking]'
+                            WHEN '[financeiro].[viw_movimento_cobranca]' THEN '[financeiro].[viw_movimento_cobranca]'
+                            ELSE '[financeiro].[viw_movimento]' END,
+                ' AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[id];') AS [sql_text];
+END//
+
+CREATE PROCEDURE [stp_operacao_pesquisar]()
+BEGIN
+  SELECT 'SELECT A.* FROM [financeiro].[tbl_operacao] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[id];' AS [sql_text];
+END//
+
+CREATE PROCEDURE [stp_operadora_bandeira_cartao_taxa_pesquisar]()
+BEGIN
+  SELECT 'SELECT A.* FROM [financeiro].[tbl_operadora_bandeira_cartao_taxa] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[id];' AS [sql_text];
+END//
+
+-- With 1 only the default operator is searched.
+CREATE PROCEDURE [stp_operadora_cartao_pesquisar](IN p_use_padrao BIT)
+BEGIN
+  SELECT IF(IFNULL(p_use_padrao, 0) = 1,
+            'SELECT A.* FROM [financeiro].[tbl_operadora_cartao] AS A WHERE A.[padrao] = 1 %@<sql_where_text> %@<sql_orderby> A.[nome];',
+            'SELECT A.* FROM [financeiro].[tbl_operadora_cartao] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[nome];') AS [sql_text];
+END//
+
+CREATE PROCEDURE [stp_pagamento_pesquisar](IN p_view VARCHAR(255))
+BEGIN
+  SELECT CONCAT('SELECT A.* FROM ', IF(p_view = '[financeiro].[viw_pagamento_recibo]', '[financeiro].[viw_pagamento_recibo]', '[financeiro].[viw_pagamento]'),
+                ' AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[data_vencimento];') AS [sql_text];
+END//
+
+CREATE PROCEDURE [stp_pagamento_arquivo_pesquisar]()
+BEGIN
+  SELECT 'SELECT A.* FROM [financeiro].[tbl_pagamento_arquivo] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[data_acao];' AS [sql_text];
+END//
+
+CREATE PROCEDURE [stp_recebimento_pesquisar]()
+BEGIN
+  SELECT 'SELECT A.* FROM [financeiro].[tbl_recebimento] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[data_vencimento];' AS [sql_text];
+END//
+
+CREATE PROCEDURE [stp_taxa_pesquisar]()
+BEGIN
+  SELECT 'SELECT A.* FROM [financeiro].[tbl_taxa] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[descricao];' AS [sql_text];
+END//
+
+-- The contract a movement belongs to: its own, else the one of the movement it pays.
+CREATE FUNCTION [stf_movimento_contrato_relacionado](p_movimento_id INT) RETURNS INT READS SQL DATA
+BEGIN
+  RETURN (SELECT IFNULL(M.[contrato_id], P.[contrato_id]) FROM [financeiro].[tbl_movimento] AS M
+            LEFT JOIN [financeiro].[tbl_movimento] AS P ON P.[id] = M.[movimento_id]
+           WHERE M.[id] = p_movimento_id);
+END//
+DELIMITER ;
+-- End of section: financeiro lists, searches, views and functions (issue 21).
+
+-- ---------------------------------------------------------------------------------------------
+-- Section: financeiro business procedures (issue 21): cash sessions, movements and balances,
+-- receivables and payments (check, instalments, charges), card fees, statements, NFS-e.
+-- A refusal raises SQLSTATE 45000 with the message the form shows.
+-- ---------------------------------------------------------------------------------------------
+DELIMITER //
+-- A cash session can not be opened while the operator has one still open from an earlier day.
+CREATE PROCEDURE [stp_caixa_abertura_validar](IN p_empresa_id INT, IN p_funcionario_id INT, IN p_operacao_id INT, IN p_data_movimento DATE)
+BEGIN
+  IF EXISTS (SELECT 1 FROM [tbl_caixa] WHERE [empresa_id] = p_empresa_id AND [operador_id] = p_funcionario_id AND [status] <> 'EX'
+                AND [data_fechamento] IS NULL AND [data_lancto] < p_data_movimento) THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Existe caixa aberto em data anterior: feche-o antes de abrir outro.';
+  END IF;
+END//
+
+-- The session's movements (company, day, hour slot, operator): p_visao 0 lists them, 1 totals them
+-- by payment form; p_operacao_id and p_detalhe (a list of movement ids) narrow them when given.
+CREATE PROCEDURE [stp_caixa_movimento_buscar](IN p_visao SMALLINT, IN p_empresa_id INT, IN p_data_lancto DATE, IN p_hora_lancto INT,
+    IN p_operador_id INT, IN p_operacao_id INT, IN p_detalhe TEXT)
+BEGIN
+  IF IFNULL(p_visao, 0) = 1 THEN
+    SELECT F.[id] AS [especie_id], F.[prefixo] AS [especie_prefixo], F.[descritivo] AS [especie_descritivo],
+           COUNT(*) AS [quantidade], SUM(M.[valor]) AS [valor]
+      FROM [tbl_movimento] AS M
+      LEFT JOIN [tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id]
+     WHERE M.[empresa_id] = p_empresa_id AND M.[funcionario_id] = p_operador_id AND M.[status] = 'AT'
+       AND CAST(M.[data_movimento] AS DATE) = p_data_lancto AND (p_hora_lancto IS NULL OR HOUR(M.[data_movimento]) = p_hora_lancto)
+       AND (IFNULL(p_operacao_id, 0) = 0 OR M.[operacao_id] = p_operacao_id)
+       AND (IFNULL(p_detalhe, '') = '' OR FIND_IN_SET(M.[id], p_detalhe) > 0)
+     GROUP BY F.[id], F.[prefixo], F.[descritivo];
+  ELSE
+    SELECT M.*, O.[nome] AS [operacao_nome], F.[prefixo] AS [especie_prefixo], F.[descritivo] AS [especie_descritivo]
+      FROM [tbl_movimento] AS M
+      LEFT JOIN [tbl_operacao] AS O ON O.[id] = M.[operacao_id]
+      LEFT JOIN [tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id]
+     WHERE M.[empresa_id] = p_empresa_id AND M.[funcionario_id] = p_operador_id AND M.[status] = 'AT'
+       AND CAST(M.[data_movimento] AS DATE) = p_data_lancto AND (p_hora_lancto IS NULL OR HOUR(M.[data_movimento]) = p_hora_lancto)
+       AND (IFNULL(p_operacao_id, 0) = 0 OR M.[operacao_id] = p_operacao_id)
+       AND (IFNULL(p_detalhe, '') = '' OR FIND_IN_SET(M.[id], p_detalhe) > 0)
+     ORDER BY M.[data_movimento];
+  END IF;
+END//
+
+-- An expense taken from the session can not exceed the cash it holds.
+CREATE PROCEDURE [stp_caixa_movimento_calcular](IN p_empresa_id INT, IN p_data_lancto DATE, IN p_hora_lancto SMALLINT,
+    IN p_operador_id INT, IN p_valor_despesa DOUBLE)
+BEGIN
+  IF IFNULL(p_valor_despesa, 0) > (SELECT IFNULL(SUM(M.[valor]), 0) FROM [tbl_movimento] AS M
+                                    INNER JOIN [tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id] AND F.[prefixo] = 'DIN'
+                                    WHERE M.[empresa_id] = p_empresa_id AND M.[funcionario_id] = p_operador_id AND M.[status] = 'AT'
+                                      AND CAST(M.[data_movimento] AS DATE) = p_data_lancto) THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'O valor da despesa é maior que o saldo em dinheiro do caixa.';
+  END IF;
+END//
+
+-- Reverses the session's movements listed in p_detalhe (ids); the movements they paid get their
+-- balance back.
+CREATE PROCEDURE [stp_caixa_movimento_estornar](IN p_auditoria VARCHAR(255), IN p_empresa_id INT, IN p_operacao_id INT, IN p_detalhe TEXT,
+    IN p_data_lancto DATE, IN p_hora_lancto SMALLINT, IN p_operador_id INT)
+BEGIN
+  UPDATE [tbl_movimento] SET [status] = 'EX', [auditoria] = p_auditoria
+   WHERE [empresa_id] = p_empresa_id AND FIND_IN_SET([id], p_detalhe) > 0 AND [status] = 'AT'
+     AND (IFNULL(p_operacao_id, 0) = 0 OR [operacao_id] = p_operacao_id);
+  UPDATE [tbl_movimento] AS P
+     SET P.[saldo] = GREATEST(0, P.[valor] - IFNULL((SELECT SUM(C.[valor]) FROM (SELECT [movimento_id], [valor], [status] FROM [tbl_movimento]) AS C
+                                                       WHERE C.[movimento_id] = P.[id] AND C.[status] = 'AT'), 0))
+   WHERE P.[id] IN (SELECT [movimento_id] FROM (SELECT [id], [movimento_id] FROM [tbl_movimento]) AS X WHERE FIND_IN_SET(X.[id], p_detalhe) > 0);
+END//
+
+-- Moves a movement to the operator who converts it, with the note given.
+CREATE PROCEDURE [stp_caixa_movimento_converter](IN p_auditoria VARCHAR(255), IN p_movimento_id INT, IN p_observacao VARCHAR(1024), IN p_operador_id INT)
+BEGIN
+  UPDATE [tbl_movimento] SET [funcionario_id] = p_operador_id, [observacao] = LEFT(p_observacao, 255), [auditoria] = p_auditoria
+   WHERE [id] = p_movimento_id;
+END//
+
+-- p_action 0 insert, 1 update: a movement needs an operation and a positive value, and a payment
+-- of another movement can not exceed its balance.
+CREATE PROCEDURE [stp_movimento_validar](IN p_action VARCHAR(255), IN p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255),
+    IN p_codigo_externo VARCHAR(25), IN p_empresa_id INT, IN p_funcionario_id INT, IN p_aluno_id INT, IN p_movimento_id INT,
+    IN p_especie_id INT, IN p_operacao_id INT, IN p_data_movimento DATETIME, IN p_valor DOUBLE, IN p_parcela SMALLINT,
+    IN p_parcela_vencimento DATE, IN p_parcelas SMALLINT, IN p_cheque_numero VARCHAR(25), IN p_cheque_banco_id INT,
+    IN p_cheque_banco_agencia VARCHAR(10), IN p_cheque_banco_conta VARCHAR(25), IN p_observacao VARCHAR(255), IN p_cartao_numero VARCHAR(255),
+    IN p_cartao_operadora_id INT, IN p_cartao_bandeira_id INT, IN p_cartao_validade DATE, IN p_contrato_id INT, IN p_saldo DOUBLE,
+    IN p_taxa_id INT, IN p_transacao VARCHAR(25), IN p_parcela_compensacao DATE, IN p_saldo_compensacao DOUBLE, IN p_consultor_id INT,
+    IN p_data_baixa DATE, IN p_personal_id INT, IN p_bol_url_pdf VARCHAR(1536))
+BEGIN
+  IF p_operacao_id IS NULL THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Informe a operação do movimento.';
+  END IF;
+  IF IFNULL(p_valor, 0) <= 0 THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'O valor do movimento deve ser maior que zero.';
+  END IF;
+  IF p_action = '0' AND p_movimento_id IS NOT NULL
+     AND p_valor > (SELECT IFNULL([saldo], 0) FROM [tbl_movimento] WHERE [id] = p_movimento_id) THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'O valor é maior que o saldo do movimento.';
+  END IF;
+END//
+
+-- A movement's balance: its value less the active movements that pay it.
+CREATE PROCEDURE [stp_movimento_saldo_recalcular](IN p_movimento_id INT, IN p_auditoria VARCHAR(255), IN p_operador_id INT)
+BEGIN
+  DECLARE v_pago DOUBLE;
+  SELECT IFNULL(SUM([valor]), 0) INTO v_pago FROM [tbl_movimento] WHERE [movimento_id] = p_movimento_id AND [status] = 'AT';
+  UPDATE [tbl_movimento] SET [saldo] = GREATEST(0, [valor] - v_pago), [auditoria] = p_auditoria WHERE [id] = p_movimento_id;
+END//
+
+-- Receives a movement's balance: a movement of operation p_tipo pays it, and its balance ends.
+CREATE PROCEDURE [stp_movimento_receber](IN p_operador_id INT, IN p_movimento_id INT, IN p_auditoria VARCHAR(255), IN p_tipo INT, IN p_observacao VARCHAR(255))
+BEGIN
+  IF NOT EXISTS (SELECT 1 FROM [tbl_movimento] WHERE [id] = p_movimento_id AND [status] = 'AT' AND [saldo] > 0) THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'O movimento não tem saldo a receber.';
+  END IF;
+  INSERT INTO [tbl_movimento] ([status], [auditoria], [empresa_id], [funcionario_id], [aluno_id], [movimento_id], [especie_id], [operacao_id],
+                               [data_movimento], [valor], [saldo], [observacao], [contrato_id], [consultor_id], [personal_id])
+  SELECT 'AT', p_auditoria, [empresa_id], p_operador_id, [aluno_id], [id], [especie_id], p_tipo, NOW(), [saldo], 0, p_observacao,
+         [contrato_id], [consultor_id], [personal_id]
+    FROM [tbl_movimento] WHERE [id] = p_movimento_id;
+  UPDATE [tbl_movimento] SET [saldo] = 0, [auditoria] = p_auditoria WHERE [id] = p_movimento_id;
+END//
+
+-- Grants the balance left on a movement as a discount.
+CREATE PROCEDURE [stp_movimento_descontar](IN p_movimento_id INT, IN p_auditoria VARCHAR(255), IN p_operador_id INT)
+BEGIN
+  UPDATE [tbl_movimento] SET [saldo] = 0, [auditoria] = p_auditoria WHERE [id] = p_movimento_id;
+END//
+
+-- Absorbs (writes off) the balances of a company's movements of operation p_tipo in a period.
+CREATE PROCEDURE [stp_movimento_absorver](IN p_empresa_id INT, IN p_tipo INT, IN p_data_inicio DATE, IN p_data_final DATE)
+BEGIN
+  UPDATE [tbl_movimento] SET [saldo] = 0
+   WHERE [empresa_id] = p_empresa_id AND [operacao_id] = p_tipo AND [status] = 'AT' AND [saldo] > 0
+     AND CAST([data_movimento] AS DATE) BETWEEN p_data_inicio AND p_data_final;
+END//
+
+-- Card receivables in a period: the day the operator pays (debit when one instalment, credit
+-- otherwise) and the amount less its fee, from the brand's rates for the company, else the
+-- operator's.
+CREATE PROCEDURE [stp_movimento_compensacao_recalcular](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE)
+BEGIN
+  UPDATE [tbl_movimento] AS M
+   INNER JOIN [tbl_operadora_cartao] AS O ON O.[id] = M.[cartao_operadora_id]
+    LEFT JOIN [tbl_operadora_bandeira_cartao_taxa] AS T ON T.[operadora_cartao_id] = O.[id] AND T.[bandeira_cartao_id] = M.[cartao_bandeira_id]
+                                                       AND T.[empresa_id] = M.[empresa_id] AND T.[status] = 'AT'
+     SET M.[parcela_compensacao] = DATE_ADD(CAST(M.[data_movimento] AS DATE), INTERVAL
+           IF(IFNULL(M.[parcelas], 1) <= 1 AND IFNULL(M.[parcela], 0) = 0,
+              IFNULL(T.[dias_compensacao_debito], IFNULL(O.[dias_compensacao_debito], 0)),
+              IFNULL(T.[dias_compensacao_credito], IFNULL(O.[dias_compensacao_credito], 0)) * GREATEST(IFNULL(M.[parcela], 1), 1)) DAY),
+         M.[saldo_compensacao] = M.[valor] * (1 - IFNULL(
+           CASE WHEN IFNULL(M.[parcelas], 1) <= 1 AND IFNULL(M.[parcela], 0) = 0 THEN IFNULL(T.[taxa_debito], O.[taxa_debito])
+                WHEN IFNULL(M.[parcelas], 1) <= 1 THEN IFNULL(T.[taxa_credito_vista], O.[taxa_credito_vista])
+                WHEN M.[parcelas] <= IFNULL(T.[credito_parc_faixa1], O.[credito_parc_faixa1]) THEN IFNULL(T.[taxa_credito_parc_faixa1], O.[taxa_credito_parc_faixa1])
+                WHEN M.[parcelas] <= IFNULL(T.[credito_parc_faixa2], O.[credito_parc_faixa2]) THEN IFNULL(T.[taxa_credito_parc_faixa2], O.[taxa_credito_parc_faixa2])
+                ELSE IFNULL(T.[taxa_credito_parc_faixa3], O.[taxa_credito_parc_faixa3]) END, 0) / 100)
+   WHERE M.[status] = 'AT' AND (IFNULL(p_empresa_id, 0) = 0 OR M.[empresa_id] = p_empresa_id)
+     AND CAST(M.[data_movimento] AS DATE) BETWEEN p_data_inicio AND p_data_final;
+END//
+
+-- The card fees of a company's movements in a period, by operator: gross, net and the fee.
+CREATE PROCEDURE [stp_pagamento_taxa_cartao_mensurar](IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE)
+BEGIN
+  SELECT O.[id] AS [operadora_cartao_id], O.[nome] AS [operadora_cartao_nome], SUM(M.[valor]) AS [valor_bruto],
+         SUM(IFNULL(M.[saldo_compensacao], M.[valor])) AS [valor_liquido], SUM(M.[valor] - IFNULL(M.[saldo_compensacao], M.[valor])) AS [valor_taxa]
+    FROM [tbl_movimento] AS M
+   INNER JOIN [tbl_operadora_cartao] AS O ON O.[id] = M.[cartao_operadora_id]
+   WHERE M.[empresa_id] = p_empresa_id AND M.[status] = 'AT' AND CAST(M.[data_movimento] AS DATE) BETWEEN p_data_inicio AND p_data_final
+   GROUP BY O.[id], O.[nome];
+END//
+
+-- Splits a new receivable into its instalments: p_opcao 1 (REPETIR) repeats the value on each,
+-- 2 (DIVIDIR) divides it among them; each falls due a month after the one before.
+CREATE PROCEDURE [stp_recebimento_parcelar](IN p_recebimento_id INT, IN p_opcao SMALLINT)
+BEGIN
+  DECLARE v_parcelas INT;
+  DECLARE v_valor DOUBLE;
+  DECLARE i INT DEFAULT 2;
+  SELECT GREATEST(IFNULL([parcelas], 1), 1), [valor] INTO v_parcelas, v_valor FROM [tbl_recebimento] WHERE [id] = p_recebimento_id;
+  IF p_opcao = 2 THEN
+    SET v_valor = ROUND(v_valor / v_parcelas, 2);
+  END IF;
+  UPDATE [tbl_recebimento] SET [parcela] = 1, [parcelas] = v_parcelas, [valor] = v_valor WHERE [id] = p_recebimento_id;
+  WHILE i <= v_parcelas DO
+    INSERT INTO [tbl_recebimento] ([status], [auditoria], [codigo_externo], [empresa_id], [operador_id], [data_emissao], [data_vencimento],
+                                   [tipo_documento_id], [parcela], [parcelas], [valor], [observacao], [contrato_id], [aluno_id], [tentativas],
+                                   [fornecedor_id], [conta_financeira_id], [centro_id], [conta_bancaria_id])
+    SELECT [status], [auditoria], [codigo_externo], [empresa_id], [operador_id], [data_emissao], DATE_ADD([data_vencimento], INTERVAL i - 1 MONTH),
+           [tipo_documento_id], i, v_parcelas, v_valor, [observacao], [contrato_id], [aluno_id], 0,
+           [fornecedor_id], [conta_financeira_id], [centro_id], [conta_bancaria_id]
+      FROM [tbl_recebimento] WHERE [id] = p_recebimento_id;
+    SET i = i + 1;
+  END WHILE;
+END//
+
+CREATE PROCEDURE [stp_pagamento_parcelar](IN p_pagamento_id INT, IN p_opcao SMALLINT)
+BEGIN
+  DECLARE v_parcelas INT;
+  DECLARE v_valor DOUBLE;
+  DECLARE i INT DEFAULT 2;
+  SELECT GREATEST(IFNULL([parcelas], 1), 1), [valor] INTO v_parcelas, v_valor FROM [tbl_pagamento] WHERE [id] = p_pagamento_id;
+  IF p_opcao = 2 THEN
+    SET v_valor = ROUND(v_valor / v_parcelas, 2);
+  END IF;
+  UPDATE [tbl_pagamento] SET [parcela] = 1, [parcelas] = v_parcelas, [valor] = v_valor WHERE [id] = p_pagamento_id;
+  WHILE i <= v_parcelas DO
+    INSERT INTO [tbl_pagamento] ([auditoria], [codigo_externo], [status], [empresa_id], [operador_id], [data_emissao], [data_vencimento],
+                                 [tipo_documento_id], [parcela], [parcelas], [valor], [observacao], [fornecedor_id], [conta_financeira_id],
+                                 [centro_id], [conta_bancaria_id])
+    SELECT [auditoria], [codigo_externo], [status], [empresa_id], [operador_id], [data_emissao], DATE_ADD([data_vencimento], INTERVAL i - 1 MONTH),
+           [tipo_documento_id], i, v_parcelas, v_valor, [observacao], [fornecedor_id], [conta_financeira_id], [centro_id], [conta_bancaria_id]
+      FROM [tbl_pagamento] WHERE [id] = p_pagamento_id;
+    SET i = i + 1;
+  END WHILE;
+END//
+
+-- The id of a stored receivable matching the one given (same external code, or same company,
+-- due date, value, instalment and debtor), other than itself; NULL when none.
+CREATE PROCEDURE [stp_recebimento_verificar](IN p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255), IN p_codigo_externo VARCHAR(25),
+    IN p_empresa_id INT, IN p_operador_id INT, IN p_data_emissao DATETIME, IN p_data_baixa DATETIME, IN p_data_vencimento DATE,
+    IN p_tipo_documento_id INT, IN p_parcela INT, IN p_parcelas INT, IN p_valor DOUBLE, IN p_observacao VARCHAR(2048), IN p_contrato_id INT,
+    IN p_aluno_id INT, IN p_tentativas INT, IN p_data_ult_tentativa DATETIME, IN p_movimento_id INT, IN p_ecommerce_id INT,
+    IN p_fornecedor_id INT, IN p_conta_financeira_id INT, IN p_centro_id INT, IN p_conta_bancaria_id INT, IN p_extrato_id INT)
+BEGIN
+  SELECT [id] FROM [tbl_recebimento]
+   WHERE [id] <> IFNULL(p_id, 0) AND [status] <> 'EX'
+     AND (([codigo_externo] = p_codigo_externo)
+          OR (IFNULL(p_codigo_externo, '') = '' AND [empresa_id] <=> p_empresa_id AND [data_vencimento] <=> p_data_vencimento
+              AND [valor] <=> p_valor AND [parcela] <=> p_parcela AND [aluno_id] <=> p_aluno_id AND [fornecedor_id] <=> p_fornecedor_id
+              AND [contrato_id] <=> p_contrato_id))
+   ORDER BY [id] LIMIT 1;
+END//
+
+CREATE PROCEDURE [stp_pagamento_verificar](IN p_id INT, IN p_auditoria VARCHAR(255), IN p_codigo_externo VARCHAR(25), IN p_status VARCHAR(2),
+    IN p_empresa_id INT, IN p_operador_id INT, IN p_data_emissao DATETIME, IN p_data_baixa DATETIME, IN p_data_vencimento DATETIME,
+    IN p_tipo_documento_id INT, IN p_parcela SMALLINT, IN p_parcelas SMALLINT, IN p_valor DOUBLE, IN p_observacao VARCHAR(255),
+    IN p_movimento_id INT, IN p_fornecedor_id INT, IN p_conta_financeira_id INT, IN p_centro_id INT, IN p_conta_bancaria_id INT, IN p_extrato_id INT)
+BEGIN
+  SELECT [id] FROM [tbl_pagamento]
+   WHERE [id] <> IFNULL(p_id, 0) AND [status] <> 'EX'
+     AND (([codigo_externo] = p_codigo_externo)
+          OR (IFNULL(p_codigo_externo, '') = '' AND [empresa_id] <=> p_empresa_id AND CAST([data_vencimento] AS DATE) <=> CAST(p_data_vencimento AS DATE)
+              AND [valor] <=> p_valor AND [parcela] <=> p_parcela AND [fornecedor_id] <=> p_fornecedor_id))
+   ORDER BY [id] LIMIT 1;
+END//
+
+-- Receivables to charge: the open ones already due (0), or the one asked for.
+CREATE PROCEDURE [stp_recebimento_cobrar](IN p_recebimento_id INT)
+BEGIN
+  SELECT * FROM [tbl_recebimento]
+   WHERE [status] = 'AB' AND (IFNULL(p_recebimento_id, 0) = 0 AND [data_vencimento] <= CURDATE() OR [id] = p_recebimento_id)
+   ORDER BY [data_vencimento];
+END//
+
+CREATE PROCEDURE [stp_recebimento_tentativa_registrar](IN p_recebimento_id INT)
+BEGIN
+  UPDATE [tbl_recebimento] SET [tentativas] = IFNULL([tentativas], 0) + 1, [data_ult_tentativa] = NOW() WHERE [id] = p_recebimento_id;
+END//
+
+-- A recurring charge that went through pays the receivable.
+CREATE PROCEDURE [stp_recebimento_recorrente_baixar](IN p_recebimento_id INT, IN p_ecommerce_id INT)
+BEGIN
+  UPDATE [tbl_recebimento] SET [status] = 'BX', [data_baixa] = NOW(), [ecommerce_id] = p_ecommerce_id WHERE [id] = p_recebimento_id;
+END//
+
+-- A student's recurring receivables by registration code (matricula), or by the card used on
+-- their charges (last digits); with p_relacionado both must match.
+CREATE PROCEDURE [stp_recebimento_recorrente_consultar](IN p_empresa_grupo_id INT, IN p_cartao VARCHAR(16), IN p_matricula VARCHAR(25), IN p_relacionado BIT)
+BEGIN
+  SELECT R.*, A.[codigo] AS [aluno_codigo], A.[nome] AS [aluno_nome]
+    FROM [tbl_recebimento] AS R
+    LEFT JOIN [fitness].[tbl_aluno] AS A ON A.[id] = R.[aluno_id]
+    LEFT JOIN [comercial].[tbl_ecommerce] AS E ON E.[id] = R.[ecommerce_id]
+   WHERE R.[contrato_id] IS NOT NULL AND R.[status] <> 'EX'
+     AND IF(IFNULL(p_relacionado, 0) = 1,
+            A.[codigo] = p_matricula AND IFNULL(E.[pgm_cartao_mascarado], E.[cie_cartao_mascarado]) LIKE CONCAT('%', RIGHT(p_cartao, 4)),
+            (IFNULL(p_matricula, '') <> '' AND A.[codigo] = p_matricula)
+             OR (IFNULL(p_cartao, '') <> '' AND IFNULL(E.[pgm_cartao_mascarado], E.[cie_cartao_mascarado]) LIKE CONCAT('%', RIGHT(p_cartao, 4))))
+   ORDER BY R.[data_vencimento];
+END//
+
+-- Reconciles a bank statement entry: the receivables and payments it lists (ids) are paid on its
+-- date into its bank account.
+CREATE PROCEDURE [stp_extrato_processar](IN p_extrato_id INT)
+BEGIN
+  UPDATE [tbl_recebimento] AS R INNER JOIN [tbl_extrato] AS X ON X.[id] = p_extrato_id
+     SET R.[status] = 'BX', R.[data_baixa] = X.[data_lancto], R.[extrato_id] = X.[id], R.[conta_bancaria_id] = IFNULL(X.[conta_bancaria_id], R.[conta_bancaria_id])
+   WHERE FIND_IN_SET(R.[id], REPLACE(X.[recebimentos], ' ', '')) > 0;
+  UPDATE [tbl_pagamento] AS P INNER JOIN [tbl_extrato] AS X ON X.[id] = p_extrato_id
+     SET P.[status] = 'BX', P.[data_baixa] = X.[data_lancto], P.[extrato_id] = X.[id], P.[conta_bancaria_id] = IFNULL(X.[conta_bancaria_id], P.[conta_bancaria_id])
+   WHERE FIND_IN_SET(P.[id], REPLACE(X.[pagamentos], ' ', '')) > 0;
+END//
+
+-- Before a payment's files are saved again, the old ones leave it (the kept ones come back).
+CREATE PROCEDURE [stp_pagamento_arquivo_preparar](IN p_pagamento_id INT, IN p_auditoria VARCHAR(255))
+BEGIN
+  UPDATE [tbl_pagamento_arquivo] SET [status] = 'EX', [auditoria] = p_auditoria WHERE [pagamento_id] = p_pagamento_id;
+END//
+
+-- Gives an operator a rate row per card brand for the company, from the operator's own rates,
+-- where the brand has none yet.
+CREATE PROCEDURE [stp_operadora_bandeira_cartao_taxa_preparar](IN p_operadora_cartao_id INT, IN p_empresa_id INT, IN p_auditoria VARCHAR(255))
+BEGIN
+  INSERT INTO [tbl_operadora_bandeira_cartao_taxa] ([auditoria], [status], [taxa_debito], [taxa_credito_vista], [credito_parc_faixa1],
+         [taxa_credito_parc_faixa1], [credito_parc_faixa2], [taxa_credito_parc_faixa2], [credito_parc_faixa3], [taxa_credito_parc_faixa3],
+         [operadora_cartao_id], [bandeira_cartao_id], [empresa_id], [padrao], [dias_compensacao_debito], [dias_compensacao_credito])
+  SELECT p_auditoria, 'AT', O.[taxa_debito], O.[taxa_credito_vista], O.[credito_parc_faixa1], O.[taxa_credito_parc_faixa1],
+         O.[credito_parc_faixa2], O.[taxa_credito_parc_faixa2], O.[credito_parc_faixa3], O.[taxa_credito_parc_faixa3],
+         O.[id], B.[id], p_empresa_id, O.[padrao], O.[dias_compensacao_debito], O.[dias_compensacao_credito]
+    FROM [tbl_operadora_cartao] AS O
+   CROSS JOIN [tbl_bandeira_cartao] AS B
+   WHERE O.[id] = p_operadora_cartao_id AND B.[status] = 'AT'
+     AND NOT EXISTS (SELECT 1 FROM [tbl_operadora_bandeira_cartao_taxa] AS T
+                      WHERE T.[operadora_cartao_id] = O.[id] AND T.[bandeira_cartao_id] = B.[id] AND T.[empresa_id] <=> p_empresa_id);
+END//
+
+-- The synchronizer's copy of a company's card operators: the first call (p_use_preparar) clears it.
+CREATE PROCEDURE [stp_operadora_cartao_sincronizar](IN p_empresa_id INT, IN p_operadora_cartao_id INT, IN p_nome VARCHAR(255),
+    IN p_nfse_config_id INT, IN p_use_preparar BIT)
+BEGIN
+  IF IFNULL(p_use_preparar, 0) = 1 THEN
+    DELETE FROM [tbl_operadora_cartao_config] WHERE [empresa_id] = p_empresa_id;
+  END IF;
+  INSERT INTO [tbl_operadora_cartao_config] ([empresa_id], [operadora_cartao_id], [nome], [nfse_config_id])
+  VALUES (p_empresa_id, p_operadora_cartao_id, p_nome, NULLIF(p_nfse_config_id, 0));
+END//
+
+-- The accounts that take part in the income statement (DRE) / the debt report.
+CREATE PROCEDURE [stp_conta_financeira_obter_dre](IN p_empresa_grupo_id INT)
+BEGIN
+  SELECT * FROM [tbl_conta_financeira] WHERE [status] = 'AT' AND IFNULL([dre], 0) > 0
+     AND ([empresa_grupo_id] IS NULL OR [empresa_grupo_id] = p_empresa_grupo_id) ORDER BY [dre], [codigo];
+END//
+
+CREATE PROCEDURE [stp_conta_financeira_obter_endividamento](IN p_empresa_grupo_id INT)
+BEGIN
+  SELECT * FROM [tbl_conta_financeira] WHERE [status] = 'AT' AND IFNULL([endividamento], 0) > 0
+     AND ([empresa_grupo_id] IS NULL OR [empresa_grupo_id] = p_empresa_grupo_id) ORDER BY [endividamento], [codigo];
+END//
+
+-- NFS-e: the configurations of a group / company / id (0 or NULL does not filter) and their parameters.
+CREATE PROCEDURE [stp_movimento_nfse_config_pesquisar](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_nfse_config_id INT)
+BEGIN
+  SELECT * FROM [tbl_movimento_nfse_config]
+   WHERE [status] = 'AT' AND (IFNULL(p_empresa_grupo_id, 0) = 0 OR [empresa_grupo_id] = p_empresa_grupo_id)
+     AND (IFNULL(p_empresa_id, 0) = 0 OR [empresa_id] = p_empresa_id) AND (IFNULL(p_nfse_config_id, 0) = 0 OR [id] = p_nfse_config_id);
+END//
+
+CREATE PROCEDURE [stp_movimento_nfse_config_params_pesquisar](IN p_nfse_config_id INT, IN p_aliquota_iss DOUBLE)
+BEGIN
+  SELECT * FROM [tbl_movimento_nfse_config_params]
+   WHERE [nfse_config_id] = p_nfse_config_id AND (p_aliquota_iss IS NULL OR [aliquota_iss] IS NULL OR [aliquota_iss] = p_aliquota_iss);
+END//
+
+CREATE PROCEDURE [stp_movimento_nfse_incluir](OUT p_id INT, IN p_auditoria VARCHAR(255), IN p_nfse_config_id INT, IN p_movimento_id INT,
+    IN p_data_rps DATE, IN p_operador_id INT)
+BEGIN
+  INSERT INTO [tbl_movimento_nfse] ([status], [auditoria], [nfse_config_id], [movimento_id], [data_rps], [operador_id])
+  VALUES ('PD', p_auditoria, p_nfse_config_id, p_movimento_id, p_data_rps, p_operador_id);
+  SET p_id = LAST_INSERT_ID();
+END//
+
+CREATE PROCEDURE [stp_movimento_nfse_alterar](IN p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255), IN p_data_rps DATE,
+    IN p_data_emissao DATETIME, IN p_data_cancel DATETIME, IN p_nfse_num VARCHAR(255), IN p_nfse_codverif VARCHAR(255), IN p_observacao VARCHAR(255),
+    IN p_nfse_serie VARCHAR(255), IN p_nfse_situacao VARCHAR(255), IN p_chave_cancel VARCHAR(255), IN p_nfse_tipo VARCHAR(255),
+    IN p_nfse_motivo VARCHAR(255), IN p_nfse_xml_impressao TEXT, IN p_rps_num INT, IN p_nfse_lote_id INT)
+BEGIN
+  UPDATE [tbl_movimento_nfse]
+     SET [status] = IFNULL(p_status, [status]), [auditoria] = p_auditoria, [data_rps] = p_data_rps, [data_emissao] = p_data_emissao,
+         [data_cancel] = p_data_cancel, [nfse_num] = p_nfse_num, [nfse_codverif] = p_nfse_codverif, [observacao] = p_observacao,
+         [nfse_serie] = p_nfse_serie, [nfse_situacao] = p_nfse_situacao, [chave_cancel] = p_chave_cancel, [nfse_tipo] = p_nfse_tipo,
+         [nfse_motivo] = p_nfse_motivo, [nfse_xml_impressao] = p_nfse_xml_impressao, [rps_num] = p_rps_num, [nfse_lote_id] = p_nfse_lote_id
+   WHERE [id] = p_id;
+END//
+
+-- The number of invoices still waiting to be sent.
+CREATE PROCEDURE [stp_movimento_nfse_verificar]()
+BEGIN
+  SELECT COUNT(*) FROM [tbl_movimento_nfse] WHERE [status] = 'PD';
+END//
+
+CREATE PROCEDURE [stp_movimento_nfse_processar](IN p_nfse_status_real VARCHAR(2))
+BEGIN
+  SELECT N.*, M.[valor], M.[empresa_id], M.[aluno_id], M.[data_movimento]
+    FROM [tbl_movimento_nfse] AS N
+    LEFT JOIN [tbl_movimento] AS M ON M.[id] = N.[movimento_id]
+   WHERE N.[status] = p_nfse_status_real
+   ORDER BY N.[id];
+END//
+
+CREATE PROCEDURE [stp_movimento_nfse_lote_incluir](IN p_empresa_id INT, IN p_protocolo VARCHAR(1024), IN p_numero INT, IN p_status VARCHAR(2))
+BEGIN
+  INSERT INTO [tbl_movimento_nfse_lote] ([status], [empresa_id], [protocolo], [numero], [data]) VALUES (p_status, p_empresa_id, p_protocolo, p_numero, NOW());
+  SELECT LAST_INSERT_ID() AS [id];
+END//
+
+CREATE PROCEDURE [stp_movimento_nfse_lote_processar](IN p_status VARCHAR(2))
+BEGIN
+  SELECT * FROM [tbl_movimento_nfse_lote] WHERE [status] = p_status ORDER BY [id];
+END//
+
+CREATE PROCEDURE [stp_movimento_nfse_lote_alterar](IN p_nfse_lote_id INT, IN p_status VARCHAR(2), IN p_resumo VARCHAR(1024))
+BEGIN
+  UPDATE [tbl_movimento_nfse_lote] SET [status] = p_status, [resumo] = p_resumo WHERE [id] = p_nfse_lote_id;
+END//
+
+-- An invoice issued outside the program is recorded (without a movement); its id is returned.
+CREATE PROCEDURE [stp_movimento_nfse_importar](IN p_auditoria VARCHAR(255), IN p_nfse_config_id INT, IN p_nfse_data_rps DATETIME,
+    IN p_nfse_data_emissao DATETIME, IN p_nfse_num VARCHAR(255), IN p_nfse_codverif VARCHAR(255), IN p_observacao VARCHAR(255),
+    IN p_serie VARCHAR(255), IN p_chave_cancel VARCHAR(255), IN p_tipo INT, IN p_xml_impressao TEXT, IN p_rps_num INT, IN p_nfse_lote_id INT,
+    IN p_cpf_cnpj_tomador VARCHAR(255), IN p_razao_social_tomador VARCHAR(255))
+BEGIN
+  INSERT INTO [tbl_movimento_nfse] ([status], [auditoria], [nfse_config_id], [data_rps], [data_emissao], [nfse_num], [nfse_codverif], [observacao],
+                                    [nfse_serie], [chave_cancel], [nfse_tipo], [nfse_xml_impressao], [rps_num], [nfse_lote_id],
+                                    [cpf_cnpj_tomador], [razao_social_tomador])
+  VALUES ('AT', p_auditoria, p_nfse_config_id, p_nfse_data_rps, p_nfse_data_emissao, p_nfse_num, p_nfse_codverif, p_observacao,
+          p_serie, p_chave_cancel, p_tipo, p_xml_impressao, p_rps_num, p_nfse_lote_id, p_cpf_cnpj_tomador, p_razao_social_tomador);
+  SELECT LAST_INSERT_ID() AS [id];
+END//
+DELIMITER ;
+-- End of section: financeiro business procedures (issue 21).

@@ -391,7 +391,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                                 // the session and record the split without printing.
                                 if (this.UseImprTreino == 1)
 	                            {
-                                    new FitnessRelatorioStc(((EmpresaGrupoMdl)((EmpresaMdl)Global.Empresa).EmpresaGrupo).Id)
+                                    new FitnessRelatorioStc(((EmpresaMdl)((EmpresaMdl)Global.Empresa).EmpresaGrupo).Id)
                                     .ImprimirAlunoFichaTreino(_Pst, _Table, Global.Funcionario, MsgTreinoImpr, Global.AppInf, new PrinterHlp(), false, false, true);
                                 }
 

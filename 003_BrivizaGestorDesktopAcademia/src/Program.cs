@@ -457,7 +457,7 @@ namespace Briviza.Gestor.Desktop.Academia
             //Carrega as permissões
             if (User.Grupo != null)
             {
-                ContextHlp.LoadPermission(User.Grupo.Listar(User.Grupo.Id, -1, -1, "", Global.Empresa.Id, Global.Funcionario.Id, BaseMdl.TabelaAuxResumoEnm.Todos));
+                ContextHlp.LoadPermission(User.Grupo.Listar(User.Grupo.Id, -1, -1, "", Global.Empresa.Id, Global.Funcionario.Id, (short)BaseMdl.TabelaAuxResumoEnm.Todos));
             }
         }
 

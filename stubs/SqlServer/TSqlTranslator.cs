@@ -5,6 +5,7 @@
 //   EXEC[UTE] [s].[p] a, @x OUTPUT            -> CALL [s].[p](a, @x), NULL for left-out arguments
 //   SELECT TOP n / TOP (n) ...                -> SELECT ... LIMIT n
 //   ISNULL(a, b) -> IFNULL(a, b); GETDATE() -> NOW(3); SCOPE_IDENTITY(), @@IDENTITY -> LAST_INSERT_ID()
+//   LEN(x) -> CHAR_LENGTH(RTRIM(x))
 //   CONVERT(type, x[, style])                 -> CAST(x AS type)
 //   x COLLATE name, WITH (NOLOCK)             -> dropped (MariaDB's collation is already CI/AI)
 //   IF [NOT] EXISTS (q) statement             -> BEGIN NOT ATOMIC IF [NOT] EXISTS (q) THEN statement; END IF; END
@@ -44,6 +45,7 @@ namespace Gestor.Stubs.SqlServer
             s = Regex.Replace(s, KEYWORD + @"GETDATE\s*\(\s*\)", "NOW(3)", I);
             s = Regex.Replace(s, KEYWORD + @"SCOPE_IDENTITY\s*\(\s*\)|@@IDENTITY\b", "LAST_INSERT_ID()", I);
             s = Regex.Replace(s, KEYWORD + @"ISNULL\s*\(", "IFNULL(", I);
+            s = ReplaceCalls(s, KEYWORD + @"LEN\s*\(", (Head, Args, Rest) => "CHAR_LENGTH(RTRIM(" + Args + "))");
             s = Regex.Replace(s, KEYWORD + @"CREATE\s+TABLE\s+(\[#(\w+)\]|#(\w+))", m => "CREATE TEMPORARY TABLE [tempdb].[" + m.Groups[2].Value + m.Groups[3].Value + "]", I);
             s = Regex.Replace(s, @"\[#(\w+)\]|(?<![\w\]])#(\w+)", m => "[tempdb].[" + m.Groups[1].Value + m.Groups[2].Value + "]");
 

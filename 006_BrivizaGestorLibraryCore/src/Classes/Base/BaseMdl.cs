@@ -78,6 +78,14 @@ namespace Briviza.Gestor.Library.Core.Classes.Base
             TopDesc = TOP, Year = TOP,
         }
 
+        /// <summary>
+        /// Enum: Escopo das listas auxiliares (0 = todos os itens).
+        /// </summary>
+        public enum TabelaAuxResumoEnm : short
+        {
+            Todos = 0
+        }
+
         #endregion
 
         #region "Estruturas internas utilizadas e obrigatórias"
