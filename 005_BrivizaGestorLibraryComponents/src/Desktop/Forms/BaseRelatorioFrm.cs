@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Briviza.Gestor.Library.Components.Forms.ReportViewerFrm;
 using Briviza.Gestor.Library.Components.Windows.Containers;
 
 namespace Briviza.Gestor.Library.Components.Desktop.Forms
@@ -42,6 +43,18 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
         /// </summary>
         protected virtual void Emitir(TreeNode Node)
         {
+        }
+
+        /// <summary>
+        /// Abre o relatório numa ReportViewerFrm (filha da mesma MDI, quando houver). Title é o nome
+        /// do sistema, Footer a empresa, Username o funcionário e Imagem o logotipo.
+        /// </summary>
+        protected void ShowReport(ReportObject Report, string Title, string Footer, string Username, string Imagem)
+        {
+            var Frm = new ReportViewerFrm();
+            Frm.Carregar(Report, Title, Footer, Username, Imagem);
+            Frm.MdiParent = MdiParent;
+            Frm.Show();
         }
 
         private void EmitirNo(TreeNode Node)

@@ -4,8 +4,8 @@ using System.Windows.Forms.DataVisualization.Charting;
 namespace Briviza.Gestor.Library.Components.Windows.Data
 {
     /// <summary>
-    /// Gráfico das telas de indicadores. The drawing of the charts is replaced in the
-    /// reports-and-charts work; here only the members the screens call.
+    /// Gráfico das telas de indicadores (dashboards e o treino do Totem); o Chart é o do
+    /// stubs/Charting, que desenha as séries sob o Mono.
     /// </summary>
     public class ChartCmp : Chart
     {
