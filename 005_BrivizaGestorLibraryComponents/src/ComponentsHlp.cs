@@ -29,6 +29,13 @@ namespace Briviza.Gestor.Library.Components
         public static int PrintLockHierarquia { get; private set; } = -1;
         public static string PrintLockGrupos { get; private set; } = "";
 
+        /// <summary>
+        /// Impressão e exportação de relatórios bloqueadas para o grupo do operador, exceto os
+        /// relatórios liberados (PrintLockLiberados).
+        /// </summary>
+        public static bool PrintLockExport { get; private set; }
+        public static string PrintLockLiberados { get; private set; } = "";
+
         public static DialogResult ShowDialog(IWin32Window Owner, string Message, MessageBoxButtons Buttons, MessageBoxIcon Icon)
         {
             return MessageBox.Show(Owner, Message, ContextHlp.APP_NAME, Buttons, Icon);
@@ -119,6 +126,12 @@ namespace Briviza.Gestor.Library.Components
         {
             PrintLockHierarquia = Hierarquia;
             PrintLockGrupos = Grupos ?? "";
+        }
+
+        public static void SetLockPrintAndExport(bool Bloqueado, string Liberados)
+        {
+            PrintLockExport = Bloqueado;
+            PrintLockLiberados = Liberados ?? "";
         }
 
         /// <summary>

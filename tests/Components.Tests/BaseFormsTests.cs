@@ -55,6 +55,52 @@ namespace Gestor.Tests.Components
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
         }
 
+        // A login as the apps write one: the designer's title order, Autenticar marking the close.
+        private class LoginFrm : BaseLoginFrm
+        {
+            public List<string> Chamadas = new List<string>();
+            public List<string> Erros = new List<string>();
+
+            public LoginFrm()
+            {
+                pnlFormContainer.Controls.SetChildIndex(pnlFormTitle, 0);
+            }
+
+            protected override void Autenticar(string Token, string Usuario, string Senha)
+            {
+                Chamadas.Add(Token + "/" + Usuario + "/" + Senha);
+                _Fechou = true;
+            }
+
+            protected override void Fechar() { Chamadas.Add("Fechar"); }
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+        }
+
+        [Fact]
+        public void LoginRefusesAnEmptyUserThenAuthenticatesAndOnlyClosesTheAppWithoutALogin()
+        {
+            using (LoginFrm Login = new LoginFrm())
+            {
+                Login.Show();
+                Login.txtToken.Text = "1";
+                Login.txtSenha.Text = "segredo";
+                Login.btnEntrar.PerformClick();
+                Assert.Empty(Login.Chamadas);
+                Assert.Equal(new[] { "Falta o preenchimento do campo usuário." }, Login.Erros);
+
+                Login.txtUsuario.Text = " ana ";
+                Login.btnEntrar.PerformClick();
+                Login.Close();
+                Assert.Equal(new[] { "1/ana/segredo" }, Login.Chamadas);
+            }
+            using (LoginFrm Login = new LoginFrm())
+            {
+                Login.Show();
+                Login.Close();
+                Assert.Equal(new[] { "Fechar" }, Login.Chamadas);
+            }
+        }
+
         [Fact]
         public void EditorRefusesAnEmptyRequiredFieldWithItsMessageAndSavesOnceFilled()
         {

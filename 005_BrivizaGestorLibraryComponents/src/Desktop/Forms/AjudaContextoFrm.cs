@@ -59,6 +59,16 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
         /// </summary>
         public string DataFieldText { get; set; }
 
+        /// <summary>
+        /// NOME DO CAMPO DE DETALHE (COLUNA EXTRA OPCIONAL)
+        /// </summary>
+        public string DataFieldDetail { get; set; }
+
+        /// <summary>
+        /// TÍTULO: CAMPO DE DETALHE
+        /// </summary>
+        public string DataFieldTextDetail { get; set; }
+
         #endregion
 
         #region EVENTS
@@ -165,6 +175,10 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
             //INICILIZAÇÃO DOS CAMPOS PADRÕE
             dtgDados.Columns[0].HeaderText = DataFieldCodTitle;
             dtgDados.Columns[1].HeaderText = DataFieldTextTitle;
+            if (!string.IsNullOrEmpty(DataFieldDetail) && !dtgDados.Columns.Contains("detalhe"))
+            {
+                dtgDados.Columns.Insert(2, new DataGridViewTextBoxColumn { Name = "detalhe", DataPropertyName = DataFieldDetail, HeaderText = DataFieldTextDetail, ReadOnly = true });
+            }
             lblCodigo.Text = DataFieldCodTitle;
             lblDescricao.Text = DataFieldTextTitle;
             pnlMenu.BackColor = ThemeHlp.MenuBackColor;

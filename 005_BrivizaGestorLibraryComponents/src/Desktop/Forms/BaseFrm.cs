@@ -12,9 +12,9 @@ using Briviza.Gestor.Library.Core.Classes.Helpers;
 namespace Briviza.Gestor.Library.Components.Desktop.Forms
 {
     /// <summary>
-    /// Janela base de todas as telas: barra de título própria (pnlFormTitle / lblTituloJanela), área
-    /// de conteúdo (pnlFormContainer), indicador de carregamento (pgbCarregando), dicas (ttpBase),
-    /// tratamento de erros, mensagens, espera e execução em segundo plano.
+    /// Janela base de todas as telas: área de conteúdo (pnlFormContainer) com a barra de título
+    /// própria no topo (pnlFormTitle / lblTituloJanela), indicador de carregamento (pgbCarregando),
+    /// dicas (ttpBase), tratamento de erros, mensagens, espera e execução em segundo plano.
     /// </summary>
     public class BaseFrm : Form
     {
@@ -79,6 +79,21 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
 
         [Browsable(false)]
         public FormStateList FormState { get; set; }
+
+        /// <summary>
+        /// Estado da janela (normal, maximizada, minimizada), como em SetFormState.
+        /// </summary>
+        [Browsable(false)]
+        public new FormStateList WindowState
+        {
+            get
+            {
+                return base.WindowState == FormWindowState.Maximized ? FormStateList.MAXIMIZED
+                    : base.WindowState == FormWindowState.Minimized ? FormStateList.MINIMIZED
+                    : FormStateList.NORMAL;
+            }
+            set { SetFormState(value); }
+        }
 
         /// <summary>
         /// Nome do objeto de permissão (permissao_objeto) que a MDI confere antes de abrir a janela.
@@ -227,7 +242,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
         public void SetFormState(FormStateList State)
         {
             FormState = State;
-            WindowState = State == FormStateList.MAXIMIZED ? FormWindowState.Maximized
+            base.WindowState = State == FormStateList.MAXIMIZED ? FormWindowState.Maximized
                 : State == FormStateList.MINIMIZED ? FormWindowState.Minimized
                 : FormWindowState.Normal;
         }
@@ -370,6 +385,22 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
             }
         }
 
+        /// <summary>
+        /// Indica se o elemento (item de menu, botão) do objeto está liberado pela permissão.
+        /// </summary>
+        public bool CheckSecurityRules(string ObjectElement, string ObjectPermission)
+        {
+            if (!BaseMdi.HasPermission(ObjectPermission))
+            {
+                return false;
+            }
+            bool Enable = true;
+            bool Visible = true;
+            string ObjectTitle;
+            ContextHlp.CheckPermission(ObjectPermission, ObjectElement, ref Enable, ref Visible, out ObjectTitle);
+            return Enable && Visible;
+        }
+
         private void SetSecurityRules(ToolStripItemCollection Items)
         {
             foreach (ToolStripItem Item in Items)
@@ -454,7 +485,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
                     }
                     else
                     {
-                        WindowState = FormWindowState.Minimized;
+                        base.WindowState = FormWindowState.Minimized;
                     }
                     return;
                 }
@@ -502,9 +533,9 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
             pgbCarregando.Size = new Size(120, 12);
             pgbCarregando.Anchor = AnchorStyles.None;
             pgbCarregando.Visible = false;
+            pnlFormContainer.Controls.Add(pnlFormTitle);
             Controls.Add(pgbCarregando);
             Controls.Add(pnlFormContainer);
-            Controls.Add(pnlFormTitle);
             ClientSize = new Size(600, 400);
             KeyPreview = true;
             Name = "BaseFrm";

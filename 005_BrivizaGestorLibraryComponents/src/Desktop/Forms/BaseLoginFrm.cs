@@ -59,6 +59,16 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
         [Browsable(false)]
         public string Licenciante { get; set; }
 
+        /// <summary>
+        /// Lista das unidades (tokens) que o campo da unidade exibe como dica.
+        /// </summary>
+        [Browsable(false)]
+        public string Tokens
+        {
+            get { return ttpBase.GetToolTip(txtToken); }
+            protected set { ttpBase.SetToolTip(txtToken, value); }
+        }
+
         #region Métodos virtuais
         protected virtual void Autenticar(string Token, string Usuario, string Senha)
         {
@@ -154,7 +164,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
 
         private void InitializeComponent()
         {
-            pnlLoginBackground = new Panel { Name = "pnlLoginBackground", Location = new Point(0, 0), Size = new Size(348, 244) };
+            pnlLoginBackground = new Panel { Name = "pnlLoginBackground", Location = new Point(1, 21), Size = new Size(348, 244) };
             lblModulo = new LabelCmp { Name = "lblModulo", Location = new Point(20, 12), Size = new Size(300, 20) };
             txtToken = new TextBoxCmp { Name = "txtToken", Location = new Point(110, 44), Size = new Size(200, 24) };
             txtUsuario = new TextBoxCmp { Name = "txtUsuario", Location = new Point(110, 74), Size = new Size(200, 24) };

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
@@ -23,6 +24,20 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
         protected Point DragAt;
         protected bool IsMoveStarted;
         protected bool IsResizeStarted;
+
+        /// <summary>
+        /// A janela principal usa controles ActiveX (leitores) depois de exibida.
+        /// </summary>
+        public bool UseActiveX { get; set; }
+
+        /// <summary>
+        /// Estado da janela principal no tipo do Windows Forms (as janelas-filhas usam FormStateList).
+        /// </summary>
+        public new FormWindowState WindowState
+        {
+            get { return ((Form)this).WindowState; }
+            set { ((Form)this).WindowState = value; }
+        }
 
         public BaseMdi()
         {
@@ -54,19 +69,78 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
         }
 
         /// <summary>
-        /// Indica se o elemento (item de menu, botão) do objeto está liberado pela permissão.
+        /// Área cliente MDI da janela, onde App exibe as janelas-filhas.
         /// </summary>
-        public bool CheckSecurityRules(string ObjectElement, string ObjectPermission)
+        public MdiClient GetMdiClient(AppsList App)
         {
-            if (!HasPermission(ObjectPermission))
+            foreach (Control Item in Controls)
             {
-                return false;
+                if (Item is MdiClient Client)
+                {
+                    return Client;
+                }
             }
-            bool Enable = true;
-            bool Visible = true;
-            string ObjectTitle;
-            ContextHlp.CheckPermission(ObjectPermission, ObjectElement, ref Enable, ref Visible, out ObjectTitle);
-            return Enable && Visible;
+            return MdiClientContainer;
+        }
+
+        /// <summary>
+        /// Caminho do logotipo do grupo de empresas (resources\logo\, arquivo PNG com o código do
+        /// grupo, na pasta de instalação), ou "" se não houver.
+        /// </summary>
+        public string GetPathImageLogo(int EmpresaGrupoId)
+        {
+            string Arquivo = ContextHlp.InstallFolder + @"resources\logo\" + Convert.ToString(EmpresaGrupoId) + ".png";
+            return File.Exists(Arquivo) ? Arquivo : "";
+        }
+
+        /// <summary>
+        /// Caminho da imagem do cabeçalho (resources\header.png na pasta de instalação), ou "" se não
+        /// houver.
+        /// </summary>
+        public string GetImageHeader()
+        {
+            string Arquivo = ContextHlp.InstallFolder + @"resources\header.png";
+            return File.Exists(Arquivo) ? Arquivo : "";
+        }
+
+        /// <summary>
+        /// Exibe o título no rótulo, reduzindo a fonte (até 7 pt) para que caiba na largura dele.
+        /// </summary>
+        public void SetTitleFont(Label Titulo, string Texto)
+        {
+            Titulo.Text = Texto;
+            Font Fonte = Titulo.Font;
+            while (Fonte.Size > 7 && TextRenderer.MeasureText(Texto ?? "", Fonte).Width > Titulo.Width)
+            {
+                Fonte = new Font(Fonte.FontFamily, Fonte.Size - 1, Fonte.Style);
+            }
+            Titulo.Font = Fonte;
+        }
+
+        /// <summary>
+        /// Bloqueia a impressão e a exportação de relatórios quando o grupo do operador (GrupoCodigo)
+        /// consta de GruposBloqueio (códigos separados por ';' ou ','); os relatórios de
+        /// RelatoriosLiberados continuam liberados.
+        /// </summary>
+        public void SetLockPrintAndExport(int GrupoCodigo, string GruposBloqueio, string RelatoriosLiberados)
+        {
+            bool Bloqueado = Array.Exists((GruposBloqueio ?? "").Split(';', ','), Grupo => Grupo.Trim() == Convert.ToString(GrupoCodigo));
+            ComponentsHlp.SetLockPrintAndExport(Bloqueado, RelatoriosLiberados);
+        }
+
+        /// <summary>
+        /// Janela-filha aberta com o nome informado, ou null.
+        /// </summary>
+        public Form FindChieldForm(string Name)
+        {
+            foreach (Form Janela in MdiChildren)
+            {
+                if (Janela.Name == Name)
+                {
+                    return Janela;
+                }
+            }
+            return null;
         }
 
         /// <summary>

@@ -119,6 +119,13 @@ namespace Briviza.Gestor.Library.Components.Windows.Common
                 row = null;
             }
         }
+        /// <summary>
+        /// Carga da tabela de registros do tipo T (modelo), como LoadDataSource.
+        /// </summary>
+        public void LoadDataSource<T>(string DisplayMember, string ValueMember, DataTable DataSource, bool UseSort = true, bool UseSelect = false)
+        {
+            LoadDataSource(DisplayMember, ValueMember, DataSource, UseSort, UseSelect);
+        }
         public void LoadEnum(Type EnumType)
         {
             DataSource = Enum.GetValues(EnumType);

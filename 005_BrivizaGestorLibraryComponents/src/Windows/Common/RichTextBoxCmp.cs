@@ -706,6 +706,35 @@ namespace Briviza.Gestor.Library.Components.Windows.Common
             Image = circleImage;
         }
 
+        /// <summary>
+        /// Arredonda os cantos da imagem atual com o raio informado (em pixels); sem imagem, nada
+        /// muda.
+        /// </summary>
+        public void RoundImage(int Raio)
+        {
+            if (Image == null)
+            {
+                return;
+            }
+            Image imgSource = Image;
+            int Diametro = Math.Max(1, Math.Min(Raio * 2, Math.Min(imgSource.Width, imgSource.Height)));
+            Bitmap roundImage = new Bitmap(imgSource.Width, imgSource.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+            using (Graphics g = Graphics.FromImage(roundImage))
+            using (System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath())
+            {
+                g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+                path.AddArc(0, 0, Diametro, Diametro, 180, 90);
+                path.AddArc(imgSource.Width - Diametro, 0, Diametro, Diametro, 270, 90);
+                path.AddArc(imgSource.Width - Diametro, imgSource.Height - Diametro, Diametro, Diametro, 0, 90);
+                path.AddArc(0, imgSource.Height - Diametro, Diametro, Diametro, 90, 90);
+                path.CloseFigure();
+                g.SetClip(path);
+                g.Clear(Color.Transparent);
+                g.DrawImage(imgSource, 0, 0, imgSource.Width, imgSource.Height);
+            }
+            Image = roundImage;
+        }
+
         public PictureBoxCmp()
         {
             base.Font = ThemeHlp.CommonFont;

@@ -15,8 +15,16 @@ namespace Briviza.Gestor.Library.Components.Windows.Data
     /// </summary>
     public class DataGridViewCmp : DataGridView
     {
+        public delegate void OnDataSourceChangedEvent(object Table);
+
+        /// <summary>
+        /// Disparado com a nova origem de dados sempre que ela é trocada.
+        /// </summary>
+        public event OnDataSourceChangedEvent OnDataSourceChanged;
+
         public DataGridViewCmp()
         {
+            DataSourceChanged += (Sender, Args) => OnDataSourceChanged?.Invoke(base.DataSource);
             AllowUserToAddRows = false;
             AllowUserToDeleteRows = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
@@ -193,13 +201,20 @@ namespace Briviza.Gestor.Library.Components.Windows.Data
             return base.ProcessDialogKey(KeyData);
         }
 
-        protected override void OnDataSourceChanged(EventArgs e)
+        /// <summary>
+        /// Origem de dados da grade; com MaintainSelection, a linha atual é mantida na troca.
+        /// </summary>
+        public new object DataSource
         {
-            int Index = CurrentRow?.Index ?? -1;
-            base.OnDataSourceChanged(e);
-            if (MaintainSelection && Index >= 0 && Index < Rows.Count && Columns.Count > 0)
+            get { return base.DataSource; }
+            set
             {
-                CurrentCell = Rows[Index].Cells[0];
+                int Index = CurrentRow?.Index ?? -1;
+                base.DataSource = value;
+                if (MaintainSelection && Index >= 0 && Index < Rows.Count && Columns.Count > 0)
+                {
+                    CurrentCell = Rows[Index].Cells[0];
+                }
             }
         }
     }
