@@ -1,21 +1,12 @@
 using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
-using Briviza.Gestor.Library.Business.Classes.Financeiro.Component;
-using Briviza.Gestor.Library.Business.Classes.Financeiro.FluentModel.CriteriaModel;
 using Briviza.Gestor.Library.Business.Classes.Financeiro.Model;
-using Briviza.Gestor.Library.Business.Classes.Financeiro.SubModel;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
-using Briviza.Gestor.Library.Components.Forms.ReportViewerFrm;
 using Briviza.Gestor.Library.Core.Classes;
-using Briviza.Gestor.Library.Core.Classes.FlunetModel;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using static Briviza.Gestor.Library.Business.Classes.Financeiro.FluentModel.CriteriaModelEnum;
-using static Briviza.Gestor.Library.Business.Classes.Financeiro.FluentModel.CriteriaModelEnum.CriteriaComboEnum;
-using static Briviza.Gestor.Library.Business.Classes.Financeiro.FluentModel.CriteriaModelEnum.CriteriaDateEnum;
-using static Briviza.Gestor.Library.Business.Classes.Financeiro.FluentModel.CriteriaModelEnum.CriteriaQueryEnum;
 
 namespace Briviza.Gestor.Desktop.Financeiro.Forms
 {

@@ -1485,7 +1485,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms
             this.Cursor = System.Windows.Forms.Cursors.Default;
             this.Font = new System.Drawing.Font("Segoe UI", 10F);
             this.ForeColor = System.Drawing.Color.White;
-            this.Icon = ((System.Drawing.Icon)(componentResourceManager.GetObject("$this.Icon")));
+            this.Icon = global::Briviza.Gestor.Desktop.Financeiro.Properties.Resources.Icon;
             this.IsMdiContainer = true;
             this.KeyPreview = true;
             this.MainMenuStrip = this.mnuJanela;

@@ -8,18 +8,13 @@ using System.Threading;
 using System.Windows.Forms;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
-using Briviza.Gestor.Library.Business.Classes.Administracao.Pivot;
 using Briviza.Gestor.Library.Business.Classes.Financeiro;
-using Briviza.Gestor.Library.Business.Classes.Gympay;
-using Briviza.Gestor.Library.Business.Classes.Gympay.Model;
-using Briviza.Gestor.Library.Business.Classes.Gympay.Pivot;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Components;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Components.Windows.Containers;
-using Briviza.Gestor.Library.Components.Windows.GroupBoxes;
 using Briviza.Gestor.Library.Components.Windows.Menus;
 using System.Linq;
 
@@ -616,6 +611,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms
         DateTime DataInicio = Convert.ToDateTime(((object[])Params)[0]);
         DateTime DataFim = Convert.ToDateTime(((object[])Params)[1]);
         RedeLoja = (Dictionary<string, bool>)((object[])Params)[2];
+        Int16 Tipo = ((object[])Params).Length > 3 ? Convert.ToInt16(((object[])Params)[3]) : (Int16)1;
 
         // Every absorption runs inside one transaction, so a failure on any store rolls back the
         // ones absorbed before it and nothing is partly imported.
@@ -639,7 +635,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms
             {
               // Only the first unit with a matching name is absorbed, and a selected name with no
               // match in Global.Empresas is skipped without any error.
-              Movimento.Absorver(Convert.ToInt32(Empresas[0]["id"]), 1, DataInicio, DataFim);
+              Movimento.Absorver(Convert.ToInt32(Empresas[0]["id"]), Tipo, DataInicio, DataFim);
             }
           }
         }

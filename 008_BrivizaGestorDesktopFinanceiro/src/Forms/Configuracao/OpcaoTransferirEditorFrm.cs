@@ -2,7 +2,6 @@ using Briviza.Gestor.Library.Business.Classes.Financeiro;
 using Briviza.Gestor.Library.Business.Classes.Financeiro.Model;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Core.Classes.Base;
-using Briviza.Gestor.Library.Core.Classes.Core;
 using Briviza.Gestor.Library.Core.Interfaces;
 using System;
 using System.Collections.Generic;

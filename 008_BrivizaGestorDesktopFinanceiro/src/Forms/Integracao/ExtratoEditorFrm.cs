@@ -338,7 +338,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms.Integracao
                 Conta.Filters.Add(new Library.Core.Classes.Base.BaseMdl.Filter("[empresa_grupo_id]", Library.Core.Classes.Base.BaseMdl.FilterModeEnm.Equal, Global.Empresa.EmpresaGrupo.Id));
                 // This clause goes to the query as written. Only accounts for which that function
                 // returns 0 are listed.
-                Conta.Filters.Add(new Library.Core.Classes.Base.BaseMdl.Filter("[fitness].[stf_conta_financeira_derivar]([empresa_grupo_id], [id]) = 0", Library.Core.Classes.Base.BaseMdl.FilterModeEnm.None));
+                Conta.Filters.Add(new Library.Core.Classes.Base.BaseMdl.Filter("[fitness].[stf_conta_financeira_derivar]([empresa_grupo_id], [id]) = 0", Library.Core.Classes.Base.BaseMdl.FilterModeEnm.EXPRESSION));
 
                 Resultado = Conta.Pesquisar();
 
