@@ -1690,15 +1690,15 @@ BEGIN
 END//
 
 -- Commission per consultant: the billing of their contracts and the commission of the company's
--- range it falls in (tipo 1 a percentage, else a fixed value), by the plan's charge type.
+-- range it falls in (tipo 2 a percentage, else a fixed value), by the plan's charge type.
 CREATE PROCEDURE [stp_relatorio_fatur_comissao](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE,
     IN p_use_comissao_real_car BIT, IN p_use_comissao_real_tps BIT, IN p_opcao SMALLINT)
 BEGIN
   SELECT X.[consultor_id], X.[consultor_nome], X.[cobranca], X.[valor],
-         IFNULL((SELECT CASE X.[cobranca] WHEN 1 THEN IF(K.[mensal_recor_tipo] = 1, X.[valor] * K.[mensal_recor_comissao] / 100, K.[mensal_recor_comissao])
-                                           WHEN 2 THEN IF(K.[mensal_carnet_tipo] = 1, X.[valor] * K.[mensal_carnet_comissao] / 100, K.[mensal_carnet_comissao])
-                                           WHEN 3 THEN IF(K.[mensal_gympass_tipo] = 1, X.[valor] * K.[mensal_gympass_comissao] / 100, K.[mensal_gympass_comissao])
-                                           ELSE IF(K.[mensal_comum_tipo] = 1, X.[valor] * K.[mensal_comum_comissao] / 100, K.[mensal_comum_comissao]) END
+         IFNULL((SELECT CASE X.[cobranca] WHEN 1 THEN IF(K.[mensal_recor_tipo] = 2, X.[valor] * K.[mensal_recor_comissao] / 100, K.[mensal_recor_comissao])
+                                           WHEN 2 THEN IF(K.[mensal_carnet_tipo] = 2, X.[valor] * K.[mensal_carnet_comissao] / 100, K.[mensal_carnet_comissao])
+                                           WHEN 3 THEN IF(K.[mensal_gympass_tipo] = 2, X.[valor] * K.[mensal_gympass_comissao] / 100, K.[mensal_gympass_comissao])
+                                           ELSE IF(K.[mensal_comum_tipo] = 2, X.[valor] * K.[mensal_comum_comissao] / 100, K.[mensal_comum_comissao]) END
                    FROM [tbl_comissao] AS K
                   WHERE K.[status] = 'AT' AND (IFNULL(p_empresa_id, 0) = 0 OR K.[empresa_id] = p_empresa_id)
                     AND X.[valor] BETWEEN IFNULL(K.[valor_faixa_inicio], 0) AND IFNULL(K.[valor_faixa_final], X.[valor]) LIMIT 1), 0) AS [comissao]

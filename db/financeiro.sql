@@ -1388,11 +1388,22 @@ BEGIN
   SELECT 'SELECT A.* FROM [financeiro].[tbl_operadora_bandeira_cartao_taxa] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[id];' AS [sql_text];
 END//
 
--- With 1 only the default operator is searched.
-CREATE PROCEDURE [stp_operadora_cartao_pesquisar](IN p_use_padrao BIT)
+-- With 1 (OperadoraCartaoPst with a company) the search holds the operators of all companies
+-- (empresa_id NULL) and, under the same id and column layout, each company's default brand rates
+-- (tbl_operadora_bandeira_cartao_taxa with padrao 1), which the class lays over them.
+CREATE PROCEDURE [stp_operadora_cartao_pesquisar](IN p_use_empresa BIT)
 BEGIN
-  SELECT IF(IFNULL(p_use_padrao, 0) = 1,
-            'SELECT A.* FROM [financeiro].[tbl_operadora_cartao] AS A WHERE A.[padrao] = 1 %@<sql_where_text> %@<sql_orderby> A.[nome];',
+  SELECT IF(IFNULL(p_use_empresa, 0) = 1,
+            'SELECT A.* FROM (SELECT O.* FROM [financeiro].[tbl_operadora_cartao] AS O WHERE O.[empresa_id] IS NULL
+                              UNION ALL
+                              SELECT O.[id], T.[auditoria], T.[status], O.[nome], T.[taxa_debito], T.[taxa_credito_vista],
+                                     T.[credito_parc_faixa1], T.[taxa_credito_parc_faixa1], T.[credito_parc_faixa2], T.[taxa_credito_parc_faixa2],
+                                     T.[credito_parc_faixa3], T.[taxa_credito_parc_faixa3], T.[dias_compensacao_debito], T.[dias_compensacao_credito],
+                                     T.[padrao], T.[empresa_id], O.[nfse_config_id]
+                                FROM [financeiro].[tbl_operadora_bandeira_cartao_taxa] AS T
+                               INNER JOIN [financeiro].[tbl_operadora_cartao] AS O ON O.[id] = T.[operadora_cartao_id]
+                               WHERE T.[padrao] = 1 AND T.[empresa_id] IS NOT NULL) AS A
+              WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[nome];',
             'SELECT A.* FROM [financeiro].[tbl_operadora_cartao] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[nome];') AS [sql_text];
 END//
 
@@ -1846,3 +1857,185 @@ BEGIN
 END//
 DELIMITER ;
 -- End of section: financeiro business procedures (issue 21).
+
+-- ---------------------------------------------------------------------------------------------
+-- Section: financeiro reports and chart (issue 21): FinanceiroRelatorioStc, FinanceiroGraficoStc.
+-- Plain totals; p_empresa_id 0 or NULL covers the whole group.
+-- ---------------------------------------------------------------------------------------------
+DELIMITER //
+-- The chart: per day of the month up to the reference date, what came in and what was paid.
+CREATE PROCEDURE [stp_grafico_indic](IN p_empresa_id INT, IN p_data_ref DATE)
+BEGIN
+  SELECT D.[data], IFNULL((SELECT SUM(M.[valor]) FROM [tbl_movimento] AS M WHERE M.[empresa_id] = p_empresa_id AND M.[status] = 'AT'
+                             AND CAST(M.[data_movimento] AS DATE) = D.[data]), 0) AS [receita],
+         IFNULL((SELECT SUM(P.[valor]) FROM [tbl_pagamento] AS P WHERE P.[empresa_id] = p_empresa_id AND P.[status] = 'BX'
+                   AND CAST(P.[data_baixa] AS DATE) = D.[data]), 0) AS [despesa]
+    FROM (WITH RECURSIVE R ([data]) AS (SELECT DATE_SUB(p_data_ref, INTERVAL DAYOFMONTH(p_data_ref) - 1 DAY)
+                                        UNION ALL SELECT DATE_ADD([data], INTERVAL 1 DAY) FROM R WHERE [data] < p_data_ref)
+          SELECT [data] FROM R) AS D
+   ORDER BY D.[data];
+END//
+
+CREATE PROCEDURE [stp_relatorio_movimento_caixa](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE, IN p_opcao SMALLINT)
+BEGIN
+  SELECT CAST(M.[data_movimento] AS DATE) AS [data], U.[nome] AS [funcionario_nome], O.[nome] AS [operacao_nome], F.[descritivo] AS [especie_descritivo],
+         COUNT(*) AS [quantidade], SUM(M.[valor]) AS [valor]
+    FROM [tbl_movimento] AS M
+    LEFT JOIN [tbl_operacao] AS O ON O.[id] = M.[operacao_id]
+    LEFT JOIN [tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id]
+    LEFT JOIN [administracao].[tbl_funcionario] AS U ON U.[id] = M.[funcionario_id]
+   WHERE (IFNULL(p_empresa_id, 0) = 0 OR M.[empresa_id] = p_empresa_id) AND M.[status] = 'AT'
+     AND CAST(M.[data_movimento] AS DATE) BETWEEN p_data_inicio AND p_data_final
+   GROUP BY CAST(M.[data_movimento] AS DATE), U.[nome], O.[nome], F.[descritivo] ORDER BY 1, 2;
+END//
+
+CREATE PROCEDURE [stp_relatorio_movimento_periodo](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE,
+    IN p_operador_id INT, IN p_opcao SMALLINT)
+BEGIN
+  SELECT M.*, O.[nome] AS [operacao_nome], F.[descritivo] AS [especie_descritivo], U.[nome] AS [funcionario_nome]
+    FROM [tbl_movimento] AS M
+    LEFT JOIN [tbl_operacao] AS O ON O.[id] = M.[operacao_id]
+    LEFT JOIN [tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id]
+    LEFT JOIN [administracao].[tbl_funcionario] AS U ON U.[id] = M.[funcionario_id]
+   WHERE (IFNULL(p_empresa_id, 0) = 0 OR M.[empresa_id] = p_empresa_id) AND M.[status] = 'AT'
+     AND (IFNULL(p_operador_id, 0) = 0 OR M.[funcionario_id] = p_operador_id)
+     AND CAST(M.[data_movimento] AS DATE) BETWEEN p_data_inicio AND p_data_final
+   ORDER BY M.[data_movimento];
+END//
+
+-- Receivables of the period by due date (p_opcao_data 0) or payment date (1).
+CREATE PROCEDURE [stp_relatorio_recebimento_periodo](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE, IN p_opcao_data SMALLINT)
+BEGIN
+  SELECT R.*, F.[descritivo] AS [tipo_documento_descritivo], C.[nome] AS [conta_financeira_nome]
+    FROM [tbl_recebimento] AS R
+    LEFT JOIN [tbl_forma_pagamento] AS F ON F.[id] = R.[tipo_documento_id]
+    LEFT JOIN [tbl_conta_financeira] AS C ON C.[id] = R.[conta_financeira_id]
+   WHERE (IFNULL(p_empresa_id, 0) = 0 OR R.[empresa_id] = p_empresa_id) AND R.[status] <> 'EX'
+     AND CAST(IF(IFNULL(p_opcao_data, 0) = 1, R.[data_baixa], R.[data_vencimento]) AS DATE) BETWEEN p_data_inicio AND p_data_final
+   ORDER BY R.[data_vencimento];
+END//
+
+CREATE PROCEDURE [stp_relatorio_despesa](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE)
+BEGIN
+  SELECT P.*, F.[nome] AS [fornecedor_nome], C.[nome] AS [conta_financeira_nome], T.[nome] AS [centro_nome]
+    FROM [tbl_pagamento] AS P
+    LEFT JOIN [tbl_fornecedor] AS F ON F.[id] = P.[fornecedor_id]
+    LEFT JOIN [tbl_conta_financeira] AS C ON C.[id] = P.[conta_financeira_id]
+    LEFT JOIN [tbl_centro] AS T ON T.[id] = P.[centro_id]
+   WHERE (IFNULL(p_empresa_id, 0) = 0 OR P.[empresa_id] = p_empresa_id) AND P.[status] <> 'EX'
+     AND CAST(P.[data_vencimento] AS DATE) BETWEEN p_data_inicio AND p_data_final
+   ORDER BY P.[data_vencimento];
+END//
+
+-- Balance sheet of the period by financial account: received and paid.
+CREATE PROCEDURE [stp_relatorio_balancete](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE,
+    IN p_opcao SMALLINT, IN p_layout SMALLINT)
+BEGIN
+  SELECT C.[id] AS [conta_financeira_id], C.[codigo], C.[nome], C.[tipo],
+         IFNULL((SELECT SUM(R.[valor]) FROM [tbl_recebimento] AS R WHERE R.[conta_financeira_id] = C.[id] AND R.[status] = 'BX'
+                   AND (IFNULL(p_empresa_id, 0) = 0 OR R.[empresa_id] = p_empresa_id) AND CAST(R.[data_baixa] AS DATE) BETWEEN p_data_inicio AND p_data_final), 0) AS [receita],
+         IFNULL((SELECT SUM(P.[valor]) FROM [tbl_pagamento] AS P WHERE P.[conta_financeira_id] = C.[id] AND P.[status] = 'BX'
+                   AND (IFNULL(p_empresa_id, 0) = 0 OR P.[empresa_id] = p_empresa_id) AND CAST(P.[data_baixa] AS DATE) BETWEEN p_data_inicio AND p_data_final), 0) AS [despesa]
+    FROM [tbl_conta_financeira] AS C
+   WHERE C.[status] = 'AT' AND (C.[empresa_grupo_id] IS NULL OR C.[empresa_grupo_id] = p_empresa_grupo_id)
+   ORDER BY C.[codigo];
+END//
+
+CREATE PROCEDURE [stp_relatorio_dre](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE)
+BEGIN
+  SELECT C.[dre], C.[id] AS [conta_financeira_id], C.[codigo], C.[nome],
+         IFNULL((SELECT SUM(R.[valor]) FROM [tbl_recebimento] AS R WHERE R.[conta_financeira_id] = C.[id] AND R.[status] = 'BX'
+                   AND (IFNULL(p_empresa_id, 0) = 0 OR R.[empresa_id] = p_empresa_id) AND CAST(R.[data_baixa] AS DATE) BETWEEN p_data_inicio AND p_data_final), 0)
+       - IFNULL((SELECT SUM(P.[valor]) FROM [tbl_pagamento] AS P WHERE P.[conta_financeira_id] = C.[id] AND P.[status] = 'BX'
+                   AND (IFNULL(p_empresa_id, 0) = 0 OR P.[empresa_id] = p_empresa_id) AND CAST(P.[data_baixa] AS DATE) BETWEEN p_data_inicio AND p_data_final), 0) AS [valor]
+    FROM [tbl_conta_financeira] AS C
+   WHERE C.[status] = 'AT' AND IFNULL(C.[dre], 0) > 0 AND (C.[empresa_grupo_id] IS NULL OR C.[empresa_grupo_id] = p_empresa_grupo_id)
+   ORDER BY C.[dre], C.[codigo];
+END//
+
+-- Debt: the payments still open in the period by account of the debt report.
+CREATE PROCEDURE [stp_relatorio_endividamento](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE)
+BEGIN
+  SELECT C.[endividamento], C.[id] AS [conta_financeira_id], C.[codigo], C.[nome], IFNULL(SUM(P.[valor]), 0) AS [valor]
+    FROM [tbl_conta_financeira] AS C
+    LEFT JOIN [tbl_pagamento] AS P ON P.[conta_financeira_id] = C.[id] AND P.[status] NOT IN ('BX', 'EX')
+          AND (IFNULL(p_empresa_id, 0) = 0 OR P.[empresa_id] = p_empresa_id) AND CAST(P.[data_vencimento] AS DATE) BETWEEN p_data_inicio AND p_data_final
+   WHERE C.[status] = 'AT' AND IFNULL(C.[endividamento], 0) > 0 AND (C.[empresa_grupo_id] IS NULL OR C.[empresa_grupo_id] = p_empresa_grupo_id)
+   GROUP BY C.[endividamento], C.[id], C.[codigo], C.[nome] ORDER BY C.[endividamento], C.[codigo];
+END//
+
+-- Cash flow per day of a bank account: paid in, paid out.
+CREATE PROCEDURE [stp_relatorio_fluxo_caixa](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_conta_bancaria_id INT, IN p_data_inicio DATE, IN p_data_final DATE)
+BEGIN
+  SELECT X.[data], SUM(X.[entrada]) AS [entrada], SUM(X.[saida]) AS [saida], SUM(X.[entrada]) - SUM(X.[saida]) AS [saldo]
+    FROM (SELECT CAST(R.[data_baixa] AS DATE) AS [data], R.[valor] AS [entrada], 0 AS [saida] FROM [tbl_recebimento] AS R
+           WHERE R.[status] = 'BX' AND (IFNULL(p_empresa_id, 0) = 0 OR R.[empresa_id] = p_empresa_id)
+             AND (IFNULL(p_conta_bancaria_id, 0) = 0 OR R.[conta_bancaria_id] = p_conta_bancaria_id)
+          UNION ALL
+          SELECT CAST(P.[data_baixa] AS DATE), 0, P.[valor] FROM [tbl_pagamento] AS P
+           WHERE P.[status] = 'BX' AND (IFNULL(p_empresa_id, 0) = 0 OR P.[empresa_id] = p_empresa_id)
+             AND (IFNULL(p_conta_bancaria_id, 0) = 0 OR P.[conta_bancaria_id] = p_conta_bancaria_id)) AS X
+   WHERE X.[data] BETWEEN p_data_inicio AND p_data_final
+   GROUP BY X.[data] ORDER BY X.[data];
+END//
+
+-- Carnet instalments (receivables of carnet plans) of the period; p_opcao 1 only the open ones.
+CREATE PROCEDURE [stp_relatorio_carnet](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE, IN p_opcao SMALLINT)
+BEGIN
+  SELECT R.*, A.[codigo] AS [aluno_codigo], A.[nome] AS [aluno_nome]
+    FROM [tbl_recebimento] AS R
+   INNER JOIN [comercial].[tbl_contrato] AS C ON C.[id] = R.[contrato_id]
+   INNER JOIN [comercial].[tbl_plano] AS P ON P.[id] = C.[plano_id] AND P.[cobranca] = 2
+    LEFT JOIN [fitness].[tbl_aluno] AS A ON A.[id] = R.[aluno_id]
+   WHERE (IFNULL(p_empresa_id, 0) = 0 OR R.[empresa_id] = p_empresa_id) AND R.[status] <> 'EX'
+     AND (IFNULL(p_opcao, 0) <> 1 OR R.[status] = 'AB') AND R.[data_vencimento] BETWEEN p_data_inicio AND p_data_final
+   ORDER BY R.[data_vencimento];
+END//
+
+-- Gympass check-ins billed in the period (movements of contracts of Gympass plans).
+CREATE PROCEDURE [stp_relatorio_gympass](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE)
+BEGIN
+  SELECT M.*, A.[codigo] AS [aluno_codigo], A.[nome] AS [aluno_nome]
+    FROM [tbl_movimento] AS M
+   INNER JOIN [comercial].[tbl_contrato] AS C ON C.[id] = M.[contrato_id]
+   INNER JOIN [comercial].[tbl_plano] AS P ON P.[id] = C.[plano_id] AND P.[cobranca] = 3
+    LEFT JOIN [fitness].[tbl_aluno] AS A ON A.[id] = M.[aluno_id]
+   WHERE (IFNULL(p_empresa_id, 0) = 0 OR M.[empresa_id] = p_empresa_id) AND M.[status] = 'AT'
+     AND CAST(M.[data_movimento] AS DATE) BETWEEN p_data_inicio AND p_data_final
+   ORDER BY M.[data_movimento];
+END//
+
+CREATE PROCEDURE [stp_relatorio_nfse](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_nfse_status_real VARCHAR(2), IN p_data_inicio DATE,
+    IN p_data_final DATE, IN p_opcao SMALLINT)
+BEGIN
+  SELECT N.*, M.[valor], M.[empresa_id], M.[aluno_id]
+    FROM [tbl_movimento_nfse] AS N
+    LEFT JOIN [tbl_movimento] AS M ON M.[id] = N.[movimento_id]
+   WHERE (IFNULL(p_empresa_id, 0) = 0 OR M.[empresa_id] = p_empresa_id)
+     AND (IFNULL(p_nfse_status_real, '') = '' OR N.[status] = p_nfse_status_real) AND N.[data_rps] BETWEEN p_data_inicio AND p_data_final
+   ORDER BY N.[data_rps], N.[rps_num];
+END//
+
+CREATE PROCEDURE [stp_relatorio_operacoes_tipo](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE, IN p_operacao_nome VARCHAR(255))
+BEGIN
+  SELECT O.[id] AS [operacao_id], O.[nome] AS [operacao_nome], COUNT(*) AS [quantidade], SUM(M.[valor]) AS [valor]
+    FROM [tbl_movimento] AS M
+   INNER JOIN [tbl_operacao] AS O ON O.[id] = M.[operacao_id]
+   WHERE (IFNULL(p_empresa_id, 0) = 0 OR M.[empresa_id] = p_empresa_id) AND M.[status] = 'AT'
+     AND CAST(M.[data_movimento] AS DATE) BETWEEN p_data_inicio AND p_data_final
+     AND (IFNULL(p_operacao_nome, '') = '' OR O.[nome] LIKE CONCAT('%', p_operacao_nome, '%'))
+   GROUP BY O.[id], O.[nome] ORDER BY O.[nome];
+END//
+
+-- Vouchers: the movements with a balance left (what the student still owes) in the period.
+CREATE PROCEDURE [stp_relatorio_vale](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE)
+BEGIN
+  SELECT M.*, A.[codigo] AS [aluno_codigo], A.[nome] AS [aluno_nome]
+    FROM [tbl_movimento] AS M
+    LEFT JOIN [fitness].[tbl_aluno] AS A ON A.[id] = M.[aluno_id]
+   WHERE (IFNULL(p_empresa_id, 0) = 0 OR M.[empresa_id] = p_empresa_id) AND M.[status] = 'AT' AND M.[saldo] > 0
+     AND CAST(M.[data_movimento] AS DATE) BETWEEN p_data_inicio AND p_data_final
+   ORDER BY M.[data_movimento];
+END//
+DELIMITER ;
+-- End of section: financeiro reports and chart (issue 21).

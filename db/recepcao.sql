@@ -105,15 +105,36 @@ BEGIN
       p_tipo, p_observacao, p_hora);
 END //
 
+-- The access shown by the turnstile screen (CatracaFrm.DetalharAcesso reads [info] by position):
+-- person type (0 student, 1 employee, 3 other), name, the person's accesses that day, photo; for a
+-- student then the situation (AlunoPst.ObterSituacaoDic text), transferred flag and unit id.
 CREATE PROCEDURE [stp_acesso_detalhar](IN p_id INT)
 BEGIN
-  SELECT 'data' AS [label], DATE_FORMAT(a.[data_acesso], '%d/%m/%Y %H:%i') AS [info], a.[tipo] AS [tipo]
-    FROM [recepcao].[tbl_acesso] a WHERE a.[id] = p_id;
+  DECLARE v_aluno_id INT;
+  DECLARE v_funcionario_id INT;
+  DECLARE v_data DATE;
+  SELECT [aluno_id], [funcionario_id], DATE([data_acesso]) INTO v_aluno_id, v_funcionario_id, v_data
+    FROM [recepcao].[tbl_acesso] WHERE [id] = p_id;
+  SELECT t.[info] FROM (
+    SELECT 1 AS [ordem], CASE WHEN v_aluno_id IS NOT NULL THEN '0' WHEN v_funcionario_id IS NOT NULL THEN '1' ELSE '3' END AS [info]
+    UNION ALL SELECT 2, IFNULL((SELECT [nome] FROM [fitness].[tbl_aluno] WHERE [id] = v_aluno_id),
+                               (SELECT [nome] FROM [administracao].[tbl_funcionario] WHERE [id] = v_funcionario_id))
+    UNION ALL SELECT 3, CAST(COUNT(*) AS CHAR) FROM [recepcao].[tbl_acesso]
+               WHERE DATE([data_acesso]) = v_data AND ([aluno_id] <=> v_aluno_id) AND ([funcionario_id] <=> v_funcionario_id)
+    UNION ALL SELECT 4, NULL
+    UNION ALL SELECT 5, CASE WHEN [status] = 'AT' THEN 'liberado' ELSE 'cancelado' END FROM [fitness].[tbl_aluno] WHERE [id] = v_aluno_id
+    UNION ALL SELECT 6, 'NAO' FROM [fitness].[tbl_aluno] WHERE [id] = v_aluno_id
+    UNION ALL SELECT 7, CAST([empresa_id] AS CHAR) FROM [fitness].[tbl_aluno] WHERE [id] = v_aluno_id) t
+   WHERE p_id IN (SELECT [id] FROM [recepcao].[tbl_acesso])
+   ORDER BY t.[ordem];
 END //
 
+-- The day's accesses of the unit, newest first, as CatracaFrm.ListarAcesso lists them: [qtd] (how
+-- many) and one [detalhe] text per access.
 CREATE PROCEDURE [stp_acesso_listar](IN p_empresa_id INT)
 BEGIN
-  SELECT a.[id], a.[data_acesso], IFNULL(al.[nome], f.[nome]) AS [nome], a.[observacao]
+  SELECT COUNT(*) OVER () AS [qtd], a.[id],
+         CONCAT(DATE_FORMAT(a.[data_acesso], '%H:%i:%s'), ' - ', IFNULL(IFNULL(al.[nome], f.[nome]), IFNULL(a.[observacao], ''))) AS [detalhe]
     FROM [recepcao].[tbl_acesso] a
     LEFT JOIN [fitness].[tbl_aluno] al ON al.[id] = a.[aluno_id]
     LEFT JOIN [administracao].[tbl_funcionario] f ON f.[id] = a.[funcionario_id]
@@ -139,21 +160,49 @@ BEGIN
    ORDER BY t.[data_acesso];
 END //
 
--- Students ranked by number of accesses in the period (only active ones when use_ativo).
+-- Students ranked by number of accesses in the period (only active ones when use_ativo), with the
+-- columns CatracaRankingFrm binds: registration, name, accesses, share of the listed accesses (%),
+-- rank and the access limit date.
 CREATE PROCEDURE [stp_acesso_ranking_pesquisar](IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE,
     IN p_use_ativo BIT, IN p_max_rank SMALLINT)
 BEGIN
-  SELECT al.[id] AS [matricula], al.[nome], COUNT(*) AS [total]
-    FROM [recepcao].[tbl_acesso] a
-    JOIN [fitness].[tbl_aluno] al ON al.[id] = a.[aluno_id]
-   WHERE a.[empresa_id] = p_empresa_id AND DATE(a.[data_acesso]) BETWEEN p_data_inicio AND p_data_final
-     AND (p_use_ativo = 0 OR al.[status] = 'AT')
-   GROUP BY al.[id], al.[nome]
-   ORDER BY COUNT(*) DESC, al.[nome]
-   LIMIT p_max_rank;
+  SELECT t.*, ROUND(100 * t.[acessos] / SUM(t.[acessos]) OVER (), 2) AS [percentual] FROM (
+    SELECT IFNULL(al.[codigo], al.[id]) AS [aluno_matricula], al.[nome] AS [aluno_nome], COUNT(*) AS [acessos],
+           DENSE_RANK() OVER (ORDER BY COUNT(*) DESC) AS [rnk], al.[data_limite_acesso] AS [aluno_data_vencto_plano]
+      FROM [recepcao].[tbl_acesso] a
+      JOIN [fitness].[tbl_aluno] al ON al.[id] = a.[aluno_id]
+     WHERE a.[empresa_id] = p_empresa_id AND DATE(a.[data_acesso]) BETWEEN p_data_inicio AND p_data_final
+       AND (p_use_ativo = 0 OR al.[status] = 'AT')
+     GROUP BY al.[id], al.[codigo], al.[nome], al.[data_limite_acesso]) t
+   WHERE t.[rnk] <= p_max_rank
+   ORDER BY t.[rnk], t.[aluno_nome];
 END //
 
 DELIMITER ;
+
+-- The Acesso parameters of the seed unit (ParametroEditorFrm only updates existing rows): turnstile 1
+-- is the network controller stand-in on 127.0.0.1:3000, no fingerprint or face reader, manual time
+-- clock by code allowed, supervisor rank 1 for the restricted tasks; a name another section already
+-- seeded for the unit is kept.
+CREATE TEMPORARY TABLE [tmp_parametro_acesso] ([nome] VARCHAR(255), [valor] TEXT, [empresa_id] SMALLINT);
+INSERT INTO [tmp_parametro_acesso] ([nome], [valor], [empresa_id])
+VALUES ('INNER_MANUFACTURER', '2', 1), ('INNER_CONNECTION', '0', 1), ('INNER_PORT', '3000', 1), ('INNER_SIDE', '0', 1),
+       ('INNER_ARGUMENTS', 'INNER_REMOTE_IP=127.0.0.1', 1), ('INNER_SPIN_TIMEOUT', '10', 1), ('INNER_SPIN_WAIT', '0', 1),
+       ('INNER_PC_NAME', '', 1), ('INNER_KEYLOGGER', '', 1), ('INNER_QRCODE', '0', 1), ('INNER_QRCODE_TIMEOUT', '5', 1),
+       ('INNER_USE_BALOON', '0', 1), ('INNER_SET_FIXED_FOCUS', '0', 1), ('INNER_OBS_REQUIRED', '0', 1),
+       ('INNER_RESERVA_ATIVIDADE', '0', 1), ('INNER_DENIED_MSG', 'ACESSO NEGADO', 1), ('INNER_LIBERA_MANUAL_BIO', '0', 1),
+       ('INNER_RELEASE_LOOSE', '0', 1), ('INNER_USE_OBS_BTN_AVUL', '0', 1), ('USE_REGISTRO_ACESSO_NEGADO', '0', 1),
+       ('BIOMETRIC_MANUFACTURER', '-1', 1), ('BIOMETRIC_ARGUMENTS', '', 1), ('FACE_MANUFACTURER', '-1', 1), ('FACE_ARGUMENTS', '', 1),
+       ('USE_BIOMETRIA_2', '0', 1), ('USE_CLUBE_BIOMETRIA', '0', 1), ('REGRA_LIBERA_CLUBE_MANUAL', '0', 1),
+       ('USE_CODIGO_OPCAO_BUSCA_ACESSO', '0', 1), ('IMPR_TREINO_ACESSO', '0', 1), ('USE_REG_PONTO_MANUAL', '1', 1),
+       ('REG_PONTO_AUTO', '0', 1), ('HIE_MAX_REG_PONTO_MANUAL', '1', 1), ('HIE_MAX_REL_ACESSO_FUNC', '1', 1),
+       ('HIE_MAX_CAD_BIO_ALUNO', '1', 1), ('HIE_MAX_CAD_BIO_FUNC', '1', 1), ('HIE_MAX_CAD_BIO_PERSON', '1', 1),
+       ('HIE_MAX_TROCA_EMP', '1', 1), ('USE_EXIGE_ADMIN_PARAM_ACESSO', '0', 1), ('USE_BLOQUEIO_IMPRESSAO_GRUPOS', '', 1),
+       ('SINC_PIVOT', '0', 1), ('URL_AJUDA_ACESSO', '', 1), ('SUPPORT_MAIL', 'suporte@127.0.0.1', 1), ('SUPPORT_TEL', '', 1);
+INSERT INTO [administracao].[tbl_parametro] ([nome], [valor], [empresa_id])
+SELECT V.[nome], V.[valor], V.[empresa_id] FROM [tmp_parametro_acesso] AS V
+ WHERE NOT EXISTS (SELECT 1 FROM [administracao].[tbl_parametro] AS P WHERE P.[nome] = V.[nome] AND P.[empresa_id] <=> V.[empresa_id]);
+DROP TEMPORARY TABLE [tmp_parametro_acesso];
 -- End of section: turnstile access (issue 14).
 
 -- ---------------------------------------------------------------------------------------------
