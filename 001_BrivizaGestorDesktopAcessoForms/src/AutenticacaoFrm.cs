@@ -134,7 +134,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                 Operador.Senha = txtSenhaAut.Text;
 
                 Operador.AutenticarAcesso(@"VERIFICAR PERMISSÃO [" + Tarefa + @"]", ContextHlp.GetIP(),
-                                          Global.Empresa.Id, AppsList.Gestor, false, ref Ip);
+                                          Global.Empresa.Id, AppsList.Gestor, false, out Ip);
 
                 FuncionarioId = Operador.Id;
                 FuncionarioGrupo = Operador.Grupo.Codigo;

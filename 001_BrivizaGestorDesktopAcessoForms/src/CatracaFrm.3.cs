@@ -626,12 +626,12 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                             if (AlunoId > 0) // Aluno
                             {
                                 IdCAT = Convert.ToInt32("1" + Convert.ToString(AlunoId));
-                                TypeCAT = (int)TrainingInfo.UserTypeEnm.Aluno;
+                                TypeCAT = (int)AcessoTipoUsuarioEnm.ALUNO;
                             }
                             else if (FuncionarioId > 0) // Funcionário
                             {
                                 IdCAT = Convert.ToInt32("2" + Convert.ToString(FuncionarioId));
-                                TypeCAT = (int)TrainingInfo.UserTypeEnm.Staff;
+                                TypeCAT = (int)AcessoTipoUsuarioEnm.FUNCIONARIO;
                             }
 
                             // procura o template para excluir antes de trocar

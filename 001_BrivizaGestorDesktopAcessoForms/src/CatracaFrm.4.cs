@@ -339,7 +339,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
             }
             catch (Exception ex)
             {
-                DefinirMensagem(MensagemTipoList.ERRO, ex.FormatExceptionText());
+                DefinirMensagem(MensagemTipoList.ERRO, FormatterHlp.FormatExceptionText(ex));
 
                 // The box is cleared and refocused so the next reading starts from empty.
                 txtIdentificacao.Text = "";

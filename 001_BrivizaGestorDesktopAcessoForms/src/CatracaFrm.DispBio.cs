@@ -84,7 +84,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
 
                     if (Except != null)
                     {
-                        DefinirMensagem(MensagemTipoList.ERRO, Except.FormatExceptionText());
+                        DefinirMensagem(MensagemTipoList.ERRO, FormatterHlp.FormatExceptionText(Except));
                     }
                     else if (TemplateId > 0)
                     {
@@ -93,7 +93,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                     }
                     else
                     {
-                        DefinirMensagem(MensagemTipoList.ERRO, new ExceptionHlp(DesktopMsg.BIOMETRIC_CAPTURE_NOTFOUND).FormatExceptionText());
+                        DefinirMensagem(MensagemTipoList.ERRO, FormatterHlp.FormatExceptionText(new ExceptionHlp(DesktopMsg.BIOMETRIC_CAPTURE_NOTFOUND)));
                     }
                 }
                 else
@@ -103,7 +103,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
             }
             catch (Exception ex)
             {
-                DefinirMensagem(MensagemTipoList.ERRO, ex.FormatExceptionText());
+                DefinirMensagem(MensagemTipoList.ERRO, FormatterHlp.FormatExceptionText(ex));
             }
         }
 
@@ -126,7 +126,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                 pctBiometria.Image = (Image)ImgInativo.Clone();
                 pctBiometria.Refresh();
 
-                DefinirMensagem(MensagemTipoList.ERRO, Except.FormatExceptionText());
+                DefinirMensagem(MensagemTipoList.ERRO, FormatterHlp.FormatExceptionText(Except));
             }
         }
         #endregion

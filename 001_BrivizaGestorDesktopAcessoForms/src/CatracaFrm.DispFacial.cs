@@ -117,7 +117,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
             }
             else if (!UseWaitExternal)
             {
-                DefinirMensagem(MensagemTipoList.ERRO, Except.FormatExceptionText());
+                DefinirMensagem(MensagemTipoList.ERRO, FormatterHlp.FormatExceptionText(Except));
             }
         }
 
@@ -158,7 +158,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                         // Outside stack-trace mode the failure is silent.
                         if (ContextHlp.UseShowStackTrace)
                         {
-                            DefinirMensagem(MensagemTipoList.ERRO, ex.FormatExceptionText());
+                            DefinirMensagem(MensagemTipoList.ERRO, FormatterHlp.FormatExceptionText(ex));
                         }
                     }
                     finally
@@ -211,7 +211,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                 pctFacial.Image = (Image)ImgInativo.Clone();
                 pctFacial.Refresh();
 
-                DefinirMensagem(MensagemTipoList.ERRO, Except.FormatExceptionText());
+                DefinirMensagem(MensagemTipoList.ERRO, FormatterHlp.FormatExceptionText(Except));
             }
         }
         #endregion

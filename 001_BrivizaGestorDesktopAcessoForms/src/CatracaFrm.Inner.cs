@@ -103,7 +103,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
             }
             catch (Exception ex)
             {
-                DefinirMensagem(MensagemTipoList.ERRO, ex.FormatExceptionText());
+                DefinirMensagem(MensagemTipoList.ERRO, FormatterHlp.FormatExceptionText(ex));
             }
         }
 
@@ -141,7 +141,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                     _Inner.OnReceiveAction(Args);
                 }
 
-                DefinirMensagem(MensagemTipoList.ERRO, ex.FormatExceptionText());
+                DefinirMensagem(MensagemTipoList.ERRO, FormatterHlp.FormatExceptionText(ex));
             }
         }
 

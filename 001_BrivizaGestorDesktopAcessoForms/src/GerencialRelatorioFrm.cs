@@ -2,6 +2,7 @@ using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
 using Briviza.Gestor.Library.Business.Classes.Enums;
 using Briviza.Gestor.Library.Business.Classes.Recepcao;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
+using Briviza.Gestor.Library.Components.Forms.ReportViewerFrm;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Microsoft.Reporting.WinForms;

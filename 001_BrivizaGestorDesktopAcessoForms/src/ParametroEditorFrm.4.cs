@@ -793,7 +793,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
 
 		#endregion
 
-		public ParametroEditorFrm() : base(isPrincipalExclusive: true)
+		public ParametroEditorFrm() : base(IsMdiChield: true)
 		{
 			InitializeComponent();
 		}

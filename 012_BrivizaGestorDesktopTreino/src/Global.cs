@@ -135,6 +135,11 @@ namespace Briviza.Gestor.Desktop.Treino
         }
 
         /// <summary>
+        /// Consultores ativos da unidade (identificação do aluno).
+        /// </summary>
+        public static DataTable Consultores { get { return new FuncionarioPst().PesquisarConsultores(Empresa.Id); } }
+
+        /// <summary>
         /// Avaliadores das avaliações físicas: os professores da unidade.
         /// </summary>
         public static DataTable Avaliadores

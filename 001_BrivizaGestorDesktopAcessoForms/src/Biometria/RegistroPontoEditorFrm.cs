@@ -145,7 +145,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
         {
             // Errors go to the summary box instead of a dialog, so an unattended station never
             // waits for a click.
-            EscreverResumo(Except.FormatExceptionText(), Color.Red, Color.White);
+            EscreverResumo(FormatterHlp.FormatExceptionText(Except), Color.Red, Color.White);
             Application.DoEvents();
 
         }
@@ -163,7 +163,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
             OnShowed();
 
             // Set after the reset so the last registration stays in the notification.
-            TextoNotificacao = $"ÚLTIMO {SavedMessage}";
+            ShowNotify($"ÚLTIMO {SavedMessage}");
         }
 
         #endregion
@@ -508,7 +508,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
             }
             catch (Exception Ex)
             {
-                EscreverResumo(Ex.FormatExceptionText(), Color.Red, Color.White);
+                EscreverResumo(FormatterHlp.FormatExceptionText(Ex), Color.Red, Color.White);
             }
         }
 

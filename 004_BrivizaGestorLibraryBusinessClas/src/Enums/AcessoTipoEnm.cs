@@ -10,6 +10,16 @@ namespace Briviza.Gestor.Library.Business.Classes.Enums
 		/// </summary>
 		BIOMETRICO = 1,
 		DIGITACAO = 2,
-		MANUAL = 3
+		MANUAL = 3,
+		/// <summary>
+		/// A card number read at the turnstile (Inner NumeroCartao input, CatracaFrm.3).
+		/// </summary>
+		CARTAO_APROXIMACAO = 4,
+
+		// Other names the callers use.
+		Biometria = BIOMETRICO,
+		CodigoAcesso = DIGITACAO, CodigoBarra = DIGITACAO, LIVRE = DIGITACAO,
+		RegistroManual = MANUAL, REQUERIDO = MANUAL,
+		CartaoAproximacao = CARTAO_APROXIMACAO,
 	}
 }

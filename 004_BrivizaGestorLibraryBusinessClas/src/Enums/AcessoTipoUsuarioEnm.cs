@@ -8,8 +8,20 @@ namespace Briviza.Gestor.Library.Business.Classes.Enums
 		ALUNO = 0,
 		FUNCIONARIO = 1,
 		/// <summary>
-		/// OUTROS is 3, and 2 is not used. Stored values must keep these exact numbers.
+		/// A walk-in access with no member or employee attached (CatracaFrm.LiberarManual "@",
+		/// RegistroAcessoEditorFrm avulso).
 		/// </summary>
-		OUTROS = 3
+		AVULSO = 2,
+		/// <summary>
+		/// OUTROS is 3. Stored values must keep these exact numbers.
+		/// </summary>
+		OUTROS = 3,
+		/// <summary>
+		/// No person identified yet for the code read (CatracaFrm.3).
+		/// </summary>
+		INVALIDO = -1,
+
+		// Other names the callers use.
+		Aluno = ALUNO, Funcionario = FUNCIONARIO, Invalido = INVALIDO,
 	}
 }

@@ -10,6 +10,9 @@ namespace Briviza.Gestor.Library.Business.Classes.Enums
 		/// </summary>
 		DIVERSOS = 0,
 		AVALIACAO = 1,
-		DOCUMENTO = 2
+		DOCUMENTO = 2,
+
+		// Other names the callers use.
+		Avaliacao = AVALIACAO, Documento = DOCUMENTO,
 	}
 }

@@ -15,6 +15,13 @@ namespace Briviza.Gestor.Library.Business.Classes.Enums
 		IMPORTACAO = 3,
 		WEBAPP = 4,
 		FINANCEIRO = 5,
-		TOTEM = 6
+		TOTEM = 6,
+		/// <summary>
+		/// Customer-service action, such as a charge reversal an operator asks for (JobHlp.Estornar).
+		/// </summary>
+		SAC = 7,
+
+		// Other names the callers use.
+		SIS = SINCRONISMO, Sistema = SINCRONISMO, Web = WEBSITE,
 	}
 }

@@ -21,5 +21,8 @@ namespace Briviza.Gestor.Library.Business.Classes.Enums
 		RECEBIMENTO_COBRANCA = 9,
 		BLOQUEIO_ACESSO = 10,
 		ESTAGIO_TREINO = 11,
+
+		// Other names the callers use.
+		DES = RECEBIMENTO_COBRANCA, COMERCIAL = RECEBIMENTO_COBRANCA, Aluno = GERAL, Anotacao = GERAL,
 	}
 }

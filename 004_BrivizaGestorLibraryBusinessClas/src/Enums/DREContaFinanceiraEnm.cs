@@ -18,6 +18,9 @@ namespace Briviza.Gestor.Library.Business.Classes.Enums
 		[Description("(-) DESPESA FIXA")] DESPESA_FIXA = 5,  
 		[Description("(-) DESPESA VARIÁVEL")] DESPESA_VARIAVEL = 6,  
 		[Description("(-) PROVISÃO IRPJ E CSLL")] PROVISAO_IRPJ_CSLL = 9,  
-		[Description("(-) PARTICIPAÇÃO")] PARTICIPACAO = 10  
+		[Description("(-) PARTICIPAÇÃO")] PARTICIPACAO = 10,
+
+		// Other names the callers use.
+		Nenhum = NULL_VALUE,
 	}
 }

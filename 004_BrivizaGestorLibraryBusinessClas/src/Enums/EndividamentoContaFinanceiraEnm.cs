@@ -16,6 +16,9 @@ namespace Briviza.Gestor.Library.Business.Classes.Enums
 		[Description("INVESTIMENTO")] INVESTIMENTO = 3,  
 		[Description("JUDICIAL")] JUDICIAL = 4,  
 		[Description("FISCAL")] FISCAL = 5,  
-		[Description("BANCÁRIO")] BANCARIO = 6  
+		[Description("BANCÁRIO")] BANCARIO = 6,
+
+		// Other names the callers use.
+		Nenhum = NULL_VALUE, CustoFinanceiro = GERAL,
 	}
 }

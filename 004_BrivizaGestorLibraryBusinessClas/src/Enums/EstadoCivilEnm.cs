@@ -12,6 +12,9 @@ namespace Briviza.Gestor.Library.Business.Classes.Enums
         SOLTEIRO = 1,
         CASADO = 2,
         DIVORCIADO = 3,
-        VIUVO = 4
+        VIUVO = 4,
+
+        // Other names the callers use.
+        Solteiro = SOLTEIRO, Casado = CASADO, Divorciado = DIVORCIADO, Viuvo = VIUVO, Nenhum = NULLVALUE,
     }
 }

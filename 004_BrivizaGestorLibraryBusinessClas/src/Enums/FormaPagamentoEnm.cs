@@ -23,6 +23,12 @@ namespace Briviza.Gestor.Library.Business.Classes.Enums
         TRANSACAO = 15,
         TOTALPASS = 21,
         CREDITO_RECORRENTE = 22,
-        VALE = 24
+        VALE = 24,
+        PIX = 25,
+
+        // Other names the callers use.
+        BOLETO = CARNET, Primeira = CARNET, Mensalidade = CARNET,
+        CrediRecorrenteGerado = CREDITO_RECORRENTE, OperInternaRecorrente = CREDITO_RECORRENTE,
+        Pix = PIX,
     }
 }

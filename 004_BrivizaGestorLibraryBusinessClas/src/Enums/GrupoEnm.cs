@@ -24,5 +24,12 @@ namespace Briviza.Gestor.Library.Business.Classes.Enums
         COLABORADOR_DE_ACADEMIA = 12,
         AVALIADOR_FISICO = 13,
         NUTRICIONISTA = 14,
+        /// <summary>
+        /// The group of a student login (AcoesProfessorFrm: every group but ALUNO may act).
+        /// </summary>
+        ALUNO = 15,
+
+        // Other names the callers use.
+        Personal = PERSONAL,
     }
 }

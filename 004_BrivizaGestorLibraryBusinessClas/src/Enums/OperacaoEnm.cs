@@ -18,6 +18,15 @@ namespace Briviza.Gestor.Library.Business.Classes.Enums
         ATIVACAO_CLUBE = 6,
         CANCELAMENTO_PLANO = 7,
         RECEBIMENTO_COBRANCA = 8,
-        PAGAMENTO = 9
+        PAGAMENTO = 9,
+        /// <summary>
+        /// An instalment received without changing the cash (AlunoCobrancaEditorFrm, when the
+        /// operator answers no to "Deseja que esse recebimento altere o caixa?").
+        /// </summary>
+        RECEBIMENTO_COBRANCA_SEM_CAIXA = 10,
+
+        // Other names the callers use.
+        LimpaCaixa = NULL_VALUE, ReceberMensal = RECEBIMENTO_COBRANCA, ReceberMensalSemCaixa = RECEBIMENTO_COBRANCA_SEM_CAIXA,
+        BaixaComDevolucao = PAGAMENTO_VALE, Pagamento = PAGAMENTO,
     }
 }

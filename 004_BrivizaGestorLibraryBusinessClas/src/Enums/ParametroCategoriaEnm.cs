@@ -19,5 +19,8 @@ namespace Briviza.Gestor.Library.Business.Classes.Enums
 		FINANCEIRO_GERAL    =  9,
 		ACESSO_DISPOSITIVOS    =  10,
 		ACESSO_OUTROS    =  11,
+
+		// Other names the callers use.
+		DescricaoEventos = ACESSO_OUTROS,
 	}
 }

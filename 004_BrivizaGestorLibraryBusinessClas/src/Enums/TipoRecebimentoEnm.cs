@@ -10,6 +10,9 @@ namespace Briviza.Gestor.Library.Business.Classes.Enums
         /// </summary>
         VALE       = 0,
         RECORRENTE    = 1,
-        CARNET     = 2
+        CARNET     = 2,
+
+        // Other names the callers use.
+        SaldoDevedor = VALE, Normal = RECORRENTE, PrestacaoCarne = CARNET,
     }
 }

@@ -42,7 +42,10 @@ namespace Briviza.Gestor.Library.Business.Classes.Financeiro
             NFSE = 1,
             DETALHE = 2,
             RANKING = 3,
-            COBRANCA = 4
+            COBRANCA = 4,
+
+            // Other names the callers use (JobHlp.18/.19 read the NFS-e columns).
+            Pesquisar = NFSE, Filter = NFSE,
         };
 
         #endregion

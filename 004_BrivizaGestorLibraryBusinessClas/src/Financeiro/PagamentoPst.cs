@@ -35,7 +35,10 @@ namespace Briviza.Gestor.Library.Business.Classes.Financeiro
      {
        NENHUM,
        REPETIR,
-       DIVIDIR
+       DIVIDIR,
+
+       // Other names the callers use.
+       Criar = NENHUM, Repetir = REPETIR, Dividir = DIVIDIR,
      }
     #region Propriedades
      public ViewList View { get; set; }

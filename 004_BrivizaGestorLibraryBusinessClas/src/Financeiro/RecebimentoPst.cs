@@ -22,7 +22,10 @@ namespace Briviza.Gestor.Library.Business.Classes.Financeiro
         {
             NENHUM = 0,
             REPETIR = 1,
-            DIVIDIR = 2
+            DIVIDIR = 2,
+
+            // Other names the callers use.
+            Repetir = REPETIR, Dividir = DIVIDIR,
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
 using Briviza.Gestor.Library.Business.Classes.Financeiro.Model;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
+using Briviza.Gestor.Library.Components.Forms.ReportViewerFrm;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using System;

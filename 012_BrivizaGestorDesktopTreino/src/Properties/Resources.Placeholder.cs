@@ -11,6 +11,10 @@ namespace Briviza.Gestor.Desktop.Treino.Properties
     {
         private const int PLACEHOLDER_SIZE = 16;
 
+        // Images the student identification control (Components/AlunoIdentificacaoUsc) names.
+        public static System.Drawing.Bitmap Sms { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("Sms", resourceCulture); } }
+        public static System.Drawing.Bitmap WhatsApp { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("WhatsApp", resourceCulture); } }
+
         private class PlaceholderResourceManager : ResourceManager
         {
             public PlaceholderResourceManager(string BaseName, Assembly Assembly)

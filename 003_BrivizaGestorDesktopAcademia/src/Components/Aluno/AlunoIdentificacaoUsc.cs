@@ -29,18 +29,18 @@ namespace Briviza.Gestor.Desktop.Academia.Components.Aluno
             AlunoManager.Rg = txtRG.Text;
             AlunoManager.DataNascimento = dtpDataNascimento.Value;
 
-            // Combo index 0 or any unlisted index saves as Nenhum; the order of the items in the
-            // combo must match these indexes.
+            // Combo index 0 or any unlisted index saves as not informed; the indexes follow the
+            // order of the items in the combo.
             if (cmbEstadoCivil.SelectedIndex == 1)
-                AlunoManager.EstadoCivil = EstadoCivilEnm.Casado;
+                AlunoManager.EstadoCivil = EstadoCivilEnm.SOLTEIRO;
             else if (cmbEstadoCivil.SelectedIndex == 2)
-                AlunoManager.EstadoCivil = EstadoCivilEnm.Solteiro;
+                AlunoManager.EstadoCivil = EstadoCivilEnm.CASADO;
             else if (cmbEstadoCivil.SelectedIndex == 3)
-                AlunoManager.EstadoCivil = EstadoCivilEnm.Viuvo;
+                AlunoManager.EstadoCivil = EstadoCivilEnm.DIVORCIADO;
             else if (cmbEstadoCivil.SelectedIndex == 4)
-                AlunoManager.EstadoCivil = EstadoCivilEnm.Divorciado;
+                AlunoManager.EstadoCivil = EstadoCivilEnm.VIUVO;
             else
-                AlunoManager.EstadoCivil = EstadoCivilEnm.Nenhum;
+                AlunoManager.EstadoCivil = EstadoCivilEnm.NULLVALUE;
 
             AlunoManager.Email = FormatterHlp.NormalizeText(txtEmail.Text);
             // Reads whichever password box is visible, so the value saved is the one the user can
@@ -49,9 +49,9 @@ namespace Briviza.Gestor.Desktop.Academia.Components.Aluno
                 AlunoManager.Senha = txtSenhaOculta.Text;
             else
                 AlunoManager.Senha = txtSenha.Text;
-            AlunoManager.TelResidencia = FormatarTelefone(mskTelResidencial.Text, true);
-            AlunoManager.TelRecado = FormatarTelefone(mskTelRecado.Text, true);
-            AlunoManager.TelCelular = FormatarTelefone(mskTelCelular.Text, true);
+            AlunoManager.TelResidencia = FormatterHlp.PhoneFormat(mskTelResidencial.Text, true);
+            AlunoManager.TelRecado = FormatterHlp.PhoneFormat(mskTelRecado.Text, true);
+            AlunoManager.TelCelular = FormatterHlp.PhoneFormat(mskTelCelular.Text, true);
             AlunoManager.Cep = txtCep.Text;
             AlunoManager.Endereco = txtEndereco.Text;
             AlunoManager.EnderecoComplemento = txtEnderecoComplemento.Text;
@@ -70,12 +70,12 @@ namespace Briviza.Gestor.Desktop.Academia.Components.Aluno
                 AlunoManager.Sexo = cmbSexo.Text.Substring(0, 1);
 
             AlunoManager.NomeContatoEmergencia = txtNomeContato.Text;
-            AlunoManager.TelEmergencia = FormatarTelefone(mskTelEmergencia.Text, true);
+            AlunoManager.TelEmergencia = FormatterHlp.PhoneFormat(mskTelEmergencia.Text, true);
 
             AlunoManager.NomeResponsavel = txtNomeResponsavel.Text;
             AlunoManager.CpfResponsavel = txtCpfResponsavel.Text;
-            AlunoManager.TelResponsavel = FormatarTelefone(mskTelResResp.Text, true);
-            AlunoManager.TelCelularResponsavel = FormatarTelefone(mskTelCelResp.Text, true);
+            AlunoManager.TelResponsavel = FormatterHlp.PhoneFormat(mskTelResResp.Text, true);
+            AlunoManager.TelCelularResponsavel = FormatterHlp.PhoneFormat(mskTelCelResp.Text, true);
 
             // Links the source visitor only when it has a stored Id.
             if (VisitanteEdit != null && VisitanteEdit.Id > 0)

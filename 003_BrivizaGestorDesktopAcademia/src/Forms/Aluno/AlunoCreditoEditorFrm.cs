@@ -70,10 +70,10 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                     if (AlunoEdit.DataLimiteAcesso < DataAtual.Date)
                     {
                         AlunoEdit.DataLimiteAcesso = DataAtual;
-                        dtpNovoAlunoLimiteAcesso.Text = DataAtual.FormatDateToString();
+                        dtpNovoAlunoLimiteAcesso.Text = FormatterHlp.FormatDateToString(DataAtual);
                     }
                     else
-                        dtpNovoAlunoLimiteAcesso.Text = AlunoEdit.DataLimiteAcesso.FormatDateToString();
+                        dtpNovoAlunoLimiteAcesso.Text = FormatterHlp.FormatDateToString(AlunoEdit.DataLimiteAcesso);
                     
                     grpCadastro.Text = "Alteração do Limite de Acesso (contando dias a partir de " + dtpNovoAlunoLimiteAcesso.Text + ")";
                 }
@@ -109,14 +109,14 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                 else
                     UsingFuncionario = Global.Funcionario;
 
-                short Dias = txtDias.Text.FormatStringToInt16("de nº dias", true);
+                short Dias = FormatterHlp.FormatStringToInt16(txtDias.Text, "de nº dias", true);
 
                 // A fresh object carries only Id and audit text, so the date moved to today in
                 // Preencher is not saved.
                 UsingAluno = new AlunoPst
                 {
                     Id = AlunoEdit.Id,
-                    Auditoria = Sql.UserName + " - " + Sql.GetDate().FormatDateTimeToString() + " - CREDITAR"
+                    Auditoria = Sql.UserName + " - " + FormatterHlp.FormatDateTimeToString(Sql.GetDate()) + " - CREDITAR"
                 };
 
 
@@ -188,7 +188,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                     {
                         if (!String.IsNullOrEmpty(dtpNovoAlunoLimiteAcesso.Text))
                         {
-                            DateTime NovaData = dtpNovoAlunoLimiteAcesso.Text.FormatStringToDate("nova data limite");
+                            DateTime NovaData = FormatterHlp.FormatStringToDate(dtpNovoAlunoLimiteAcesso.Text, "nova data limite");
                             TimeSpan Diferenca = NovaData - AlunoEdit.DataLimiteAcesso;
 
                             // Convert.ToInt32 rounds TotalDays to the nearest whole number, so a

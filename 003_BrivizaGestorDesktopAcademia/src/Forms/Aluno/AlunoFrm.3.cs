@@ -6,6 +6,8 @@ using Briviza.Gestor.Library.Business.Classes.Fitness.Model;
 using Briviza.Gestor.Library.Business.Classes.Comercial;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Base;
+using Filter = Briviza.Gestor.Library.Core.Classes.Base.BaseMdl.Filter;
+using FilterModeEnm = Briviza.Gestor.Library.Core.Classes.Base.BaseMdl.FilterModeEnm;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Core.Interfaces;
 using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
@@ -70,7 +72,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
 
                         if (!UseImprimirLink)
                         {
-                            (new ComercialRelatorioStc(Global.Empresa.EmpresaGrupo.Id).ImprimirComprovanteOperacao(new AlunoPst(alunoModel.Id), tblDados, Global.Funcionario, Global.AppInf, new PrinterHlp()));
+                            new ComercialRelatorioStc(Global.Empresa.EmpresaGrupo.Id).ImprimirComprovanteOperacao(new AlunoPst(alunoModel.Id), tblDados, Global.Funcionario, Global.AppInf, new PrinterHlp());
                         }
                         else
                         {
@@ -574,8 +576,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                     {
                         var responsavel = Sql.UserName + " - " + FormatterHlp.FormatDateTimeToString(Sql.GetDate()) + " - INCLUIR";
 
-                        (Briviza.Gestor.Library.Automation.Classes.Helpers.JobHlp.Instance().PrepareWhaNotify(Global.Empresa.CodigoExterno, ((FuncionarioMdl)Global.Funcionario).CodigoExterno, responsavel,
-                            mensagemEnvioList, out visitanteContatoModel, out alunoContatoModel));
+                        Briviza.Gestor.Library.Automation.Classes.Helpers.JobHlp.Instance().PrepareWhaNotify(Global.Empresa.CodigoExterno, ((FuncionarioMdl)Global.Funcionario).CodigoExterno, responsavel,
+                            mensagemEnvioList, out visitanteContatoModel, out alunoContatoModel);
 
                         if (alunoContatoModel != null)
                         {

@@ -116,12 +116,12 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                     // The combo excludes contracts in status 'EX' or 'PD' and lists the newest
                     // first.
                     contrato.Filters.Add(new BaseMdl.Filter
-                    { Field = "[status] NOT IN ('EX', 'PD')", Mode = BaseMdl.FilterModeEnm.Raw });
+                    { FieldName = "[status] NOT IN ('EX', 'PD')", FilterMode = BaseMdl.FilterModeEnm.Raw });
                     contrato.Filters.Add(new BaseMdl.Filter
                     {
-                        Field = "[aluno_id]",
-                        Mode = BaseMdl.FilterModeEnm.Equals,
-                        Value = this.AlunoEdit.Id
+                        FieldName = "[aluno_id]",
+                        FilterMode = BaseMdl.FilterModeEnm.Equals,
+                        FieldValue = this.AlunoEdit.Id
                     });
                     contrato.OrderBy = "data_cadastro DESC";
 
@@ -208,21 +208,21 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
             if (!this.chkEstornado.Checked)
             {
                 movimento.Filters.Add(new BaseMdl.Filter
-                { Field = "[status] = 'AT'", Mode = BaseMdl.FilterModeEnm.Raw });
+                { FieldName = "[status] = 'AT'", FilterMode = BaseMdl.FilterModeEnm.Raw });
             }
             else
             {
                 movimento.Filters.Add(new BaseMdl.Filter
-                { Field = "[status] = 'EX'", Mode = BaseMdl.FilterModeEnm.Raw });
+                { FieldName = "[status] = 'EX'", FilterMode = BaseMdl.FilterModeEnm.Raw });
             }
 
             if (this.AlunoEdit != null && this.AlunoEdit.Id > 0)
             {
                 movimento.Filters.Add(new BaseMdl.Filter
                 {
-                    Field = "[aluno_id]",
-                    Mode = BaseMdl.FilterModeEnm.Equals,
-                    Value = this.AlunoEdit.Id
+                    FieldName = "[aluno_id]",
+                    FilterMode = BaseMdl.FilterModeEnm.Equals,
+                    FieldValue = this.AlunoEdit.Id
                  });
             }
 
@@ -230,9 +230,9 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
             {
                 movimento.Filters.Add(new BaseMdl.Filter
                 {
-                    Field = "[personal_id]",
-                    Mode = BaseMdl.FilterModeEnm.Equals,
-                    Value = this.PersonalEdit.Id
+                    FieldName = "[personal_id]",
+                    FilterMode = BaseMdl.FilterModeEnm.Equals,
+                    FieldValue = this.PersonalEdit.Id
                 });
             }
 
@@ -241,9 +241,9 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
             {
                 movimento.Filters.Add(new BaseMdl.Filter
                 {
-                    Field = string.Format("CONVERT(DATE, [{0}])", campo[selecao]),
-                    Mode = BaseMdl.FilterModeEnm.GreaterThanEquals,
-                    Value = this.dtpDataInicio.Value.Date
+                    FieldName = string.Format("CONVERT(DATE, [{0}])", campo[selecao]),
+                    FilterMode = BaseMdl.FilterModeEnm.GreaterThanEquals,
+                    FieldValue = this.dtpDataInicio.Value.Date
                 });
             }
 
@@ -251,9 +251,9 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
             {
                 movimento.Filters.Add(new BaseMdl.Filter
                 {
-                    Field = string.Format("CONVERT(DATE, [{0}])", campo[selecao]),
-                    Mode = BaseMdl.FilterModeEnm.LowerThanEquals,
-                    Value = this.dtpDataFinal.Value.Date
+                    FieldName = string.Format("CONVERT(DATE, [{0}])", campo[selecao]),
+                    FilterMode = BaseMdl.FilterModeEnm.LowerThanEquals,
+                    FieldValue = this.dtpDataFinal.Value.Date
                 });
             }
 
@@ -261,8 +261,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
             {
                 movimento.Filters.Add(new BaseMdl.Filter
                 {
-                    Field = "ISNULL([saldo], 0) > 0",
-                    Mode = BaseMdl.FilterModeEnm.Raw
+                    FieldName = "ISNULL([saldo], 0) > 0",
+                    FilterMode = BaseMdl.FilterModeEnm.Raw
                 });
             }
 
@@ -271,8 +271,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
             {
                 movimento.Filters.Add(new BaseMdl.Filter
                 {
-                    Field = "[bol_url_pdf] IS NOT NULL",
-                    Mode = BaseMdl.FilterModeEnm.Raw
+                    FieldName = "[bol_url_pdf] IS NOT NULL",
+                    FilterMode = BaseMdl.FilterModeEnm.Raw
                 });
             }
 
@@ -282,9 +282,9 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
             {
                 movimento.Filters.Add(new BaseMdl.Filter
                 {
-                    Field = "ISNULL([contrato_pai_id], [contrato_id])",
-                    Mode = BaseMdl.FilterModeEnm.Equals,
-                    Value = Convert.ToInt32(this.cmbContrato.SelectedValue)
+                    FieldName = "ISNULL([contrato_pai_id], [contrato_id])",
+                    FilterMode = BaseMdl.FilterModeEnm.Equals,
+                    FieldValue = Convert.ToInt32(this.cmbContrato.SelectedValue)
                 });
             }
 

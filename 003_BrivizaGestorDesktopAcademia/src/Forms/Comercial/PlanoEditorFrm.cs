@@ -135,8 +135,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Comercial
             // is placed before the first separator and is enabled only in Alterar mode.
             if (!this.mnuJanela.ItemTextExists("Copiar"))
             {
-                List<int> listIndex = this.mnuJanela.GetIndexItemText("|");
-                if (listIndex != null)
+                int listIndex = this.mnuJanela.GetIndexItemText("|");
+                if (listIndex >= 0)
                 {
                     ToolStripMenuItemCmp mnuPesquisar = new ToolStripMenuItemCmp()
                     {
@@ -146,7 +146,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Comercial
                         Enabled = this.FormActionType == FormActionTypeList.Alterar
                     };
                     mnuPesquisar.Click += new EventHandler(mnuCopiar_Click);
-                    this.mnuJanela.Items.Insert(listIndex[0], mnuPesquisar);
+                    this.mnuJanela.Items.Insert(listIndex, mnuPesquisar);
                 }
             }
 

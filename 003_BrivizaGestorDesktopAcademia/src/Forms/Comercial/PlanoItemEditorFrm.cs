@@ -21,6 +21,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Comercial
         public bool UseGerarParc { get; set; }
         public FormaPlanoEnm FormaPlano { get; set; }
         public PlanoItemPst PlanoItemEdit { get; set; }
+        public DataActionItf ObjectSave { get { return PlanoItemEdit; } }
 
         public PlanoItemEditorFrm(bool useParcEspecial) : base(true)
         {

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using Briviza.Gestor.Desktop.Financeiro.GatewayProxy;
+using DataPackHlp = Briviza.Gestor.Library.Core.Classes.Helpers.DataPackHlp;
 using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
 using Briviza.Gestor.Library.Components.Desktop;
 using Briviza.Gestor.Library.Components.Desktop.Containers;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Briviza.Gestor.Desktop.Financeiro.GatewayProxy;
+using DataPackHlp = Briviza.Gestor.Library.Core.Classes.Helpers.DataPackHlp;
 using Briviza.Gestor.Library.Business.Classes.Enums;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Windows.Common;

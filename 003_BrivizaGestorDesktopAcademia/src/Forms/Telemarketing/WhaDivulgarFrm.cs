@@ -1,6 +1,7 @@
 #region Imports
 
 using Briviza.Gestor.Desktop.Financeiro.GatewayProxy;
+using DataPackHlp = Briviza.Gestor.Library.Core.Classes.Helpers.DataPackHlp;
 using Briviza.Gestor.Library.Automation.Classes.Helpers;
 using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
 using Briviza.Gestor.Library.Business.Classes.Fitness;

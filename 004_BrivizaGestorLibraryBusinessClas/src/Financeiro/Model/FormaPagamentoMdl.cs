@@ -22,7 +22,13 @@ namespace Briviza.Gestor.Library.Business.Classes.Financeiro.Model
             LANCAMENTO_FUTURO = 2,
             CONFERENCIA_CAIXA = 3,
             ESTORNO_CANCEL = 4,
-            FINANCAS = 5
+            FINANCAS = 5,
+
+            // Other names the callers use (Financeiro's screens offer the FINANCAS forms).
+            Todos = GERAL, Ambos = GERAL,
+            Recebimento = FINANCAS, Carteira = FINANCAS, Despesa = FINANCAS, Creditar = FINANCAS, Pagar = FINANCAS,
+            ENTRADA_EM_CONTA_BANCARIA = FINANCAS, DESCONTO_EM_CONTA_BANCARIA = FINANCAS,
+            RecebimentoCredito = LANCAMENTO_FUTURO,
         }
 
         public OpcaoList Opcao { get; set; }

@@ -361,7 +361,7 @@ namespace Briviza.Gestor.Library.Components.Windows.Common
         Decimal = SINGLE, Float = SINGLE, DecimalPositivo = SINGLE, DECIMAL = SINGLE,
         Numeric = INTEGER, Integer = INTEGER, Int = INTEGER, Numeric_WithoutSeparator = INTEGER, NumeroInteiroPositivo = INTEGER,
         Natural = INTEGER, Inteiro = INTEGER, ByteInteiro = INTEGER, WholeNumber = INTEGER, Text_Integer = INTEGER,
-        NumeroInteiro = INTEGER, Numero = INTEGER, LongNumeric = INTEGER,
+        NumeroInteiro = INTEGER, Numero = INTEGER, LongNumeric = INTEGER, Integer32Positive = INTEGER, Int16 = INTEGER, Int32 = INTEGER,
         Currency = CURRENCY, Valor = CURRENCY, Money = CURRENCY, Dinheiro = CURRENCY,
         Time = TIME, HoraMinutoText = TIME, Hour = TIME, Hora = TIME,
     }

@@ -15,12 +15,12 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
         /// Only the exact value "1" turns this on. Any other value, including a missing one, leaves
         /// it false.
         /// </summary>
-        private bool UseDadosEmpresa = (Global.Parametro.GetValor("USE_DADOS_EMPRESA_FICHA_TREINO", MemConf: true) == "1"); // 1 ou 0
+        private bool UseDadosEmpresa = (Global.Parametro.GetValor("USE_DADOS_EMPRESA_FICHA_TREINO") == "1"); // 1 ou 0
         /// <summary>
         /// Field initializers run before the constructor body, so a setting that is not numeric or
         /// falls outside the Int16 range throws while the form is being built.
         /// </summary>
-        private int UseAutoAutEstag = Convert.ToInt16(Global.Parametro.GetValor("USE_ESTAG_AUTOR_TREINO", MemConf: true));
+        private int UseAutoAutEstag = Convert.ToInt16(Global.Parametro.GetValor("USE_ESTAG_AUTOR_TREINO"));
 
         public AlunoFichaTreinoEditorFrm()
         {

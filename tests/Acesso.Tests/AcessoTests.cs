@@ -1,0 +1,276 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Briviza.Gestor.Desktop.Acesso;
+using Briviza.Gestor.Desktop.Acesso.Forms;
+using Briviza.Gestor.Desktop.Acesso.Forms.Arquivo;
+using Briviza.Gestor.Desktop.Acesso.Forms.Biometria;
+using Briviza.Gestor.Library.Business.Classes.Administracao;
+using Briviza.Gestor.Library.Business.Classes.Enums;
+using Briviza.Gestor.Library.Business.Classes.Recepcao;
+using Briviza.Gestor.Library.Core.Classes.Helpers;
+using Briviza.Gestor.Library.Devices.Classes.Helpers;
+using Xunit;
+
+namespace Gestor.Tests.Acesso
+{
+    public class AcessoTests
+    {
+        private const BindingFlags Membro = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        private static readonly Type ProgramType = typeof(CatracaFrm).Assembly.GetType("Briviza.Gestor.Desktop.Acesso.Program");
+        private static readonly SqlHlp Sql;
+
+        // Global.Parametro of the app (its Global is internal).
+        private static ParametroPst Parametro
+        {
+            get
+            {
+                MemberInfo M = ProgramType.Assembly.GetType("Briviza.Gestor.Desktop.Acesso.Global").GetMember("Parametro", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)[0];
+                return (ParametroPst)(M is PropertyInfo P ? P.GetValue(null) : ((FieldInfo)M).GetValue(null));
+            }
+        }
+
+        static AcessoTests()
+        {
+            DataTable Settings = new DataTable();
+            Settings.ReadXml(Path.Combine(Path.GetDirectoryName(typeof(SqlHlp).Assembly.Location), "Settings.xml"));
+            // ContextHlp.ExecuteAsync needs the ASYNC priority; the written Settings.xml may lack it.
+            foreach (DataRow Row in Settings.Select("param_id = 'CPU_PRIORITY' AND param_value NOT LIKE '%ASYNC%'"))
+            {
+                Row["param_value"] = Convert.ToString(Row["param_value"]) + "|ASYNC=2";
+            }
+            ContextHlp.SetCache("ContextHlp.TableSettings", Settings);
+            Control.CheckForIllegalCrossThreadCalls = false;
+            Sql = SqlHlp.New();
+        }
+
+        // The session as login leaves it: the unit of token 000001 (Program.CarregarEmpresa) and the
+        // operator admin (Program.CreateUserSession).
+        private static void Sessao()
+        {
+            Assert.True((bool)ProgramType.GetMethod("CarregarEmpresa").Invoke(null, new object[] { "000001" }));
+            FuncionarioPst Operador = new FuncionarioPst(1);
+            Operador.Grupo.Carregar();
+            ProgramType.GetMethod("CreateUserSession").Invoke(null, new object[] { Operador });
+        }
+
+        private static object Chamar(object Objeto, string Nome, params object[] Args)
+        {
+            try
+            {
+                return Objeto.GetType().GetMethods(Membro).First(m => m.Name == Nome && m.GetParameters().Length == Args.Length).Invoke(Objeto, Args);
+            }
+            catch (TargetInvocationException Ex)
+            {
+                throw Ex.InnerException;
+            }
+        }
+
+        private static void Definir(object Objeto, string Nome, object Valor)
+        {
+            for (Type T = Objeto.GetType(); T != null; T = T.BaseType)
+            {
+                FieldInfo Campo = T.GetField(Nome, Membro | BindingFlags.DeclaredOnly);
+                if (Campo != null) { Campo.SetValue(Objeto, Valor); return; }
+            }
+            throw new MissingFieldException(Nome);
+        }
+
+        private static string Texto(Control Janela, string Nome)
+        {
+            return Janela.Controls.Find(Nome, true)[0].Text;
+        }
+
+        // A student of the seed unit; returns the id.
+        private static int Aluno(string Nome, string Status, DateTime? Limite = null)
+        {
+            return Convert.ToInt32(Sql.ExecuteScalar("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [nome], [codigo_acesso], [data_limite_acesso]) " +
+                "VALUES (@status, 1, @nome, @codigo, @limite); SELECT SCOPE_IDENTITY()",
+                Sql.CreateParameter("@status", SqlDbType.VarChar, Status, 2),
+                Sql.CreateParameter("@nome", SqlDbType.VarChar, Nome, 255),
+                Sql.CreateParameter("@codigo", SqlDbType.VarChar, DBNull.Value, 25),
+                Sql.CreateParameter("@limite", SqlDbType.Date, Limite.HasValue ? (object)Limite.Value : DBNull.Value)));
+        }
+
+        private static int Acessos(int AlunoId)
+        {
+            return Convert.ToInt32(Sql.ExecuteScalar("SELECT COUNT(*) FROM [recepcao].[tbl_acesso] WHERE [aluno_id] = @id", Sql.CreateNumericParameter("@id", AlunoId)));
+        }
+
+        [Fact]
+        public void LoginStopsAtTheLicenceCheck()
+        {
+            Sessao();
+            using (LoginFrm Login = new LoginFrm())
+            {
+                Exception Erro = Assert.ThrowsAny<Exception>(() => Chamar(Login, "Autenticar", "000001", "admin", "admin"));
+                Assert.IsType<ExceptionHlp>(Erro);
+                Assert.Contains("ValidarLicenca", Erro.StackTrace);
+                Assert.False(Login.UseAutenticado);
+            }
+        }
+
+        // B1: the id typed at the turnstile lets an active student in and stores the access; a
+        // blocked or unknown id is refused with the rule's message and nothing is stored.
+        [Fact]
+        public void TypedIdLetsAnActiveStudentInAndRefusesBlockedOrUnknown()
+        {
+            Sessao();
+            int Ativo = Aluno("ATIVO TESTE " + DateTime.Now.Ticks, "AT");
+            int Bloqueado = Aluno("BLOQUEADO TESTE", "AT");
+            Sql.ExecuteNonQuery("INSERT INTO [recepcao].[tbl_acesso_bloqueio] ([status], [aluno_id], [observacao]) VALUES ('AT', @id, 'INADIMPLENTE')",
+                Sql.CreateNumericParameter("@id", Bloqueado));
+
+            using (CatracaFrm Catraca = new CatracaFrm())
+            {
+                Catraca.Inner_OnDataInput(Convert.ToString(Ativo), InnerHlp.DataInputTypeEnm.Digitacao, new string[0]);
+                Assert.Equal(1, Acessos(Ativo));
+                Assert.StartsWith("ATIVO TESTE", Texto(Catraca, "txtIdentificacao"));
+
+                Catraca.Inner_OnDataInput(Convert.ToString(Bloqueado), InnerHlp.DataInputTypeEnm.Digitacao, new string[0]);
+                Assert.Contains("BLOQUEADO - INADIMPLENTE", Texto(Catraca, "lblAcao"));
+                Assert.Equal(0, Acessos(Bloqueado));
+
+                Catraca.Inner_OnDataInput("99999999", InnerHlp.DataInputTypeEnm.Digitacao, new string[0]);
+                Assert.Contains("99999999", Texto(Catraca, "lblAcao"));
+            }
+        }
+
+        // The rules of AcessoPst.ValidarEntrada for students and employees.
+        [Fact]
+        public void ValidarEntradaRefusesUnknownInactiveAndExpired()
+        {
+            Sessao();
+            string Mensagem;
+            Func<short, int, string> Recusa = (Tipo, Id) => Assert.ThrowsAny<Exception>(() => new AcessoPst().ValidarEntrada(Tipo, Id, 2, 1, "", out Mensagem)).Message;
+
+            Assert.Contains("NÃO LOCALIZADO", Recusa(0, 199999999));
+            Assert.Contains("INATIVO", Recusa(0, Convert.ToInt32("1" + Aluno("INATIVO TESTE", "IN"))));
+            Assert.Contains("VENCIDO", Recusa(0, Convert.ToInt32("1" + Aluno("VENCIDO TESTE", "AT", DateTime.Today.AddDays(-1)))));
+            Assert.Contains("COLABORADOR", Recusa(1, 199999999));
+
+            new AcessoPst().ValidarEntrada(0, Convert.ToInt32("1" + Aluno("VIGENTE TESTE", "AT", DateTime.Today)), 2, 1, "", out Mensagem);
+            Assert.Equal("BEM VINDO VIGENTE", Mensagem);
+            new AcessoPst().ValidarEntrada(1, 11, 2, 1, "", out Mensagem);
+            Assert.Equal("BEM VINDO ADMINISTRADOR", Mensagem);
+        }
+
+        // B2: enrolment with a fingerprint reader configured but none attached reports it.
+        [Fact]
+        public void FingerprintEnrolmentReportsTheMissingReader()
+        {
+            Sessao();
+            Parametro.SetValor("BIOMETRIC_MANUFACTURER", Convert.ToString((int)BiometricHlp.ManufacturerEnm.NITGEN));
+            try
+            {
+                using (BiometriaEditorFrm Editor = new BiometriaEditorFrm(BiometriaEditorFrm.EntidadeEnm.ALUNO))
+                {
+                    Chamar(Editor, "OnLoad", EventArgs.Empty);
+                    Chamar(Editor, "CapturarBiometria");
+                    for (int i = 0; i < 50 && !Texto(Editor, "txtResumo").Contains("NÃO DETECTADO"); i++)
+                    {
+                        Thread.Sleep(100);
+                    }
+                    Assert.Contains("SENSOR BIO NÃO DETECTADO", Texto(Editor, "txtResumo"));
+                }
+            }
+            finally
+            {
+                Parametro.SetValor("BIOMETRIC_MANUFACTURER", "-1");
+            }
+        }
+
+        // B3: a time-clock entry by access code, and a manual one after a supervisor's approval.
+        [Fact]
+        public void TimeClockEntriesAreStored()
+        {
+            Sessao();
+            string Marca = "PONTO " + DateTime.Now.Ticks;
+            Sql.ExecuteNonQuery("UPDATE [administracao].[tbl_funcionario] SET [codigo_acesso] = '7001' WHERE [id] = 1");
+            using (RegistroPontoEditorFrm Ponto = new RegistroPontoEditorFrm())
+            {
+                Chamar(Ponto, "Preencher");
+                Ponto.Controls.Find("txtCodigoAcesso", true)[0].Text = "7001";
+                Chamar(Ponto, "CodigoAcessoValidar", AcessoTipoEnm.CodigoAcesso, true);
+                Assert.Contains("PONTO REGISTRADO", Texto(Ponto, "txtResumo"));
+            }
+
+            using (AutenticacaoFrm Supervisor = new AutenticacaoFrm { Tarefa = "PERMISSÃO REQUERIDA", HierarquiaMax = 1 })
+            {
+                Supervisor.Controls.Find("txtUsuarioAut", true)[0].Text = "admin";
+                Supervisor.Controls.Find("txtSenhaAut", true)[0].Text = "admin";
+                Chamar(Supervisor, "Autenticar");
+                Assert.True(Supervisor.Valid);
+            }
+            using (RegistroPontoManualEditorFrm Manual = new RegistroPontoManualEditorFrm())
+            {
+                Chamar(Manual, "CarregarFuncionario", 1);
+                Manual.Controls.Find("txtHora", true)[0].Text = "08:15";
+                Manual.Controls.Find("txtObs", true)[0].Text = Marca;
+                Manual.ExecSalvar(true, false, false);
+                Assert.True(Manual.Salvou);
+            }
+
+            DataTable Registros = Sql.ExecuteReader("SELECT [tipo], [hora] FROM [recepcao].[tbl_acesso] WHERE [funcionario_id] = 1 AND [auditoria] = 'PONTO' AND [observacao] = @obs",
+                Sql.CreateParameter("@obs", SqlDbType.VarChar, Marca, 255));
+            Assert.Equal(1, Registros.Rows.Count);
+            Assert.Equal((int)AcessoTipoEnm.RegistroManual, Convert.ToInt32(Registros.Rows[0]["tipo"]));
+        }
+
+        // B4: the ranking and the hourly history list the accesses stored today.
+        [Fact]
+        public void RankingAndHourlyHistoryListStoredAccesses()
+        {
+            Sessao();
+            string Nome = "RANKING TESTE " + DateTime.Now.Ticks;
+            int Id = Aluno(Nome, "AT");
+            using (CatracaFrm Catraca = new CatracaFrm())
+            {
+                Catraca.Inner_OnDataInput(Convert.ToString(Id), InnerHlp.DataInputTypeEnm.Digitacao, new string[0]);
+            }
+
+            using (CatracaRankingFrm Ranking = new CatracaRankingFrm(false))
+            {
+                Chamar(Ranking, "Preencher");
+                Ranking.Controls.Find("txtMaxRank", true)[0].Text = "100";
+                Ranking.Buscar();
+                Assert.Contains(((DataTable)Ranking.dtgTabela.DataSource).Rows.Cast<DataRow>(), Row => Convert.ToString(Row["aluno_nome"]) == Nome);
+            }
+            using (CatracaHistoricoHoraFrm Historico = new CatracaHistoricoHoraFrm(false))
+            {
+                Chamar(Historico, "Preencher");
+                Historico.Buscar();
+                Assert.Contains(((DataTable)Historico.dtgTabela.DataSource).Rows.Cast<DataRow>(), Row => Convert.ToString(Row["nome"]) == Nome);
+            }
+        }
+
+        // B5: the parameters screen saves the reader chosen.
+        [Fact]
+        public void ParametersSave()
+        {
+            Sessao();
+            try
+            {
+                using (ParametroEditorFrm Parametros = new ParametroEditorFrm())
+                {
+                    Definir(Parametros, "UseValidarUsuario", false);
+                    Definir(Parametros, "OperadorId", 1);
+                    Chamar(Parametros, "Preencher");
+                    ((ComboBox)Parametros.Controls.Find("cmbBiometria", true)[0]).SelectedIndex = 2;
+                    Parametros.ExecSalvar(true, false, false);
+                    Assert.True(Parametros.Salvou);
+                }
+                Assert.Equal(Convert.ToString((int)BiometricHlp.ManufacturerEnm.NITGEN), new ParametroPst(1, false).GetValor("BIOMETRIC_MANUFACTURER"));
+            }
+            finally
+            {
+                Parametro.SetValor("BIOMETRIC_MANUFACTURER", "-1");
+            }
+        }
+    }
+}
