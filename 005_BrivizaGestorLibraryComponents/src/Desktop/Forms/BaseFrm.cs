@@ -234,7 +234,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
             {
                 ResumeLayout(true);
             }
-            pnlFormTitle.BringToFront();
+            pnlFormTitle.SendToBack();
             PerformLayout();
             Refresh();
         }
@@ -297,6 +297,11 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
         public DialogResult ShowDialogQuestion(string Message)
         {
             return ComponentsHlp.ShowDialog(this, Message, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+        }
+
+        public DialogResult ShowDialogQuestionWithCancel(string Message)
+        {
+            return ComponentsHlp.ShowDialog(this, Message, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
         }
 
         public void ShowDialogException(Exception Except)
