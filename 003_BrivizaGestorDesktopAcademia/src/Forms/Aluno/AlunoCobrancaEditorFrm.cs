@@ -88,7 +88,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                     // record.
                     AlunoEdit = new AlunoPst(AlunoEdit.Id);
 
-                    if (Cobranca == CobrancaPlanoEnm.Recorrente)
+                    if (Cobranca == CobrancaPlanoEnm.RECORRENTE)
                     {
                         Title = Title = "Cobrança Recorrente - Receber";
 
@@ -153,14 +153,14 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                 paramPst.Filters.Add(new BaseMdl.Filter(@"[aluno_id]", BaseMdl.FilterModeEnm.Equal, AlunoEdit.Id));
                 paramPst.Filters.Add(new BaseMdl.Filter(@"[relacao_empresa_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.Id));
                 paramPst.Filters.Add(new BaseMdl.Filter(@"ISNULL([saldo], 0) > 0", BaseMdl.FilterModeEnm.Natural));
-                if (Cobranca == CobrancaPlanoEnm.Recorrente)
+                if (Cobranca == CobrancaPlanoEnm.RECORRENTE)
                 {
                     paramPst.Filters.Add(new BaseMdl.Filter(@"[prefixo]", BaseMdl.FilterModeEnm.Equal, "TPS"));
 
                     use_boleto.Visible = false;
                     especie_descritivo.Visible = true;
                 }
-                if (Cobranca == CobrancaPlanoEnm.Carne)
+                if (Cobranca == CobrancaPlanoEnm.CARNET)
                 {
                     paramPst.Filters.Add(new BaseMdl.Filter(@"[prefixo]", BaseMdl.FilterModeEnm.Equal, "CAR"));
 
@@ -185,7 +185,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
 
         protected override DataActionItf Salvar(ref string SavedMessage)
         {
-            if ((Cobranca == CobrancaPlanoEnm.Recorrente) || (CarUseBoleto))
+            if ((Cobranca == CobrancaPlanoEnm.RECORRENTE) || (CarUseBoleto))
             {
                 // The connection is checked before any prompt or write, since these modes depend
                 // on online services.
@@ -284,13 +284,13 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                 // For card-recurring instalments the gateway is settled inside the same
                 // transaction. A reply other than "Ok" throws, and the local receipt is rolled
                 // back.
-                if (Cobranca == CobrancaPlanoEnm.Recorrente)
+                if (Cobranca == CobrancaPlanoEnm.RECORRENTE)
                 {
                     movRecebido.Receber(Global.Funcionario.Id, TipoRecebimentoEnm.Normal, codigoGerado, movList, obsDesconto);
 
                     Baixar(ObterMovimentoCod(), movRecebido.Auditoria, valorPago);
                 }
-                else if (Cobranca == CobrancaPlanoEnm.Carne)
+                else if (Cobranca == CobrancaPlanoEnm.CARNET)
                 {
                     movRecebido.Receber(Global.Funcionario.Id, TipoRecebimentoEnm.PrestacaoCarne, codigoGerado, movList, obsDesconto);
                 }

@@ -196,7 +196,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                         contratoModel.Empresa.Carregar();
                         contratoModel.Aluno.Carregar();
 
-                        if (contratoModel.Plano.Cobranca == Briviza.Gestor.Library.Business.Classes.Enums.CobrancaPlanoEnm.Parcelada)
+                        if (contratoModel.Plano.Cobranca == Briviza.Gestor.Library.Business.Classes.Enums.CobrancaPlanoEnm.CARNET)
                         {
                             MovimentoPst dal = new MovimentoPst();
                             dal.Filters = new List<Filter>();

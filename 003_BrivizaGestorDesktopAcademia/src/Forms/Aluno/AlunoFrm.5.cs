@@ -98,8 +98,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
         #region Recebimento
 
         private void mnuRecebVale_Click(object sender, EventArgs e) { Executar(() => AbrirTela(new AlunoValeFrm { AlunoEdit = AlunoSelecionado() })); }
-        private void mnuRecebCarnet_Click(object sender, EventArgs e) { Executar(() => AbrirTela(new AlunoCobrancaEditorFrm { AlunoEdit = AlunoSelecionado(), Cobranca = CobrancaPlanoEnm.Carne })); }
-        private void mnuRecebRecorrente_Click(object sender, EventArgs e) { Executar(() => AbrirTela(new AlunoCobrancaEditorFrm { AlunoEdit = AlunoSelecionado(), Cobranca = CobrancaPlanoEnm.Recorrente })); }
+        private void mnuRecebCarnet_Click(object sender, EventArgs e) { Executar(() => AbrirTela(new AlunoCobrancaEditorFrm { AlunoEdit = AlunoSelecionado(), Cobranca = CobrancaPlanoEnm.CARNET })); }
+        private void mnuRecebRecorrente_Click(object sender, EventArgs e) { Executar(() => AbrirTela(new AlunoCobrancaEditorFrm { AlunoEdit = AlunoSelecionado(), Cobranca = CobrancaPlanoEnm.RECORRENTE })); }
         private void mnuRecebDiversos_Click(object sender, EventArgs e) { Executar(() => { AlunoSelecionado(); AbrirTela(new AlunoRecebimentoEditorFrm(true)); }); }
 
         #endregion

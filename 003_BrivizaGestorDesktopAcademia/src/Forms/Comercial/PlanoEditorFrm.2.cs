@@ -61,10 +61,10 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Comercial
                     throw new ExceptionHlp(DesktopMsg.PLANO_SEM_EMPRESA);
             }
 
-            objectSave.Escopo = EscopoPlanoEnm.Academia;
+            objectSave.Escopo = EscopoPlanoEnm.PRESENCIAL;
 
             if (cmbEscopo.SelectedIndex == 1)
-                objectSave.Escopo = EscopoPlanoEnm.Agenda;
+                objectSave.Escopo = EscopoPlanoEnm.ONLINE;
 
 
             // An empty box stores 0. Text that is not a number, or is outside the Int16 range
@@ -89,12 +89,12 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Comercial
             if (cmbTermoAdesao.IsSelected)
                 objectSave.TermoAdesao = new TermoAdesaoPst { Id = Convert.ToInt32(cmbTermoAdesao.SelectedValue) };
 
-            objectSave.Forma = FormaPlanoEnm.Outros;
+            objectSave.Forma = FormaPlanoEnm.ESPECIAL;
 
             if (cmbForma.IsSelected)
                 objectSave.Forma = (FormaPlanoEnm)cmbForma.SelectedItem;
 
-            objectSave.Cobranca = CobrancaPlanoEnm.Nenhuma;
+            objectSave.Cobranca = CobrancaPlanoEnm.COMUM;
 
             if (cmbCobranca.IsSelected)
                 objectSave.Cobranca = (CobrancaPlanoEnm)Convert.ToInt16(cmbCobranca.SelectedValue);
@@ -126,7 +126,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Comercial
             // stores an empty string.
             objectSave.Links = "";
 
-            if (objectSave.Escopo == EscopoPlanoEnm.Agenda)
+            if (objectSave.Escopo == EscopoPlanoEnm.ONLINE)
                 if (chkBanner.Checked == true)
                     objectSave.Links = txtLinks.Text;
 
@@ -153,7 +153,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Comercial
                         //ATUALIZA OS OBJETOS DE MEMORIA...
                         objectSave.Carregar();
 
-                        if(objectSave.Escopo == EscopoPlanoEnm.Agenda)
+                        if(objectSave.Escopo == EscopoPlanoEnm.ONLINE)
                         {
                             // Links are rebuilt unless the stored text already contains the
                             // "{links}" marker. That includes the case where the plan has no links
@@ -357,17 +357,17 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Comercial
             {
                 ShowWait();
 
-                CobrancaPlanoEnm cobranca = CobrancaPlanoEnm.Nenhuma;
+                CobrancaPlanoEnm cobranca = CobrancaPlanoEnm.COMUM;
 
                 if (cmbCobranca.IsSelected)
                     cobranca = (CobrancaPlanoEnm)Convert.ToInt16(cmbCobranca.SelectedValue);
 
                 bool useParcEspecial = this.UseParcEspecial;
 
-                // Special instalments are offered only when the setting allows them and billing is
-                // monthly or yearly.
+                // Special instalments are offered only when the setting allows them and the plan
+                // is monthly or yearly.
                 if (useParcEspecial)
-                    useParcEspecial = (cobranca == CobrancaPlanoEnm.Mensal || cobranca == CobrancaPlanoEnm.Anual);
+                    useParcEspecial = cmbForma.IsSelected && ((FormaPlanoEnm)cmbForma.SelectedItem == FormaPlanoEnm.MENSAL || (FormaPlanoEnm)cmbForma.SelectedItem == FormaPlanoEnm.ANUAL);
 
                 frm = new PlanoItemEditorFrm(useParcEspecial);
                 frm.FormActionType = FormActionTypeList.Inserting;
@@ -433,7 +433,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Comercial
                 {
                     planoItem = ObterPlanoItem(dtgPlanoItem.CurrentRow);
 
-                    CobrancaPlanoEnm cobranca = CobrancaPlanoEnm.Nenhuma;
+                    CobrancaPlanoEnm cobranca = CobrancaPlanoEnm.COMUM;
 
                     if (cmbCobranca.IsSelected)
                         cobranca = (CobrancaPlanoEnm)Convert.ToInt16(cmbCobranca.SelectedValue);
@@ -443,7 +443,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Comercial
                     bool useParcEspecial = Convert.ToBoolean(Convert.ToInt16(Global.Parametro.GetValor("USE_PARC_ESPECIAL", true, "")));
 
                     if (useParcEspecial)
-                        useParcEspecial = (cobranca == CobrancaPlanoEnm.Mensal || cobranca == CobrancaPlanoEnm.Anual);
+                        useParcEspecial = cmbForma.IsSelected && ((FormaPlanoEnm)cmbForma.SelectedItem == FormaPlanoEnm.MENSAL || (FormaPlanoEnm)cmbForma.SelectedItem == FormaPlanoEnm.ANUAL);
 
                     frm = new PlanoItemEditorFrm(useParcEspecial);
                     frm.FormActionType = FormActionTypeList.Updating;

@@ -162,7 +162,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Comercial
         private void cmbEscopo_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Só o plano de agenda leva banner e links.
-            chkBanner.Enabled = cmbEscopo.SelectedItem is EscopoPlanoEnm Escopo && Escopo == EscopoPlanoEnm.Agenda;
+            chkBanner.Enabled = cmbEscopo.SelectedItem is EscopoPlanoEnm Escopo && Escopo == EscopoPlanoEnm.ONLINE;
             if (!chkBanner.Enabled) chkBanner.Checked = false;
         }
 

@@ -210,9 +210,9 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Comercial
             // The start date comes from the database server's clock, not the workstation's.
             this.dtpDataVigenciaInicial.Value = this.Sql.GetDate();
             this.chkBanner.Checked = false;
-            this.cmbEscopo.SelectedItem = Briviza.Gestor.Library.Business.Classes.Enums.EscopoPlanoEnm.Vendaweb;
+            this.cmbEscopo.SelectedItem = Briviza.Gestor.Library.Business.Classes.Enums.EscopoPlanoEnm.PRESENCIAL;
 
-            // Without Pivot, banner and scope are locked, so the scope stays at the Vendaweb value
+            // Without Pivot, banner and scope are locked, so the scope stays at the presencial value
             // set above.
             if (!Global.UsePivot)
             {
@@ -303,9 +303,9 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Comercial
                 this.cmbEscopo.SelectedItem = plano.Escopo;
 
                 this.chkBanner.Checked = !(string.IsNullOrEmpty(plano.Links));
-                // The banner can only be edited when the plan's scope is Exclusivo. It still shows
+                // The banner can only be edited when the plan's scope is online. It still shows
                 // as checked whenever the plan has links.
-                this.chkBanner.Enabled = plano.Escopo == Briviza.Gestor.Library.Business.Classes.Enums.EscopoPlanoEnm.Exclusivo;
+                this.chkBanner.Enabled = plano.Escopo == Briviza.Gestor.Library.Business.Classes.Enums.EscopoPlanoEnm.ONLINE;
                 this.txtLinks.Text = plano.Links;
 
                 this.dtpDataVigenciaInicial.Value = plano.DataVigenciaInicio;
