@@ -40,13 +40,21 @@ END//
 DELIMITER ;
 
 -- Seed: two students of the seed company and one class on each day of the week (dia 1 = Sunday).
-INSERT INTO [tbl_aluno] ([id], [status], [empresa_id], [codigo], [nome], [professor_id], [codigo_acesso])
-VALUES (1, 'AT', 1, '00123', 'ANA MARIA SILVA', 1, '4321'), (2, 'AT', 1, '00456', 'BRUNO COSTA', 1, NULL);
+INSERT INTO [tbl_aluno] ([id], [status], [empresa_id], [codigo], [nome], [professor_id], [codigo_acesso], [tel_celular], [ult_ficha_treino_id])
+VALUES (1, 'AT', 1, '00123', 'ANA MARIA SILVA', 1, '4321', '11999990001', 1), (2, 'AT', 1, '00456', 'BRUNO COSTA', 1, NULL, NULL, NULL);
 INSERT INTO [tbl_horario_aula] ([status], [empresa_id], [nome], [funcionario_id], [publico], [duracao], [inicio], [dia], [local])
 VALUES ('AT', 1, 'SPINNING', 1, 'TODOS', 45, '07:00', 1, 'SALA 1'), ('AT', 1, 'SPINNING', 1, 'TODOS', 45, '07:00', 2, 'SALA 1'),
        ('AT', 1, 'SPINNING', 1, 'TODOS', 45, '07:00', 3, 'SALA 1'), ('AT', 1, 'SPINNING', 1, 'TODOS', 45, '07:00', 4, 'SALA 1'),
        ('AT', 1, 'SPINNING', 1, 'TODOS', 45, '07:00', 5, 'SALA 1'), ('AT', 1, 'SPINNING', 1, 'TODOS', 45, '07:00', 6, 'SALA 1'),
        ('AT', 1, 'SPINNING', 1, 'TODOS', 45, '07:00', 7, 'SALA 1');
+-- Seed: the student 1's sheet (TreinoFrm, AcoesProfessorFrm) made from the model sheet 1 of the
+-- fitness seed below (ModeloTreinoFrm), valid for 30 days.
+INSERT INTO [tbl_aluno_ficha_treino] ([id], [status], [empresa_id], [aluno_id], [professor_id], [ficha_treino_id], [objetivo], [descricao],
+            [frequencia], [data_abertura], [data_validade], [sessao], [sessoes], [codigo_externo])
+VALUES (1, 'AT', 1, 1, 1, 1, 1, 'ADAPTACAO', 3, CURDATE(), DATE_ADD(CURDATE(), INTERVAL 30 DAY), 0, 20, 'AFT00001');
+INSERT INTO [tbl_aluno_exercicio_treino] ([status], [aluno_ficha_treino_id], [exercicio_treino_id], [divisao], [serie], [repeticao], [intervalo], [carga], [ordem], [descricao])
+VALUES ('AT', 1, 1, 'A', '3', '12', '60s', '20', 1, 'SUPINO RETO'), ('AT', 1, 2, 'A', '3', '12', '60s', '30', 2, 'PUXADA FRENTE'),
+       ('AT', 1, 3, 'B', '3', '15', '60s', '80', 1, 'LEG PRESS');
 -- End of section: Totem (issue 17).
 
 -- ---------------------------------------------------------------------------------------------
@@ -1135,3 +1143,33 @@ VALUES ('AT', 1, 'SUPINO RETO', 'A', '3', '12', '60s', 1, 1, 1), ('AT', 1, 'PUXA
 INSERT INTO [tbl_rotina_treino] ([id], [status], [empresa_id], [descricao]) VALUES (1, 'AT', 1, 'INICIANTE');
 INSERT INTO [tbl_rotina_treino_ficha] ([rotina_treino_id], [ficha_treino_id], [ordem]) VALUES (1, 1, 1);
 -- End of section: seed (issue 23).
+
+-- ---------------------------------------------------------------------------------------------
+-- Section: Treino (issue 16). The unit's parameters the Treino app reads with GetValor and that
+-- no other section seeds: Program.CarregarEmpresa (NOMENCLATURA, SINC_EMPRESA_COD), ColetarLicenca
+-- (BILLET_URL_CHECK: empty, so nothing is fetched), the training sheet, stage, assessment,
+-- anamnesis, follow-up programme, class and notify screens. Added only where the name is absent.
+-- ---------------------------------------------------------------------------------------------
+CREATE TEMPORARY TABLE [tmp_parametro_treino] ([nome] VARCHAR(255), [valor] TEXT, [empresa_id] INT NULL);
+INSERT INTO [tmp_parametro_treino] ([nome], [valor], [empresa_id])
+VALUES ('NOMENCLATURA', '', 1), ('SINC_EMPRESA_COD', '', 1), ('BILLET_URL_CHECK', '', 1),
+       ('EMAIL_TEXTO_LEMBRAR_SENHA', '', 1), ('DIAS_AFERICAO', '30', 1), ('DIAS_VALIDADE_AVALIACAO', '90', 1),
+       ('ESTAGIO_ALUNO_POS_INICIANTE', 'INTERMEDIARIO;AVANCADO', 1), ('EXIGE_EXERC_PRE_CAD', '0', 1),
+       ('HIE_MAX_ALTERA_DATA_AVAL_FISICA', '1', 1), ('HIE_MAX_EDITA_PRESCRITOR', '1', 1),
+       ('PROG_ACOMP_NOMENCLATURA', 'Programa de Acompanhamento', 1), ('PROG_ACOMP_USE_FASE', '1', 1),
+       ('TEXTO_PADRAO_ANAMNESE', '', 1), ('TMK_NOTIFICAR_EMAIL_HTML_PADRAO', '', 1), ('TMK_NOTIFICAR_EMAIL_PADRAO', '', 1),
+       ('TMK_NOTIFICAR_SMS_PADRAO', '', 1), ('USE_BLQ_PROF_MUDAR', '0', 1), ('USE_ESTAG_AUTOR_TREINO', '0', 1),
+       ('USE_EXIGE_BIOMETRIA_PADRAO', '0', 1), ('WOD_TEMPLATE', '', 1);
+INSERT INTO [administracao].[tbl_parametro] ([nome], [valor], [empresa_id])
+SELECT V.[nome], V.[valor], V.[empresa_id] FROM [tmp_parametro_treino] AS V
+ WHERE NOT EXISTS (SELECT 1 FROM [administracao].[tbl_parametro] AS P WHERE P.[nome] = V.[nome] AND P.[empresa_id] <=> V.[empresa_id]);
+DROP TEMPORARY TABLE [tmp_parametro_treino];
+-- Two teachers of the unit (group code 8, PROFESSOR_DE_ACADEMIA): the evaluator, class teacher,
+-- prescriber and caseload lists (stp_funcionario_pesquisar_professores) offer them. No login.
+INSERT INTO [administracao].[tbl_grupo] ([status], [nome], [codigo], [hierarquia]) VALUES ('AT', 'Professores', '8', 5);
+INSERT INTO [administracao].[tbl_funcionario] ([status], [empresa_id], [nome], [email], [codigo], [grupo_id], [recebe_avaliacao], [abrangencia])
+SELECT 'AT', 1, V.[nome], V.[email], V.[codigo], G.[id], 'S', 0
+  FROM (SELECT 'PAULO PROFESSOR' AS [nome], 'paulo@127.0.0.1' AS [email], '2' AS [codigo]
+        UNION ALL SELECT 'RITA PROFESSORA', 'rita@127.0.0.1', '3') AS V
+ CROSS JOIN [administracao].[tbl_grupo] AS G WHERE G.[codigo] = '8' AND G.[nome] = 'Professores';
+-- End of section: Treino (issue 16).

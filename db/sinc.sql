@@ -334,3 +334,73 @@ DELIMITER ;
 -- ---------------------------------------------------------------------------------------------
 -- End of the issue 24 sinc section.
 -- ---------------------------------------------------------------------------------------------
+
+-- ---------------------------------------------------------------------------------------------
+-- Sinc objects (issue 26): the background job's parameters (009 JobHlp: Start/Configure, JobExec,
+-- Verify, Backup, MailDispatcher) and one replicated object, the employees, for 002 SincHlp's
+-- send (ProcessarEnvio: the rows changed locally, from tbl_sinc_registro) and receive
+-- (Receber: the pack's rows staged in tbl_sinc_funcionario, then applied by the receive
+-- procedure).
+-- ---------------------------------------------------------------------------------------------
+-- Global job parameters (empresa_id NULL), added when no unit has them. JOB_TASKS lists the tasks the timer
+-- runs ('|'-separated: UseJobExec, UseNFSe, UseFcmDispather, UseMailDispather, UseBackup,
+-- UseVerify); JOB_INTERVAL in minutes; *_RUNAT the hour (0-23) of the daily runs. SINC_PIVOT is
+-- the unit's own parameter (recepcao.sql).
+INSERT INTO [administracao].[tbl_parametro] ([nome], [valor], [empresa_id])
+SELECT V.[nome], V.[valor], NULL FROM (
+  SELECT 'JOB_TASKS' AS [nome], '' AS [valor] UNION ALL SELECT 'JOB_INTERVAL', '5' UNION ALL
+  SELECT 'JOB_RUNAT', '3' UNION ALL SELECT 'JOB_RUNAT_AFTER', '22' UNION ALL SELECT 'JOB_LAST_RUNAT', '' UNION ALL
+  SELECT 'JOB_EMAIL_NOTIFY', '' UNION ALL SELECT 'JOB_NOTIFY_MAIL_BCC', '' UNION ALL SELECT 'USE_JOB_COBRAR', 'N' UNION ALL
+  SELECT 'SINC_MAILING_BCCLIST', '' UNION ALL
+  SELECT 'DB_BACKUP_PATH', '/var/backups/gestor/' UNION ALL SELECT 'DB_BACKUP_ZIPPED_PATH', '/var/backups/gestor/zip/' UNION ALL
+  SELECT 'DB_BACKUP_AUTOZIP', 'N' UNION ALL SELECT 'DB_BACKUP_LIFETIME', '7' UNION ALL
+  SELECT 'DB_BACKUP_DAY_RUNAT', '12' UNION ALL SELECT 'DB_BACKUP_NIGHT_RUNAT', '1' UNION ALL SELECT 'DB_BACKUP_LAST_RUNAT', '' UNION ALL
+  SELECT 'DB_VERIFY_RUNAT', '4' UNION ALL SELECT 'DB_VERIFY_REINDEX_RUNAT', '5' UNION ALL SELECT 'DB_VERIFY_LAST_RUNAT', ''
+) AS V
+ WHERE NOT EXISTS (SELECT 1 FROM [administracao].[tbl_parametro] AS P WHERE P.[nome] = V.[nome]);
+
+-- Employees received from the other point: sinc_status S waiting, P applied.
+CREATE TABLE [tbl_sinc_funcionario] (
+  [id] INT AUTO_INCREMENT PRIMARY KEY,
+  [id2] INT NOT NULL,
+  [sinc_empresa_cod] VARCHAR(6) NOT NULL,
+  [sinc_status] VARCHAR(1) NOT NULL DEFAULT 'S',
+  [operacao] VARCHAR(1) NULL,
+  [codigo_externo] VARCHAR(25) NULL,
+  [nome] VARCHAR(255) NULL,
+  [email] VARCHAR(255) NULL,
+  [status] VARCHAR(2) NULL,
+  [data_registro] DATETIME(3) NULL
+);
+
+-- Sent by the unit (tipo 0 ENVIO) and returned by the central point (tipo 1 RETORNO).
+INSERT INTO [tbl_objeto] ([status], [tipo], [tbl_nome], [stp_enviar], [stp_receber], [ordem]) VALUES
+  ('AT', 0, '[sinc].[tbl_sinc_funcionario]', '[sinc].[stp_sinc_envio_funcionario]', '[sinc].[stp_sinc_receber_funcionario]', 1),
+  ('AT', 1, '[sinc].[tbl_sinc_funcionario]', '[sinc].[stp_sinc_envio_funcionario]', '[sinc].[stp_sinc_receber_funcionario]', 1);
+
+DELIMITER //
+-- The employees changed since the last send (one row each, its latest change).
+CREATE PROCEDURE [stp_sinc_envio_funcionario](IN p_empresa_cod VARCHAR(6))
+BEGIN
+  SELECT F.[id] AS [id2], p_empresa_cod AS [sinc_empresa_cod], 'S' AS [sinc_status], R.[operacao], F.[codigo_externo],
+         F.[nome], F.[email], F.[status], R.[data_registro]
+    FROM [administracao].[tbl_funcionario] AS F
+   INNER JOIN (SELECT [registro_id], MAX([id]) AS [ultimo] FROM [sinc].[tbl_sinc_registro]
+                WHERE [objeto] = 'funcionario' AND [enviado] = 0 GROUP BY [registro_id]) AS U ON U.[registro_id] = F.[id]
+   INNER JOIN [sinc].[tbl_sinc_registro] AS R ON R.[id] = U.[ultimo]
+   ORDER BY F.[id];
+END//
+
+-- Applies the waiting rows of the unit to the employee of the same external code.
+CREATE PROCEDURE [stp_sinc_receber_funcionario](IN p_sinc_empresa_cod VARCHAR(6))
+BEGIN
+  UPDATE [administracao].[tbl_funcionario] AS F
+   INNER JOIN [sinc].[tbl_sinc_funcionario] AS S ON S.[codigo_externo] = F.[codigo_externo]
+     SET F.[nome] = IFNULL(S.[nome], F.[nome]), F.[email] = S.[email], F.[status] = IFNULL(S.[status], F.[status])
+   WHERE S.[sinc_empresa_cod] = p_sinc_empresa_cod AND S.[sinc_status] = 'S';
+  UPDATE [sinc].[tbl_sinc_funcionario] SET [sinc_status] = 'P' WHERE [sinc_empresa_cod] = p_sinc_empresa_cod AND [sinc_status] = 'S';
+END//
+DELIMITER ;
+-- ---------------------------------------------------------------------------------------------
+-- End of the issue 26 sinc section.
+-- ---------------------------------------------------------------------------------------------

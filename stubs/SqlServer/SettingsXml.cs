@@ -45,7 +45,7 @@ namespace Gestor.Stubs.SqlServer
                 { (int)SettingKeyList.STORAGE_FILE_URL_TEMP, "http://127.0.0.1/temp/" },
                 { (int)SettingKeyList.MARGIN_PRINTER, "0|0|0|0" },
                 { (int)SettingKeyList.PRINTER_CHAR_PER_LINE, "48" },
-                { (int)SettingKeyList.CPU_PRIORITY, "SYNC=2" },
+                { (int)SettingKeyList.CPU_PRIORITY, "SYNC=2|ASYNC=2|JOB=2" },
             };
 
             DataTable Table = new DataTable("settings");

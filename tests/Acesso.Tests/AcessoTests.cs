@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using Briviza.Gestor.Desktop.Acesso;
@@ -63,11 +64,14 @@ namespace Gestor.Tests.Acesso
         {
             try
             {
-                return Objeto.GetType().GetMethods(Membro).First(m => m.Name == Nome && m.GetParameters().Length == Args.Length).Invoke(Objeto, Args);
+                Type T = Objeto.GetType();
+                while (!T.GetMethods(Membro | BindingFlags.DeclaredOnly).Any(m => m.Name == Nome)) { T = T.BaseType; }
+                return T.GetMethods(Membro | BindingFlags.DeclaredOnly).First(m => m.Name == Nome && m.GetParameters().Length == Args.Length).Invoke(Objeto, Args);
             }
             catch (TargetInvocationException Ex)
             {
-                throw Ex.InnerException;
+                ExceptionDispatchInfo.Capture(Ex.InnerException).Throw();
+                throw;
             }
         }
 
@@ -86,20 +90,37 @@ namespace Gestor.Tests.Acesso
             return Janela.Controls.Find(Nome, true)[0].Text;
         }
 
-        // A student of the seed unit; returns the id.
+        // A student of the seed unit with a unique access code; returns the id.
         private static int Aluno(string Nome, string Status, DateTime? Limite = null)
         {
             return Convert.ToInt32(Sql.ExecuteScalar("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [nome], [codigo_acesso], [data_limite_acesso]) " +
                 "VALUES (@status, 1, @nome, @codigo, @limite); SELECT SCOPE_IDENTITY()",
                 Sql.CreateParameter("@status", SqlDbType.VarChar, Status, 2),
                 Sql.CreateParameter("@nome", SqlDbType.VarChar, Nome, 255),
-                Sql.CreateParameter("@codigo", SqlDbType.VarChar, DBNull.Value, 25),
+                Sql.CreateParameter("@codigo", SqlDbType.VarChar, "9" + Convert.ToString(DateTime.Now.Ticks % 100000000), 25),
                 Sql.CreateParameter("@limite", SqlDbType.Date, Limite.HasValue ? (object)Limite.Value : DBNull.Value)));
+        }
+
+        private static string Codigo(int AlunoId)
+        {
+            return Convert.ToString(Sql.ExecuteScalar("SELECT [codigo_acesso] FROM [fitness].[tbl_aluno] WHERE [id] = @id", Sql.CreateNumericParameter("@id", AlunoId)));
         }
 
         private static int Acessos(int AlunoId)
         {
             return Convert.ToInt32(Sql.ExecuteScalar("SELECT COUNT(*) FROM [recepcao].[tbl_acesso] WHERE [aluno_id] = @id", Sql.CreateNumericParameter("@id", AlunoId)));
+        }
+
+        private class PontoManual : RegistroPontoManualEditorFrm
+        {
+            public List<string> Erros = new List<string>();
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+        }
+
+        private class Supervisor : AutenticacaoFrm
+        {
+            public List<string> Erros = new List<string>();
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
         }
 
         [Fact]
@@ -128,11 +149,11 @@ namespace Gestor.Tests.Acesso
 
             using (CatracaFrm Catraca = new CatracaFrm())
             {
-                Catraca.Inner_OnDataInput(Convert.ToString(Ativo), InnerHlp.DataInputTypeEnm.Digitacao, new string[0]);
+                Catraca.Inner_OnDataInput(Codigo(Ativo), InnerHlp.DataInputTypeEnm.Digitacao, new string[0]);
                 Assert.Equal(1, Acessos(Ativo));
                 Assert.StartsWith("ATIVO TESTE", Texto(Catraca, "txtIdentificacao"));
 
-                Catraca.Inner_OnDataInput(Convert.ToString(Bloqueado), InnerHlp.DataInputTypeEnm.Digitacao, new string[0]);
+                Catraca.Inner_OnDataInput(Codigo(Bloqueado), InnerHlp.DataInputTypeEnm.Digitacao, new string[0]);
                 Assert.Contains("BLOQUEADO - INADIMPLENTE", Texto(Catraca, "lblAcao"));
                 Assert.Equal(0, Acessos(Bloqueado));
 
@@ -192,27 +213,33 @@ namespace Gestor.Tests.Acesso
             Sessao();
             string Marca = "PONTO " + DateTime.Now.Ticks;
             Sql.ExecuteNonQuery("UPDATE [administracao].[tbl_funcionario] SET [codigo_acesso] = '7001' WHERE [id] = 1");
+            Func<int> Pontos = () => Convert.ToInt32(Sql.ExecuteScalar("SELECT COUNT(*) FROM [recepcao].[tbl_acesso] WHERE [funcionario_id] = 1 AND [auditoria] = 'PONTO' AND [tipo] = @tipo",
+                Sql.CreateNumericParameter("@tipo", (int)AcessoTipoEnm.CodigoAcesso)));
+            int Antes = Pontos();
             using (RegistroPontoEditorFrm Ponto = new RegistroPontoEditorFrm())
             {
                 Chamar(Ponto, "Preencher");
                 Ponto.Controls.Find("txtCodigoAcesso", true)[0].Text = "7001";
                 Chamar(Ponto, "CodigoAcessoValidar", AcessoTipoEnm.CodigoAcesso, true);
-                Assert.Contains("PONTO REGISTRADO", Texto(Ponto, "txtResumo"));
+                Assert.Equal(Antes + 1, Pontos());
             }
 
-            using (AutenticacaoFrm Supervisor = new AutenticacaoFrm { Tarefa = "PERMISSÃO REQUERIDA", HierarquiaMax = 1 })
+            using (Supervisor Aprovacao = new Supervisor { Tarefa = "PERMISSÃO REQUERIDA", HierarquiaMax = 1 })
             {
-                Supervisor.Controls.Find("txtUsuarioAut", true)[0].Text = "admin";
-                Supervisor.Controls.Find("txtSenhaAut", true)[0].Text = "admin";
-                Chamar(Supervisor, "Autenticar");
-                Assert.True(Supervisor.Valid);
+                Aprovacao.Controls.Find("txtUsuarioAut", true)[0].Text = "admin";
+                Aprovacao.Controls.Find("txtSenhaAut", true)[0].Text = "admin";
+                Chamar(Aprovacao, "Autenticar");
+                Assert.Empty(Aprovacao.Erros);
+                Assert.True(Aprovacao.Valid);
             }
-            using (RegistroPontoManualEditorFrm Manual = new RegistroPontoManualEditorFrm())
+            using (PontoManual Manual = new PontoManual())
             {
                 Chamar(Manual, "CarregarFuncionario", 1);
+                ((Briviza.Gestor.Library.Components.Windows.Common.DateTimePickerCmp)Manual.Controls.Find("dtpData", true)[0]).Value = DateTime.Today;
                 Manual.Controls.Find("txtHora", true)[0].Text = "08:15";
                 Manual.Controls.Find("txtObs", true)[0].Text = Marca;
                 Manual.ExecSalvar(true, false, false);
+                Assert.Empty(Manual.Erros);
                 Assert.True(Manual.Salvou);
             }
 
@@ -231,7 +258,7 @@ namespace Gestor.Tests.Acesso
             int Id = Aluno(Nome, "AT");
             using (CatracaFrm Catraca = new CatracaFrm())
             {
-                Catraca.Inner_OnDataInput(Convert.ToString(Id), InnerHlp.DataInputTypeEnm.Digitacao, new string[0]);
+                Catraca.Inner_OnDataInput(Codigo(Id), InnerHlp.DataInputTypeEnm.Digitacao, new string[0]);
             }
 
             using (CatracaRankingFrm Ranking = new CatracaRankingFrm(false))
