@@ -2,7 +2,8 @@
 // and documents are stored, links shortened into comercial.tbl_link, messages queued as files.
 // Payment operations are refused (nothing is charged or paid) and licence operations always
 // refuse. Partner and NFS-e providers can't be reached from here: their calls are refused, and a
-// collection of pending partner items finds none.
+// collection of pending partner items finds none. The units' synchronisation packs are stored and
+// handed back in Sincronismo.cs.
 using System;
 using System.Data;
 using System.IO;
@@ -23,6 +24,7 @@ namespace GatewayWsv
         private readonly string Versao;
         private readonly string UrlBase;
         private readonly LinkArmazem Links;
+        private readonly Sincronismo Sinc;
         private readonly object Trava = new object();
 
         public Servico(string PastaDados, string Versao, string UrlBase, LinkArmazem Links)
@@ -31,6 +33,7 @@ namespace GatewayWsv
             this.Versao = Versao;
             this.UrlBase = UrlBase;
             this.Links = Links;
+            this.Sinc = new Sincronismo(PastaDados);
         }
 
         public object Executar(string Op, Pedido P)
@@ -83,6 +86,9 @@ namespace GatewayWsv
                 case "NFSeCancelar":
                 case "NFSeConfigPesquisar":
                     return new DataPackHlp { DataException = string.Format(RECUSA_EXTERNO, Op) };
+
+                case "ProcessarRecebimento":
+                    return Sinc.ProcessarRecebimento(P);
 
                 case "CadastroColetar":
                 case "ClubeColetar":

@@ -1,0 +1,248 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Linq;
+using System.Threading;
+using Briviza.Gestor.Library.Automation.Classes.Helpers;
+using Briviza.Gestor.Library.Core.Classes.Helpers;
+using Xunit;
+
+namespace Library.Tests
+{
+    /// <summary>
+    /// 009's JobHlp tasks and 002's SincHlp against the SQL Server stand-in that scripts/services.sh
+    /// starts, with mail to an SMTP listener and SMS/WhatsApp/push to an HTTP listener started here
+    /// on 127.0.0.1. One class, so the tests that share the job parameters run one after another.
+    /// </summary>
+    public class JobTests : IDisposable
+    {
+        private readonly SqlHlp Sql;
+        private readonly Servidor Smtp = Servidor.Smtp();
+        private readonly Servidor Http = Servidor.Web("{\"success\":true,\"message\":\"mensagem enviada\"}");
+        private static readonly string Hora = Convert.ToString(DateTime.Now.Hour);
+        private static readonly string ForaDeHora = Convert.ToString((DateTime.Now.Hour + 12) % 24);
+
+        public JobTests()
+        {
+            DataTable Settings = new DataTable();
+            Settings.ReadXml(Path.Combine(Path.GetDirectoryName(typeof(SqlHlp).Assembly.Location), "Settings.xml"));
+            Settings.Select("param_id = 'CONTEXT_EMPRESA_COD'")[0]["param_value"] = "000001";
+            Settings.Select("param_id = 'DEFAULT_SMTP_STRUCTURE'")[0]["param_value"] = CryptoHlp.Encrypt(SmtpTexto() + "|suporte@127.0.0.1");
+            // Configure sets the thread priority of JOB (2 = Normal); bin/Settings.xml names SYNC only.
+            Settings.Select("param_id = 'CPU_PRIORITY'")[0]["param_value"] = "SYNC=2|ASYNC=2|JOB=2";
+            ContextHlp.SetCache("ContextHlp.TableSettings", Settings);
+            Sql = SqlHlp.Instance;
+            foreach (var P in new Dictionary<string, string> { { "JOB_RUNAT", ForaDeHora }, { "JOB_RUNAT_AFTER", ForaDeHora }, { "JOB_LAST_RUNAT", "" },
+                { "DB_VERIFY_RUNAT", ForaDeHora }, { "DB_VERIFY_REINDEX_RUNAT", ForaDeHora }, { "DB_BACKUP_DAY_RUNAT", ForaDeHora }, { "DB_BACKUP_NIGHT_RUNAT", ForaDeHora },
+                { "DB_BACKUP_LAST_RUNAT", "" }, { "DB_VERIFY_LAST_RUNAT", "" }, { "JOB_EMAIL_NOTIFY", "" }, { "JOB_NOTIFY_MAIL_BCC", "" } })
+                Param(P.Key, P.Value);
+            Pivot("N");
+        }
+
+        public void Dispose() { Smtp.Dispose(); Http.Dispose(); }
+
+        private string SmtpTexto() => "Gestor|gestor@127.0.0.1|gestor|senha|127.0.0.1|false|" + Smtp.Porta;
+
+        private static void Param(string Nome, string Valor) => new SincHlp().DefinirParametro(Nome, Valor, 0, "", 0);
+
+        // SINC_PIVOT is a parameter of the unit.
+        private static void Pivot(string Valor) => new SincHlp().DefinirParametro("SINC_PIVOT", Valor, 1, "", 0);
+
+        private object Valor(string Comando) => Sql.ExecuteScalar(Comando);
+
+        private int Manutencoes(string Acao) => Convert.ToInt32(Valor("SELECT COUNT(*) FROM [dbahelper].[tbl_manutencao] WHERE [acao] = '" + Acao + "'"));
+
+        // JOB_TASKS picks the tasks (any letter case, unknown names ignored), JOB_INTERVAL is in
+        // minutes with 59 s the least, and a task runs from Execute only in its own hour.
+        [Fact]
+        public void StartRunsTheListedTasksInTheirHourAndSetsTheInterval()
+        {
+            Param("JOB_TASKS", "usebackup|UseVerify|Nenhuma");
+            Param("JOB_INTERVAL", "0.5");
+            Param("DB_BACKUP_DAY_RUNAT", Hora);
+            int Backups = Manutencoes("BACKUP"), Verificacoes = Manutencoes("VERIFY");
+
+            var Job = JobHlp.New(1);
+            Job.Start(false);
+            var Timer = (System.Timers.Timer)typeof(JobHlp).GetField("ThreadJob", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Job);
+            Assert.Equal(59000, Timer.Interval);
+            Job.Execute();
+            Job.Stop();
+
+            Assert.Equal(Backups + 1, Manutencoes("BACKUP"));
+            Assert.Equal(Verificacoes, Manutencoes("VERIFY"));
+            Assert.NotEqual("", new SincHlp().ObterParametro("DB_BACKUP_LAST_RUNAT", 1));
+        }
+
+        // A task that fails is logged as a mistake and mailed to JOB_NOTIFY_MAIL_BCC.
+        [Fact]
+        public void ExecuteMailsTheFailureNotice()
+        {
+            Param("JOB_TASKS", "UseVerify");
+            Param("JOB_INTERVAL", "1");
+            Param("DB_VERIFY_RUNAT", "x");
+            Param("JOB_NOTIFY_MAIL_BCC", "plantao@127.0.0.1");
+
+            string Falhas = "SELECT COUNT(*) FROM [dbahelper].[tbl_log] WHERE [log] LIKE 'Job Process... Verify error%' AND [classe] = " + (int)LogClasseList.Mistake;
+            int Antes = Convert.ToInt32(Valor(Falhas));
+
+            var Job = JobHlp.New(1);
+            Job.Start(false);
+            Job.Execute();
+
+            Assert.Contains("Verify error", Smtp.Esperar("plantao@127.0.0.1"));
+            Assert.Equal(Antes + 1, Convert.ToInt32(Valor(Falhas)));
+        }
+
+        // Menu Tools > JobExec: the day's rules run, and with SINC_PIVOT the report mailed to
+        // JOB_EMAIL_NOTIFY carries the sync analysis of the units.
+        [Fact]
+        public void JobExecRunsTheRulesAndReportsTheSyncAnalysis()
+        {
+            Pivot("S");
+            Param("USE_JOB_COBRAR", "N");
+            Param("JOB_EMAIL_NOTIFY", "gerente@127.0.0.1");
+            int Antes = Convert.ToInt32(Valor("SELECT COUNT(*) FROM [dbahelper].[tbl_log] WHERE [log] LIKE 'Regras de negócio executadas%'"));
+
+            string Resultado = JobHlp.New(1).JobExec(true);
+
+            Assert.Contains("regras de negócio de hoje", Resultado);
+            Assert.Equal(Antes + 1, Convert.ToInt32(Valor("SELECT COUNT(*) FROM [dbahelper].[tbl_log] WHERE [log] LIKE 'Regras de negócio executadas%'")));
+            string Relatorio = Smtp.Esperar("gerente@127.0.0.1");
+            Assert.Contains("ANÁLISE DE SINCRONISMO", Relatorio);
+            Assert.Contains("Academia Modelo", Relatorio);
+        }
+
+        // Menu Tools > Backup and Verify: the server is asked for the backup in DB_BACKUP_PATH and
+        // for the check; the temporary folder is cleared.
+        [Fact]
+        public void BackupAndVerifyAskTheServerAndClearTheTemporaryFolder()
+        {
+            int Backups = Manutencoes("BACKUP"), Verificacoes = Manutencoes("VERIFY");
+            string Temp = FormatterHlp.ToBaseDirectoryChecked(ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_PATH_TEMP), false);
+            Directory.CreateDirectory(Temp);
+            File.WriteAllText(Path.Combine(Temp, "velho.tmp"), "x");
+            File.SetLastWriteTime(Path.Combine(Temp, "velho.tmp"), DateTime.Now.AddDays(-3));
+
+            Assert.Contains("Backup", JobHlp.New(1).Backup(true));
+            Assert.Contains("stp_verify", JobHlp.New(1).Verify(true));
+
+            Assert.Equal(Backups + 1, Manutencoes("BACKUP"));
+            Assert.Equal(Verificacoes + 1, Manutencoes("VERIFY"));
+            Assert.False(File.Exists(Path.Combine(Temp, "velho.tmp")));
+        }
+
+        // The mail queue: a waiting item is sent through its campaign's SMTP and marked EN.
+        [Fact]
+        public void MailDispatcherSendsTheQueueAndMarksItSent()
+        {
+            int Agenda = new Random().Next(100000, 999999);
+            Sql.ExecuteNonQuery("EXEC [sinc].[stp_email_agenda_gerar] @id, 'TESTE', 'AT', NULL, NULL, 'Promoção de verão', @smtp, NULL",
+                Sql.CreateNumericParameter("@id", Agenda), Sql.CreateVarcharParameter("@smtp", 1024, CryptoHlp.Encrypt(SmtpTexto())));
+            object Item = Sql.ExecuteScalar("EXEC [sinc].[stp_email_agenda_itens_incluir] 'AT', @id, 'aluno@127.0.0.1', NULL, NULL, 0, NULL, NULL, NULL, NULL",
+                Sql.CreateNumericParameter("@id", Agenda));
+
+            Assert.StartsWith("MailDispatcher: ", JobHlp.New(1).MailDispatcher());
+
+            Assert.Contains("Promoção de verão", Smtp.Esperar("aluno@127.0.0.1"));
+            Assert.Equal("EN", Convert.ToString(Valor("SELECT [status] FROM [sinc].[tbl_email_agenda_item] WHERE [id] = " + Convert.ToString(Item))));
+        }
+
+        // SMS and WhatsApp go to the addresses of the unit's settings; the replies read as sent.
+        [Fact]
+        public void SmsAndWhatsAppPostToTheConfiguredAddresses()
+        {
+            string Sms, Wha;
+            using (var Provedor = Servidor.Web("5;mensagem enviada"))
+            {
+                JobHlp.New(1).SendSms("Sua aula começa às 18h", "11999998888", CryptoHlp.Encrypt("1|" + Provedor.Url + "sms|usuario|senha"), out Sms);
+                Assert.Contains("11999998888", Provedor.Esperar("/sms"));
+            }
+            JobHlp.New(1).SendWha("Sua aula começa às 18h", "5511999998888", CryptoHlp.Encrypt("0|0|" + Http.Url + "wha|token"), out Wha);
+
+            Assert.Equal("Ok", Sms);
+            Assert.Equal("Ok", Wha);
+            Assert.Contains("5511999998888", Http.Esperar("/wha"));
+        }
+
+        // The push job: a pending broadcast to a device is pushed to FIREBASE_URL and flagged.
+        [Fact(Skip = "administracao.stp_broadcast_pesquisar gives no destinatario_token_fcm / remetente_nome column yet")]
+        public void FcmDispatcherPushesPendingBroadcasts()
+        {
+            Param("FIREBASE_AUTH_KEY", "chave");
+            Param("FIREBASE_SENDER_ID", "1");
+            Param("FIREBASE_URL", Http.Url + "fcm");
+            Sql.ExecuteNonQuery("UPDATE [administracao].[tbl_funcionario] SET [token_fcm] = 'tk-1' WHERE [id] = 1");
+            Sql.ExecuteNonQuery("INSERT INTO [administracao].[tbl_broadcast] ([status], [auditoria], [empresa_id], [descricao], [data_envio], [funcionario_id], [remetente_funcionario_id], [fcm_enviado]) VALUES ('PD', 'TESTE', 1, 'Aviso', GETDATE(), 1, 1, 0)");
+
+            Assert.Contains("FcmDispatcher: ", JobHlp.New(1).FcmDispatcher());
+
+            Assert.Contains("tk-1", Http.Esperar("/fcm"));
+            Assert.Equal(0, Convert.ToInt32(Valor("SELECT COUNT(*) FROM [administracao].[tbl_broadcast] WHERE [status] = 'PD' AND [fcm_enviado] = 0")));
+        }
+
+        // The billing pass and the NFS-e pass run on the seeded data (nothing due, nothing to send).
+        [Fact]
+        public void CobrarAndNFSeProcessRunOnSeededData()
+        {
+            Param("DIAS_UTILIZACAO_RECORRENCIA", "30");
+            foreach (string Nome in new[] { "EMAIL_TEXTO_RECORRENCIA_CONFIRM", "EMAIL_TEXTO_RECORRENCIA_ERRO", "EMAIL_TEXTO_RECORRENCIA_CANC",
+                "SMS_TEXTO_RECORRENCIA_CONFIRM", "SMS_TEXTO_RECORRENCIA_ERRO", "SMS_TEXTO_RECORRENCIA_CANC" }) Param(Nome, "");
+
+            string Cobranca = JobHlp.New(1).Cobrar();
+            string NFSe = JobHlp.New(1).NFSeProcess(true);
+
+            Assert.DoesNotContain("Exception", Cobranca);
+            Assert.DoesNotContain("rro", NFSe);
+        }
+
+        // At start the apps read the unit's version; the sync config records it.
+        [Fact]
+        public void ObterVersaoEmpresaReadsTheRecordedVersion()
+        {
+            new SincHlp().ObterParamSinc("000001", "9.1.0.0");
+            Assert.Equal("9.1.0.0", new SincHlp().ObterVersaoEmpresa("000001"));
+        }
+
+        // The send pack carries the employees changed locally; the central point (GatewayWsv
+        // stand-in) stores it and hands back the pack queued for the unit, which is applied here.
+        [Fact]
+        public void SyncSendsChangedRowsAndAppliesTheReturnedPack()
+        {
+            string Dados = Path.Combine(Path.GetTempPath(), "l26-wsv-" + Guid.NewGuid().ToString("N"));
+            string Cod = "E" + new Random().Next(10000, 99999);
+            Sql.ExecuteNonQuery("UPDATE [administracao].[tbl_funcionario] SET [codigo_externo] = @c, [nome] = 'Administrador' WHERE [id] = 1", Sql.CreateVarcharParameter("@c", 25, Cod));
+            Sql.ExecuteNonQuery("EXEC [sinc].[stp_sinc_funcionario_registrar] 1, 'U'");
+
+            var Retorno = new DataTable("[sinc].[tbl_sinc_funcionario]|[sinc].[stp_sinc_envio_funcionario]|[sinc].[stp_sinc_receber_funcionario]");
+            foreach (string C in new[] { "sinc_empresa_cod", "sinc_status", "codigo_externo", "nome", "status" }) Retorno.Columns.Add(C, typeof(string));
+            Retorno.Columns.Add("id2", typeof(int));
+            Retorno.Rows.Add("000001", "S", Cod, "Administrador Central", "AT", 77);
+            var Fila = new DataPackHlp().SetData(Retorno);
+            Directory.CreateDirectory(Path.Combine(Dados, "sinc", "000001", "fila"));
+            new System.Xml.Linq.XElement("DataPack", new System.Xml.Linq.XElement("DataXML", Fila.DataXML), new System.Xml.Linq.XElement("SchemaXML", Fila.SchemaXML))
+                .Save(Path.Combine(Dados, "sinc", "000001", "fila", "1.xml"));
+
+            using (var Wsv = Servidor.GatewayWsv(Dados))
+            {
+                var Sinc = new SincHlp();
+                DataPackHlp Envio = Sinc.ProcessarEnvio("000001");
+                Assert.Null(Envio.DataException);
+                Assert.Contains(Cod, Envio.GetData().Tables[0].Rows[0]["codigo_externo"].ToString());
+
+                Sinc.FinalizarEnvio("000001", "", Wsv.ProcessarRecebimento("000001", Envio));
+            }
+
+            var Guardado = System.Xml.Linq.XElement.Load(Directory.GetFiles(Path.Combine(Dados, "sinc", "000001", "recebidos"))[0]).Elements().ToList();
+            Assert.Equal(Cod, new DataPackHlp { DataXML = Guardado[0].Value, SchemaXML = Guardado[1].Value }.GetData().Tables[0].Rows[0]["codigo_externo"]);
+            Assert.Equal("Administrador Central", Convert.ToString(Valor("SELECT [nome] FROM [administracao].[tbl_funcionario] WHERE [id] = 1")));
+            Assert.Equal(0, Convert.ToInt32(Valor("SELECT COUNT(*) FROM [sinc].[tbl_sinc_registro] WHERE [enviado] = 0")));
+            Sql.ExecuteNonQuery("UPDATE [administracao].[tbl_funcionario] SET [nome] = 'Administrador', [codigo_externo] = NULL WHERE [id] = 1");
+        }
+    }
+}
