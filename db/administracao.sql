@@ -918,7 +918,6 @@ END//
 CREATE PROCEDURE [stp_opiniao_incluir](OUT p_id INT, IN p_status VARCHAR(2), IN p_empresa_id INT, IN p_data_opiniao DATETIME(3), IN p_tipo SMALLINT, IN p_funcionario_id INT,
   IN p_aluno_id INT, IN p_opiniao SMALLINT, IN p_observacao VARCHAR(1024), IN p_codigo_externo VARCHAR(25))
 BEGIN
-  IF p_funcionario_id IS NULL AND p_aluno_id IS NULL THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Informe quem deu a opinião.'; END IF;
   INSERT INTO [administracao].[tbl_opiniao] ([status], [empresa_id], [data_opiniao], [tipo], [funcionario_id], [aluno_id], [opiniao], [observacao], [codigo_externo])
   VALUES (IFNULL(p_status, 'AT'), p_empresa_id, IFNULL(p_data_opiniao, NOW(3)), IFNULL(p_tipo, 0), p_funcionario_id, p_aluno_id, IFNULL(p_opiniao, 0), p_observacao, p_codigo_externo);
   SET p_id = LAST_INSERT_ID();
@@ -957,3 +956,24 @@ INSERT INTO [tbl_uf] ([sigla], [nome]) VALUES ('AC', 'Acre'), ('AL', 'Alagoas'),
 -- ---------------------------------------------------------------------------------------------
 -- End of the issue 19 section.
 -- ---------------------------------------------------------------------------------------------
+
+-- ---------------------------------------------------------------------------------------------
+-- Section: Academia start (issues 9 and 10). The unit's parameters that Academia reads with
+-- GetValor(..., true) on its start (Program.CarregarEmpresa), in the main window
+-- (AcademiaMdi.Carregar, help/support menus) and on the student screens (AlunoFrm menus,
+-- AlunoCobrancaEditorFrm, AlunoValeEditorFrm), added when no row of that name exists yet.
+-- SEGUNDOS_NOTIFICAR_MENSAGEM 0 keeps the message/task timers off; HIE_* are the highest group
+-- hierarchy (1 = administrators) allowed the action; USE_* 0/1 switches; PRINTER_ACTION names the
+-- channels (SWHA, SSMS) that receive printed links.
+-- ---------------------------------------------------------------------------------------------
+INSERT INTO [tbl_parametro] ([nome], [valor], [empresa_id])
+SELECT V.[nome], V.[valor], 1 FROM (
+  SELECT 'SEGUNDOS_NOTIFICAR_MENSAGEM' AS [nome], '0' AS [valor] UNION ALL SELECT 'URL_DOCUMENTO_ONLINE', '' UNION ALL
+  SELECT 'URL_AJUDA_ACADEMIA', '' UNION ALL SELECT 'PRINTER_ACTION', '' UNION ALL SELECT 'CAR_DIAS_CANC', '30' UNION ALL
+  SELECT 'HIE_USE_RECEB_SIMPLES', '1' UNION ALL SELECT 'CAR_USE_BOLETO', '0' UNION ALL SELECT 'USE_COBRAR_REC_ANTEC', '0' UNION ALL
+  SELECT 'HIE_MAX_BAIXA_DIRETO', '1' UNION ALL SELECT 'USE_SUGERE_IMPR_COMP', 'N' UNION ALL SELECT 'USE_INCORPORAR', '1' UNION ALL
+  SELECT 'HIE_MAX_CRED_DEBT_DIAS', '1' UNION ALL SELECT 'USE_GERAR_TOKEN', '0' UNION ALL SELECT 'HIE_MAX_VINC_TOKEN', '1' UNION ALL
+  SELECT 'VND_TRANSF_UNIDADE', '1' UNION ALL SELECT 'VND_CLUBE_UNIDADE', '1'
+) AS V
+ WHERE NOT EXISTS (SELECT 1 FROM [tbl_parametro] AS P WHERE P.[nome] = V.[nome]);
+-- End of section: Academia start.

@@ -40,21 +40,23 @@ END//
 DELIMITER ;
 
 -- Seed: two students of the seed company and one class on each day of the week (dia 1 = Sunday).
-INSERT INTO [tbl_aluno] ([id], [status], [empresa_id], [codigo], [nome], [professor_id], [codigo_acesso], [tel_celular], [ult_ficha_treino_id])
-VALUES (1, 'AT', 1, '00123', 'ANA MARIA SILVA', 1, '4321', '11999990001', 1), (2, 'AT', 1, '00456', 'BRUNO COSTA', 1, NULL, NULL, NULL);
+INSERT INTO [tbl_aluno] ([id], [status], [empresa_id], [codigo], [nome], [professor_id], [codigo_acesso], [tel_celular], [ult_ficha_treino_id], [data_limite_acesso])
+VALUES (1, 'AT', 1, '00123', 'ANA MARIA SILVA', 1, '4321', '11999990001', 1, DATE_ADD(CURDATE(), INTERVAL 30 DAY)),
+       (2, 'AT', 1, '00456', 'BRUNO COSTA', 1, NULL, NULL, 2, DATE_ADD(CURDATE(), INTERVAL 30 DAY));
 INSERT INTO [tbl_horario_aula] ([status], [empresa_id], [nome], [funcionario_id], [publico], [duracao], [inicio], [dia], [local])
 VALUES ('AT', 1, 'SPINNING', 1, 'TODOS', 45, '07:00', 1, 'SALA 1'), ('AT', 1, 'SPINNING', 1, 'TODOS', 45, '07:00', 2, 'SALA 1'),
        ('AT', 1, 'SPINNING', 1, 'TODOS', 45, '07:00', 3, 'SALA 1'), ('AT', 1, 'SPINNING', 1, 'TODOS', 45, '07:00', 4, 'SALA 1'),
        ('AT', 1, 'SPINNING', 1, 'TODOS', 45, '07:00', 5, 'SALA 1'), ('AT', 1, 'SPINNING', 1, 'TODOS', 45, '07:00', 6, 'SALA 1'),
        ('AT', 1, 'SPINNING', 1, 'TODOS', 45, '07:00', 7, 'SALA 1');
--- Seed: the student 1's sheet (TreinoFrm, AcoesProfessorFrm) made from the model sheet 1 of the
--- fitness seed below (ModeloTreinoFrm), valid for 30 days.
+-- Seed: the sheets of students 1 and 2 (TreinoFrm, AcoesProfessorFrm) made from the model sheet 1
+-- of the fitness seed below (ModeloTreinoFrm), valid for 30 days; the student 2's sessions are used up.
 INSERT INTO [tbl_aluno_ficha_treino] ([id], [status], [empresa_id], [aluno_id], [professor_id], [ficha_treino_id], [objetivo], [descricao],
             [frequencia], [data_abertura], [data_validade], [sessao], [sessoes], [codigo_externo])
-VALUES (1, 'AT', 1, 1, 1, 1, 1, 'ADAPTACAO', 3, CURDATE(), DATE_ADD(CURDATE(), INTERVAL 30 DAY), 0, 20, 'AFT00001');
+VALUES (1, 'AT', 1, 1, 1, 1, 1, 'ADAPTACAO', 3, CURDATE(), DATE_ADD(CURDATE(), INTERVAL 30 DAY), 0, 20, 'AFT00001'),
+       (2, 'AT', 1, 2, 1, 1, 1, 'ADAPTACAO', 3, CURDATE(), DATE_ADD(CURDATE(), INTERVAL 30 DAY), 20, 20, 'AFT00002');
 INSERT INTO [tbl_aluno_exercicio_treino] ([status], [aluno_ficha_treino_id], [exercicio_treino_id], [divisao], [serie], [repeticao], [intervalo], [carga], [ordem], [descricao])
 VALUES ('AT', 1, 1, 'A', '3', '12', '60s', '20', 1, 'SUPINO RETO'), ('AT', 1, 2, 'A', '3', '12', '60s', '30', 2, 'PUXADA FRENTE'),
-       ('AT', 1, 3, 'B', '3', '15', '60s', '80', 1, 'LEG PRESS');
+       ('AT', 1, 3, 'B', '3', '15', '60s', '80', 1, 'LEG PRESS'), ('AT', 2, 1, 'A', '3', '12', '60s', '25', 1, 'SUPINO RETO');
 -- End of section: Totem (issue 17).
 
 -- ---------------------------------------------------------------------------------------------
@@ -1173,3 +1175,67 @@ SELECT 'AT', 1, V.[nome], V.[email], V.[codigo], G.[id], 'S', 0
         UNION ALL SELECT 'RITA PROFESSORA', 'rita@127.0.0.1', '3') AS V
  CROSS JOIN [administracao].[tbl_grupo] AS G WHERE G.[codigo] = '8' AND G.[nome] = 'Professores';
 -- End of section: Treino (issue 16).
+
+-- ---------------------------------------------------------------------------------------------
+-- Section: Totem (issue 17), part 2. The columns and order the kiosk reads from the training
+-- sheet objects of the sections above: objetivo_desc (TreinoFrm, ModeloTreinoFrm and the printed
+-- sheet of FitnessRelatorioStc; names as TreinoObjetivoEnm and the sheet editor's list), sexo_desc
+-- (ModeloTreinoFrm), exercises grouped by division in their order (ModeloTreinoFrm lists each
+-- division once only when the rows come grouped) and what the printed sheet reads: the teacher's
+-- council (professor_conselho), the plan's due date (data_vencto_plano: the access limit, as the
+-- recepcao reports), the title of the teacher (use_designacao_professor: 0 for the
+-- trainee group 9, as TreinoFrm), the next measurement (the last one plus the unit's DIAS_AFERICAO
+-- days) and the exercise's group and picture. These definitions replace the earlier ones.
+-- ---------------------------------------------------------------------------------------------
+CREATE OR REPLACE VIEW [viw_aluno] AS
+  SELECT A.*, P.[nome] AS [professor_nome], P.[grupo_id] AS [professor_grupo_id], P.[conselho] AS [professor_conselho],
+         A.[data_limite_acesso] AS [data_vencto_plano], C.[nome] AS [consultor_nome], E.[empresa_grupo_id], E.[nome] AS [empresa_desc],
+         TIMESTAMPDIFF(YEAR, A.[data_nascimento], CURDATE()) AS [idade],
+         DATEDIFF(CURDATE(), A.[data_ultimo_acesso]) AS [dias_ultimo_acesso],
+         F.[data_validade] AS [data_ult_validade_treino],
+         CASE WHEN A.[status] = 'CA' THEN 3 WHEN IFNULL(A.[data_limite_acesso], '1900-01-01') < CURDATE() THEN 1 ELSE 0 END AS [situacao]
+    FROM [fitness].[tbl_aluno] AS A
+    LEFT JOIN [administracao].[tbl_funcionario] AS P ON P.[id] = A.[professor_id]
+    LEFT JOIN [administracao].[tbl_funcionario] AS C ON C.[id] = A.[consultor_id]
+    LEFT JOIN [administracao].[tbl_empresa] AS E ON E.[id] = A.[empresa_id]
+    LEFT JOIN [fitness].[tbl_aluno_ficha_treino] AS F ON F.[id] = A.[ult_ficha_treino_id];
+
+CREATE OR REPLACE VIEW [viw_aluno_ficha_treino] AS
+  SELECT F.*, P.[nome] AS [professor_nome],
+         ELT(F.[objetivo], 'CONDICIONAMENTO', 'HIPERTROFIA', 'EMAGRECIMENTO', 'FORÇA', 'CLÍNICO', 'ESPORTIVO',
+             'LOCALIZADO', 'ADAPTAÇÃO', 'MANUTENÇÃO') AS [objetivo_desc],
+         CASE WHEN P.[grupo_id] = 9 THEN 0 ELSE 1 END AS [use_designacao_professor],
+         (SELECT DATE_ADD(MAX(M.[data_medida]), INTERVAL IFNULL((SELECT MAX(CAST(PA.[valor] AS INT)) FROM [administracao].[tbl_parametro] AS PA
+                                                               WHERE PA.[nome] = 'DIAS_AFERICAO' AND PA.[empresa_id] = F.[empresa_id]), 0) DAY)
+            FROM [fitness].[tbl_aluno_medida] AS M WHERE M.[aluno_id] = F.[aluno_id] AND M.[status] = 'AT') AS [data_prox_medida]
+    FROM [fitness].[tbl_aluno_ficha_treino] AS F
+    LEFT JOIN [administracao].[tbl_funcionario] AS P ON P.[id] = F.[professor_id];
+
+DROP PROCEDURE IF EXISTS [stp_ficha_treino_pesquisar];
+DROP PROCEDURE IF EXISTS [stp_exercicio_treino_pesquisar];
+DROP PROCEDURE IF EXISTS [stp_aluno_exercicio_treino_pesquisar];
+DELIMITER //
+CREATE PROCEDURE [stp_ficha_treino_pesquisar]()
+BEGIN
+  SELECT 'SELECT A.* FROM (SELECT F.*, ELT(F.[objetivo], ''CONDICIONAMENTO'', ''HIPERTROFIA'', ''EMAGRECIMENTO'', ''FORÇA'', ''CLÍNICO'',
+                                      ''ESPORTIVO'', ''LOCALIZADO'', ''ADAPTAÇÃO'', ''MANUTENÇÃO'') AS [objetivo_desc],
+                                  CASE F.[sexo] WHEN ''M'' THEN ''MASCULINO'' WHEN ''F'' THEN ''FEMININO'' END AS [sexo_desc]
+                             FROM [fitness].[tbl_ficha_treino] AS F) AS A
+           WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[descricao];' AS [sql_text];
+END//
+
+CREATE PROCEDURE [stp_exercicio_treino_pesquisar]()
+BEGIN
+  SELECT 'SELECT A.* FROM [fitness].[tbl_exercicio_treino] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[divisao], A.[ordem];' AS [sql_text];
+END//
+
+CREATE PROCEDURE [stp_aluno_exercicio_treino_pesquisar]()
+BEGIN
+  SELECT 'SELECT A.* FROM (SELECT X.*, E.[imagem_id], G.[descricao] AS [exercicio_grupo_desc]
+                             FROM [fitness].[tbl_aluno_exercicio_treino] AS X
+                             LEFT JOIN [fitness].[tbl_exercicio_treino] AS E ON E.[id] = X.[exercicio_treino_id]
+                             LEFT JOIN [fitness].[tbl_exercicio_grupo] AS G ON G.[id] = E.[exercicio_grupo_id]) AS A
+           WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[divisao], A.[ordem];' AS [sql_text];
+END//
+DELIMITER ;
+-- End of section: Totem (issue 17), part 2.

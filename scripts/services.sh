@@ -4,7 +4,8 @@
 #          db/ schema (loaded again whenever db/ changed), the SQL Server stand-in
 #          (stubs/SqlServer, built into bin/) on 127.0.0.1:1433, and bin/Settings.xml (written, or
 #          completed with keys it lacks), and the GatewayWsv web-service stand-in (stubs/GatewayWsv)
-#          on 127.0.0.1:8085 with its data in /tmp/gestor-services/gatewaywsv.
+#          on 127.0.0.1:8085 with its data in /tmp/gestor-services/gatewaywsv, and the printer stand-in
+#          (stubs/Printer: a CUPS queue writing each job to /tmp/gestor-services/impressao).
 #   stop:  the stand-ins and the MariaDB this script started.
 # Idempotent; needs no input. Logs in /tmp/gestor-services/.
 set -euo pipefail
@@ -69,6 +70,7 @@ case "${1:-}" in
     load_db
     start_tds
     start_wsv
+    bash stubs/Printer/printer.sh
     mono bin/Gestor.Stubs.SqlServer.exe --settings bin/Settings.xml
     ;;
   stop)

@@ -10,5 +10,7 @@ cd "$(dirname "$0")/.."
 bash scripts/services.sh start
 mono bin/Gestor.Stubs.SqlServer.exe --settings "$(dirname "$EXE")/Settings.xml"
 export MONO_IOMAP=all
+# The suite is written for the pt-BR culture (dates typed as dd/MM/yyyy, decimal comma).
+export LANG=pt_BR.UTF-8
 cd "$(dirname "$EXE")"
 if [ -n "${DISPLAY:-}" ]; then exec mono "$EXE" "$@"; else exec xvfb-run -a mono "$EXE" "$@"; fi

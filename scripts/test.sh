@@ -4,12 +4,16 @@
 set -uo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
+# The suite is written for the pt-BR culture (dates typed as dd/MM/yyyy, decimal comma).
+export LANG=pt_BR.UTF-8
 [ -f scripts/services.sh ] && bash scripts/services.sh start
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 out=$(mktemp -d)
 for dll in bin/*.Tests.dll; do
   name=$(basename "$dll" .dll)
-  xvfb-run -a mono "$RUNNER" "$dll" -noappdomain -parallel none -xml "$out/$name.xml" || true
+  # An assembly that hangs (a modal window nobody answers) is stopped and counted as one failure.
+  xvfb-run -a timeout -k 10 600 mono "$RUNNER" "$dll" -noappdomain -parallel none -xml "$out/$name.xml" || true
+  [ -s "$out/$name.xml" ] || { echo "$name: no result (stopped or crashed)"; echo "$name" >>"$out/missing"; }
 done
 python3 - "$out" <<'PY'
 import sys, glob, xml.etree.ElementTree as ET
@@ -17,6 +21,9 @@ p = f = 0
 for x in glob.glob(sys.argv[1] + "/*.xml"):
     for a in ET.parse(x).getroot().iter("assembly"):
         p += int(a.get("passed", 0)); f += int(a.get("failed", 0)) + int(a.get("errors", 0) or 0)
+import os
+m = sys.argv[1] + "/missing"
+if os.path.exists(m): f += len(open(m).read().split())
 print(f"{p} passed, {f} failed")
 sys.exit(1 if f or not p else 0)
 PY

@@ -1,38 +1,169 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using Briviza.Gestor.Desktop.Financeiro;
 using Briviza.Gestor.Desktop.Financeiro.Forms;
 using Briviza.Gestor.Desktop.Financeiro.Forms.Configuracao;
+using Briviza.Gestor.Desktop.Financeiro.Forms.Integracao;
+using Briviza.Gestor.Desktop.Financeiro.Pagamento;
+using Briviza.Gestor.Desktop.Financeiro.Recebimento;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Financeiro;
+using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Xunit;
+
+// The screens share SqlHlp.Instance and the session in Global: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Gestor.Tests.Financeiro
 {
     public class FinanceiroTests
     {
-        // The session as the login leaves it: settings of bin/Settings.xml, company 1 and its group.
+        // The session as the login leaves it: settings of bin/Settings.xml, company 1 loaded by
+        // Program.CarregarEmpresa and the admin user handed to Program.CreateUserSession.
         private static void Sessao()
         {
             DataTable Settings = new DataTable();
             Settings.ReadXml(Path.Combine(Path.GetDirectoryName(typeof(SqlHlp).Assembly.Location), "Settings.xml"));
             ContextHlp.SetCache("ContextHlp.TableSettings", Settings);
-            Global.Empresa = new EmpresaPst(1);
-            Global.Empresa.EmpresaGrupo.Carregar();
-            Global.Funcionario = new FuncionarioPst { Id = 1, Nome = "ADMIN" };
+            Control.CheckForIllegalCrossThreadCalls = false;
+            Assert.True((bool)Program("CarregarEmpresa", "1"));
+
+            // Parameters the Financeiro screens read (db/ seeds none of them yet): settle on
+            // today's date, split instalments by default, no NFS-e period rule.
+            ParametroPst Parametro = new ParametroPst(1);
+            foreach (string[] Item in new[] { new[] { "USE_BAIXA_FINANC_HOJE", "1" }, new[] { "USE_OPCAO_PARCEL", "1" },
+                                              new[] { "HIE_MAX_PERIODO_VENCTO_NFSE", "1" }, new[] { "REGRA_PERIODO_NFSE", "0" } })
+                if (Parametro.GetValor(Item[0], false, null) == null)
+                    Parametro.AddValor(Item[0], Item[1], "");
+            Global.RecarregarParametro();
+
+            FuncionarioPst Usuario = new FuncionarioPst(1);
+            Usuario.Grupo.Carregar();
+            Program("CreateUserSession", Usuario);
         }
 
+        // Program is internal to the application.
+        private static object Program(string Metodo, params object[] Argumentos)
+        {
+            return typeof(Global).Assembly.GetType("Briviza.Gestor.Desktop.Financeiro.Program").GetMethod(Metodo).Invoke(null, Argumentos);
+        }
+
+        private static string Marca(string Prefixo) { return Prefixo + " " + DateTime.Now.Ticks; }
+
+        private static T Campo<T>(Control Tela, string Nome) where T : Control { return (T)Tela.Controls.Find(Nome, true)[0]; }
+
+        private static void Chamar(object Tela, string Metodo)
+        {
+            Tela.GetType().BaseType.GetMethod(Metodo, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Tela, null);
+        }
+
+        // A search screen loads its lists on a worker thread (BasePesquisaFrm.Preparar): wait for it.
+        private static void Abrir(BaseFrm Tela)
+        {
+            Tela.Show();
+            Stopwatch Tempo = Stopwatch.StartNew();
+            while (!Tela.IsShowed && !Tela.IsDisposed && Tempo.Elapsed.TotalSeconds < 60)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        private static DataTable Linhas(string Tabela, string Observacao)
+        {
+            return SqlHlp.Instance.ExecuteReader("SELECT [id], [status], [valor], [parcela], [data_vencimento], [data_baixa], [extrato_id], [tipo_documento_id] FROM [financeiro].[" + Tabela + "] WHERE [observacao] = @obs ORDER BY [parcela]",
+                new[] { SqlHlp.Instance.CreateVarcharParameter("@obs", 255, Observacao) });
+        }
+
+        /// <summary>
+        /// Answers each message box the screen opens with Yes (OK), as the operator confirming, and
+        /// keeps its text.
+        /// </summary>
+        private sealed class Caixas : IDisposable
+        {
+            public readonly List<string> Textos = new List<string>();
+            private readonly HashSet<Form> Vistas = new HashSet<Form>();
+            private readonly System.Windows.Forms.Timer Relogio = new System.Windows.Forms.Timer { Interval = 50 };
+
+            public Caixas()
+            {
+                Relogio.Tick += (s, e) =>
+                {
+                    foreach (Form Caixa in Application.OpenForms.Cast<Form>().Where(F => F.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        if (!Vistas.Add(Caixa)) continue;
+                        Textos.Add(Convert.ToString(Caixa.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(Caixa)));
+                        Caixa.DialogResult = DialogResult.Yes;
+                    }
+                };
+                Relogio.Start();
+            }
+
+            public void Dispose() { Relogio.Dispose(); }
+        }
+
+        // The screens with the error message kept instead of shown.
         private class CentroEditor : CentroEditorFrm
         {
             public List<string> Erros = new List<string>();
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
-            protected override void ShowSavedMessage(string SavedMessage) { }
+        }
+
+        private class FornecedorEditor : FornecedorEditorFrm
+        {
+            public List<string> Erros = new List<string>();
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+        }
+
+        private class RecebimentoEditor : RecebimentoEditorFrm
+        {
+            public List<string> Erros = new List<string>();
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+        }
+
+        private class Recebimentos : RecebimentoFrm
+        {
+            public List<string> Erros = new List<string>();
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+        }
+
+        private class PagamentoEditor : PagamentoEditorFrm
+        {
+            public List<string> Erros = new List<string>();
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+        }
+
+        private class Pagamentos : PagamentoFrm
+        {
+            public List<string> Erros = new List<string>();
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+        }
+
+        private class TaxaCartaoEditor : PagamentoTaxaCartaoEditorFrm
+        {
+            public List<string> Erros = new List<string>();
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+        }
+
+        private class ExtratoImportacao : ExtratoImportacaoFrm
+        {
+            public List<string> Erros = new List<string>();
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+        }
+
+        private class NFSe : NFSeFrm
+        {
+            public List<string> Erros = new List<string>();
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
         }
 
         [Fact]
@@ -54,26 +185,239 @@ namespace Gestor.Tests.Financeiro
         public void CostCentresAreCreatedAndABlankNameIsRefused()
         {
             Sessao();
-            string Marca = "CENTRO " + DateTime.Now.Ticks;
+            string Nome = Marca("CENTRO");
             using (CentroEditor Editor = new CentroEditor { TipoFixo = -1 })
             {
                 Editor.ExecSalvar(true, false, false);
                 Assert.False(Editor.Salvou);
                 Assert.Single(Editor.Erros);
 
-                foreach (string Nome in new[] { Marca + " A", Marca + " B" })
+                foreach (string Item in new[] { Nome + " A", Nome + " B" })
                 {
-                    Editor.Controls.Find("txtNome", true)[0].Text = Nome;
+                    Editor.Controls.Find("txtNome", true)[0].Text = Item;
                     Editor.ExecSalvar(true, false, false);
                     Assert.True(Editor.Salvou);
                 }
             }
 
             CentroPst Centro = new CentroPst { Filters = new List<BaseMdl.Filter>() };
-            Centro.Filters.Add(new BaseMdl.Filter("[nome]", BaseMdl.FilterModeEnm.Like, Marca + "%"));
+            Centro.Filters.Add(new BaseMdl.Filter("[nome]", BaseMdl.FilterModeEnm.Like, Nome + "%"));
             DataTable Tabela = Centro.Pesquisar();
             Assert.Equal(2, Tabela.Rows.Count);
             Assert.All(Tabela.Rows.Cast<DataRow>(), Row => Assert.Equal(-1, Convert.ToInt32(Row["tipo"])));
+        }
+
+        [Fact]
+        public void SuppliersAreCreatedAndABlankNameIsRefused()
+        {
+            Sessao();
+            string Nome = Marca("FORNECEDOR");
+            using (FornecedorEditor Editor = new FornecedorEditor())
+            {
+                Editor.Show();
+                Editor.ExecSalvar(true, false, false);
+                Assert.False(Editor.Salvou);
+                Assert.Single(Editor.Erros);
+
+                foreach (string Item in new[] { Nome + " A", Nome + " B" })
+                {
+                    Campo<Control>(Editor, "txtNome").Text = Item;
+                    Campo<Control>(Editor, "txtMunicipio").Text = "Recife";
+                    Editor.ExecSalvar(true, false, false);
+                    Assert.True(Editor.Salvou, string.Join("; ", Editor.Erros));
+                }
+            }
+
+            FornecedorPst Fornecedor = new FornecedorPst { Filters = new List<BaseMdl.Filter> { new BaseMdl.Filter("A.[nome]", BaseMdl.FilterModeEnm.Like, Nome + "%") } };
+            DataTable Tabela = Fornecedor.Pesquisar();
+            Assert.Equal(2, Tabela.Rows.Count);
+            Assert.All(Tabela.Rows.Cast<DataRow>(), Row => Assert.Equal("RECIFE", Row["municipio"]));
+        }
+
+        /// <summary>
+        /// Two instalments split from one total (Dividir), a month apart; reverting an open one is
+        /// refused, then both are scheduled, settled and reverted.
+        /// </summary>
+        [Fact]
+        public void ReceivableInInstalmentsIsScheduledSettledAndReverted()
+        {
+            Sessao();
+            string Observacao = Marca("RECEBER");
+            DateTime Vencimento = DateTime.Today.AddDays(10);
+            using (Caixas Caixas = new Caixas())
+            {
+                using (RecebimentoEditor Editor = new RecebimentoEditor())
+                {
+                    Editor.Show();
+                    Campo<Control>(Editor, "txtValor").Text = "300";
+                    Campo<Control>(Editor, "txtParcelas").Text = "2";
+                    Campo<Control>(Editor, "txtObservacao").Text = Observacao;
+                    Campo<DateTimePicker>(Editor, "dtpVencto").Value = Vencimento;
+                    Campo<RadioButton>(Editor, "rbtDividir").Checked = true;
+                    Editor.ExecSalvar(true, false, false);
+                    Assert.True(Editor.Salvou, string.Join("; ", Editor.Erros));
+                }
+                Assert.Contains("Confirma a inclusão de 2 parcelas?", Caixas.Textos);
+
+                DataTable Parcelas = Linhas("tbl_recebimento", Observacao);
+                Assert.Equal(2, Parcelas.Rows.Count);
+                Assert.All(Parcelas.Rows.Cast<DataRow>(), Row => Assert.Equal(150.0, Convert.ToDouble(Row["valor"])));
+                Assert.Equal(Vencimento.AddMonths(1), Convert.ToDateTime(Parcelas.Rows[1]["data_vencimento"]));
+
+                using (Recebimentos Lista = new Recebimentos { Acao = RecebimentoFrm.AcaoEnm.REVERTER })
+                {
+                    Abrir(Lista);
+                    Campo<Control>(Lista, "txtObs").Text = Observacao;
+                    Lista.Buscar();
+                    Lista.DataGrid.SelectAll();
+                    Assert.Equal(2, Lista.ObterSelecao().Count);
+
+                    Chamar(Lista, "Reverter");
+                    Assert.Contains("que não permite reverter", Assert.Single(Lista.Erros));
+
+                    Chamar(Lista, "Agendar");
+                    Assert.All(Linhas("tbl_recebimento", Observacao).Rows.Cast<DataRow>(), Row => Assert.Equal("AG", Row["status"]));
+                    Chamar(Lista, "Baixar");
+                    Assert.All(Linhas("tbl_recebimento", Observacao).Rows.Cast<DataRow>(), Row => { Assert.Equal("BX", Row["status"]); Assert.Equal(DateTime.Today, Convert.ToDateTime(Row["data_baixa"]).Date); });
+                    Chamar(Lista, "Reverter");
+                    Assert.All(Linhas("tbl_recebimento", Observacao).Rows.Cast<DataRow>(), Row => { Assert.Equal("AB", Row["status"]); Assert.Equal(DBNull.Value, Row["data_baixa"]); });
+                    Assert.Single(Lista.Erros);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Two instalments repeating the value (Repetir) are paid; paying them again is refused.
+        /// </summary>
+        [Fact]
+        public void PayableInInstalmentsIsEnteredAndPaid()
+        {
+            Sessao();
+            string Observacao = Marca("PAGAR");
+            using (Caixas Caixas = new Caixas())
+            {
+                using (PagamentoEditor Editor = new PagamentoEditor())
+                {
+                    Editor.Show();
+                    Campo<Control>(Editor, "txtValor").Text = "80";
+                    Campo<Control>(Editor, "txtParcelas").Text = "2";
+                    Campo<Control>(Editor, "txtObservacao").Text = Observacao;
+                    Campo<DateTimePicker>(Editor, "dtpVencto").Value = DateTime.Today;
+                    Campo<RadioButton>(Editor, "rbtRepetir").Checked = true;
+                    Editor.ExecSalvar(true, false, false);
+                    Assert.True(Editor.Salvou, string.Join("; ", Editor.Erros));
+                }
+
+                DataTable Parcelas = Linhas("tbl_pagamento", Observacao);
+                Assert.Equal(2, Parcelas.Rows.Count);
+                Assert.All(Parcelas.Rows.Cast<DataRow>(), Row => Assert.Equal(80.0, Convert.ToDouble(Row["valor"])));
+
+                using (Pagamentos Lista = new Pagamentos { Acao = PagamentoFrm.AcaoEnm.BAIXAR })
+                {
+                    Abrir(Lista);
+                    Campo<Control>(Lista, "txtObs").Text = Observacao;
+                    Lista.Buscar();
+                    Lista.DataGrid.SelectAll();
+
+                    Chamar(Lista, "Baixar");
+                    Assert.Empty(Lista.Erros);
+                    Assert.All(Linhas("tbl_pagamento", Observacao).Rows.Cast<DataRow>(), Row => Assert.Equal("BX", Row["status"]));
+
+                    Chamar(Lista, "Baixar");
+                    Assert.Contains("que não permite baixar", Assert.Single(Lista.Erros));
+                }
+            }
+        }
+
+        /// <summary>
+        /// A card fee becomes a payable already settled, by transfer, due and paid on the date given.
+        /// </summary>
+        [Fact]
+        public void CardFeeIsEnteredAsASettledTransfer()
+        {
+            Sessao();
+            string Observacao = Marca("OPERADORA: REDE; BANDEIRA: VISA; VALOR:");
+            using (TaxaCartaoEditor Editor = new TaxaCartaoEditor { Valor = 12.5f, Observacao = Observacao, FormActionType = FormActionTypeList.Incluir })
+            {
+                Editor.Show();
+                Campo<DateTimePicker>(Editor, "dtpBaixa").Value = DateTime.Today.AddDays(-3);
+                Editor.ExecSalvar(true, false, false);
+                Assert.True(Editor.Salvou, string.Join("; ", Editor.Erros));
+            }
+
+            DataRow Taxa = Linhas("tbl_pagamento", Observacao).Rows.Cast<DataRow>().Single();
+            Assert.Equal("BX", Taxa["status"]);
+            Assert.Equal(12.5, Convert.ToDouble(Taxa["valor"]));
+            Assert.Equal(DateTime.Today.AddDays(-3), Convert.ToDateTime(Taxa["data_vencimento"]).Date);
+            Assert.Equal(Convert.ToDateTime(Taxa["data_vencimento"]).Date, Convert.ToDateTime(Taxa["data_baixa"]).Date);
+            Assert.Equal(new FormaPagamentoPst("TRF").Id, Convert.ToInt32(Taxa["tipo_documento_id"]));
+        }
+
+        /// <summary>
+        /// Two statement lines, as the spreadsheet reading leaves them in the grid, each paying a
+        /// payable: refused without a bank account, then saved and processed.
+        /// </summary>
+        [Fact]
+        public void BankStatementIsEnteredAndProcessed()
+        {
+            Sessao();
+            string Observacao = Marca("EXTRATO");
+            BancoPst Banco = new BancoPst { Status = "AT", Nome = "237 - Bradesco", Banco = "237" };
+            Banco.Incluir(out int BancoId);
+            new ContaBancariaPst { Status = "AT", Nome = Observacao, Banco = new BancoPst { Id = BancoId }, EmpresaGrupo = Global.Empresa.EmpresaGrupo }.Incluir(out int ContaId);
+            int[] Pagamentos = new int[2];
+            for (int i = 0; i < 2; i++)
+                new PagamentoPst { Status = "AB", Empresa = Global.Empresa, DataEmissao = DateTime.Now, DataVencimento = DateTime.Today, Valor = 40f + i, Parcela = 1, Parcelas = 1, Observacao = Observacao }.Incluir(out Pagamentos[i]);
+
+            using (Caixas Caixas = new Caixas())
+            using (ExtratoImportacao Tela = new ExtratoImportacao())
+            {
+                Abrir(Tela);
+                DataTable Extrato = new DataTable();
+                foreach (string Coluna in new[] { "data_extrato", "descricao", "documento", "credito", "debito", "conta_financeira_desc", "empresa_nome", "observacao",
+                                                  "fornecedor_nome", "tipo_documento_desc", "pagamentos", "recebimentos", "codigo_externo", "resultado" })
+                    Extrato.Columns.Add(Coluna, typeof(string));
+                foreach (string Coluna in new[] { "id", "conta_financeira_id", "empresa_id", "fornecedor_id", "tipo_documento_id" })
+                    Extrato.Columns.Add(Coluna, typeof(int));
+                Extrato.Columns.Add("data_lancto", typeof(DateTime));
+                for (int i = 0; i < 2; i++)
+                {
+                    DataRow Linha = Extrato.Rows.Add();
+                    Linha["id"] = -1 - i; Linha["data_lancto"] = DateTime.Today; Linha["descricao"] = "PAGTO " + i; Linha["debito"] = "-" + (40 + i);
+                    Linha["pagamentos"] = Convert.ToString(Pagamentos[i]); Linha["codigo_externo"] = Observacao.Replace(" ", "").Substring(0, 10) + i; Linha["observacao"] = Observacao;
+                }
+                Tela.DataGrid.DataSource = Extrato;
+                Campo<ComboBox>(Tela, "cmbContaBancaria").SelectedIndex = -1;
+
+                Chamar(Tela, "Salvar");
+                Assert.Contains("Conta bancária não informada", Assert.Single(Tela.Erros));
+
+                Campo<ComboBox>(Tela, "cmbContaBancaria").SelectedValue = ContaId;
+                Chamar(Tela, "Salvar");
+                Assert.Single(Tela.Erros);
+                Assert.Contains("Operação realizada com sucesso.", Caixas.Textos);
+            }
+
+            DataTable Pagos = Linhas("tbl_pagamento", Observacao);
+            Assert.Equal(2, Pagos.Rows.Count);
+            Assert.All(Pagos.Rows.Cast<DataRow>(), Row => { Assert.Equal("BX", Row["status"]); Assert.NotEqual(DBNull.Value, Row["extrato_id"]); });
+        }
+
+        /// <summary>
+        /// The NFS-e screen asks the web-service stand-in for the providers; it refuses NFS-e
+        /// operations and the screen shows that answer.
+        /// </summary>
+        [Fact]
+        public void NFSeScreenShowsTheWebServiceAnswer()
+        {
+            Sessao();
+            using (NFSe Tela = new NFSe())
+            {
+                Abrir(Tela);
+                string Erro = Assert.Single(Tela.Erros);
+                Assert.Contains("Não foi possível executar a operação de coletar lista de prestador (CIM) nota", Erro);
+                Assert.Contains("Serviço externo indisponível: NFSeConfigPesquisar", Erro);
+            }
         }
     }
 }

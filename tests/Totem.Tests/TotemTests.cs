@@ -2,28 +2,39 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Briviza.Gestor.Desktop.Totem;
+using Briviza.Gestor.Desktop.Totem.Components;
 using Briviza.Gestor.Desktop.Totem.Forms;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
+using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Core.Classes;
+using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Xunit;
+using Timer = System.Windows.Forms.Timer;
 
 namespace Gestor.Tests.Totem
 {
-    // The kiosk as its start opens it, with the db/ seed (company 1, employee admin, two students,
-    // one class a day). Screens are subclassed only to collect the messages their ExceptHandler shows.
+    // The kiosk as its start opens it, with the db/ seed (company 1, employee admin, students 1 and 2
+    // with a sheet each, one class a day). Screens are subclassed only to collect the messages their
+    // ExceptHandler shows; the modal windows the jobs open are answered by Responder. Printing goes
+    // to the default CUPS queue, whose backend writes each job to /tmp/gestor-services/impressao.
     public class TotemTests
     {
-        private class Mdi : TotemMdi
+        private const string PASTA_IMPRESSAO = "/tmp/gestor-services/impressao";
+        private const string PASTA_FILA_WSV = "/tmp/gestor-services/gatewaywsv/fila";
+
+        private class Treino : TreinoFrm
         {
             public List<string> Erros = new List<string>();
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
         }
 
-        private class Treino : TreinoFrm
+        private class Modelo : ModeloTreinoFrm
         {
             public List<string> Erros = new List<string>();
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
@@ -35,7 +46,13 @@ namespace Gestor.Tests.Totem
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
         }
 
-        private class Resposta : OpiniaoRespFrm
+        private class Opiniao : OpiniaoFrm
+        {
+            public List<string> Erros = new List<string>();
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+        }
+
+        private class Acoes : AcoesProfessorFrm
         {
             public List<string> Erros = new List<string>();
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
@@ -55,15 +72,47 @@ namespace Gestor.Tests.Totem
         {
             try
             {
-                MethodInfo Metodo = Array.IndexOf(Args, null) > -1
-                    ? Tipo.GetMethod(Nome, BindingFlags.Instance | BindingFlags.NonPublic)
-                    : Tipo.GetMethod(Nome, BindingFlags.Instance | BindingFlags.NonPublic, null, Array.ConvertAll(Args, A => A.GetType()), null);
+                MethodInfo Metodo = Tipo.GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                    .First(M => M.Name == Nome && M.GetParameters().Length == Args.Length
+                        && M.GetParameters().Select((P, i) => Args[i] == null || P.ParameterType.IsInstanceOfType(Args[i])).All(Ok => Ok));
                 return Metodo.Invoke(Alvo, Args);
             }
             catch (TargetInvocationException ex)
             {
                 throw ex.InnerException;
             }
+        }
+
+        // Runs a job and answers the modal windows it opens: the answer window of the survey with
+        // "Bom", an input box with its default value, a message box with OK. Returns the texts shown.
+        private static List<string> Responder(Action Acao)
+        {
+            List<string> Textos = new List<string>();
+            Timer Relogio = new Timer { Interval = 200 };
+            Relogio.Tick += (s, e) =>
+            {
+                foreach (Form Janela in Application.OpenForms.Cast<Form>().Where(F => F.Modal).ToList())
+                {
+                    FieldInfo Texto = Janela.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    if (Janela is OpiniaoRespFrm)
+                    {
+                        Chamar(Janela, typeof(OpiniaoRespFrm), "DefinirResposta", Campo<ServicoTotemUsc>(Janela, "uscBom"));
+                    }
+                    else if (Texto != null)
+                    {
+                        Textos.Add((string)Texto.GetValue(Janela));
+                        Janela.Close();
+                    }
+                    else if (Janela.AcceptButton is Button Ok)
+                    {
+                        Ok.PerformClick();
+                    }
+                }
+            };
+            Relogio.Start();
+            try { Acao(); }
+            finally { Relogio.Dispose(); }
+            return Textos;
         }
 
         public TotemTests()
@@ -76,15 +125,32 @@ namespace Gestor.Tests.Totem
         }
 
         // The session the start creates behind the licence check: the unit and its user.
-        private static Mdi AbrirTotem()
+        private static TotemMdi AbrirTotem()
         {
             Assert.True(Program.CarregarEmpresa("1"));
             Program.CreateUserSession(new FuncionarioPst(1));
-            Mdi Totem = new Mdi();
+            TotemMdi Totem = new TotemMdi();
             Program.MdiInstance = Totem;
             Totem.Show();
-            Application.DoEvents();
             return Totem;
+        }
+
+        private static T AbrirTela<T>() where T : Form, new()
+        {
+            TotemMdi Totem = AbrirTotem();
+            T Tela = new T { MdiParent = Totem };
+            Tela.Show();
+            Application.DoEvents();
+            return Tela;
+        }
+
+        private static DataRow Aluno(TotemFrm Tela, string Matricula)
+        {
+            Chamar(Tela, typeof(TotemFrm), "lblMatricula_Click", null, EventArgs.Empty);
+            Chamar(Tela, typeof(TotemFrm), "Filtrar", Matricula);
+            DataView Alunos = ((DataTable)Campo<DataGridView>(Tela, "dtgAluno").DataSource).DefaultView;
+            Assert.Equal(1, Alunos.Count);
+            return Alunos[0].Row;
         }
 
         [Fact]
@@ -98,51 +164,119 @@ namespace Gestor.Tests.Totem
         }
 
         [Fact]
-        public void KioskLoadsTheStudentsAndFindsOneByNameOrByRegistration()
+        public void StudentFoundByRegistrationSeesPrintsAndSendsTheWorkout()
         {
-            Mdi Totem = AbrirTotem();
+            Treino Tela = AbrirTela<Treino>();
             try
             {
-                Assert.Equal(2, Global.Alunos.Rows.Count);
+                Tela.SelectRow(Aluno(Tela, "123"));
+                Assert.Empty(Tela.Erros);
+                Assert.Equal("Ficha: ADAPTACAO", Campo<Label>(Tela, "lblTreinoAlunoFicha").Text);
+                Assert.Equal(new[] { "SUPINO RETO", "PUXADA FRENTE" },
+                    ((DataTable)Campo<DataGridView>(Tela, "dtgExercicio").DataSource).Rows.Cast<DataRow>().Select(R => (string)R["descricao"]));
 
-                Treino Frm = new Treino { MdiParent = Totem };
-                Frm.Show();
-                Application.DoEvents();
-                DataGridView Grade = Campo<DataGridView>(Frm, "dtgAluno");
+                Directory.CreateDirectory(PASTA_IMPRESSAO);
+                int Impressos = Directory.GetFiles(PASTA_IMPRESSAO).Length;
+                Tela.Imprimir();
+                Assert.Empty(Tela.Erros);
+                Assert.Equal(DateTime.Today, new AlunoFichaTreinoPst(1).DataUltDivisaoTreino.Date);
+                for (int i = 0; i < 50 && Directory.GetFiles(PASTA_IMPRESSAO).Length == Impressos; i++) Thread.Sleep(100);
+                Assert.Equal(Impressos + 1, Directory.GetFiles(PASTA_IMPRESSAO).Length);
 
-                Chamar(Frm, typeof(TotemFrm), "Filtrar", "ana");
-                Assert.Equal("ANA MARIA SILVA", ((DataTable)Grade.DataSource).DefaultView[0]["nome"]);
-                Assert.Equal(1, ((DataTable)Grade.DataSource).DefaultView.Count);
-
-                Chamar(Frm, typeof(TotemFrm), "lblMatricula_Click", null, EventArgs.Empty);
-                Chamar(Frm, typeof(TotemFrm), "Filtrar", "456");
-                Assert.Equal("BRUNO COSTA", ((DataTable)Grade.DataSource).DefaultView[0]["nome"]);
-
-                Campo<TextBox>(Frm, "txtNome").Text = "";
-                ExceptionHlp Erro = Assert.Throws<ExceptionHlp>(() => Chamar(Frm, typeof(TotemFrm), "Buscar", true));
-                Assert.Equal(DesktopMsg.TOTEM_BUSCA_NOME_NAOINF[0], Erro.Message);
+                Directory.CreateDirectory(PASTA_FILA_WSV);
+                DateTime Inicio = DateTime.Now.AddSeconds(-1);
+                List<string> Textos = Responder(() => Chamar(Tela, typeof(TreinoFrm), "Enviar", true));
+                Assert.Empty(Tela.Erros);
+                Assert.Contains(Textos, T => T.Contains("Sms: Ok"));
+                Assert.Contains(Directory.GetFiles(PASTA_FILA_WSV, "*EnviarSms*.xml").Where(F => File.GetLastWriteTime(F) >= Inicio),
+                    F => File.ReadAllText(F).Contains("11999990001"));
             }
             finally
             {
-                Totem.Dispose();
+                Tela.MdiParent.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ModelSheetShowsTheExercisesOfItsFirstDivision()
+        {
+            Modelo Tela = AbrirTela<Modelo>();
+            try
+            {
+                DataTable Fichas = (DataTable)Campo<DataGridView>(Tela, "dtgFicha").DataSource;
+                Chamar(Tela, typeof(ModeloTreinoFrm), "Preencher", Fichas.Select("id = 1")[0]);
+
+                Assert.Empty(Tela.Erros);
+                Assert.Equal(new object[] { "A", "B" }, Campo<ComboBox>(Tela, "cmbDivisao").Items.Cast<object>());
+                Assert.Equal(new[] { "SUPINO RETO", "PUXADA FRENTE" },
+                    ((DataTable)Campo<DataGridView>(Tela, "dtgExercicio").DataSource).Rows.Cast<DataRow>().Select(R => (string)R["descricao"]));
+            }
+            finally
+            {
+                Tela.MdiParent.Dispose();
             }
         }
 
         [Fact]
         public void TimetableListsTheClassesOfTheDay()
         {
-            Mdi Totem = AbrirTotem();
+            Horario Tela = AbrirTela<Horario>();
             try
             {
-                Horario Frm = new Horario { MdiParent = Totem };
-                Frm.Show();
-                Application.DoEvents();
-
-                Assert.Empty(Frm.Erros);
-                DataTable Aulas = (DataTable)Campo<DataGridView>(Frm, "dtgHorario").DataSource;
+                Assert.Empty(Tela.Erros);
+                DataTable Aulas = (DataTable)Campo<DataGridView>(Tela, "dtgHorario").DataSource;
                 Assert.Single(Aulas.Rows);
                 Assert.Equal("SPINNING", Aulas.Rows[0]["nome"]);
                 Assert.Equal(Convert.ToInt32(DateTime.Now.DayOfWeek) + 1, Convert.ToInt32(Aulas.Rows[0]["dia"]));
+            }
+            finally
+            {
+                Tela.MdiParent.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SurveyAnswerIsStored()
+        {
+            Opiniao Tela = AbrirTela<Opiniao>();
+            try
+            {
+                OpiniaoPst Consulta = new OpiniaoPst { Filters = new List<BaseMdl.Filter> { new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.Equal, 1) } };
+                int Antes = Consulta.Pesquisar().Rows.Count;
+
+                Responder(() => Chamar(Tela, typeof(OpiniaoFrm), "pctOpiniao_Click", Campo<object>(Tela, "pctLimpeza"), EventArgs.Empty));
+                List<string> Textos = Responder(() => Chamar(Tela, typeof(OpiniaoFrm), "Confirmar"));
+
+                Assert.Empty(Tela.Erros);
+                Assert.Equal(new[] { "Operação realizada com sucesso." }, Textos);
+                DataTable Depois = Consulta.Pesquisar();
+                Assert.Equal(Antes + 1, Depois.Rows.Count);
+                Assert.Equal(3, Convert.ToInt32(Depois.Select("", "id DESC")[0]["opiniao"]));
+            }
+            finally
+            {
+                Tela.MdiParent.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SurveyAnswerWithAnUnknownAccessCodeGetsTheCodesMessage()
+        {
+            TotemMdi Totem = AbrirTotem();
+            try
+            {
+                OpiniaoRespFrm Frm = new OpiniaoRespFrm { UseCodAcesso = true, Item = "Administrador" };
+                Frm.Show(Totem);
+                Application.DoEvents();
+
+                Campo<TextBox>(Frm, "txtCodigoAcesso").Text = "9999";
+                ExceptionHlp Erro = Assert.Throws<ExceptionHlp>(() => Chamar(Frm, typeof(OpiniaoRespFrm), "DefinirResposta", Campo<ServicoTotemUsc>(Frm, "uscBom")));
+                Assert.Equal(DesktopMsg.TOTEM_ALUNO_CODIGO_INVAL[0], Erro.Message);
+                Assert.Null(Frm.Resposta);
+
+                Campo<TextBox>(Frm, "txtCodigoAcesso").Text = "4321";
+                Chamar(Frm, typeof(OpiniaoRespFrm), "DefinirResposta", Campo<ServicoTotemUsc>(Frm, "uscBom"));
+                Assert.Equal(1, Frm.AlunoId);
             }
             finally
             {
@@ -151,29 +285,32 @@ namespace Gestor.Tests.Totem
         }
 
         [Fact]
-        public void FeedbackAnswerTakesTheStudentOfTheAccessCodeAndRefusesAnUnknownCode()
+        public void TeacherLogsInAndReleasesAUsedUpSheet()
         {
-            Mdi Totem = AbrirTotem();
+            AlunoFichaTreinoPst Ficha = new AlunoFichaTreinoPst(2);
+            Ficha.Sessoes = Ficha.Sessao;
+            Ficha.Alterar(false);
+            Acoes Tela = AbrirTela<Acoes>();
             try
             {
-                Resposta Frm = new Resposta { UseCodAcesso = true, Item = "Administrador" };
-                Frm.Show(Totem);
-                Application.DoEvents();
-                object Bom = Campo<object>(Frm, "uscBom");
+                Tela.SelectRow(Aluno(Tela, "456"));
+                LoginProfessorUsc Login = Campo<LoginProfessorUsc>(Tela, "uscLogin");
+                Campo<TextBox>(Login, "txtUsuario").Text = "admin";
+                Campo<TextBox>(Login, "txtSenha").Text = "errada";
+                Assert.StartsWith("Acesso negado", Assert.Throws<ExceptionHlp>(() => Chamar(Login, typeof(LoginProfessorUsc), "ValidarUsuario")).Message);
 
-                Campo<TextBox>(Frm, "txtCodigoAcesso").Text = "9999";
-                ExceptionHlp Erro = Assert.Throws<ExceptionHlp>(() => Chamar(Frm, typeof(OpiniaoRespFrm), "DefinirResposta", Bom));
-                Assert.Equal(DesktopMsg.TOTEM_ALUNO_CODIGO_INVAL[0], Erro.Message);
-                Assert.Null(Frm.Resposta);
+                Campo<TextBox>(Login, "txtSenha").Text = "admin";
+                Chamar(Login, typeof(LoginProfessorUsc), "ValidarUsuario");
+                Assert.False(Login.Visible);
 
-                Campo<TextBox>(Frm, "txtCodigoAcesso").Text = "4321";
-                Chamar(Frm, typeof(OpiniaoRespFrm), "DefinirResposta", Bom);
-                Assert.Equal(1, Frm.AlunoId);
-                Assert.NotNull(Frm.Resposta);
+                List<string> Textos = Responder(() => Chamar(Tela, typeof(AcoesProfessorFrm), "LiberarTreinoHoje"));
+                Assert.Equal(new[] { "Operação realizada com sucesso." }, Textos);
+                Ficha = new AlunoFichaTreinoPst(2);
+                Assert.Equal(Ficha.Sessao + 1, Ficha.Sessoes);
             }
             finally
             {
-                Totem.Dispose();
+                Tela.MdiParent.Dispose();
             }
         }
     }

@@ -10,6 +10,9 @@ namespace Briviza.Gestor.Library.Business.Classes.Enums
 		/// </summary>
 		ESPONTANEO     =  0,
 		INDICACAO       = 1,
-		CAPTACAO       = 2
+		CAPTACAO       = 2,
+
+		// Other names the callers use.
+		Visitante = ESPONTANEO,
 	}
 }

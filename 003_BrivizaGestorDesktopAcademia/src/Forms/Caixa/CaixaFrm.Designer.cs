@@ -1,10 +1,47 @@
+using Briviza.Gestor.Library.Components.Windows.Common;
+using Briviza.Gestor.Library.Components.Windows.Menus;
+
 namespace Briviza.Gestor.Desktop.Academia.Forms.Caixa
 {
     partial class CaixaFrm
     {
+        private LabelCmp lblDataLancto;
+        private DateTimePickerCmp dtpDataLancto;
+        private CheckBoxCmp chkAbertos;
+        private ToolStripMenuItemCmp mnuFechar;
+        private ToolStripMenuItemCmp mnuResumo;
+
         private void InitializeComponent()
         {
+            this.lblDataLancto = new LabelCmp();
+            this.dtpDataLancto = new DateTimePickerCmp();
+            this.chkAbertos = new CheckBoxCmp();
+            this.mnuFechar = new ToolStripMenuItemCmp();
+            this.mnuResumo = new ToolStripMenuItemCmp();
             this.SuspendLayout();
+            this.lblDataLancto.Location = new System.Drawing.Point(10, 30);
+            this.lblDataLancto.Size = new System.Drawing.Size(40, 20);
+            this.lblDataLancto.Text = "Data";
+            this.dtpDataLancto.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpDataLancto.Location = new System.Drawing.Point(55, 27);
+            this.dtpDataLancto.Name = "dtpDataLancto";
+            this.dtpDataLancto.ShowCheckBox = true;
+            this.dtpDataLancto.Size = new System.Drawing.Size(140, 25);
+            this.chkAbertos.Location = new System.Drawing.Point(215, 28);
+            this.chkAbertos.Name = "chkAbertos";
+            this.chkAbertos.Size = new System.Drawing.Size(160, 22);
+            this.chkAbertos.Text = "Somente abertos";
+            this.grpOpcoesPesquisa.Controls.Add(this.lblDataLancto);
+            this.grpOpcoesPesquisa.Controls.Add(this.dtpDataLancto);
+            this.grpOpcoesPesquisa.Controls.Add(this.chkAbertos);
+            this.mnuFechar.Name = "mnuFechar";
+            this.mnuFechar.Text = "Fechar Caixa";
+            this.mnuFechar.Click += new System.EventHandler(this.mnuFechar_Click);
+            this.mnuResumo.Name = "mnuResumo";
+            this.mnuResumo.Text = "Resumo";
+            this.mnuResumo.Click += new System.EventHandler(this.mnuResumo_Click);
+            this.mnuJanela.Items.Add(this.mnuFechar);
+            this.mnuJanela.Items.Add(this.mnuResumo);
             // 
             // CaixaFrm
             // 
@@ -12,8 +49,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Caixa
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(900, 560);
             this.Name = "CaixaFrm";
-            this.Text = "Caixa";
-            this.Title = "Caixa";
+            this.Text = "Caixas";
+            this.Title = "Caixas";
             this.ResumeLayout(false);
             this.PerformLayout();
         }

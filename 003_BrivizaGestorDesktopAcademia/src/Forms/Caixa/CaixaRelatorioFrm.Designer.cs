@@ -1,10 +1,37 @@
+using Briviza.Gestor.Library.Components.Windows.Common;
+
 namespace Briviza.Gestor.Desktop.Academia.Forms.Caixa
 {
     partial class CaixaRelatorioFrm
     {
+        private LabelCmp lblPeriodo;
+        private DateTimePickerCmp dtpInicio;
+        private DateTimePickerCmp dtpFinal;
+        private CheckBoxCmp chkEmAberto;
+
         private void InitializeComponent()
         {
+            this.lblPeriodo = new LabelCmp();
+            this.dtpInicio = new DateTimePickerCmp();
+            this.dtpFinal = new DateTimePickerCmp();
+            this.chkEmAberto = new CheckBoxCmp();
             this.SuspendLayout();
+            this.lblPeriodo.Location = new System.Drawing.Point(10, 30);
+            this.lblPeriodo.Size = new System.Drawing.Size(60, 20);
+            this.lblPeriodo.Text = "Período";
+            this.dtpInicio.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpInicio.Location = new System.Drawing.Point(75, 27);
+            this.dtpInicio.Name = "dtpInicio";
+            this.dtpInicio.Size = new System.Drawing.Size(120, 25);
+            this.dtpFinal.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpFinal.Location = new System.Drawing.Point(200, 27);
+            this.dtpFinal.Name = "dtpFinal";
+            this.dtpFinal.Size = new System.Drawing.Size(120, 25);
+            this.chkEmAberto.Location = new System.Drawing.Point(335, 28);
+            this.chkEmAberto.Name = "chkEmAberto";
+            this.chkEmAberto.Size = new System.Drawing.Size(180, 22);
+            this.chkEmAberto.Text = "Somente em aberto";
+            this.grpOpcoesPesquisa.Controls.AddRange(new System.Windows.Forms.Control[] { this.lblPeriodo, this.dtpInicio, this.dtpFinal, this.chkEmAberto });
             // 
             // CaixaRelatorioFrm
             // 

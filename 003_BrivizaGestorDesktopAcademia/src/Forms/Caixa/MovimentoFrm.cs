@@ -1,17 +1,17 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
-using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Core.Interfaces;
 using Briviza.Gestor.Library.Business.Classes.Financeiro;
+using Briviza.Gestor.Library.Business.Classes.Financeiro.Persistence;
 
 namespace Briviza.Gestor.Desktop.Academia.Forms.Caixa
 {
     /// <summary>
-    /// Consulta dos movimentos e ações sobre eles (Acao escolhe a operação).
+    /// Consulta dos movimentos e ações sobre eles (Acao escolhe a operação): cada ação é aplicada aos
+    /// movimentos selecionados com a data, o valor e a observação da caixa "Ação".
     /// </summary>
     public partial class MovimentoFrm : BasePesquisaFrm
     {
@@ -36,11 +36,161 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Caixa
         public MovimentoFrm() : base(true)
         {
             InitializeComponent();
+            UseIncluir = false;
+            UseAlterar = false;
+            UseExcluir = false;
+            UseDetalhar = false;
+            UseTransferir = false;
+        }
+
+        protected override void Preencher()
+        {
+            DateTime Hoje = Sql.GetDate().Date;
+            dtpInicio.Value = Hoje.AddDays(-30);
+            dtpFinal.Value = Hoje.AddDays(Acao == AcaoEnm.CONSULTAR ? 0 : 365);
+            dtpData.Value = Hoje;
+
+            grpAcao.Visible = Acao != AcaoEnm.CONSULTAR;
+            mnuExecutar.Visible = grpAcao.Visible;
+            lblValor.Visible = txtValor.Visible = Acao == AcaoEnm.ALTERAR_PARCELA;
+            lblData.Visible = dtpData.Visible = Acao == AcaoEnm.MUDAR_DATA_MOVIMENTO || Acao == AcaoEnm.MUDAR_DATA_VENCIMENTO || Acao == AcaoEnm.MUDAR_DATA_COMPENSACAO;
+            mnuExecutar.Text = TextoAcao();
+            if (Acao != AcaoEnm.CONSULTAR)
+            {
+                Title = "Movimentos - " + TextoAcao();
+            }
+        }
+
+        private string TextoAcao()
+        {
+            switch (Acao)
+            {
+                case AcaoEnm.ALTERAR_PARCELA: return "Alterar Parcela";
+                case AcaoEnm.EXCLUIR_PARCELA: return "Excluir Parcela";
+                case AcaoEnm.DEVOLVER_CHEQUE: return "Devolver Cheque";
+                case AcaoEnm.MUDAR_DATA_MOVIMENTO: return "Mudar Data do Caixa";
+                case AcaoEnm.MUDAR_DATA_VENCIMENTO: return "Mudar Vencimento";
+                case AcaoEnm.MUDAR_DATA_COMPENSACAO: return "Mudar Compensação";
+                case AcaoEnm.CONVERTER_CARNET: return "Converter em Carnê";
+                case AcaoEnm.CONVERTER_RECORRENTE: return "Converter em Recorrente";
+                default: return "Executar";
+            }
         }
 
         protected override DataActionItf CriarBusca()
         {
-            return new MovimentoPst { Filters = new List<BaseMdl.Filter> { new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.Id) } };
+            List<BaseMdl.Filter> Filtros = new List<BaseMdl.Filter>
+            {
+                new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.EQUAL, Global.Empresa.Id),
+                new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.EQUAL, "AT")
+            };
+
+            // A consulta e a troca da data do caixa olham a data do movimento; as demais ações, o
+            // vencimento das parcelas.
+            string Campo = Acao == AcaoEnm.CONSULTAR || Acao == AcaoEnm.MUDAR_DATA_MOVIMENTO || Acao == AcaoEnm.DEVOLVER_CHEQUE ? "[data_movimento]" : "[parcela_vencimento]";
+            Filtros.Add(new BaseMdl.Filter(Campo, BaseMdl.FilterModeEnm.GREATER_EQUAL, dtpInicio.Value.Date));
+            Filtros.Add(new BaseMdl.Filter(Campo, BaseMdl.FilterModeEnm.LESS, dtpFinal.Value.Date.AddDays(1)));
+
+            if (txtAluno.IsFilled)
+            {
+                Filtros.Add(new BaseMdl.Filter("[aluno_id]", BaseMdl.FilterModeEnm.EQUAL, txtAluno.GetIntegerText()));
+            }
+            if (Acao == AcaoEnm.DEVOLVER_CHEQUE)
+            {
+                Filtros.Add(new BaseMdl.Filter("[especie_prefixo]", BaseMdl.FilterModeEnm.EQUAL, "CHQ"));
+            }
+            else if (Acao == AcaoEnm.ALTERAR_PARCELA || Acao == AcaoEnm.EXCLUIR_PARCELA || Acao == AcaoEnm.CONVERTER_CARNET || Acao == AcaoEnm.CONVERTER_RECORRENTE)
+            {
+                Filtros.Add(new BaseMdl.Filter("[saldo]", BaseMdl.FilterModeEnm.GREATER, 0));
+            }
+            return new MovimentoPst { Filters = Filtros };
+        }
+
+        /// <summary>
+        /// Aplica a ação da janela aos movimentos selecionados; cada um é validado pela regra do banco
+        /// antes de gravado e um erro interrompe sem gravar os seguintes.
+        /// </summary>
+        public void Executar()
+        {
+            List<object> Selecao = ObterSelecao();
+            if (Selecao.Count == 0)
+            {
+                throw new ExceptionHlp("Selecione o movimento.");
+            }
+
+            DateTime Agora = Sql.GetDate();
+            string Auditoria = Sql.UserName + " - " + FormatterHlp.FormatDateTimeToString(Agora) + " - " + Convert.ToString(Acao);
+            try
+            {
+                Sql.BeginTransaction();
+                foreach (object Id in Selecao)
+                {
+                    MovimentoPst Movimento = new MovimentoPst(Convert.ToInt32(Id));
+                    Movimento.Auditoria = Auditoria;
+                    switch (Acao)
+                    {
+                        case AcaoEnm.ALTERAR_PARCELA:
+                            Movimento.Valor = txtValor.GetSingleText();
+                            Movimento.Validar();
+                            Movimento.Alterar();
+                            Movimento.SaldoRecalcular(Movimento.Id, Auditoria, Global.Funcionario.Id);
+                            break;
+                        case AcaoEnm.EXCLUIR_PARCELA:
+                            Movimento.Ocultar();
+                            if (Movimento.Movimento != null)
+                            {
+                                Movimento.SaldoRecalcular(Movimento.Movimento.Id, Auditoria, Global.Funcionario.Id);
+                            }
+                            break;
+                        case AcaoEnm.DEVOLVER_CHEQUE:
+                            // O cheque devolvido é estornado e a parcela que ele pagou volta a ter saldo.
+                            new CaixaPst { Empresa = Global.Empresa, Operador = Global.Funcionario, DataLancto = Agora.Date }
+                                .MovimentoEstornar(Auditoria, 0, Convert.ToString(Movimento.Id));
+                            break;
+                        case AcaoEnm.MUDAR_DATA_MOVIMENTO:
+                            Movimento.DataMovimento = dtpData.Value.Date.Add(Movimento.DataMovimento.TimeOfDay);
+                            Movimento.Alterar();
+                            break;
+                        case AcaoEnm.MUDAR_DATA_VENCIMENTO:
+                            Movimento.ParcelaVencimento = dtpData.Value.Date;
+                            Movimento.Alterar();
+                            break;
+                        case AcaoEnm.MUDAR_DATA_COMPENSACAO:
+                            Movimento.ParcelaCompensacao = dtpData.Value.Date;
+                            Movimento.Alterar();
+                            break;
+                        case AcaoEnm.CONVERTER_CARNET:
+                        case AcaoEnm.CONVERTER_RECORRENTE:
+                            Movimento.Especie = new FormaPagamentoPst(Acao == AcaoEnm.CONVERTER_CARNET ? "BAN" : "TPS");
+                            Movimento.Alterar();
+                            new CaixaPst().MovimentoConverter(Auditoria, Movimento.Id, TextoAcao() + (txtObservacao.IsFilled ? " - " + txtObservacao.Text : ""), Global.Funcionario.Id);
+                            break;
+                    }
+                }
+                Sql.Commit();
+            }
+            catch
+            {
+                Sql.Rollback();
+                throw;
+            }
+            Buscar();
+        }
+
+        private void mnuExecutar_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (ShowDialogQuestion("Confirma " + TextoAcao().ToLower() + " dos movimentos selecionados?") == System.Windows.Forms.DialogResult.Yes)
+                {
+                    Executar();
+                    ShowDialogInformation("Operação realizada com sucesso.");
+                }
+            }
+            catch (Exception ex)
+            {
+                ExceptHandler(ex);
+            }
         }
     }
 }

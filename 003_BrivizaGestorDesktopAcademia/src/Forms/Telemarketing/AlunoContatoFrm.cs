@@ -28,7 +28,23 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
 
         protected override DataActionItf CriarBusca()
         {
-            return new AlunoContatoPst();
+            AlunoContatoPst Busca = new AlunoContatoPst { Filters = new List<BaseMdl.Filter> { new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.EQUAL, "AT") } };
+            // Os contatos programados são os de próximo contato vencido.
+            if (UsaContatoProgramado)
+            {
+                Busca.Filters.Add(new BaseMdl.Filter("[data_prox_contato]", BaseMdl.FilterModeEnm.LESS, Sql.GetDate().Date.AddDays(1)));
+            }
+            return Busca;
+        }
+
+        protected override BaseEditorFrm CriarEditor()
+        {
+            return new AlunoContatoEditorFrm { Tarefa = Tarefa };
+        }
+
+        protected override BaseEditorFrm CriarEditor(FormActionTypeList FormAction)
+        {
+            return new AlunoContatoEditorFrm { Tarefa = Tarefa, FormActionType = FormAction };
         }
     }
 }

@@ -158,8 +158,8 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms.Configuracao
             if (cmbContaPai.IsSelected)
                 model.ContaFinanceira = new ContaFinanceiraPst { Id = Convert.ToInt32(cmbContaPai.SelectedValue) };
 
-            // Nenhum is stored whenever nothing is selected.
-            model.Classe = ClasseContaFinanceiraEnm.Nenhum;
+            // With nothing selected the class is VARIAVEL and DRE/debt are NULL_VALUE.
+            model.Classe = ClasseContaFinanceiraEnm.VARIAVEL;
             if (cmbClasse.IsSelected)
                 model.Classe = (ClasseContaFinanceiraEnm)cmbClasse.SelectedItem;
 
