@@ -63,7 +63,7 @@ namespace Library.Tests
         public void StartRunsTheListedTasksInTheirHourAndSetsTheInterval()
         {
             Param("JOB_TASKS", "usebackup|UseVerify|Nenhuma");
-            Param("JOB_INTERVAL", "0.5");
+            Param("JOB_INTERVAL", "0");
             Param("DB_BACKUP_DAY_RUNAT", Hora);
             int Backups = Manutencoes("BACKUP"), Verificacoes = Manutencoes("VERIFY");
 

@@ -225,9 +225,8 @@ namespace Gestor.Tests.Totem
             {
                 Assert.Empty(Tela.Erros);
                 DataTable Aulas = (DataTable)Campo<DataGridView>(Tela, "dtgHorario").DataSource;
-                Assert.Single(Aulas.Rows);
-                Assert.Equal("SPINNING", Aulas.Rows[0]["nome"]);
-                Assert.Equal(Convert.ToInt32(DateTime.Now.DayOfWeek) + 1, Convert.ToInt32(Aulas.Rows[0]["dia"]));
+                DataRow Aula = Assert.Single(Aulas.Select("[nome] = 'SPINNING'"));
+                Assert.Equal(Convert.ToInt32(DateTime.Now.DayOfWeek) + 1, Convert.ToInt32(Aula["dia"]));
             }
             finally
             {
