@@ -1160,10 +1160,12 @@ CREATE TABLE [tbl_operacao] (
   [nome] VARCHAR(255) NOT NULL
 );
 
--- Payment forms: prefixo is the code the programs look them up by (TPS, CAR, BAN, TRF, ...);
--- opcao the screen they are offered on (FormaPagamentoMdl.OpcaoList, 0 all).
+-- Payment forms: id is the number FormaPagamentoEnm gives it (the code stores those as especie
+-- ids); prefixo is the code the programs look them up by (TPS, CAR, BAN, TRF, ...); opcao the
+-- screen they are offered on (FormaPagamentoMdl.OpcaoList, 0 all).
 CREATE TABLE [tbl_forma_pagamento] (
   [id] INT AUTO_INCREMENT PRIMARY KEY,
+  [status] VARCHAR(2) NOT NULL DEFAULT 'AT',
   [prefixo] VARCHAR(3) NOT NULL,
   [descritivo] VARCHAR(255) NOT NULL,
   [opcao] SMALLINT NOT NULL DEFAULT 0
@@ -1247,10 +1249,25 @@ CREATE TABLE [tbl_movimento_nfse_lote] (
 
 INSERT INTO [tbl_operacao] ([id], [nome]) VALUES (1, 'Recebimento comum'), (2, 'Adesão de plano'), (3, 'Conferência de caixa'),
   (4, 'Pagamento de vale'), (5, 'Transferência de aluno'), (6, 'Ativação de clube'), (7, 'Cancelamento de plano'),
-  (8, 'Recebimento de cobrança'), (9, 'Pagamento');
-INSERT INTO [tbl_forma_pagamento] ([prefixo], [descritivo], [opcao]) VALUES ('DIN', 'Dinheiro', 0), ('CHQ', 'Cheque', 0),
-  ('CAR', 'Cartão de crédito', 0), ('CAD', 'Cartão de débito', 0), ('BAN', 'Boleto bancário', 5), ('TRF', 'Transferência', 5),
-  ('PIX', 'Pix', 0), ('TPS', 'Cobrança recorrente', 2);
+  (8, 'Recebimento de cobrança'), (9, 'Pagamento'), (10, 'Recebimento de cobrança sem caixa');
+-- Ids of FormaPagamentoEnm; BAN and TRF, which the code looks up by prefix only, take free numbers.
+INSERT INTO [tbl_forma_pagamento] ([id], [prefixo], [descritivo], [opcao]) VALUES (2, 'CAR', 'Carnê', 2), (3, 'CHQ', 'Cheque', 0),
+  (4, 'CTC', 'Cartão de crédito', 0), (5, 'CTD', 'Cartão de débito', 0), (6, 'DEP', 'Depósito', 5), (7, 'DES', 'Despesa', 5),
+  (8, 'DIN', 'Dinheiro', 0), (9, 'CRF', 'Crédito futuro', 2), (10, 'BAN', 'Boleto bancário', 5), (11, 'TRF', 'Transferência', 5),
+  (13, 'GMP', 'Gympass', 0), (14, 'CAN', 'Cancelamento', 4), (15, 'TRS', 'Transação', 0), (21, 'TTP', 'TotalPass', 0),
+  (22, 'TPS', 'Cobrança recorrente', 2), (24, 'VAL', 'Vale', 0), (25, 'PIX', 'Pix', 0);
+
+-- The unit's parameters the Financeiro screens read (settle on today's date, split instalments by
+-- default, the NFS-e period rule, the card-fee menu, help and report printing), added when no row
+-- of that name exists yet.
+INSERT INTO [administracao].[tbl_parametro] ([nome], [valor], [empresa_id])
+SELECT V.[nome], V.[valor], 1 FROM (
+  SELECT 'USE_BAIXA_FINANC_HOJE' AS [nome], '1' AS [valor] UNION ALL SELECT 'USE_OPCAO_PARCEL', '1' UNION ALL
+  SELECT 'HIE_MAX_PERIODO_VENCTO_NFSE', '1' UNION ALL SELECT 'REGRA_PERIODO_NFSE', '0' UNION ALL SELECT 'USE_RECEB_BRUTO_FINANC', '1' UNION ALL
+  SELECT 'SEGUNDOS_NOTIFICAR_MENSAGEM', '0' UNION ALL SELECT 'URL_AJUDA_FINANCEIRO', '' UNION ALL SELECT 'URL_DOCUMENTO_ONLINE', '' UNION ALL
+  SELECT 'USE_LIBERA_IMPRESSAO_RELATORIOS', ''
+) AS V
+ WHERE NOT EXISTS (SELECT 1 FROM [administracao].[tbl_parametro] AS P WHERE P.[nome] = V.[nome]);
 INSERT INTO [tbl_bandeira_cartao] ([nome]) VALUES ('Visa'), ('Mastercard'), ('Elo'), ('American Express'), ('Hipercard');
 
 CREATE VIEW [viw_movimento] AS
@@ -1295,15 +1312,37 @@ CREATE VIEW [viw_movimento_cobranca] AS
     LEFT JOIN [financeiro].[tbl_operacao] AS O ON O.[id] = M.[operacao_id]
    WHERE M.[status] = 'AT' AND M.[saldo] > 0;
 
+-- Payments and receivables as their lists show and filter them (PagamentoFrm, RecebimentoFrm):
+-- the company group, the statement line they were settled by, the account's code and class;
+-- use_vinculado 1 for those a movement (or contract) generated, 0 for those entered by hand.
 CREATE VIEW [viw_pagamento] AS
   SELECT P.*, F.[nome] AS [fornecedor_nome], C.[nome] AS [conta_financeira_nome], T.[nome] AS [centro_nome],
-         B.[nome] AS [conta_bancaria_nome], D.[descritivo] AS [tipo_documento_descritivo]
+         B.[nome] AS [conta_bancaria_nome], D.[descritivo] AS [tipo_documento_descritivo],
+         E.[empresa_grupo_id], E.[nome] AS [empresa_nome], D.[descritivo] AS [tipo_documento_desc], X.[documento], X.[descricao] AS [extrato_resumo],
+         C.[codigo] AS [conta_financeira_codigo], C.[classe] AS [conta_financeira_classe],
+         CONCAT(IFNULL(CONCAT(C.[codigo], ' - '), ''), C.[nome]) AS [conta_financeira_desc], IF(P.[movimento_id] IS NULL, 0, 1) AS [use_vinculado]
     FROM [financeiro].[tbl_pagamento] AS P
     LEFT JOIN [financeiro].[tbl_fornecedor] AS F ON F.[id] = P.[fornecedor_id]
     LEFT JOIN [financeiro].[tbl_conta_financeira] AS C ON C.[id] = P.[conta_financeira_id]
     LEFT JOIN [financeiro].[tbl_centro] AS T ON T.[id] = P.[centro_id]
     LEFT JOIN [financeiro].[tbl_conta_bancaria] AS B ON B.[id] = P.[conta_bancaria_id]
-    LEFT JOIN [financeiro].[tbl_forma_pagamento] AS D ON D.[id] = P.[tipo_documento_id];
+    LEFT JOIN [financeiro].[tbl_forma_pagamento] AS D ON D.[id] = P.[tipo_documento_id]
+    LEFT JOIN [administracao].[tbl_empresa] AS E ON E.[id] = P.[empresa_id]
+    LEFT JOIN [financeiro].[tbl_extrato] AS X ON X.[id] = P.[extrato_id];
+
+CREATE VIEW [viw_recebimento] AS
+  SELECT R.*, F.[nome] AS [fornecedor_nome], B.[nome] AS [conta_bancaria_nome],
+         E.[empresa_grupo_id], E.[nome] AS [empresa_nome], D.[descritivo] AS [tipo_documento_desc], X.[documento], X.[descricao] AS [extrato_resumo],
+         C.[codigo] AS [conta_financeira_codigo], C.[classe] AS [conta_financeira_classe],
+         CONCAT(IFNULL(CONCAT(C.[codigo], ' - '), ''), C.[nome]) AS [conta_financeira_desc],
+         IF(R.[movimento_id] IS NULL AND R.[contrato_id] IS NULL, 0, 1) AS [use_vinculado]
+    FROM [financeiro].[tbl_recebimento] AS R
+    LEFT JOIN [financeiro].[tbl_fornecedor] AS F ON F.[id] = R.[fornecedor_id]
+    LEFT JOIN [financeiro].[tbl_conta_financeira] AS C ON C.[id] = R.[conta_financeira_id]
+    LEFT JOIN [financeiro].[tbl_conta_bancaria] AS B ON B.[id] = R.[conta_bancaria_id]
+    LEFT JOIN [financeiro].[tbl_forma_pagamento] AS D ON D.[id] = R.[tipo_documento_id]
+    LEFT JOIN [administracao].[tbl_empresa] AS E ON E.[id] = R.[empresa_id]
+    LEFT JOIN [financeiro].[tbl_extrato] AS X ON X.[id] = R.[extrato_id];
 
 -- Paid payments, with what a receipt prints of the supplier and the company.
 CREATE VIEW [viw_pagamento_recibo] AS
@@ -1349,7 +1388,9 @@ END//
 
 CREATE PROCEDURE [stp_conta_financeira_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM [financeiro].[tbl_conta_financeira] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[codigo], A.[nome];' AS [sql_text];
+  SELECT 'SELECT A.* FROM (SELECT C.*, CONCAT(IFNULL(CONCAT(C.[codigo], '' - ''), ''''), C.[nome]) AS [nome_estruturado]
+                            FROM [financeiro].[tbl_conta_financeira] AS C) AS A
+           WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[codigo], A.[nome];' AS [sql_text];
 END//
 
 CREATE PROCEDURE [stp_extrato_pesquisar]()
@@ -1357,9 +1398,10 @@ BEGIN
   SELECT 'SELECT A.* FROM [financeiro].[tbl_extrato] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[data_lancto];' AS [sql_text];
 END//
 
+-- descricao repeats descritivo under the name the NFS-e screen's species list reads (BaseNFSeFrm).
 CREATE PROCEDURE [stp_forma_pagamento_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM [financeiro].[tbl_forma_pagamento] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[descritivo];' AS [sql_text];
+  SELECT 'SELECT A.*, A.[descritivo] AS [descricao] FROM [financeiro].[tbl_forma_pagamento] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[descritivo];' AS [sql_text];
 END//
 
 CREATE PROCEDURE [stp_fornecedor_pesquisar]()
@@ -1418,9 +1460,12 @@ BEGIN
   SELECT 'SELECT A.* FROM [financeiro].[tbl_pagamento_arquivo] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[data_acao];' AS [sql_text];
 END//
 
+-- The debtor is the student (fitness, loaded after this file) or else the supplier.
 CREATE PROCEDURE [stp_recebimento_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM [financeiro].[tbl_recebimento] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[data_vencimento];' AS [sql_text];
+  SELECT 'SELECT A.* FROM (SELECT V.*, IFNULL(L.[nome], V.[fornecedor_nome]) AS [devedor_nome] FROM [financeiro].[viw_recebimento] AS V
+                            LEFT JOIN [fitness].[tbl_aluno] AS L ON L.[id] = V.[aluno_id]) AS A
+           WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[data_vencimento];' AS [sql_text];
 END//
 
 CREATE PROCEDURE [stp_taxa_pesquisar]()
@@ -1455,6 +1500,7 @@ END//
 
 -- The session's movements (company, day, hour slot, operator): p_visao 0 lists them, 1 totals them
 -- by payment form; p_operacao_id and p_detalhe (a list of movement ids) narrow them when given.
+-- Receipts without cash (operation 10) stay out of the cash session.
 CREATE PROCEDURE [stp_caixa_movimento_buscar](IN p_visao SMALLINT, IN p_empresa_id INT, IN p_data_lancto DATE, IN p_hora_lancto INT,
     IN p_operador_id INT, IN p_operacao_id INT, IN p_detalhe TEXT)
 BEGIN
@@ -1465,7 +1511,7 @@ BEGIN
       LEFT JOIN [tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id]
      WHERE M.[empresa_id] = p_empresa_id AND M.[funcionario_id] = p_operador_id AND M.[status] = 'AT'
        AND CAST(M.[data_movimento] AS DATE) = p_data_lancto AND (p_hora_lancto IS NULL OR HOUR(M.[data_movimento]) = p_hora_lancto)
-       AND (IFNULL(p_operacao_id, 0) = 0 OR M.[operacao_id] = p_operacao_id)
+       AND IFNULL(M.[operacao_id], 0) <> 10 AND (IFNULL(p_operacao_id, 0) = 0 OR M.[operacao_id] = p_operacao_id)
        AND (IFNULL(p_detalhe, '') = '' OR FIND_IN_SET(M.[id], p_detalhe) > 0)
      GROUP BY F.[id], F.[prefixo], F.[descritivo];
   ELSE
@@ -1475,7 +1521,7 @@ BEGIN
       LEFT JOIN [tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id]
      WHERE M.[empresa_id] = p_empresa_id AND M.[funcionario_id] = p_operador_id AND M.[status] = 'AT'
        AND CAST(M.[data_movimento] AS DATE) = p_data_lancto AND (p_hora_lancto IS NULL OR HOUR(M.[data_movimento]) = p_hora_lancto)
-       AND (IFNULL(p_operacao_id, 0) = 0 OR M.[operacao_id] = p_operacao_id)
+       AND IFNULL(M.[operacao_id], 0) <> 10 AND (IFNULL(p_operacao_id, 0) = 0 OR M.[operacao_id] = p_operacao_id)
        AND (IFNULL(p_detalhe, '') = '' OR FIND_IN_SET(M.[id], p_detalhe) > 0)
      ORDER BY M.[data_movimento];
   END IF;
@@ -1488,7 +1534,7 @@ BEGIN
   IF IFNULL(p_valor_despesa, 0) > (SELECT IFNULL(SUM(M.[valor]), 0) FROM [tbl_movimento] AS M
                                     INNER JOIN [tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id] AND F.[prefixo] = 'DIN'
                                     WHERE M.[empresa_id] = p_empresa_id AND M.[funcionario_id] = p_operador_id AND M.[status] = 'AT'
-                                      AND CAST(M.[data_movimento] AS DATE) = p_data_lancto) THEN
+                                      AND IFNULL(M.[operacao_id], 0) <> 10 AND CAST(M.[data_movimento] AS DATE) = p_data_lancto) THEN
     SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'O valor da despesa é maior que o saldo em dinheiro do caixa.';
   END IF;
 END//
@@ -1596,15 +1642,18 @@ BEGIN
      AND CAST(M.[data_movimento] AS DATE) BETWEEN p_data_inicio AND p_data_final;
 END//
 
--- The card fees of a company's movements in a period, by operator: gross, net and the fee.
+-- The card fees of a company's movements in a period, by operator and card brand: gross, net
+-- (what the operator pays) and the fee.
 CREATE PROCEDURE [stp_pagamento_taxa_cartao_mensurar](IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE)
 BEGIN
-  SELECT O.[id] AS [operadora_cartao_id], O.[nome] AS [operadora_cartao_nome], SUM(M.[valor]) AS [valor_bruto],
-         SUM(IFNULL(M.[saldo_compensacao], M.[valor])) AS [valor_liquido], SUM(M.[valor] - IFNULL(M.[saldo_compensacao], M.[valor])) AS [valor_taxa]
+  SELECT MIN(M.[id]) AS [id], O.[nome] AS [cartao_operadora_nome], B.[nome] AS [cartao_bandeira_nome], SUM(M.[valor]) AS [tot_valor],
+         SUM(IFNULL(M.[saldo_compensacao], M.[valor])) AS [tot_compensacao], SUM(M.[valor] - IFNULL(M.[saldo_compensacao], M.[valor])) AS [tot_taxa]
     FROM [tbl_movimento] AS M
    INNER JOIN [tbl_operadora_cartao] AS O ON O.[id] = M.[cartao_operadora_id]
+    LEFT JOIN [tbl_bandeira_cartao] AS B ON B.[id] = M.[cartao_bandeira_id]
    WHERE M.[empresa_id] = p_empresa_id AND M.[status] = 'AT' AND CAST(M.[data_movimento] AS DATE) BETWEEN p_data_inicio AND p_data_final
-   GROUP BY O.[id], O.[nome];
+   GROUP BY O.[id], O.[nome], B.[id], B.[nome]
+   ORDER BY O.[nome], B.[nome];
 END//
 
 -- Splits a new receivable into its instalments: p_opcao 1 (REPETIR) repeats the value on each,
@@ -1613,12 +1662,15 @@ CREATE PROCEDURE [stp_recebimento_parcelar](IN p_recebimento_id INT, IN p_opcao 
 BEGIN
   DECLARE v_parcelas INT;
   DECLARE v_valor DOUBLE;
+  DECLARE v_total DOUBLE;
   DECLARE i INT DEFAULT 2;
-  SELECT GREATEST(IFNULL([parcelas], 1), 1), [valor] INTO v_parcelas, v_valor FROM [tbl_recebimento] WHERE [id] = p_recebimento_id;
+  SELECT GREATEST(IFNULL([parcelas], 1), 1), [valor], [valor] INTO v_parcelas, v_valor, v_total FROM [tbl_recebimento] WHERE [id] = p_recebimento_id;
   IF p_opcao = 2 THEN
     SET v_valor = ROUND(v_valor / v_parcelas, 2);
   END IF;
-  UPDATE [tbl_recebimento] SET [parcela] = 1, [parcelas] = v_parcelas, [valor] = v_valor WHERE [id] = p_recebimento_id;
+  -- Divided, the first instalment takes the cents the division leaves, so they add up to the total.
+  UPDATE [tbl_recebimento] SET [parcela] = 1, [parcelas] = v_parcelas, [valor] = IF(p_opcao = 2, ROUND(v_total - v_valor * (v_parcelas - 1), 2), v_valor)
+   WHERE [id] = p_recebimento_id;
   WHILE i <= v_parcelas DO
     INSERT INTO [tbl_recebimento] ([status], [auditoria], [codigo_externo], [empresa_id], [operador_id], [data_emissao], [data_vencimento],
                                    [tipo_documento_id], [parcela], [parcelas], [valor], [observacao], [contrato_id], [aluno_id], [tentativas],
@@ -1635,12 +1687,15 @@ CREATE PROCEDURE [stp_pagamento_parcelar](IN p_pagamento_id INT, IN p_opcao SMAL
 BEGIN
   DECLARE v_parcelas INT;
   DECLARE v_valor DOUBLE;
+  DECLARE v_total DOUBLE;
   DECLARE i INT DEFAULT 2;
-  SELECT GREATEST(IFNULL([parcelas], 1), 1), [valor] INTO v_parcelas, v_valor FROM [tbl_pagamento] WHERE [id] = p_pagamento_id;
+  SELECT GREATEST(IFNULL([parcelas], 1), 1), [valor], [valor] INTO v_parcelas, v_valor, v_total FROM [tbl_pagamento] WHERE [id] = p_pagamento_id;
   IF p_opcao = 2 THEN
     SET v_valor = ROUND(v_valor / v_parcelas, 2);
   END IF;
-  UPDATE [tbl_pagamento] SET [parcela] = 1, [parcelas] = v_parcelas, [valor] = v_valor WHERE [id] = p_pagamento_id;
+  -- Divided, the first instalment takes the cents the division leaves, so they add up to the total.
+  UPDATE [tbl_pagamento] SET [parcela] = 1, [parcelas] = v_parcelas, [valor] = IF(p_opcao = 2, ROUND(v_total - v_valor * (v_parcelas - 1), 2), v_valor)
+   WHERE [id] = p_pagamento_id;
   WHILE i <= v_parcelas DO
     INSERT INTO [tbl_pagamento] ([auditoria], [codigo_externo], [status], [empresa_id], [operador_id], [data_emissao], [data_vencimento],
                                  [tipo_documento_id], [parcela], [parcelas], [valor], [observacao], [fornecedor_id], [conta_financeira_id],
@@ -1884,7 +1939,7 @@ BEGIN
     LEFT JOIN [tbl_operacao] AS O ON O.[id] = M.[operacao_id]
     LEFT JOIN [tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id]
     LEFT JOIN [administracao].[tbl_funcionario] AS U ON U.[id] = M.[funcionario_id]
-   WHERE (IFNULL(p_empresa_id, 0) = 0 OR M.[empresa_id] = p_empresa_id) AND M.[status] = 'AT'
+   WHERE (IFNULL(p_empresa_id, 0) = 0 OR M.[empresa_id] = p_empresa_id) AND M.[status] = 'AT' AND IFNULL(M.[operacao_id], 0) <> 10
      AND CAST(M.[data_movimento] AS DATE) BETWEEN p_data_inicio AND p_data_final
    GROUP BY CAST(M.[data_movimento] AS DATE), U.[nome], O.[nome], F.[descritivo] ORDER BY 1, 2;
 END//

@@ -37,15 +37,6 @@ namespace Gestor.Tests.Financeiro
             Control.CheckForIllegalCrossThreadCalls = false;
             Assert.True((bool)Program("CarregarEmpresa", "1"));
 
-            // Parameters the Financeiro screens read (db/ seeds none of them yet): settle on
-            // today's date, split instalments by default, no NFS-e period rule.
-            ParametroPst Parametro = new ParametroPst(1);
-            foreach (string[] Item in new[] { new[] { "USE_BAIXA_FINANC_HOJE", "1" }, new[] { "USE_OPCAO_PARCEL", "1" },
-                                              new[] { "HIE_MAX_PERIODO_VENCTO_NFSE", "1" }, new[] { "REGRA_PERIODO_NFSE", "0" } })
-                if (Parametro.GetValor(Item[0], false, null) == null)
-                    Parametro.AddValor(Item[0], Item[1], "");
-            Global.RecarregarParametro();
-
             FuncionarioPst Usuario = new FuncionarioPst(1);
             Usuario.Grupo.Carregar();
             Program("CreateUserSession", Usuario);
@@ -235,8 +226,9 @@ namespace Gestor.Tests.Financeiro
         }
 
         /// <summary>
-        /// Two instalments split from one total (Dividir), a month apart; reverting an open one is
-        /// refused, then both are scheduled, settled and reverted.
+        /// Three instalments split from one total (Dividir), a month apart, adding up to it (the
+        /// first takes the cent left over); reverting an open one is refused, then all are
+        /// scheduled, settled and reverted.
         /// </summary>
         [Fact]
         public void ReceivableInInstalmentsIsScheduledSettledAndReverted()
@@ -249,20 +241,19 @@ namespace Gestor.Tests.Financeiro
                 using (RecebimentoEditor Editor = new RecebimentoEditor())
                 {
                     Editor.Show();
-                    Campo<Control>(Editor, "txtValor").Text = "300";
-                    Campo<Control>(Editor, "txtParcelas").Text = "2";
+                    Campo<Control>(Editor, "txtValor").Text = "100";
+                    Campo<Control>(Editor, "txtParcelas").Text = "3";
                     Campo<Control>(Editor, "txtObservacao").Text = Observacao;
                     Campo<DateTimePicker>(Editor, "dtpVencto").Value = Vencimento;
                     Campo<RadioButton>(Editor, "rbtDividir").Checked = true;
                     Editor.ExecSalvar(true, false, false);
                     Assert.True(Editor.Salvou, string.Join("; ", Editor.Erros));
                 }
-                Assert.Contains("Confirma a inclusão de 2 parcelas?", Caixas.Textos);
+                Assert.Contains("Confirma a inclusão de 3 parcelas?", Caixas.Textos);
 
                 DataTable Parcelas = Linhas("tbl_recebimento", Observacao);
-                Assert.Equal(2, Parcelas.Rows.Count);
-                Assert.All(Parcelas.Rows.Cast<DataRow>(), Row => Assert.Equal(150.0, Convert.ToDouble(Row["valor"])));
-                Assert.Equal(Vencimento.AddMonths(1), Convert.ToDateTime(Parcelas.Rows[1]["data_vencimento"]));
+                Assert.Equal(new[] { 33.34, 33.33, 33.33 }, Parcelas.Rows.Cast<DataRow>().Select(Row => Convert.ToDouble(Row["valor"])));
+                Assert.Equal(Vencimento.AddMonths(2), Convert.ToDateTime(Parcelas.Rows[2]["data_vencimento"]));
 
                 using (Recebimentos Lista = new Recebimentos { Acao = RecebimentoFrm.AcaoEnm.REVERTER })
                 {
@@ -270,7 +261,7 @@ namespace Gestor.Tests.Financeiro
                     Campo<Control>(Lista, "txtObs").Text = Observacao;
                     Lista.Buscar();
                     Lista.DataGrid.SelectAll();
-                    Assert.Equal(2, Lista.ObterSelecao().Count);
+                    Assert.Equal(3, Lista.ObterSelecao().Count);
 
                     Chamar(Lista, "Reverter");
                     Assert.Contains("que não permite reverter", Assert.Single(Lista.Erros));
@@ -326,6 +317,44 @@ namespace Gestor.Tests.Financeiro
                     Chamar(Lista, "Baixar");
                     Assert.Contains("que não permite baixar", Assert.Single(Lista.Erros));
                 }
+            }
+        }
+
+        private class TaxasCartao : PagamentoTaxaCartaoFrm
+        {
+            public List<string> Erros = new List<string>();
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+        }
+
+        /// <summary>
+        /// Card receipts take the operator's rate (debit 2%, credit 3%) when the receivables are
+        /// recalculated; the card-fee screen lists the fees by operator and brand.
+        /// </summary>
+        [Fact]
+        public void CardFeesAreMeasuredByOperatorAndBrand()
+        {
+            Sessao();
+            string Nome = Marca("OPERADORA");
+            new OperadoraCartaoPst { Status = "AT", Nome = Nome, TaxaDebito = 2, TaxaCreditoVista = 3, OperadoraBandeiraList = new List<OperadoraBandeiraCartaoTaxaPst>() }.Incluir(out int OperadoraId);
+            // Visa: a debit (instalment 0) of 100 and a one-off credit of 200; Mastercard: a debit of 50.
+            foreach (object[] Item in new[] { new object[] { 1, 100f, (short)0 }, new object[] { 1, 200f, (short)1 }, new object[] { 2, 50f, (short)0 } })
+                new MovimentoPst { Status = "AT", Auditoria = "teste", Empresa = Global.Empresa, Operacao = new OperacaoPst { Id = 1 }, Especie = new FormaPagamentoPst { Id = 4 },
+                                   DataMovimento = DateTime.Now, Valor = (float)Item[1], Parcela = (short)Item[2], Parcelas = 1,
+                                   CartaoOperadora = new OperadoraCartaoPst { Id = OperadoraId }, CartaoBandeira = new BandeiraCartaoPst { Id = (int)Item[0] } }.Incluir();
+            new MovimentoPst().RecebivelRecalcular(Global.Empresa.EmpresaGrupo.Id, Global.Empresa.Id, DateTime.Today, DateTime.Today);
+
+            using (TaxasCartao Tela = new TaxasCartao())
+            {
+                Abrir(Tela);
+                Campo<DateTimePicker>(Tela, "dtpDtIni").Value = DateTime.Today;
+                Campo<DateTimePicker>(Tela, "dtpDtFim").Value = DateTime.Today;
+                Tela.Buscar();
+                Assert.Empty(Tela.Erros);
+                var Taxas = Tela.DataGrid.Rows.Cast<DataGridViewRow>().Where(Row => Equals(Row.Cells["cartao_operadora_nome"].Value, Nome))
+                                .ToDictionary(Row => Convert.ToString(Row.Cells["cartao_bandeira_nome"].Value), Row => new[] { "tot_valor", "tot_compensacao", "tot_taxa" }.Select(C => Math.Round(Convert.ToDouble(Row.Cells[C].Value), 2)).ToArray());
+                Assert.Equal(2, Taxas.Count);
+                Assert.Equal(new[] { 300.0, 292.0, 8.0 }, Taxas["Visa"]);
+                Assert.Equal(new[] { 50.0, 49.0, 1.0 }, Taxas["Mastercard"]);
             }
         }
 

@@ -174,6 +174,10 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
         /// </summary>
         public virtual void LoadWait(bool Use)
         {
+            if (IsDisposed)
+            {
+                return;
+            }
             if (InvokeRequired)
             {
                 Invoke(new Action<bool>(LoadWait), Use);
@@ -213,6 +217,10 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
         /// </summary>
         protected void Showed()
         {
+            if (IsDisposed)
+            {
+                return;
+            }
             if (InvokeRequired)
             {
                 BeginInvoke(new Action(Showed));

@@ -437,9 +437,9 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
             catch (Exception ex)
             {
                 ExceptHandler(ex);
-                // Close runs before the finally below. The helpers called there check IsDisposed
-                // so that they skip a disposed form.
-                Close();
+                // Close runs on the form's thread before the finally below. The helpers called there
+                // check IsDisposed so that they skip a disposed form.
+                Invoke((Action)Close);
             }
             finally
             {
