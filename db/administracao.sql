@@ -560,7 +560,14 @@ END//
 -- Broadcast --------------------------------------------------------------------------------------
 CREATE PROCEDURE [stp_broadcast_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM [administracao].[tbl_broadcast] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[data_envio] DESC;' AS [sql_text];
+  SELECT 'SELECT A.* FROM (SELECT B.*, NULLIF(COALESCE(F.[token_fcm], L.[token_fcm]), '''') AS [destinatario_token_fcm],
+                                    COALESCE(RF.[nome], RL.[nome]) AS [remetente_nome]
+                             FROM [administracao].[tbl_broadcast] AS B
+                             LEFT JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = B.[funcionario_id]
+                             LEFT JOIN [fitness].[tbl_aluno] AS L ON L.[id] = B.[aluno_id]
+                             LEFT JOIN [administracao].[tbl_funcionario] AS RF ON RF.[id] = B.[remetente_funcionario_id]
+                             LEFT JOIN [fitness].[tbl_aluno] AS RL ON RL.[id] = B.[remetente_aluno_id]) AS A
+           WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[data_envio] DESC;' AS [sql_text];
 END//
 
 CREATE PROCEDURE [stp_broadcast_incluir](OUT p_id INT, IN p_auditoria VARCHAR(255), IN p_status VARCHAR(2), IN p_empresa_id INT, IN p_tipo SMALLINT, IN p_descricao VARCHAR(255),

@@ -1284,9 +1284,15 @@ BEGIN
   SELECT 'SELECT A.* FROM [comercial].[tbl_contrato_item] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[parcela], A.[descricao];' AS [sql_text];
 END//
 
+-- With the name and parameters of the unit's gateway the sale went through (no other gateway is
+-- referenced: referencia_id is NULL).
 CREATE PROCEDURE [stp_ecommerce_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM [comercial].[tbl_ecommerce] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[id] DESC;' AS [sql_text];
+  SELECT 'SELECT A.* FROM (SELECT E.*, G.[nome] AS [gateway_nome], G.[parametros] AS [gateway_parametros], CAST(NULL AS SIGNED) AS [referencia_id]
+                             FROM [comercial].[tbl_ecommerce] AS E
+                             LEFT JOIN [comercial].[tbl_contrato] AS C ON C.[id] = E.[contrato_id]
+                             LEFT JOIN [administracao].[tbl_empresa_gateway] AS G ON G.[empresa_id] = C.[empresa_id] AND G.[id] = E.[gateway]) AS A
+           WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[id] DESC;' AS [sql_text];
 END//
 
 -- Plan values: the monthly fee is the sum of the active MENSALIDADE items (classe 2), the fee the
@@ -1586,14 +1592,21 @@ BEGIN
 END//
 
 -- The charge job: the open receivables of recurring (cobranca 1) and carnet (2) contracts that
--- are due (or the one receivable asked for).
+-- are due (or the one receivable asked for), with the unit and student the summary names. No
+-- settlement minimum, manual-attempt cap or blocking message is kept: those columns are NULL.
 CREATE PROCEDURE [stp_contrato_cobranca_cobrar](IN p_auditoria VARCHAR(255), IN p_receb_recorr_id INT)
 BEGIN
   SELECT R.[id] AS [recebimento_id], R.[empresa_id], IFNULL(R.[tentativas], 0) AS [tentativas], P.[cobranca] AS [tipo_cobranca],
-         CAST(1 AS UNSIGNED) AS [use_cobranca], R.[contrato_id], R.[valor], R.[data_vencimento]
+         CAST(1 AS UNSIGNED) AS [use_cobranca], R.[contrato_id], R.[valor], R.[data_vencimento], R.[movimento_id],
+         CAST(NULL AS CHAR) AS [msg_cobranca], CAST(NULL AS DOUBLE) AS [valor_limite_baixa_auto_recorrente],
+         CAST(NULL AS DOUBLE) AS [valor_limite_baixa_auto_carnet], CAST(NULL AS SIGNED) AS [limite_reten_manual], CAST(NULL AS SIGNED) AS [qtd_reten_manual_hoje],
+         E.[nome] AS [empresa_nome], E.[empresa_grupo_id], E.[telefone] AS [empresa_telefone], E.[email] AS [empresa_email],
+         E.[smtp] AS [empresa_smtp], E.[smss] AS [empresa_smss], A.[codigo] AS [matricula], A.[nome] AS [aluno_nome], A.[email], A.[tel_celular]
     FROM [financeiro].[tbl_recebimento] AS R
    INNER JOIN [tbl_contrato] AS C ON C.[id] = R.[contrato_id]
    INNER JOIN [tbl_plano] AS P ON P.[id] = C.[plano_id]
+   INNER JOIN [administracao].[tbl_empresa] AS E ON E.[id] = R.[empresa_id]
+    LEFT JOIN [fitness].[tbl_aluno] AS A ON A.[id] = C.[aluno_id]
    WHERE R.[status] = 'AB' AND P.[cobranca] IN (1, 2) AND C.[status] = 'AT'
      AND (IFNULL(p_receb_recorr_id, 0) = 0 AND R.[data_vencimento] <= CURDATE() OR R.[id] = p_receb_recorr_id);
 END//
@@ -1872,3 +1885,88 @@ BEGIN
 END//
 DELIMITER ;
 -- End of section: comercial reports, cockpit and charts (issue 20).
+
+-- ---------------------------------------------------------------------------------------------
+-- Section: Academia telemarketing monitors (MonitorAlunoFrm, MonitorAlunoParcelaFrm), through
+-- ComercialRelatorioStc.EmitirPagante / EmitirAtivo. These send the student code as a LIKE
+-- pattern ("%00123") and the charge type as a description ("%GYMPASS%"); acao 1 asks for the
+-- instalments that made the student a payer on the reference date.
+-- ---------------------------------------------------------------------------------------------
+DROP PROCEDURE IF EXISTS [stp_relatorio_pagante];
+DROP PROCEDURE IF EXISTS [stp_relatorio_ativo];
+DELIMITER //
+CREATE PROCEDURE [stp_relatorio_pagante](IN p_acao SMALLINT, IN p_empresa_id INT, IN p_data_referencia DATE, IN p_aluno_codigo VARCHAR(25),
+    IN p_aluno_nome VARCHAR(255), IN p_consultor_nome VARCHAR(255), IN p_pagante_desc VARCHAR(255), IN p_cobranca_desc VARCHAR(255),
+    IN p_forma_plano_desc VARCHAR(255), IN p_plano_desc VARCHAR(255), IN p_escopo_desc VARCHAR(255), IN p_variacao_desc VARCHAR(255))
+BEGIN
+  IF IFNULL(p_acao, 0) = 1 THEN
+    SELECT M.[id], M.[data_movimento], M.[valor], [comercial].[stf_contrato_valor_mensalidade](C.[id], NULL) AS [valor_mensalidade],
+           F.[prefixo] AS [especie_nome], F.[descritivo] AS [especie_descritivo], M.[parcela_vencimento], M.[data_baixa],
+           U.[nome] AS [funcionario_nome], M.[codigo_externo], M.[movimento_id] AS [movimento_pai_cod], M.[transacao] AS [transacao_desc]
+      FROM [tbl_contrato] AS C
+     INNER JOIN [fitness].[tbl_aluno] AS A ON A.[id] = C.[aluno_id]
+     INNER JOIN [financeiro].[tbl_movimento] AS M ON M.[contrato_id] = C.[id] AND M.[status] = 'AT'
+      LEFT JOIN [financeiro].[tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id]
+      LEFT JOIN [administracao].[tbl_funcionario] AS U ON U.[id] = M.[funcionario_id]
+     WHERE C.[empresa_id] = p_empresa_id AND C.[status] = 'AT'
+       AND p_data_referencia BETWEEN C.[data_vigencia_inicio] AND IFNULL(C.[data_vigencia_final], p_data_referencia)
+       AND (IFNULL(p_aluno_codigo, '') = '' OR A.[codigo] LIKE p_aluno_codigo)
+     ORDER BY M.[data_movimento];
+  ELSE
+    SELECT C.[id] AS [contrato_id], A.[codigo] AS [aluno_codigo], A.[nome] AS [aluno_nome], F.[nome] AS [consultor_nome],
+           P.[descricao] AS [plano_descricao], P.[cobranca], P.[forma], P.[escopo],
+           [comercial].[stf_contrato_valor_mensalidade](C.[id], NULL) AS [valor_mensalidade]
+      FROM [tbl_contrato] AS C
+      LEFT JOIN [tbl_plano] AS P ON P.[id] = C.[plano_id]
+      LEFT JOIN [fitness].[tbl_aluno] AS A ON A.[id] = C.[aluno_id]
+      LEFT JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = C.[consultor_id]
+     WHERE C.[empresa_id] = p_empresa_id AND C.[status] = 'AT'
+       AND p_data_referencia BETWEEN C.[data_vigencia_inicio] AND IFNULL(C.[data_vigencia_final], p_data_referencia)
+       AND IFNULL([comercial].[stf_contrato_valor_mensalidade](C.[id], NULL), 0) > 0
+       AND (IFNULL(p_aluno_codigo, '') = '' OR A.[codigo] LIKE p_aluno_codigo)
+       AND (IFNULL(p_aluno_nome, '') = '' OR A.[nome] LIKE p_aluno_nome)
+       AND (IFNULL(p_consultor_nome, '') = '' OR F.[nome] LIKE p_consultor_nome)
+       AND (IFNULL(p_plano_desc, '') = '' OR P.[descricao] LIKE p_plano_desc)
+       AND (IFNULL(p_cobranca_desc, '') = '' OR ELT(IFNULL(P.[cobranca], 0) + 1, 'COMUM', 'RECORRENTE', 'CARNET', 'GYMPASS', 'TOTALPASS') LIKE p_cobranca_desc)
+     ORDER BY A.[nome];
+  END IF;
+END//
+
+CREATE PROCEDURE [stp_relatorio_ativo](IN p_empresa_id INT, IN p_data_referencia DATE, IN p_aluno_codigo VARCHAR(25), IN p_aluno_nome VARCHAR(255),
+    IN p_variacao VARCHAR(255), IN p_observacao VARCHAR(255))
+BEGIN
+  SELECT C.[id] AS [contrato_id], A.[codigo] AS [aluno_codigo], A.[nome] AS [aluno_nome], P.[descricao] AS [plano_descricao],
+         C.[data_vigencia_inicio], C.[data_vigencia_final], C.[observacao]
+    FROM [tbl_contrato] AS C
+    LEFT JOIN [tbl_plano] AS P ON P.[id] = C.[plano_id]
+    LEFT JOIN [fitness].[tbl_aluno] AS A ON A.[id] = C.[aluno_id]
+   WHERE C.[empresa_id] = p_empresa_id AND C.[status] = 'AT'
+     AND p_data_referencia BETWEEN C.[data_vigencia_inicio] AND IFNULL(C.[data_vigencia_final], p_data_referencia)
+     AND (IFNULL(p_aluno_codigo, '') = '' OR A.[codigo] LIKE p_aluno_codigo)
+     AND (IFNULL(p_aluno_nome, '') = '' OR A.[nome] LIKE p_aluno_nome)
+     AND (IFNULL(p_observacao, '') = '' OR C.[observacao] LIKE p_observacao)
+   ORDER BY A.[nome];
+END//
+DELIMITER ;
+-- End of section: Academia telemarketing monitors.
+
+-- ---------------------------------------------------------------------------------------------
+-- Section: Academia contracting (issue 10). ContratoEditorFrm saves the new contract as 'PD' and
+-- concludes it: concluding also makes the contract the student's current one (status, last
+-- contract and access limit), which the student list (status 'AT') and the access check read.
+-- ---------------------------------------------------------------------------------------------
+DROP PROCEDURE IF EXISTS [stp_contrato_concluir];
+DELIMITER //
+CREATE PROCEDURE [stp_contrato_concluir](IN p_id INT, IN p_auditoria VARCHAR(255))
+BEGIN
+  UPDATE [tbl_contrato] SET [status] = 'AT', [auditoria] = p_auditoria WHERE [id] = p_id AND [status] = 'PD';
+  UPDATE [tbl_contrato_item] SET [status] = 'AT', [auditoria] = p_auditoria WHERE [contrato_id] = p_id AND [status] = 'PD';
+  UPDATE [fitness].[tbl_aluno] AS A
+   INNER JOIN [tbl_contrato] AS C ON C.[aluno_id] = A.[id] AND C.[id] = p_id AND C.[status] = 'AT'
+     SET A.[status] = 'AT', A.[ult_contrato_id] = C.[id], A.[data_ult_contrato] = CAST(C.[data_cadastro] AS DATE),
+         A.[data_limite_acesso_ant] = A.[data_limite_acesso],
+         A.[data_limite_acesso] = GREATEST(IFNULL(A.[data_limite_acesso], C.[data_vigencia_final]), C.[data_vigencia_final]),
+         A.[auditoria] = p_auditoria;
+END//
+DELIMITER ;
+-- End of section: Academia contracting (issue 10).

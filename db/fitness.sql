@@ -261,9 +261,10 @@ BEGIN
 END//
 
 -- ExercicioTreino (ExercicioTreinoPst.cs) -----------------------------------------------------
+-- A model sheet's exercises come grouped by division in their order (010 ModeloTreinoFrm).
 CREATE PROCEDURE [stp_exercicio_treino_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM [fitness].[tbl_exercicio_treino] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[descricao];' AS [sql_text];
+  SELECT 'SELECT A.* FROM [fitness].[tbl_exercicio_treino] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[divisao], A.[ordem];' AS [sql_text];
 END//
 
 CREATE PROCEDURE [stp_exercicio_treino_incluir](OUT p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255), IN p_ficha_treino_id INT,
@@ -296,9 +297,14 @@ BEGIN
 END//
 
 -- FichaTreino (FichaTreinoPst.cs) -------------------------------------------------------------
+-- With objetivo_desc (as TreinoObjetivoEnm and the sheet editor's list) and sexo_desc (010 ModeloTreinoFrm).
 CREATE PROCEDURE [stp_ficha_treino_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM [fitness].[tbl_ficha_treino] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[descricao];' AS [sql_text];
+  SELECT 'SELECT A.* FROM (SELECT F.*, ELT(F.[objetivo], ''CONDICIONAMENTO'', ''HIPERTROFIA'', ''EMAGRECIMENTO'', ''FORÇA'', ''CLÍNICO'',
+                                      ''ESPORTIVO'', ''LOCALIZADO'', ''ADAPTAÇÃO'', ''MANUTENÇÃO'') AS [objetivo_desc],
+                                  CASE F.[sexo] WHEN ''M'' THEN ''MASCULINO'' WHEN ''F'' THEN ''FEMININO'' END AS [sexo_desc]
+                             FROM [fitness].[tbl_ficha_treino] AS F) AS A
+           WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[descricao];' AS [sql_text];
 END//
 
 CREATE PROCEDURE [stp_ficha_treino_incluir](OUT p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255), IN p_empresa_grupo_id INT,
@@ -1176,66 +1182,142 @@ SELECT 'AT', 1, V.[nome], V.[email], V.[codigo], G.[id], 'S', 0
  CROSS JOIN [administracao].[tbl_grupo] AS G WHERE G.[codigo] = '8' AND G.[nome] = 'Professores';
 -- End of section: Treino (issue 16).
 
--- ---------------------------------------------------------------------------------------------
--- Section: Totem (issue 17), part 2. The columns and order the kiosk reads from the training
--- sheet objects of the sections above: objetivo_desc (TreinoFrm, ModeloTreinoFrm and the printed
--- sheet of FitnessRelatorioStc; names as TreinoObjetivoEnm and the sheet editor's list), sexo_desc
--- (ModeloTreinoFrm), exercises grouped by division in their order (ModeloTreinoFrm lists each
--- division once only when the rows come grouped) and what the printed sheet reads: the teacher's
--- council (professor_conselho), the plan's due date (data_vencto_plano: the access limit, as the
--- recepcao reports), the title of the teacher (use_designacao_professor: 0 for the
--- trainee group 9, as TreinoFrm), the next measurement (the last one plus the unit's DIAS_AFERICAO
--- days) and the exercise's group and picture. These definitions replace the earlier ones.
--- ---------------------------------------------------------------------------------------------
-CREATE OR REPLACE VIEW [viw_aluno] AS
-  SELECT A.*, P.[nome] AS [professor_nome], P.[grupo_id] AS [professor_grupo_id], P.[conselho] AS [professor_conselho],
-         A.[data_limite_acesso] AS [data_vencto_plano], C.[nome] AS [consultor_nome], E.[empresa_grupo_id], E.[nome] AS [empresa_desc],
-         TIMESTAMPDIFF(YEAR, A.[data_nascimento], CURDATE()) AS [idade],
-         DATEDIFF(CURDATE(), A.[data_ultimo_acesso]) AS [dias_ultimo_acesso],
-         F.[data_validade] AS [data_ult_validade_treino],
-         CASE WHEN A.[status] = 'CA' THEN 3 WHEN IFNULL(A.[data_limite_acesso], '1900-01-01') < CURDATE() THEN 1 ELSE 0 END AS [situacao]
-    FROM [fitness].[tbl_aluno] AS A
-    LEFT JOIN [administracao].[tbl_funcionario] AS P ON P.[id] = A.[professor_id]
-    LEFT JOIN [administracao].[tbl_funcionario] AS C ON C.[id] = A.[consultor_id]
-    LEFT JOIN [administracao].[tbl_empresa] AS E ON E.[id] = A.[empresa_id]
-    LEFT JOIN [fitness].[tbl_aluno_ficha_treino] AS F ON F.[id] = A.[ult_ficha_treino_id];
 
-CREATE OR REPLACE VIEW [viw_aluno_ficha_treino] AS
-  SELECT F.*, P.[nome] AS [professor_nome],
-         ELT(F.[objetivo], 'CONDICIONAMENTO', 'HIPERTROFIA', 'EMAGRECIMENTO', 'FORÇA', 'CLÍNICO', 'ESPORTIVO',
-             'LOCALIZADO', 'ADAPTAÇÃO', 'MANUTENÇÃO') AS [objetivo_desc],
-         CASE WHEN P.[grupo_id] = 9 THEN 0 ELSE 1 END AS [use_designacao_professor],
-         (SELECT DATE_ADD(MAX(M.[data_medida]), INTERVAL IFNULL((SELECT MAX(CAST(PA.[valor] AS INT)) FROM [administracao].[tbl_parametro] AS PA
-                                                               WHERE PA.[nome] = 'DIAS_AFERICAO' AND PA.[empresa_id] = F.[empresa_id]), 0) DAY)
-            FROM [fitness].[tbl_aluno_medida] AS M WHERE M.[aluno_id] = F.[aluno_id] AND M.[status] = 'AT') AS [data_prox_medida]
-    FROM [fitness].[tbl_aluno_ficha_treino] AS F
-    LEFT JOIN [administracao].[tbl_funcionario] AS P ON P.[id] = F.[professor_id];
-
-DROP PROCEDURE IF EXISTS [stp_ficha_treino_pesquisar];
-DROP PROCEDURE IF EXISTS [stp_exercicio_treino_pesquisar];
-DROP PROCEDURE IF EXISTS [stp_aluno_exercicio_treino_pesquisar];
+-- ---------------------------------------------------------------------------------------------
+-- Section: Academia management dashboard (GerencialDashboardFrm through
+-- FitnessGraficoStc.EmitirGraficoIndic). One row per chart point of the reference month: grupo is
+-- the dashboard tab (1 adesão, 2 retenção, 3 faturamento, 4 telemarketing, 5 alunos,
+-- 6 visitantes, 7 metas, 8 opinião), tipo the chart within the tab, x0/y0 (and x1/y1 for the
+-- two-series comparisons, s0/s1 naming the series) the points, auditoria when they were gathered.
+-- A tab or chart with no rows shows its "no indicator" notice.
+-- ---------------------------------------------------------------------------------------------
+DROP PROCEDURE IF EXISTS [stp_grafico_indic];
 DELIMITER //
-CREATE PROCEDURE [stp_ficha_treino_pesquisar]()
+CREATE PROCEDURE [stp_grafico_indic](IN p_empresa_id INT, IN p_data_ref DATE)
 BEGIN
-  SELECT 'SELECT A.* FROM (SELECT F.*, ELT(F.[objetivo], ''CONDICIONAMENTO'', ''HIPERTROFIA'', ''EMAGRECIMENTO'', ''FORÇA'', ''CLÍNICO'',
-                                      ''ESPORTIVO'', ''LOCALIZADO'', ''ADAPTAÇÃO'', ''MANUTENÇÃO'') AS [objetivo_desc],
-                                  CASE F.[sexo] WHEN ''M'' THEN ''MASCULINO'' WHEN ''F'' THEN ''FEMININO'' END AS [sexo_desc]
-                             FROM [fitness].[tbl_ficha_treino] AS F) AS A
-           WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[descricao];' AS [sql_text];
-END//
-
-CREATE PROCEDURE [stp_exercicio_treino_pesquisar]()
-BEGIN
-  SELECT 'SELECT A.* FROM [fitness].[tbl_exercicio_treino] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[divisao], A.[ordem];' AS [sql_text];
-END//
-
-CREATE PROCEDURE [stp_aluno_exercicio_treino_pesquisar]()
-BEGIN
-  SELECT 'SELECT A.* FROM (SELECT X.*, E.[imagem_id], G.[descricao] AS [exercicio_grupo_desc]
-                             FROM [fitness].[tbl_aluno_exercicio_treino] AS X
-                             LEFT JOIN [fitness].[tbl_exercicio_treino] AS E ON E.[id] = X.[exercicio_treino_id]
-                             LEFT JOIN [fitness].[tbl_exercicio_grupo] AS G ON G.[id] = E.[exercicio_grupo_id]) AS A
-           WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[divisao], A.[ordem];' AS [sql_text];
+  DECLARE v_fim DATE DEFAULT IFNULL(p_data_ref, CURDATE());
+  DECLARE v_ini DATE DEFAULT DATE_SUB(v_fim, INTERVAL DAYOFMONTH(v_fim) - 1 DAY);
+  DECLARE v_aud VARCHAR(255) DEFAULT CONCAT('SISTEMA - ', DATE_FORMAT(NOW(), '%d/%m/%Y %H:%i:%s'), ' - INDICADORES');
+  SELECT T.[grupo], T.[tipo], T.[x0_order], T.[x0_value], T.[y0_value], T.[x1_value], T.[y1_value], T.[s0_value], T.[s1_value], v_aud AS [auditoria]
+    FROM (
+    -- 1 Adesão: the month's visitors converted or not, by class, gender and origin.
+    SELECT 1 AS [grupo], 1 AS [tipo], 0 AS [x0_order], IF(EXISTS (SELECT 1 FROM [fitness].[tbl_aluno] AS A WHERE A.[visitante_id] = V.[id]), 'Matriculados', 'Não matriculados') AS [x0_value],
+           COUNT(*) AS [y0_value], NULL AS [x1_value], NULL AS [y1_value], NULL AS [s0_value], NULL AS [s1_value]
+      FROM [fitness].[tbl_visitante] AS V WHERE V.[empresa_id] = p_empresa_id AND V.[status] <> 'EX' AND DATE(V.[data_cadastro]) BETWEEN v_ini AND v_fim
+     GROUP BY 4
+    UNION ALL
+    SELECT 1, 2, 0, CONCAT('Classe ', IFNULL(V.[classe], 0)), COUNT(*), NULL, NULL, NULL, NULL
+      FROM [fitness].[tbl_visitante] AS V WHERE V.[empresa_id] = p_empresa_id AND V.[status] <> 'EX' AND DATE(V.[data_cadastro]) BETWEEN v_ini AND v_fim
+     GROUP BY 4
+    UNION ALL
+    SELECT 1, 3, 0, CASE V.[sexo] WHEN 'M' THEN 'Masculino' WHEN 'F' THEN 'Feminino' ELSE 'Não informado' END, COUNT(*), NULL, NULL, NULL, NULL
+      FROM [fitness].[tbl_visitante] AS V WHERE V.[empresa_id] = p_empresa_id AND V.[status] <> 'EX' AND DATE(V.[data_cadastro]) BETWEEN v_ini AND v_fim
+     GROUP BY 4
+    UNION ALL
+    SELECT 1, 5, 0, IFNULL(NULLIF(V.[origem], ''), 'Não informada'), COUNT(*), NULL, NULL, NULL, NULL
+      FROM [fitness].[tbl_visitante] AS V WHERE V.[empresa_id] = p_empresa_id AND V.[status] <> 'EX' AND DATE(V.[data_cadastro]) BETWEEN v_ini AND v_fim
+     GROUP BY 4
+    -- 3 Faturamento: the month's receipts by plan form and by kind of payment; month by month
+    -- this year against the last.
+    UNION ALL
+    SELECT 3, 1, 0, IFNULL(CONCAT('Forma ', P.[forma]), 'Avulso'), SUM(M.[valor]), NULL, NULL, NULL, NULL
+      FROM [financeiro].[tbl_movimento] AS M
+      LEFT JOIN [comercial].[tbl_contrato] AS C ON C.[id] = M.[contrato_id]
+      LEFT JOIN [comercial].[tbl_plano] AS P ON P.[id] = C.[plano_id]
+     WHERE M.[empresa_id] = p_empresa_id AND M.[status] = 'AT' AND DATE(M.[data_movimento]) BETWEEN v_ini AND v_fim
+     GROUP BY 4
+    UNION ALL
+    SELECT 3, 2, 0, IFNULL(F.[descritivo], 'Não informada'), SUM(M.[valor]), NULL, NULL, NULL, NULL
+      FROM [financeiro].[tbl_movimento] AS M
+      LEFT JOIN [financeiro].[tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id]
+     WHERE M.[empresa_id] = p_empresa_id AND M.[status] = 'AT' AND DATE(M.[data_movimento]) BETWEEN v_ini AND v_fim
+     GROUP BY 4
+    UNION ALL
+    SELECT 3, 3, MONTH(M.[data_movimento]), LPAD(MONTH(M.[data_movimento]), 2, '0'),
+           SUM(IF(YEAR(M.[data_movimento]) = YEAR(v_fim) - 1, M.[valor], 0)), LPAD(MONTH(M.[data_movimento]), 2, '0'),
+           SUM(IF(YEAR(M.[data_movimento]) = YEAR(v_fim), M.[valor], 0)), YEAR(v_fim) - 1, YEAR(v_fim)
+      FROM [financeiro].[tbl_movimento] AS M
+     WHERE M.[empresa_id] = p_empresa_id AND M.[status] = 'AT' AND YEAR(M.[data_movimento]) BETWEEN YEAR(v_fim) - 1 AND YEAR(v_fim)
+       AND MONTH(M.[data_movimento]) <= MONTH(v_fim)
+     GROUP BY 3, 4
+    -- 4 Telemarketing: the month's attended list items by kind, contacts per reason and per
+    -- operator, bookings per person in charge.
+    UNION ALL
+    SELECT 4, 1, 0, IF(L.[tipo_atendimento] = 1, 'Retornar depois', 'Contato realizado'), COUNT(*), NULL, NULL, NULL, NULL
+      FROM [telemarketing].[tbl_contato_lista] AS L
+     WHERE L.[empresa_id] = p_empresa_id AND L.[data_atendimento] IS NOT NULL AND DATE(L.[data_atendimento]) BETWEEN v_ini AND v_fim
+     GROUP BY 4
+    UNION ALL
+    SELECT 4, 2, 0, IFNULL(O.[descricao], 'Sem motivo'), COUNT(*), NULL, NULL, NULL, NULL
+      FROM [fitness].[tbl_aluno_contato] AS C
+     INNER JOIN [fitness].[tbl_aluno] AS A ON A.[id] = C.[aluno_id]
+      LEFT JOIN [fitness].[tbl_aluno_contato_motivo] AS O ON O.[id] = C.[motivo_id]
+     WHERE A.[empresa_id] = p_empresa_id AND C.[status] = 'AT' AND DATE(C.[data_contato]) BETWEEN v_ini AND v_fim
+     GROUP BY 4
+    UNION ALL
+    SELECT 4, 3, 0, IFNULL(F.[nome], 'Não informado'), COUNT(*), NULL, NULL, NULL, NULL
+      FROM (SELECT C.[operador_id] FROM [fitness].[tbl_aluno_contato] AS C INNER JOIN [fitness].[tbl_aluno] AS A ON A.[id] = C.[aluno_id]
+             WHERE A.[empresa_id] = p_empresa_id AND C.[status] = 'AT' AND DATE(C.[data_contato]) BETWEEN v_ini AND v_fim
+            UNION ALL
+            SELECT C.[operador_id] FROM [fitness].[tbl_visitante_contato] AS C INNER JOIN [fitness].[tbl_visitante] AS V ON V.[id] = C.[visitante_id]
+             WHERE V.[empresa_id] = p_empresa_id AND C.[status] = 'AT' AND DATE(C.[data_contato]) BETWEEN v_ini AND v_fim) AS K
+      LEFT JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = K.[operador_id]
+     GROUP BY 4
+    UNION ALL
+    SELECT 4, 4, 0, IFNULL(F.[nome], 'Não informado'), COUNT(*), NULL, NULL, NULL, NULL
+      FROM [fitness].[tbl_aluno_agenda] AS G
+      LEFT JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = G.[colaborador_id]
+     WHERE G.[empresa_id] = p_empresa_id AND G.[status] <> 'EX' AND DATE(G.[data_agenda]) BETWEEN v_ini AND v_fim
+     GROUP BY 4
+    -- 5 Alunos: access situation, age range, top 10 districts and the access limits due in the
+    -- next six months.
+    UNION ALL
+    SELECT 5, 1, 0, CASE WHEN A.[status] <> 'AT' THEN 'Inativos' WHEN IFNULL(A.[data_limite_acesso], '1900-01-01') >= v_fim THEN 'Ativos' ELSE 'Vencidos' END,
+           COUNT(*), NULL, NULL, NULL, NULL
+      FROM [fitness].[tbl_aluno] AS A WHERE A.[empresa_id] = p_empresa_id AND A.[status] <> 'EX'
+     GROUP BY 4
+    UNION ALL
+    SELECT 5, 2, MIN(TIMESTAMPDIFF(YEAR, A.[data_nascimento], v_fim)),
+           CASE WHEN A.[data_nascimento] IS NULL THEN 'Não informada' WHEN TIMESTAMPDIFF(YEAR, A.[data_nascimento], v_fim) < 18 THEN 'Até 17'
+                WHEN TIMESTAMPDIFF(YEAR, A.[data_nascimento], v_fim) < 30 THEN '18 a 29' WHEN TIMESTAMPDIFF(YEAR, A.[data_nascimento], v_fim) < 45 THEN '30 a 44'
+                WHEN TIMESTAMPDIFF(YEAR, A.[data_nascimento], v_fim) < 60 THEN '45 a 59' ELSE '60 ou mais' END,
+           COUNT(*), NULL, NULL, NULL, NULL
+      FROM [fitness].[tbl_aluno] AS A WHERE A.[empresa_id] = p_empresa_id AND A.[status] = 'AT'
+     GROUP BY 4
+    UNION ALL
+    SELECT 5, 3, 0, B.[bairro], B.[quantidade], NULL, NULL, NULL, NULL
+      FROM (SELECT IFNULL(NULLIF(A.[bairro], ''), 'Não informado') AS [bairro], COUNT(*) AS [quantidade]
+              FROM [fitness].[tbl_aluno] AS A WHERE A.[empresa_id] = p_empresa_id AND A.[status] = 'AT'
+             GROUP BY 1 ORDER BY 2 DESC LIMIT 10) AS B
+    UNION ALL
+    SELECT 5, 4, DATE_FORMAT(A.[data_limite_acesso], '%Y%m'), DATE_FORMAT(A.[data_limite_acesso], '%m/%Y'), COUNT(*), NULL, NULL, NULL, NULL
+      FROM [fitness].[tbl_aluno] AS A
+     WHERE A.[empresa_id] = p_empresa_id AND A.[status] = 'AT' AND A.[data_limite_acesso] > v_fim AND A.[data_limite_acesso] <= DATE_ADD(v_fim, INTERVAL 6 MONTH)
+     GROUP BY 3, 4
+    -- 6 Visitantes: the month's visitors without enrolment by origin and class; visitors month by
+    -- month this year against the last.
+    UNION ALL
+    SELECT 6, 1, 0, IFNULL(NULLIF(V.[origem], ''), 'Não informada'), COUNT(*), NULL, NULL, NULL, NULL
+      FROM [fitness].[tbl_visitante] AS V
+     WHERE V.[empresa_id] = p_empresa_id AND V.[status] <> 'EX' AND DATE(V.[data_cadastro]) BETWEEN v_ini AND v_fim
+       AND NOT EXISTS (SELECT 1 FROM [fitness].[tbl_aluno] AS A WHERE A.[visitante_id] = V.[id])
+     GROUP BY 4
+    UNION ALL
+    SELECT 6, 2, 0, CONCAT('Classe ', IFNULL(V.[classe], 0)), COUNT(*), NULL, NULL, NULL, NULL
+      FROM [fitness].[tbl_visitante] AS V
+     WHERE V.[empresa_id] = p_empresa_id AND V.[status] <> 'EX' AND DATE(V.[data_cadastro]) BETWEEN v_ini AND v_fim
+       AND NOT EXISTS (SELECT 1 FROM [fitness].[tbl_aluno] AS A WHERE A.[visitante_id] = V.[id])
+     GROUP BY 4
+    UNION ALL
+    SELECT 6, 3, MONTH(V.[data_cadastro]), LPAD(MONTH(V.[data_cadastro]), 2, '0'),
+           SUM(YEAR(V.[data_cadastro]) = YEAR(v_fim) - 1), LPAD(MONTH(V.[data_cadastro]), 2, '0'), SUM(YEAR(V.[data_cadastro]) = YEAR(v_fim)),
+           YEAR(v_fim) - 1, YEAR(v_fim)
+      FROM [fitness].[tbl_visitante] AS V
+     WHERE V.[empresa_id] = p_empresa_id AND V.[status] <> 'EX' AND YEAR(V.[data_cadastro]) BETWEEN YEAR(v_fim) - 1 AND YEAR(v_fim)
+       AND MONTH(V.[data_cadastro]) <= MONTH(v_fim)
+     GROUP BY 3, 4
+    ) AS T
+   ORDER BY T.[grupo], T.[tipo], T.[x0_order], T.[x0_value];
 END//
 DELIMITER ;
--- End of section: Totem (issue 17), part 2.
+-- End of section: Academia management dashboard.

@@ -680,11 +680,13 @@ CREATE TABLE [tbl_aluno_avaliacao_base] (
 -- ---------------------------------------------------------------------------------------------
 -- Section: students' views (issue 22). viw_aluno is the search view of AlunoPst (ViewList.PADRAO);
 -- its extra columns are the ones AlunoFrm's grid, 010 TreinoFrm and AutenticarAcesso read
--- (situacao: 0 liberado, 1 vencido, 3 cancelado, as AlunoPst.ObterSituacaoDic).
+-- (situacao: 0 liberado, 1 vencido, 3 cancelado, as AlunoPst.ObterSituacaoDic), and the printed
+-- sheet of FitnessRelatorioStc: the teacher's council (professor_conselho) and the plan's due date
+-- (data_vencto_plano: the access limit, as the recepcao reports).
 -- ---------------------------------------------------------------------------------------------
 CREATE VIEW [viw_aluno] AS
-  SELECT A.*, P.[nome] AS [professor_nome], P.[grupo_id] AS [professor_grupo_id], C.[nome] AS [consultor_nome],
-         E.[empresa_grupo_id], E.[nome] AS [empresa_desc],
+  SELECT A.*, P.[nome] AS [professor_nome], P.[grupo_id] AS [professor_grupo_id], P.[conselho] AS [professor_conselho],
+         A.[data_limite_acesso] AS [data_vencto_plano], C.[nome] AS [consultor_nome], E.[empresa_grupo_id], E.[nome] AS [empresa_desc],
          TIMESTAMPDIFF(YEAR, A.[data_nascimento], CURDATE()) AS [idade],
          DATEDIFF(CURDATE(), A.[data_ultimo_acesso]) AS [dias_ultimo_acesso],
          F.[data_validade] AS [data_ult_validade_treino],
@@ -727,9 +729,18 @@ CREATE VIEW [viw_aluno_prg_acomp] AS
                                                                     WHERE X.[aluno_id] = V.[id] AND X.[status] = 'AT')
     LEFT JOIN [fitness].[tbl_prog_acomp] AS P ON P.[id] = PA.[prog_acomp_id];
 
--- The search view of AlunoFichaTreinoPst (Preencher reads professor_nome).
+-- The search view of AlunoFichaTreinoPst (Preencher reads professor_nome); objetivo_desc as
+-- TreinoObjetivoEnm (010 TreinoFrm, the printed sheet), the title of the teacher
+-- (use_designacao_professor: 0 for the trainee group 9, as TreinoFrm) and the next measurement
+-- (the last one plus the unit's DIAS_AFERICAO days).
 CREATE VIEW [viw_aluno_ficha_treino] AS
-  SELECT F.*, P.[nome] AS [professor_nome]
+  SELECT F.*, P.[nome] AS [professor_nome],
+         ELT(F.[objetivo], 'CONDICIONAMENTO', 'HIPERTROFIA', 'EMAGRECIMENTO', 'FORÇA', 'CLÍNICO', 'ESPORTIVO',
+             'LOCALIZADO', 'ADAPTAÇÃO', 'MANUTENÇÃO') AS [objetivo_desc],
+         CASE WHEN P.[grupo_id] = 9 THEN 0 ELSE 1 END AS [use_designacao_professor],
+         (SELECT DATE_ADD(MAX(M.[data_medida]), INTERVAL IFNULL((SELECT MAX(CAST(PA.[valor] AS INT)) FROM [administracao].[tbl_parametro] AS PA
+                                                               WHERE PA.[nome] = 'DIAS_AFERICAO' AND PA.[empresa_id] = F.[empresa_id]), 0) DAY)
+            FROM [fitness].[tbl_aluno_medida] AS M WHERE M.[aluno_id] = F.[aluno_id] AND M.[status] = 'AT') AS [data_prox_medida]
     FROM [fitness].[tbl_aluno_ficha_treino] AS F
     LEFT JOIN [administracao].[tbl_funcionario] AS P ON P.[id] = F.[professor_id];
 
@@ -747,7 +758,11 @@ DELIMITER //
 -- AlunoAgenda (AlunoAgendaPst.cs) -------------------------------------------------------------
 CREATE PROCEDURE [stp_aluno_agenda_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM [fitness].[tbl_aluno_agenda] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[descricao];' AS [sql_text];
+  SELECT 'SELECT A.* FROM (SELECT G.*, NULLIF(L.[token_fcm], '''') AS [destinatario_token_fcm],
+                                    TIMESTAMPDIFF(MINUTE, NOW(), G.[data_agenda]) AS [tempo_inicio_minuto]
+                             FROM [fitness].[tbl_aluno_agenda] AS G
+                             LEFT JOIN [fitness].[tbl_aluno] AS L ON L.[id] = G.[aluno_id]) AS A
+           WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[descricao];' AS [sql_text];
 END//
 
 CREATE PROCEDURE [stp_aluno_agenda_incluir](OUT p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255), IN p_empresa_id INT, IN p_aluno_id INT,
@@ -1411,9 +1426,15 @@ BEGIN
 END//
 
 -- AlunoExercicioTreino (AlunoExercicioTreinoPst.cs) ------------------------------------------
+-- Grouped by division in their order (010 ModeloTreinoFrm lists each division once), with the
+-- exercise's group and picture (the printed sheet).
 CREATE PROCEDURE [stp_aluno_exercicio_treino_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM [fitness].[tbl_aluno_exercicio_treino] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[descricao];' AS [sql_text];
+  SELECT 'SELECT A.* FROM (SELECT X.*, E.[imagem_id], G.[descricao] AS [exercicio_grupo_desc]
+                             FROM [fitness].[tbl_aluno_exercicio_treino] AS X
+                             LEFT JOIN [fitness].[tbl_exercicio_treino] AS E ON E.[id] = X.[exercicio_treino_id]
+                             LEFT JOIN [fitness].[tbl_exercicio_grupo] AS G ON G.[id] = E.[exercicio_grupo_id]) AS A
+           WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[divisao], A.[ordem];' AS [sql_text];
 END//
 
 CREATE PROCEDURE [stp_aluno_exercicio_treino_incluir](OUT p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255), IN p_codigo_externo VARCHAR(25),

@@ -142,13 +142,14 @@ BEGIN
    ORDER BY a.[data_acesso] DESC;
 END //
 
--- Accesses in the period and hour range; referencia_desc is ALUNO, FUNCIONARIO or '' for all.
+-- Accesses in the period and hour range; referencia_desc is ALUNO, FUNCIONARIO, AVULSO (a walk-in:
+-- neither) or '' for all.
 CREATE PROCEDURE [stp_acesso_hora_pesquisar](IN p_empresa_id INT, IN p_referencia_desc VARCHAR(100), IN p_hora_inicio SMALLINT,
     IN p_hora_final SMALLINT, IN p_data_inicio DATE, IN p_data_final DATE)
 BEGIN
   SELECT * FROM (
     SELECT a.[data_acesso], IFNULL(a.[aluno_id], a.[funcionario_id]) AS [matricula], IFNULL(al.[nome], f.[nome]) AS [nome],
-           CASE WHEN a.[aluno_id] IS NOT NULL THEN 'ALUNO' ELSE 'FUNCIONARIO' END AS [referencia_desc]
+           CASE WHEN a.[aluno_id] IS NOT NULL THEN 'ALUNO' WHEN a.[funcionario_id] IS NOT NULL THEN 'FUNCIONARIO' ELSE 'AVULSO' END AS [referencia_desc]
       FROM [recepcao].[tbl_acesso] a
       LEFT JOIN [fitness].[tbl_aluno] al ON al.[id] = a.[aluno_id]
       LEFT JOIN [administracao].[tbl_funcionario] f ON f.[id] = a.[funcionario_id]
@@ -559,3 +560,23 @@ INSERT INTO [tbl_acesso_bloqueio_tipo] ([id], [nome]) VALUES (0, 'BLOQUEIO'), (1
 -- ---------------------------------------------------------------------------------------------
 -- End of the issue 24 recepcao section.
 -- ---------------------------------------------------------------------------------------------
+
+-- ---------------------------------------------------------------------------------------------
+-- Section: Acesso reports (issue 14). viw_acesso as RecepcaoRelatorioStc.EmitirAcesso filters it
+-- and GerencialRelatorioFrm's AcessoRpt reads it: [tipo_usuario] and [referencia] are
+-- AcessoTipoUsuarioEnm (0 student, 1 employee, 2 walk-in: an access of neither), [matricula] the
+-- student's registration (its id when it has none) or the employee's id, [empresa_grupo_id] the
+-- unit's group. Replaces the issue 24 view above, which counted walk-ins as employees.
+-- ---------------------------------------------------------------------------------------------
+CREATE OR REPLACE VIEW [viw_acesso] AS
+  SELECT A.*, IFNULL(AL.[nome], F.[nome]) AS [nome],
+         CASE WHEN A.[aluno_id] IS NOT NULL THEN 0 WHEN A.[funcionario_id] IS NOT NULL THEN 1 ELSE 2 END AS [tipo_usuario],
+         CASE WHEN A.[aluno_id] IS NOT NULL THEN 0 WHEN A.[funcionario_id] IS NOT NULL THEN 1 ELSE 2 END AS [referencia],
+         CAST(COALESCE(AL.[codigo], A.[aluno_id], A.[funcionario_id]) AS CHAR(25)) AS [matricula],
+         E.[empresa_grupo_id], O.[nome] AS [operador_nome]
+    FROM [recepcao].[tbl_acesso] AS A
+    LEFT JOIN [fitness].[tbl_aluno] AS AL ON AL.[id] = A.[aluno_id]
+    LEFT JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = A.[funcionario_id]
+    LEFT JOIN [administracao].[tbl_funcionario] AS O ON O.[id] = A.[operador_id]
+    LEFT JOIN [administracao].[tbl_empresa] AS E ON E.[id] = A.[empresa_id];
+-- End of section: Acesso reports (issue 14).

@@ -39,7 +39,8 @@ namespace Library.Tests
             Sql = SqlHlp.Instance;
             foreach (var P in new Dictionary<string, string> { { "JOB_RUNAT", ForaDeHora }, { "JOB_RUNAT_AFTER", ForaDeHora }, { "JOB_LAST_RUNAT", "" },
                 { "DB_VERIFY_RUNAT", ForaDeHora }, { "DB_VERIFY_REINDEX_RUNAT", ForaDeHora }, { "DB_BACKUP_DAY_RUNAT", ForaDeHora }, { "DB_BACKUP_NIGHT_RUNAT", ForaDeHora },
-                { "DB_BACKUP_LAST_RUNAT", "" }, { "DB_VERIFY_LAST_RUNAT", "" }, { "JOB_EMAIL_NOTIFY", "" }, { "JOB_NOTIFY_MAIL_BCC", "" } })
+                { "DB_BACKUP_LAST_RUNAT", "" }, { "DB_VERIFY_LAST_RUNAT", "" }, { "JOB_EMAIL_NOTIFY", "" }, { "JOB_NOTIFY_MAIL_BCC", "" },
+                { "FIREBASE_URL", Http.Url + "fcm" } })
                 Param(P.Key, P.Value);
             Pivot("N");
         }
@@ -170,35 +171,121 @@ namespace Library.Tests
             Assert.Contains("5511999998888", Http.Esperar("/wha"));
         }
 
-        // The push job: a pending broadcast to a device is pushed to FIREBASE_URL and flagged.
-        [Fact(Skip = "administracao.stp_broadcast_pesquisar gives no destinatario_token_fcm / remetente_nome column yet")]
+        // The push job: a pending broadcast to a device is pushed to FIREBASE_URL (set above) and flagged.
+        [Fact]
         public void FcmDispatcherPushesPendingBroadcasts()
         {
             Param("FIREBASE_AUTH_KEY", "chave");
             Param("FIREBASE_SENDER_ID", "1");
-            Param("FIREBASE_URL", Http.Url + "fcm");
-            Sql.ExecuteNonQuery("UPDATE [administracao].[tbl_funcionario] SET [token_fcm] = 'tk-1' WHERE [id] = 1");
-            Sql.ExecuteNonQuery("INSERT INTO [administracao].[tbl_broadcast] ([status], [auditoria], [empresa_id], [descricao], [data_envio], [funcionario_id], [remetente_funcionario_id], [fcm_enviado]) VALUES ('PD', 'TESTE', 1, 'Aviso', GETDATE(), 1, 1, 0)");
+            string Token = "tk-" + Guid.NewGuid().ToString("N");
+            Sql.ExecuteNonQuery("UPDATE [administracao].[tbl_funcionario] SET [token_fcm] = @t WHERE [id] = 1", Sql.CreateVarcharParameter("@t", 255, Token));
+            try
+            {
+                object Id = Valor("INSERT INTO [administracao].[tbl_broadcast] ([status], [auditoria], [empresa_id], [descricao], [data_envio], [funcionario_id], [remetente_funcionario_id], [fcm_enviado]) VALUES ('PD', 'TESTE', 1, 'Aviso', GETDATE(), 1, 1, 0); SELECT SCOPE_IDENTITY()");
 
-            Assert.Contains("FcmDispatcher: ", JobHlp.New(1).FcmDispatcher());
+                Assert.Contains("FcmDispatcher: ", JobHlp.New(1).FcmDispatcher());
 
-            Assert.Contains("tk-1", Http.Esperar("/fcm"));
-            Assert.Equal(0, Convert.ToInt32(Valor("SELECT COUNT(*) FROM [administracao].[tbl_broadcast] WHERE [status] = 'PD' AND [fcm_enviado] = 0")));
+                Assert.Contains(Token, Http.Esperar("/fcm"));
+                Assert.Equal(1, Convert.ToInt32(Valor("SELECT [fcm_enviado] FROM [administracao].[tbl_broadcast] WHERE [id] = " + Convert.ToString(Id))));
+            }
+            finally { Sql.ExecuteNonQuery("UPDATE [administracao].[tbl_funcionario] SET [token_fcm] = NULL WHERE [id] = 1"); }
         }
 
         // The billing pass and the NFS-e pass run on the seeded data (nothing due, nothing to send).
         [Fact]
         public void CobrarAndNFSeProcessRunOnSeededData()
         {
-            Param("DIAS_UTILIZACAO_RECORRENCIA", "30");
-            foreach (string Nome in new[] { "EMAIL_TEXTO_RECORRENCIA_CONFIRM", "EMAIL_TEXTO_RECORRENCIA_ERRO", "EMAIL_TEXTO_RECORRENCIA_CANC",
-                "SMS_TEXTO_RECORRENCIA_CONFIRM", "SMS_TEXTO_RECORRENCIA_ERRO", "SMS_TEXTO_RECORRENCIA_CANC" }) Param(Nome, "");
-
+            ParametrosCobranca();
             string Cobranca = JobHlp.New(1).Cobrar();
             string NFSe = JobHlp.New(1).NFSeProcess(true);
 
             Assert.DoesNotContain("Exception", Cobranca);
             Assert.DoesNotContain("rro", NFSe);
+        }
+
+        private static void ParametrosCobranca()
+        {
+            Param("DIAS_UTILIZACAO_RECORRENCIA", "30");
+            foreach (string Nome in new[] { "EMAIL_TEXTO_RECORRENCIA_CONFIRM", "EMAIL_TEXTO_RECORRENCIA_ERRO", "EMAIL_TEXTO_RECORRENCIA_CANC",
+                "SMS_TEXTO_RECORRENCIA_CONFIRM", "SMS_TEXTO_RECORRENCIA_ERRO", "SMS_TEXTO_RECORRENCIA_CANC" }) Param(Nome, "");
+        }
+
+        // Charges, through Cobrar for that receivable, a new student's recurring contract with a
+        // receivable due today, sold by a visa card (in the sale's Cartao column) through the
+        // unit's Gateway set with Parametros; returns the receivable's id. The gateway row and the
+        // contract are put out of use afterwards.
+        private int Cobrar(short Gateway, string Parametros, string Cartao, out string Resultado)
+        {
+            Func<string, object> Id = Comando => Valor(Comando + "; SELECT SCOPE_IDENTITY()");
+            string Cod = "C26-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Valor("INSERT INTO [administracao].[tbl_funcionario] ([status], [empresa_id], [nome], [codigo_externo]) VALUES ('AT', 1, 'Operador da cobrança', '" + Cod + "')");
+            object Aluno = Id("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [codigo], [nome], [cpf]) VALUES ('AT', 1, '" + Cod + "', 'Aluno da cobrança', '12345678909')");
+            object Plano = Id("INSERT INTO [comercial].[tbl_plano] ([status], [empresa_id], [descricao], [cobranca]) VALUES ('AT', 1, 'Plano recorrente', 1)");
+            object Contrato = Id("INSERT INTO [comercial].[tbl_contrato] ([status], [empresa_id], [aluno_id], [plano_id], [data_vigencia_inicio]) VALUES ('AT', 1, " + Aluno + ", " + Plano + ", GETDATE())");
+            object Operadora = Id("INSERT INTO [financeiro].[tbl_operadora_cartao] ([status], [nome], [empresa_id]) VALUES ('AT', 'Operadora da cobrança', 1)");
+            object Movimento = Id("INSERT INTO [financeiro].[tbl_movimento] ([status], [empresa_id], [aluno_id], [contrato_id], [data_movimento], [valor], [parcela], [parcelas], [saldo], [cartao_operadora_id]) VALUES ('AT', 1, " + Aluno + ", " + Contrato + ", GETDATE(), 99.9, 1, 1, 99.9, " + Operadora + ")");
+            int Recebimento = Convert.ToInt32(Id("INSERT INTO [financeiro].[tbl_recebimento] ([status], [empresa_id], [data_emissao], [data_vencimento], [parcela], [parcelas], [valor], [contrato_id], [aluno_id], [movimento_id]) VALUES ('AB', 1, GETDATE(), CURDATE(), 1, 1, 99.9, " + Contrato + ", " + Aluno + ", " + Movimento + ")"));
+            Sql.ExecuteNonQuery("INSERT INTO [comercial].[tbl_ecommerce] ([status], [contrato_id], [gateway], [data_registro], [acao], [" + Cartao + "], [" + Cartao.Substring(0, 3) + "_bandeira]) VALUES ('AT', " + Contrato + ", " + Gateway + ", GETDATE(), 0, @cartao, 1)",
+                Sql.CreateVarcharParameter("@cartao", 1024, CryptoHlp.Encrypt("ALUNO DA COBRANCA|4111111111111111|123|12/2030|12345678909")));
+            Sql.ExecuteNonQuery("REPLACE INTO [administracao].[tbl_empresa_gateway] ([empresa_id], [id], [nome], [parametros], [cobranca_recorrente]) VALUES (1, " + Gateway + ", 'Gateway " + Gateway + "', @p, 1)",
+                Sql.CreateVarcharParameter("@p", 1024, Parametros));
+            try { Resultado = JobHlp.New(1).Cobrar(Recebimento, Cod); }
+            finally
+            {
+                Sql.ExecuteNonQuery("DELETE FROM [administracao].[tbl_empresa_gateway] WHERE [empresa_id] = 1 AND [id] = " + Gateway);
+                Sql.ExecuteNonQuery("UPDATE [comercial].[tbl_contrato] SET [status] = 'EX' WHERE [id] = " + Contrato);
+            }
+            return Recebimento;
+        }
+
+        // What Cobrar keeps of a refused charge: the receivable stays open, the sale's new attempt
+        // stays pending with the refusal, and the student's history holds the attempt.
+        private void AssertRecusa(int Recebimento, string Resultado)
+        {
+            Assert.Contains("COBRANÇA RECORRENTE/CARNET: 1 Registros(s)", Resultado);
+            Assert.Equal("AB", Convert.ToString(Valor("SELECT [status] FROM [financeiro].[tbl_recebimento] WHERE [id] = " + Recebimento)));
+            string Contrato = "(SELECT [contrato_id] FROM [financeiro].[tbl_recebimento] WHERE [id] = " + Recebimento + ")";
+            string Critica = Convert.ToString(Valor("SELECT [critica] FROM [comercial].[tbl_ecommerce] WHERE [contrato_id] = " + Contrato + " AND [status] = 'PD'"));
+            Assert.NotEqual("", Critica);
+            string Historico = Convert.ToString(Valor("SELECT [detalhe] FROM [fitness].[tbl_aluno_historico] WHERE [titulo] = 'TENTATIVA DE COBRANÇA' AND [aluno_id] = (SELECT [aluno_id] FROM [financeiro].[tbl_recebimento] WHERE [id] = " + Recebimento + ")"));
+            Assert.Contains(Critica.Split(';')[0], Historico);
+        }
+
+        // The payment SDKs' stand-ins (Cielo, e.Rede, Pagar.me) refuse the card; the Getnet helper
+        // gets no answer.
+        [Fact]
+        public void CobrarKeepsTheRefusalOfTheCardGateways()
+        {
+            ParametrosCobranca();
+            foreach (var G in new[] { Tuple.Create((short)2, "TRANSACTION_URL=" + Http.Url + "|QUERY_URL=" + Http.Url + "|MERCHANT_ID=" + Guid.NewGuid() + "|MERCHANT_KEY=k|USE_CAPTURE=S", "cie_cartao_token"),
+                Tuple.Create((short)3, "PV=1|TOKEN=t|API_URL=" + Http.Url + "|USE_CAPTURE=S", "erd_cartao_token"),
+                Tuple.Create((short)1, "SECRET_KEY=k|USE_CAPTURE=S|USE_HASH=N", "pgm_cartao_token"),
+                Tuple.Create((short)5, "PV=1|TOKEN=t|API_URL=" + Http.Url, "gtn_cartao_token") })
+            {
+                string Resultado;
+                AssertRecusa(Cobrar(G.Item1, G.Item2, G.Item3, out Resultado), Resultado);
+            }
+        }
+
+        // MaxiPago (XML) and Asaas (JSON) are posted to their URL settings, here servers that
+        // answer refused.
+        [Fact]
+        public void CobrarKeepsTheRefusalOfThePostedGateways()
+        {
+            ParametrosCobranca();
+            string Resultado;
+            using (var MaxiPago = Servidor.Web(Caminho => Caminho.EndsWith("postAPI") ? "<api-response><errorCode>0</errorCode><result><customerId>1</customerId><token>t1</token></result></api-response>"
+                : "<transaction-response><responseCode>1</responseCode><responseMessage>DECLINED</responseMessage><processorCode>05</processorCode><processorMessage>NAO AUTORIZADA</processorMessage></transaction-response>"))
+            {
+                AssertRecusa(Cobrar(6, "TRANSACTION_URL=" + MaxiPago.Url.TrimEnd('/') + "|MERCHANT_ID=1|MERCHANT_KEY=k|ACQUIRER=1|USE_CAPTURE=S", "mpg_cartao_token", out Resultado), Resultado);
+                Assert.Contains("NAO AUTORIZADA", Resultado);
+            }
+            using (var Asaas = Servidor.Web("{\"data\":[{\"id\":\"cus_1\"}],\"errors\":[{\"code\":\"invalid_creditCard\",\"description\":\"Transação não autorizada\"}]}", 400))
+            {
+                AssertRecusa(Cobrar(7, "API_KEY=k|URL_GATEWAY=" + Asaas.Url, "asa_cartao_hash", out Resultado), Resultado);
+                Assert.Contains("Transação não autorizada", Resultado);
+                Assert.Contains("4111111111111111", Asaas.Esperar("/payments"));
+            }
         }
 
         // At start the apps read the unit's version; the sync config records it.

@@ -80,8 +80,11 @@ namespace Library.Tests
             return S;
         }
 
-        /// <summary>Each request body recorded under its path; every request gets Resposta.</summary>
-        public static Servidor Web(string Resposta)
+        /// <summary>Each request body recorded under its path; every request gets Resposta, a POST with CodigoPost.</summary>
+        public static Servidor Web(string Resposta, int CodigoPost = 200) => Web(Caminho => Resposta, CodigoPost);
+
+        /// <summary>As above, the answer picked by the request's path.</summary>
+        public static Servidor Web(Func<string, string> Resposta, int CodigoPost = 200)
         {
             var S = new Servidor { Porta = PortaLivre(), Ouvinte = new HttpListener() };
             S.Ouvinte.Prefixes.Add(S.Url);
@@ -95,8 +98,9 @@ namespace Library.Tests
                         var Ctx = S.Ouvinte.GetContext();
                         string Corpo = new StreamReader(Ctx.Request.InputStream).ReadToEnd();
                         lock (S.Recebidos) S.Recebidos.Add(new KeyValuePair<string, string>(Ctx.Request.Url.AbsolutePath, Uri.UnescapeDataString(Ctx.Request.Url.Query + Corpo)));
-                        byte[] B = Encoding.UTF8.GetBytes(Resposta);
+                        byte[] B = Encoding.UTF8.GetBytes(Resposta(Ctx.Request.Url.AbsolutePath));
                         Ctx.Response.ContentType = "application/json";
+                        if (Ctx.Request.HttpMethod == "POST") Ctx.Response.StatusCode = CodigoPost;
                         Ctx.Response.OutputStream.Write(B, 0, B.Length);
                         Ctx.Response.Close();
                     }
