@@ -1970,3 +1970,50 @@ BEGIN
 END//
 DELIMITER ;
 -- End of section: Academia contracting (issue 10).
+
+-- ---------------------------------------------------------------------------------------------
+-- Section: Academia configuration (issue 13, A9). PlanoEditorFrm's item grid binds the search of
+-- the plan items and writes and shows their class name in [classe_desc] (PlanoItemClasseEnm:
+-- 1 CLUBE, 2 MENSALIDADE, 3 TAXA), so the search returns that column too. TermoAdesaoEditorFrm
+-- and AlunoFrm read the contract's printable fields as [keyword]/[keyvalue] rows.
+-- ---------------------------------------------------------------------------------------------
+DROP PROCEDURE IF EXISTS [stp_plano_item_pesquisar];
+DELIMITER //
+CREATE PROCEDURE [stp_plano_item_pesquisar]()
+BEGIN
+  SELECT 'SELECT A.*, CASE A.[classe] WHEN 1 THEN ''CLUBE'' WHEN 2 THEN ''MENSALIDADE'' WHEN 3 THEN ''TAXA'' ELSE '''' END AS [classe_desc] FROM [comercial].[tbl_plano_item] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[parcela], A.[descricao];' AS [sql_text];
+END//
+DELIMITER ;
+
+-- The contract's printable fields as the term editor lists them (0, 0: the key words only) and as
+-- the student screen fills the term's document: one row per key word ({name}) with its value,
+-- {template_file} being the file of the plan's membership term.
+DROP PROCEDURE IF EXISTS [stp_contrato_obter_dados_imp];
+DELIMITER //
+CREATE PROCEDURE [stp_contrato_obter_dados_imp](IN p_aluno_id INT, IN p_contrato_id INT)
+BEGIN
+  DECLARE v_aluno_codigo, v_aluno_nome, v_contrato_id, v_cadastro, v_inicio, v_final, v_plano, v_mensalidade, v_parcelas,
+          v_empresa_nome, v_razao_social, v_cnpj, v_endereco, v_template_file VARCHAR(255);
+  SELECT A.[codigo], A.[nome], C.[id], DATE_FORMAT(C.[data_cadastro], '%d/%m/%Y'), DATE_FORMAT(C.[data_vigencia_inicio], '%d/%m/%Y'),
+         DATE_FORMAT(C.[data_vigencia_final], '%d/%m/%Y'), P.[descricao],
+         FORMAT([comercial].[stf_contrato_valor_mensalidade](C.[id], NULL), 2, 'pt_BR'), [comercial].[stf_contrato_parcelas](C.[id]),
+         E.[nome], E.[razao_social], E.[cnpj], E.[endereco], T.[arquivo]
+    INTO v_aluno_codigo, v_aluno_nome, v_contrato_id, v_cadastro, v_inicio, v_final, v_plano, v_mensalidade, v_parcelas,
+         v_empresa_nome, v_razao_social, v_cnpj, v_endereco, v_template_file
+    FROM (SELECT 1 AS [x]) AS D
+    LEFT JOIN [tbl_contrato] AS C ON C.[id] = p_contrato_id
+    LEFT JOIN [fitness].[tbl_aluno] AS A ON A.[id] = IFNULL(NULLIF(p_aluno_id, 0), C.[aluno_id])
+    LEFT JOIN [tbl_plano] AS P ON P.[id] = C.[plano_id]
+    LEFT JOIN [tbl_termo_adesao] AS T ON T.[id] = P.[termo_adesao_id]
+    LEFT JOIN [administracao].[tbl_empresa] AS E ON E.[id] = C.[empresa_id]
+   LIMIT 1;
+  SELECT '{aluno_codigo}' AS [keyword], v_aluno_codigo AS [keyvalue] UNION ALL SELECT '{aluno_nome}', v_aluno_nome
+  UNION ALL SELECT '{contrato_id}', v_contrato_id UNION ALL SELECT '{contrato_data_cadastro}', v_cadastro
+  UNION ALL SELECT '{contrato_data_vigencia_inicio}', v_inicio UNION ALL SELECT '{contrato_data_vigencia_final}', v_final
+  UNION ALL SELECT '{plano_descricao}', v_plano UNION ALL SELECT '{contrato_valor_mensalidade}', v_mensalidade
+  UNION ALL SELECT '{contrato_parcelas}', v_parcelas UNION ALL SELECT '{empresa_nome}', v_empresa_nome
+  UNION ALL SELECT '{empresa_razao_social}', v_razao_social UNION ALL SELECT '{empresa_cnpj}', v_cnpj
+  UNION ALL SELECT '{empresa_endereco}', v_endereco UNION ALL SELECT '{template_file}', v_template_file;
+END//
+DELIMITER ;
+-- End of section: Academia configuration (issue 13, A9).

@@ -60,7 +60,7 @@ namespace Academia.Tests
             using (var Lista = new Pesquisa { PreFiltro = Nome })
             {
                 Lista.Show();
-                Esperar(() => Campo<Briviza.Gestor.Library.Components.Windows.Common.ComboBoxCmp>(Lista, "cmbEmpresa").IsSelected);
+                Esperar(() => Lista.IsShowed && Campo<Briviza.Gestor.Library.Components.Windows.Common.ComboBoxCmp>(Lista, "cmbEmpresa").IsSelected);
                 Lista.Buscar();
                 Assert.Empty(Lista.Erros);
                 Assert.Equal(Id, Convert.ToInt32(Assert.Single(((DataTable)Lista.DataGrid.DataSource).Rows.Cast<DataRow>())["id"]));

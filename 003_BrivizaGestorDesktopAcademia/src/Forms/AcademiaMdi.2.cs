@@ -807,7 +807,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms {
         }
 
         private void mnuArqAdmParam_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmParametro", "Parâmetros", () => new ParametroPst(Global.Empresa.Id));
+            AbrirCadastro("frmParametro", "Parâmetros", () => new ParametroPst(Global.Empresa.Id, false));
         }
 
         private void mnuArqAdmPermRest_Click(object sender, EventArgs e) {
@@ -933,10 +933,11 @@ namespace Briviza.Gestor.Desktop.Academia.Forms {
         #region Ferramentas
 
         private void mnuFerramLicenca_Click(object sender, EventArgs e) {
-            var frmName = "frmLicenca";
-            var mdiChield = new LicenceFrm { Name = frmName, PermissionObject = frmName, EmpresaId = Global.Empresa.Id, EmpresaNome = Global.Empresa.Nome, Licenca = Global.Empresa.Licenca };
-
-            ShowChieldForm(mdiChield);
+            try {
+                var frmLicence = new LicenceFrm { EmpresaId = Global.Empresa.Id, EmpresaNome = Global.Empresa.Nome, Licenca = Global.Empresa.Licenca };
+                frmLicence.ShowDialog(this);
+            }
+            catch (Exception ex) { ExceptHandler(ex); }
         }
 
         /// <summary>
@@ -946,7 +947,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms {
         private void ExecutarTarefa(Func<JobHlp, string> tarefa) {
             ContextHlp.ExecuteAsync(() => {
                 try {
-                    ShowDialogInformation(tarefa(JobHlp.New(Global.Empresa.Id)));
+                    var resultado = tarefa(JobHlp.New(Global.Empresa.Id));
+                    Invoke(new Action(() => ShowDialogInformation(resultado)));
                 }
                 catch (Exception ex) { ExceptHandler(ex); }
             }, ApartmentState.MTA);
@@ -976,12 +978,10 @@ namespace Briviza.Gestor.Desktop.Academia.Forms {
             try {
                 var email = ComponentsHlp.ShowInputBox("Testar E-Mail", "Informe o e-mail que receberá o teste.", Global.Funcionario.EMail, this);
                 if (!string.IsNullOrEmpty(email)) {
-                    var mail = new MailHlp(Global.Empresa.Smtp) {
-                        MailToList = new List<string> { email },
-                        Subject = "TESTE DE E-MAIL - " + Global.Empresa.Nome,
-                        BodyMessage = "E-mail de teste enviado por " + Global.AppInf
-                    };
-                    mail.SendMail();
+                    // O SMTP da unidade (guardado cifrado) ou, sem ele, o padrão das configurações, como nas tarefas.
+                    string resultado;
+                    JobHlp.New(Global.Empresa.Id).SendMail("TESTE DE E-MAIL - " + Global.Empresa.Nome, "E-mail de teste enviado por " + Global.AppInf, email, null, "", Global.Empresa.Smtp, out resultado);
+                    if (resultado != "Enviado") throw new ExceptionHlp(resultado);
                     ShowDialogInformation(GlobalMsg.MESSAGE_EMAIL_SENDED);
                 }
             }
