@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -14,6 +17,8 @@ using Briviza.Gestor.Desktop.Acesso.Forms.Biometria;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Enums;
 using Briviza.Gestor.Library.Business.Classes.Recepcao;
+using Briviza.Gestor.Library.Components.Forms.ReportViewerFrm;
+using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Devices.Classes.Helpers;
 using Xunit;
@@ -46,8 +51,49 @@ namespace Gestor.Tests.Acesso
                 Row["param_value"] = Convert.ToString(Row["param_value"]) + "|ASYNC=2";
             }
             ContextHlp.SetCache("ContextHlp.TableSettings", Settings);
+            // The program's folder (reports, images): under xunit -noappdomain the runner's folder
+            // would stand there.
+            typeof(ContextHlp).GetField("_InstallFolder", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, Pasta);
             Control.CheckForIllegalCrossThreadCalls = false;
             Sql = SqlHlp.New();
+        }
+
+        private static string Pasta
+        {
+            get { return Path.GetDirectoryName(typeof(SqlHlp).Assembly.Location) + Path.DirectorySeparatorChar; }
+        }
+
+        // Runs Acao and gives the unit back the parameters it had (the screens under test save them).
+        private static void ComParametros(Action Acao)
+        {
+            string Consulta = "SELECT [nome], [valor] FROM [administracao].[tbl_parametro] WHERE [empresa_id] = 1";
+            DataTable Antes = Sql.ExecuteReader(Consulta);
+            try
+            {
+                Acao();
+            }
+            finally
+            {
+                Dictionary<string, string> Depois = Sql.ExecuteReader(Consulta).Rows.Cast<DataRow>().ToDictionary(Row => Convert.ToString(Row["nome"]), Row => Convert.ToString(Row["valor"]));
+                foreach (DataRow Row in Antes.Rows)
+                {
+                    if (Depois[Convert.ToString(Row["nome"])] != Convert.ToString(Row["valor"]))
+                    {
+                        Parametro.SetValor(Convert.ToString(Row["nome"]), Convert.ToString(Row["valor"]));
+                    }
+                }
+            }
+        }
+
+        // Pumps the window messages until Condicao holds (at most 15 s).
+        private static bool Aguardar(Func<bool> Condicao)
+        {
+            for (Stopwatch Relogio = Stopwatch.StartNew(); Relogio.ElapsedMilliseconds < 15000; Thread.Sleep(20))
+            {
+                Application.DoEvents();
+                if (Condicao()) { return true; }
+            }
+            return false;
         }
 
         // The session as login leaves it: the unit of token 000001 (Program.CarregarEmpresa) and the
@@ -111,10 +157,30 @@ namespace Gestor.Tests.Acesso
             return Convert.ToInt32(Sql.ExecuteScalar("SELECT COUNT(*) FROM [recepcao].[tbl_acesso] WHERE [aluno_id] = @id", Sql.CreateNumericParameter("@id", AlunoId)));
         }
 
+        private class PontoCodigo : RegistroPontoEditorFrm
+        {
+            public List<string> Erros = new List<string>();
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+        }
+
         private class PontoManual : RegistroPontoManualEditorFrm
         {
             public List<string> Erros = new List<string>();
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+        }
+
+        private class Relatorio : GerencialRelatorioFrm
+        {
+            public List<string> Erros = new List<string>();
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+        }
+
+        // The main window; closing it here neither asks nor ends the process (AcessoMdi_FormClosing).
+        private class Principal : AcessoMdi
+        {
+            public List<string> Erros = new List<string>();
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+            protected override void OnFormClosing(FormClosingEventArgs e) { }
         }
 
         private class Supervisor : AutenticacaoFrm
@@ -186,24 +252,19 @@ namespace Gestor.Tests.Acesso
         public void FingerprintEnrolmentReportsTheMissingReader()
         {
             Sessao();
-            Parametro.SetValor("BIOMETRIC_MANUFACTURER", Convert.ToString((int)BiometricHlp.ManufacturerEnm.NITGEN));
-            try
+            ComParametros(() =>
             {
+                // A USB reader: one embedded in the turnstile (INNER_BIOMETRICO=1) is not opened here.
+                Parametro.SetValor("BIOMETRIC_MANUFACTURER", Convert.ToString((int)BiometricHlp.ManufacturerEnm.NITGEN));
+                Parametro.SetValor("BIOMETRIC_ARGUMENTS", "");
                 using (BiometriaEditorFrm Editor = new BiometriaEditorFrm(BiometriaEditorFrm.EntidadeEnm.ALUNO))
                 {
                     Chamar(Editor, "OnLoad", EventArgs.Empty);
                     Chamar(Editor, "CapturarBiometria");
-                    for (int i = 0; i < 50 && !Texto(Editor, "txtResumo").Contains("NÃO DETECTADO"); i++)
-                    {
-                        Thread.Sleep(100);
-                    }
                     Assert.Contains("SENSOR BIO NÃO DETECTADO", Texto(Editor, "txtResumo"));
+                    Chamar(Editor, "OnClosing", new System.ComponentModel.CancelEventArgs());
                 }
-            }
-            finally
-            {
-                Parametro.SetValor("BIOMETRIC_MANUFACTURER", "-1");
-            }
+            });
         }
 
         // B3: a time-clock entry by access code, and a manual one after a supervisor's approval.
@@ -216,11 +277,12 @@ namespace Gestor.Tests.Acesso
             Func<int> Pontos = () => Convert.ToInt32(Sql.ExecuteScalar("SELECT COUNT(*) FROM [recepcao].[tbl_acesso] WHERE [funcionario_id] = 1 AND [auditoria] = 'PONTO' AND [tipo] = @tipo",
                 Sql.CreateNumericParameter("@tipo", (int)AcessoTipoEnm.CodigoAcesso)));
             int Antes = Pontos();
-            using (RegistroPontoEditorFrm Ponto = new RegistroPontoEditorFrm())
+            using (PontoCodigo Ponto = new PontoCodigo())
             {
                 Chamar(Ponto, "Preencher");
                 Ponto.Controls.Find("txtCodigoAcesso", true)[0].Text = "7001";
                 Chamar(Ponto, "CodigoAcessoValidar", AcessoTipoEnm.CodigoAcesso, true);
+                Assert.Empty(Ponto.Erros);
                 Assert.Equal(Antes + 1, Pontos());
             }
 
@@ -235,7 +297,7 @@ namespace Gestor.Tests.Acesso
             using (PontoManual Manual = new PontoManual())
             {
                 Chamar(Manual, "CarregarFuncionario", 1);
-                ((Briviza.Gestor.Library.Components.Windows.Common.DateTimePickerCmp)Manual.Controls.Find("dtpData", true)[0]).Value = DateTime.Today;
+                ((DateTimePickerCmp)Manual.Controls.Find("dtpData", true)[0]).Value = DateTime.Today;
                 Manual.Controls.Find("txtHora", true)[0].Text = "08:15";
                 Manual.Controls.Find("txtObs", true)[0].Text = Marca;
                 Manual.ExecSalvar(true, false, false);
@@ -265,15 +327,130 @@ namespace Gestor.Tests.Acesso
             {
                 Chamar(Ranking, "Preencher");
                 Ranking.Controls.Find("txtMaxRank", true)[0].Text = "100";
+                ((DateTimePickerCmp)Ranking.Controls.Find("dtpDtInicio", true)[0]).Value = DateTime.Today;
+                ((DateTimePickerCmp)Ranking.Controls.Find("dtpDtFinal", true)[0]).Value = DateTime.Today;
                 Ranking.Buscar();
                 Assert.Contains(((DataTable)Ranking.dtgTabela.DataSource).Rows.Cast<DataRow>(), Row => Convert.ToString(Row["aluno_nome"]) == Nome);
             }
             using (CatracaHistoricoHoraFrm Historico = new CatracaHistoricoHoraFrm(false))
             {
                 Chamar(Historico, "Preencher");
+                ((DateTimePickerCmp)Historico.Controls.Find("dtpDtInicio", true)[0]).Value = DateTime.Today;
+                ((DateTimePickerCmp)Historico.Controls.Find("dtpDtFinal", true)[0]).Value = DateTime.Today;
                 Historico.Buscar();
                 Assert.Contains(((DataTable)Historico.dtgTabela.DataSource).Rows.Cast<DataRow>(), Row => Convert.ToString(Row["nome"]) == Nome);
             }
+        }
+
+        // The main window opens the turnstile configured for this computer (ShowFormsOnLoad); an id
+        // typed at the turnstile (the stand-in on 127.0.0.1) reaches the access check and is stored.
+        [Fact]
+        public void MainWindowOpensTheTurnstileAndATypedIdIsChecked()
+        {
+            Sessao();
+            int Id = Aluno("CATRACA TESTE " + DateTime.Now.Ticks, "AT");
+            TcpListener Livre = new TcpListener(IPAddress.Loopback, 0);
+            Livre.Start();
+            int Porta = ((IPEndPoint)Livre.LocalEndpoint).Port;
+            Livre.Stop();
+
+            DataRow Uso = ((DataTable)ContextHlp.GetCache("ContextHlp.TableSettings")).Select("param_id = 'INNER_USAGE'")[0];
+            object UsoAntes = Uso["param_value"];
+            Process Catraca = Process.Start(new ProcessStartInfo("mono", "\"" + Pasta + "Gestor.Stubs.Turnstile.exe\" --porta " + Porta)
+            {
+                UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true
+            });
+            List<string> Saida = new List<string>();
+            Catraca.OutputDataReceived += (Origem, Linha) => { lock (Saida) { Saida.Add(Linha.Data); } };
+            Catraca.BeginOutputReadLine();
+            try
+            {
+                ComParametros(() =>
+                {
+                    Uso["param_value"] = "1";
+                    Parametro.SetValor("INNER_PC_NAME", Environment.MachineName);
+                    Parametro.SetValor("INNER_PORT", Convert.ToString(Porta));
+                    Assert.True(Aguardar(() => { lock (Saida) { return Saida.Contains("turnstile listening on 127.0.0.1:" + Porta); } }));
+
+                    Principal Mdi = new Principal();
+                    ProgramType.GetProperty("MdiInstance").SetValue(null, Mdi);
+                    Mdi.Show();
+                    CatracaFrm Janela = null;
+                    try
+                    {
+                        Assert.True(Aguardar(() => (Janela = Mdi.MdiChildren.OfType<CatracaFrm>().FirstOrDefault()) != null && Janela.Inner != null && Janela.Inner.UseStarted), string.Join("; ", Mdi.Erros));
+                        Catraca.StandardInput.WriteLine(Codigo(Id));
+                        Assert.True(Aguardar(() => Acessos(Id) == 1));
+                        Assert.True(Aguardar(() => { lock (Saida) { return Saida.Any(Linha => Linha != null && Linha.StartsWith("< RELEASE")); } }));
+                    }
+                    finally
+                    {
+                        if (Janela != null && Janela.Inner != null) { Janela.Inner.Stop(); }
+                        Mdi.Close();
+                        Mdi.Dispose();
+                        ProgramType.GetProperty("MdiInstance").SetValue(null, null);
+                    }
+                });
+            }
+            finally
+            {
+                Uso["param_value"] = UsoAntes;
+                Catraca.Kill();
+                Catraca.Dispose();
+            }
+        }
+
+        // B4: the access report (AcessoRpt) lists the stored accesses of the kind asked: the
+        // students' report a student, the walk-ins' report a walk-in.
+        [Fact]
+        public void AccessReportListsStoredAccessesOfTheKindAsked()
+        {
+            Sessao();
+            string Nome = "RELATORIO TESTE " + DateTime.Now.Ticks;
+            int Id = Aluno(Nome, "AT");
+            using (CatracaFrm Catraca = new CatracaFrm())
+            {
+                Catraca.Inner_OnDataInput(Codigo(Id), InnerHlp.DataInputTypeEnm.Digitacao, new string[0]);
+            }
+            string Avulso = "AVULSO " + DateTime.Now.Ticks;
+            Sql.ExecuteNonQuery("INSERT INTO [recepcao].[tbl_acesso] ([status], [empresa_id], [data_acesso], [tipo], [observacao], [operador_id]) VALUES ('AT', 1, GETDATE(), @tipo, @obs, 1)",
+                Sql.CreateNumericParameter("@tipo", (int)AcessoTipoEnm.REQUERIDO), Sql.CreateParameter("@obs", SqlDbType.VarChar, Avulso, 255));
+
+            // The report's rows as "nome|matricula|observacao".
+            Func<string, List<string>> Emitir = No =>
+            {
+                System.Windows.Forms.Timer Relogio = new System.Windows.Forms.Timer { Interval = 50 };
+                Relogio.Tick += (Origem, Args) =>
+                {
+                    foreach (RelatorioParametroEditorFrm Periodo in Application.OpenForms.OfType<RelatorioParametroEditorFrm>().Where(F => F.Modal).ToList())
+                    {
+                        Relogio.Stop();
+                        ((DateTimePickerCmp)Periodo.Controls.Find("dtpDataInicio", true)[0]).Value = DateTime.Today;
+                        ((DateTimePickerCmp)Periodo.Controls.Find("dtpDataFinal", true)[0]).Value = DateTime.Today;
+                        Periodo.ExecSalvar(true, true, false);
+                    }
+                };
+                using (Relatorio Relatorios = new Relatorio())
+                {
+                    Relogio.Start();
+                    Chamar(Relatorios, "Emitir", ((TreeView)Relatorios.Controls.Find("trvRelatorios", true)[0]).Nodes.Find(No, true)[0]);
+                    Relogio.Dispose();
+                    Assert.Empty(Relatorios.Erros);
+                }
+                using (ReportViewerFrm Visualizador = Application.OpenForms.OfType<ReportViewerFrm>().Last())
+                {
+                    Assert.Empty(Visualizador.rpvRelatorio.Controls.Find("lblErro", false));
+                    DataGridView Grade = (DataGridView)Visualizador.rpvRelatorio.Controls.Find("dgvAcessoDtb", false)[0];
+                    return Grade.Rows.Cast<DataGridViewRow>().Select(Row => Row.Cells["nome"].Value + "|" + Row.Cells["matricula"].Value + "|" + Row.Cells["observacao"].Value).ToList();
+                }
+            };
+
+            List<string> Alunos = Emitir("nde_1_1_4");
+            Assert.Contains(Alunos, Linha => Linha.StartsWith(Nome + "|" + Id + "|"));
+            Assert.DoesNotContain(Alunos, Linha => Linha.EndsWith(Avulso));
+            List<string> Avulsos = Emitir("nde_3_1_1");
+            Assert.Contains(Avulsos, Linha => Linha.EndsWith(Avulso));
+            Assert.DoesNotContain(Avulsos, Linha => Linha.StartsWith(Nome));
         }
 
         // B5: the parameters screen saves the reader chosen.
@@ -281,7 +458,7 @@ namespace Gestor.Tests.Acesso
         public void ParametersSave()
         {
             Sessao();
-            try
+            ComParametros(() =>
             {
                 using (ParametroEditorFrm Parametros = new ParametroEditorFrm())
                 {
@@ -293,11 +470,7 @@ namespace Gestor.Tests.Acesso
                     Assert.True(Parametros.Salvou);
                 }
                 Assert.Equal(Convert.ToString((int)BiometricHlp.ManufacturerEnm.NITGEN), new ParametroPst(1, false).GetValor("BIOMETRIC_MANUFACTURER"));
-            }
-            finally
-            {
-                Parametro.SetValor("BIOMETRIC_MANUFACTURER", "-1");
-            }
+            });
         }
     }
 }

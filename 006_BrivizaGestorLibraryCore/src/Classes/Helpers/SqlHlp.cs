@@ -566,7 +566,8 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
 
         public DataTable ExecuteReader(string CommandText, params SqlParameter[] Parameters)
         {
-            return this.ExecuteReader(this.CreateCommand(CommandText, Parameters));
+            // One connection serves every thread of the program: commands take turns on it.
+            lock (this._InstanceLock) { return this.ExecuteReader(this.CreateCommand(CommandText, Parameters)); }
         }
 
         private DataTable ExecuteReader(SqlCommand Command)
@@ -634,6 +635,11 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
         }
 
         public object ExecuteScalar(string CommandText, params SqlParameter[] Parameters)
+        {
+            lock (this._InstanceLock) { return this.ExecuteScalarOnConnection(CommandText, Parameters); }
+        }
+
+        private object ExecuteScalarOnConnection(string CommandText, SqlParameter[] Parameters)
         {
             SqlCommand Command = null;
             Object Output = null;
@@ -707,6 +713,11 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
 
         public int ExecuteNonQuery(string CommandText, params SqlParameter[] Parameters)
         {
+            lock (this._InstanceLock) { return this.ExecuteNonQueryOnConnection(CommandText, Parameters); }
+        }
+
+        private int ExecuteNonQueryOnConnection(string CommandText, SqlParameter[] Parameters)
+        {
             SqlCommand Command = null;
             int Output = 0;
             try
@@ -766,7 +777,7 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
 
         public DataSet ExecuteMultipleReader(string CommandText, SqlParameter[] Parameters)
         {
-            return this.ExecuteMultipleReader(this.CreateCommand(CommandText, Parameters));
+            lock (this._InstanceLock) { return this.ExecuteMultipleReader(this.CreateCommand(CommandText, Parameters)); }
         }
 
         private DataSet ExecuteMultipleReader(SqlCommand Command)
@@ -904,7 +915,7 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
 
         public XmlDocument ExecuteXmlReader(string CommandText, params SqlParameter[] Parameters)
         {
-            return this.ExecuteXmlReader(this.CreateCommand(CommandText, Parameters));
+            lock (this._InstanceLock) { return this.ExecuteXmlReader(this.CreateCommand(CommandText, Parameters)); }
         }
 
         private XmlDocument ExecuteXmlReader(SqlCommand Command)
