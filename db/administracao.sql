@@ -984,3 +984,35 @@ SELECT V.[nome], V.[valor], 1 FROM (
 ) AS V
  WHERE NOT EXISTS (SELECT 1 FROM [tbl_parametro] AS P WHERE P.[nome] = V.[nome]);
 -- End of section: Academia start.
+
+-- ---------------------------------------------------------------------------------------------
+-- Section: Academia configuration (issue 13, A9). The unit's parameters the plan editor reads with
+-- GetValor(..., true): USE_PARC_ESPECIAL 0/1 offers special instalments on monthly and yearly
+-- plans; URL_BASE_ECOMMERCE is the base of the links of online plans (empty: no shop). The
+-- employees' log procedure below gives the employee's name as the detail LogFrm shows.
+-- Added when no row of that name exists yet.
+-- ---------------------------------------------------------------------------------------------
+INSERT INTO [tbl_parametro] ([nome], [valor], [empresa_id])
+SELECT V.[nome], V.[valor], 1 FROM (
+  SELECT 'USE_PARC_ESPECIAL' AS [nome], '0' AS [valor] UNION ALL SELECT 'URL_BASE_ECOMMERCE', ''
+) AS V
+ WHERE NOT EXISTS (SELECT 1 FROM [tbl_parametro] AS P WHERE P.[nome] = V.[nome]);
+
+-- The employees' log as LogFrm shows it (FUNCIONARIO): its [detalhe] column is titled "Funcionário"
+-- and filtered as "Nome do Funcionário", so it holds the employee's name.
+DROP PROCEDURE IF EXISTS [stp_funcionario_obter_log];
+DELIMITER //
+CREATE PROCEDURE [stp_funcionario_obter_log](IN p_empresa_id INT, IN p_dt_inicio DATE, IN p_dt_final DATE, IN p_txt_log VARCHAR(255), IN p_txt_det VARCHAR(255))
+BEGIN
+  SELECT L.[id], L.[data_hora], F.[nome] AS [funcionario_nome], L.[log], F.[nome] AS [detalhe], L.[host]
+    FROM [administracao].[tbl_funcionario_log] AS L
+   INNER JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = L.[funcionario_id]
+   WHERE (p_empresa_id IS NULL OR F.[empresa_id] = p_empresa_id)
+     AND (p_dt_inicio IS NULL OR L.[data_hora] >= p_dt_inicio)
+     AND (p_dt_final IS NULL OR L.[data_hora] < DATE_ADD(p_dt_final, INTERVAL 1 DAY))
+     AND (p_txt_log IS NULL OR L.[log] LIKE CONCAT('%', p_txt_log, '%'))
+     AND (p_txt_det IS NULL OR L.[host] LIKE CONCAT('%', p_txt_det, '%') OR F.[nome] LIKE CONCAT('%', p_txt_det, '%'))
+   ORDER BY L.[data_hora] DESC;
+END//
+DELIMITER ;
+-- End of section: Academia configuration (issue 13, A9).

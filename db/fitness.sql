@@ -1180,6 +1180,13 @@ SELECT 'AT', 1, V.[nome], V.[email], V.[codigo], G.[id], 'S', 0
   FROM (SELECT 'PAULO PROFESSOR' AS [nome], 'paulo@127.0.0.1' AS [email], '2' AS [codigo]
         UNION ALL SELECT 'RITA PROFESSORA', 'rita@127.0.0.1', '3') AS V
  CROSS JOIN [administracao].[tbl_grupo] AS G WHERE G.[codigo] = '8' AND G.[nome] = 'Professores';
+-- The caseload audit (CarteiraAuditoriaFrm, stp_funcionario_obter_transferencia_carteira_log) reads
+-- tbl_funcionario_carteira_log, which the teachers' caseload moves are to write: each change of a
+-- student's teacher (stp_aluno_transferir_professor, the student's identification) is logged there.
+CREATE TRIGGER [trg_aluno_carteira_professor] AFTER UPDATE ON [tbl_aluno] FOR EACH ROW
+  INSERT INTO [administracao].[tbl_funcionario_carteira_log] ([empresa_id], [data_hora], [tipo], [funcionario_origem_id], [funcionario_destino_id], [aluno_id], [auditoria])
+  SELECT NEW.[empresa_id], NOW(3), 'PROFESSOR', OLD.[professor_id], NEW.[professor_id], NEW.[id], NEW.[auditoria]
+    FROM DUAL WHERE NOT (OLD.[professor_id] <=> NEW.[professor_id]);
 -- End of section: Treino (issue 16).
 
 
@@ -1189,7 +1196,7 @@ SELECT 'AT', 1, V.[nome], V.[email], V.[codigo], G.[id], 'S', 0
 -- the dashboard tab (1 adesão, 2 retenção, 3 faturamento, 4 telemarketing, 5 alunos,
 -- 6 visitantes, 7 metas, 8 opinião), tipo the chart within the tab, x0/y0 (and x1/y1 for the
 -- two-series comparisons, s0/s1 naming the series) the points, auditoria when they were gathered.
--- A tab or chart with no rows shows its "no indicator" notice.
+-- A tab or chart with no rows shows its "no indicator" notice; a month not yet begun has none.
 -- ---------------------------------------------------------------------------------------------
 DROP PROCEDURE IF EXISTS [stp_grafico_indic];
 DELIMITER //
@@ -1317,6 +1324,7 @@ BEGIN
        AND MONTH(V.[data_cadastro]) <= MONTH(v_fim)
      GROUP BY 3, 4
     ) AS T
+   WHERE v_ini <= CURDATE()
    ORDER BY T.[grupo], T.[tipo], T.[x0_order], T.[x0_value];
 END//
 DELIMITER ;

@@ -1489,6 +1489,9 @@ BEGIN
   p_ficha_treino_id, p_objetivo, p_descricao, p_frequencia, p_data_abertura, p_data_validade, p_sessao, p_sessoes,
   p_observacao, p_ult_divisao_treino, p_data_ult_divisao_treino, p_codigo_externo);
   SET p_id = LAST_INSERT_ID();
+  -- The sheet saved for a student becomes the student's last one (as stp_aluno_ficha_treino_gerar):
+  -- AlunoFichaTreinoEditorFrm reopens the student on it (AlunoPst.UltAlunoFichaTreino).
+  UPDATE [fitness].[tbl_aluno] SET [ult_ficha_treino_id] = p_id WHERE [id] = p_aluno_id;
 END//
 
 CREATE PROCEDURE [stp_aluno_ficha_treino_alterar](IN p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255), IN p_empresa_id INT, IN p_aluno_id INT,

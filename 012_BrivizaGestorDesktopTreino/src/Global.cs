@@ -116,7 +116,8 @@ namespace Briviza.Gestor.Desktop.Treino
         }
 
         /// <summary>
-        /// Professores ativos da unidade (lidos uma vez por sessão).
+        /// Professores ativos da unidade (lidos uma vez por sessão), já ordenados pelo nome: as telas
+        /// ligam as listas a esta mesma tabela e acrescentam nela o operador e o professor da ficha.
         /// </summary>
         public static DataTable Professores
         {
@@ -128,6 +129,7 @@ namespace Briviza.Gestor.Desktop.Treino
                 if (Table == null)
                 {
                     Table = new FuncionarioPst().PesquisarProfessores(Empresa.Id);
+                    Table.DefaultView.Sort = "nome ASC";
                     ContextHlp.SetCache(key, Table);
                 }
                 return Table;

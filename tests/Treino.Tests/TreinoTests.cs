@@ -44,18 +44,19 @@ namespace Treino.Tests
         }
 
         // The session as the login leaves it: unit of token 000001 (Program.CarregarEmpresa) and
-        // the operator admin (Program.CreateUserSession).
+        // the operator admin (Program.CreateUserSession), and the main window the screens ask (Program.MdiInstance).
         internal static void Sessao()
         {
             Assert.True((bool)Program("CarregarEmpresa", "000001"));
             FuncionarioPst Operador = new FuncionarioPst(1);
             Operador.Grupo.Carregar();
             Program("CreateUserSession", Operador);
+            Program("CreateMdiInstance");
         }
 
         internal static object Program(string Metodo, params object[] Args)
         {
-            return Invocar(App.GetType("Briviza.Gestor.Desktop.Treino.Program").GetMethod(Metodo), null, Args);
+            return Invocar(App.GetType("Briviza.Gestor.Desktop.Treino.Program").GetMethod(Metodo, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic), null, Args);
         }
 
         internal static object Chamar(object Objeto, string Nome, params object[] Args)

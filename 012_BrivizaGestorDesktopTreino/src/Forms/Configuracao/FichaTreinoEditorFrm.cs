@@ -5,15 +5,19 @@ using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Core.Interfaces;
+using Briviza.Gestor.Library.Core.Classes.Base;
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
 {
     /// <summary>
-    /// Editor da ficha de treino de modelo: descrição, público (sexo e faixa de idade), objetivo e
-    /// observação. Os exercícios do modelo ficam como estão (alteração só do cabeçalho).
+    /// Editor da ficha de treino de modelo: descrição, público (sexo e faixa de idade), objetivo,
+    /// observação e os exercícios do modelo (divisão, série, repetição, intervalo e ordem), gravados
+    /// juntos pelo FichaTreinoPst.
     /// </summary>
     public class FichaTreinoEditorFrm : BaseEditorFrm
     {
@@ -26,6 +30,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
         private ComboBox cmbObjetivo;
         private ComboBox cmbStatus;
         private TextBoxCmp txtObservacao;
+        private DataGridView dtgExercicio;
 
         public string Descricao { get { return txtDescricao.Text; } set { txtDescricao.Text = value; } }
 
@@ -44,6 +49,18 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
             cmbObjetivo.SelectedIndex = Convert.ToInt32(FichaTreinoEdit.Objetivo);
             cmbStatus.Text = FichaTreinoEdit.Status;
             txtObservacao.Text = FichaTreinoEdit.Observacao;
+
+            //Exercícios ativos do modelo.
+            var Exercicio = new ExercicioTreinoPst() { Filters = new List<BaseMdl.Filter>() };
+            Exercicio.Filters.Add(new BaseMdl.Filter("[ficha_treino_id]", BaseMdl.FilterModeEnm.Equal, FichaTreinoEdit.Id));
+            Exercicio.Filters.Add(new BaseMdl.Filter("[status] = 'AT'", BaseMdl.FilterModeEnm.Raw));
+            DataTable Tabela = Exercicio.Pesquisar();
+            foreach (DataColumn Coluna in Tabela.Columns) { Coluna.ReadOnly = false; Coluna.AllowDBNull = true; }
+            dtgExercicio.DataSource = Tabela;
+            foreach (DataGridViewColumn Coluna in dtgExercicio.Columns)
+            {
+                Coluna.Visible = new List<string> { "divisao", "descricao", "serie", "repeticao", "intervalo", "ordem" }.Contains(Coluna.Name);
+            }
         }
 
         protected override bool Validar()
@@ -75,23 +92,21 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
             FichaTreinoEdit.Observacao = txtObservacao.Text;
             FichaTreinoEdit.Auditoria = Sql.UserName + " - " + FormatterHlp.FormatDateTimeToString(Sql.GetDate()) + " - " + Convert.ToString(FormActionType);
 
-            return new CabecalhoFicha(FichaTreinoEdit);
-        }
 
-        /// <summary>
-        /// Grava só o cabeçalho do modelo (Alterar(false)); os exercícios não são reescritos.
-        /// </summary>
-        private class CabecalhoFicha : DataActionItf
-        {
-            private readonly FichaTreinoPst Ficha;
-            public CabecalhoFicha(FichaTreinoPst Ficha) { this.Ficha = Ficha; }
-            public System.Data.DataTable Pesquisar() { return Ficha.Pesquisar(); }
-            public void Incluir() { Ficha.Alterar(false); }
-            public void Incluir(out int NewId) { Ficha.Alterar(false); NewId = Ficha.Id; }
-            public void Preencher(System.Data.DataRow Row) { Ficha.Preencher(Row); }
-            public void Alterar() { Ficha.Alterar(false); }
-            public void Excluir() { Ficha.Excluir(); }
-            public void Carregar() { Ficha.Carregar(); }
+            //Exercícios da grade: os já gravados são alterados, os novos incluídos e os removidos ficam excluídos (EX).
+            FichaTreinoEdit.ExercicioList = new List<ExercicioTreinoPst>();
+            foreach (DataRow Row in ((DataTable)dtgExercicio.DataSource).Rows)
+            {
+                if (Row.RowState == DataRowState.Deleted) continue;
+                if (Row["id"] == DBNull.Value) Row["id"] = 0;
+                var Exercicio = new ExercicioTreinoPst();
+                Exercicio.Preencher(Row);
+                Exercicio.Status = "AT";
+                Exercicio.EmpresaGrupo = FichaTreinoEdit.EmpresaGrupo;
+                FichaTreinoEdit.ExercicioList.Add(Exercicio);
+            }
+
+            return FichaTreinoEdit;
         }
 
         public FichaTreinoEditorFrm()
@@ -107,12 +122,13 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
             cmbStatus = new ComboBox() { Name = "cmbStatus", Location = new Point(380, 70), Width = 60, DropDownStyle = ComboBoxStyle.DropDownList };
             cmbStatus.Items.AddRange(new object[] { "AT", "EN" });
             txtObservacao = new TextBoxCmp() { Name = "txtObservacao", Location = new Point(110, 100), Width = 380, Height = 80, Multiline = true };
+            dtgExercicio = new DataGridView() { Name = "dtgExercicio", Location = new Point(10, 190), Size = new Size(480, 200), AllowUserToAddRows = true, AllowUserToDeleteRows = true };
 
             pnlFormContainer.Controls.Add(new LabelCmp() { Text = "Descrição", Location = new Point(10, 13), AutoSize = true });
             pnlFormContainer.Controls.Add(new LabelCmp() { Text = "Sexo / Idade", Location = new Point(10, 43), AutoSize = true });
             pnlFormContainer.Controls.Add(new LabelCmp() { Text = "Objetivo", Location = new Point(10, 73), AutoSize = true });
             pnlFormContainer.Controls.Add(new LabelCmp() { Text = "Observação", Location = new Point(10, 103), AutoSize = true });
-            pnlFormContainer.Controls.AddRange(new Control[] { txtDescricao, cmbSexo, nudIdadeInicio, nudIdadeFinal, cmbObjetivo, cmbStatus, txtObservacao });
+            pnlFormContainer.Controls.AddRange(new Control[] { txtDescricao, cmbSexo, nudIdadeInicio, nudIdadeFinal, cmbObjetivo, cmbStatus, txtObservacao, dtgExercicio });
 
             Name = "FichaTreinoEditorFrm";
             Text = "Ficha de Treino (Modelo)";
