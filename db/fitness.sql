@@ -536,9 +536,25 @@ BEGIN
 END//
 
 -- ProgAcompAlunoFase (ProgAcompAlunoFasePst.cs) ---------------------------------------------
+-- The student's phases with what ProgAcompAlunoFaseFrm filters, sorts and lists (aluno_id,
+-- data_ingresso, ordem, ordem_fase_desc, operador_conclusao_nome, responsavel_nome) and what
+-- ProgAcompAlunoFaseUsc shows (programme, phase, appointment, questionnaire, teacher's reminder).
+CREATE VIEW [viw_prog_acomp_aluno_fase] AS
+  SELECT AF.*, PA.[aluno_id], PA.[data_ingresso], P.[descricao] AS [prog_acomp_descricao], F.[ordem],
+         F.[descricao] AS [prog_acomp_fase_descricao], CONCAT(F.[ordem], ' - ', F.[descricao]) AS [ordem_fase_desc],
+         F.[questionario], F.[lembrete_professor], O.[nome] AS [operador_conclusao_nome],
+         G.[data_agenda] AS [data_agendamento], R.[nome] AS [responsavel_nome]
+    FROM [fitness].[tbl_prog_acomp_aluno_fase] AS AF
+    LEFT JOIN [fitness].[tbl_prog_acomp_aluno] AS PA ON PA.[id] = AF.[prog_acomp_aluno_id]
+    LEFT JOIN [fitness].[tbl_prog_acomp] AS P ON P.[id] = PA.[prog_acomp_id]
+    LEFT JOIN [fitness].[tbl_prog_acomp_fase] AS F ON F.[id] = AF.[prog_acomp_fase_id]
+    LEFT JOIN [administracao].[tbl_funcionario] AS O ON O.[id] = AF.[operador_conclusao_id]
+    LEFT JOIN [fitness].[tbl_aluno_agenda] AS G ON G.[id] = AF.[aluno_agenda_id]
+    LEFT JOIN [administracao].[tbl_funcionario] AS R ON R.[id] = G.[colaborador_id]//
+
 CREATE PROCEDURE [stp_prog_acomp_aluno_fase_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM [fitness].[tbl_prog_acomp_aluno_fase] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[id];' AS [sql_text];
+  SELECT 'SELECT A.* FROM [fitness].[viw_prog_acomp_aluno_fase] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[id];' AS [sql_text];
 END//
 
 CREATE PROCEDURE [stp_prog_acomp_aluno_fase_incluir](OUT p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255), IN p_codigo_externo VARCHAR(25),
@@ -598,7 +614,12 @@ END//
 -- ProgAcompFase (ProgAcompFasePst.cs) --------------------------------------------------------
 CREATE PROCEDURE [stp_prog_acomp_fase_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM [fitness].[tbl_prog_acomp_fase] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[descricao];' AS [sql_text];
+  SELECT 'SELECT A.* FROM (SELECT F.*, CASE WHEN F.[use_parq] = 1 THEN ''SIM'' ELSE ''NAO'' END AS [use_parq_desc],
+                                    CASE WHEN F.[use_perimetria] = 1 THEN ''SIM'' ELSE ''NAO'' END AS [use_perimetria_desc],
+                                    CASE WHEN F.[use_revisao_treino] = 1 THEN ''SIM'' ELSE ''NAO'' END AS [use_revisao_treino_desc],
+                                    CASE WHEN F.[use_feedback] = 1 THEN ''SIM'' ELSE ''NAO'' END AS [use_feedback_desc]
+                             FROM [fitness].[tbl_prog_acomp_fase] AS F) AS A
+           WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[descricao];' AS [sql_text];
 END//
 
 CREATE PROCEDURE [stp_prog_acomp_fase_incluir](OUT p_id INT, IN p_status VARCHAR(2), IN p_codigo_externo VARCHAR(25), IN p_descricao VARCHAR(255),
@@ -635,7 +656,12 @@ END//
 -- ProgAcomp (ProgAcompPst.cs) -----------------------------------------------------------------
 CREATE PROCEDURE [stp_prog_acomp_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM [fitness].[tbl_prog_acomp] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[descricao];' AS [sql_text];
+  SELECT 'SELECT A.* FROM (SELECT P.*, CASE WHEN IFNULL(P.[limite], 0) > 0
+                                                THEN CONCAT(P.[descricao], '' ('', P.[limite] - (SELECT COUNT(*) FROM [fitness].[tbl_prog_acomp_aluno] AS X
+                                                                                                  WHERE X.[prog_acomp_id] = P.[id] AND X.[status] = ''AT''), '' vagas)'')
+                                                ELSE P.[descricao] END AS [descricao_vaga]
+                             FROM [fitness].[tbl_prog_acomp] AS P) AS A
+           WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[descricao];' AS [sql_text];
 END//
 
 CREATE PROCEDURE [stp_prog_acomp_incluir](OUT p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255), IN p_codigo_externo VARCHAR(25),
@@ -910,8 +936,9 @@ BEGIN
   UPDATE [fitness].[tbl_prog_acomp_fase] SET [status] = 'EX' WHERE [prog_acomp_id] = p_prog_acomp_id;
 END//
 
--- ProgAcompAlunoFasePst (UseAvancar): the student's current phase is concluded and the next
--- phase of the programme (by [ordem]) opened; after the last one the enrolment is concluded ('CO').
+-- ProgAcompAlunoFasePst (UseAvancar, set by ProgAcompAlunoFaseUsc when it concludes an open phase
+-- and marks it 'AT'): the next phase of the programme after the student's last one (by [ordem]) is
+-- opened as 'AB'; after the last one the enrolment is concluded ('CO').
 CREATE PROCEDURE [stp_prog_acomp_aluno_fase_avancar](IN p_prog_acomp_aluno_id INT)
 BEGIN
   DECLARE v_prog INT;
@@ -925,14 +952,12 @@ BEGIN
     FROM [fitness].[tbl_prog_acomp_aluno_fase] AS AF
    INNER JOIN [fitness].[tbl_prog_acomp_fase] AS F ON F.[id] = AF.[prog_acomp_fase_id]
    WHERE AF.[prog_acomp_aluno_id] = p_prog_acomp_aluno_id AND AF.[status] <> 'EX';
-  UPDATE [fitness].[tbl_prog_acomp_aluno_fase] SET [status] = 'CO', [data_conclusao] = IFNULL([data_conclusao], NOW())
-   WHERE [prog_acomp_aluno_id] = p_prog_acomp_aluno_id AND [status] = 'AT';
   SELECT F.[id] INTO v_proxima FROM [fitness].[tbl_prog_acomp_fase] AS F
    WHERE F.[prog_acomp_id] = v_prog AND F.[status] = 'AT' AND F.[ordem] > v_ordem ORDER BY F.[ordem] LIMIT 1;
   IF v_proxima IS NULL THEN
     UPDATE [fitness].[tbl_prog_acomp_aluno] SET [status] = 'CO' WHERE [id] = p_prog_acomp_aluno_id;
   ELSE
-    INSERT INTO [fitness].[tbl_prog_acomp_aluno_fase] ([status], [prog_acomp_aluno_id], [prog_acomp_fase_id]) VALUES ('AT', p_prog_acomp_aluno_id, v_proxima);
+    INSERT INTO [fitness].[tbl_prog_acomp_aluno_fase] ([status], [prog_acomp_aluno_id], [prog_acomp_fase_id]) VALUES ('AB', p_prog_acomp_aluno_id, v_proxima);
   END IF;
 END//
 

@@ -28,6 +28,7 @@ namespace Gestor.Stubs.SqlServer
                 { (int)SettingKeyList.CONNECTION_COMMAND_TIMEOUT, "120" },
                 { (int)SettingKeyList.CONNECTION_LOCK_TIMEOUT, "30" },
                 { (int)SettingKeyList.URL_WEB_APPLICATION, "http://127.0.0.1/" },
+                { (int)SettingKeyList.LocalExecutavelInstalado, Path.GetDirectoryName(Path.GetFullPath(FileName)) + Path.DirectorySeparatorChar },
                 { (int)SettingKeyList.URL_SERVICE_SINC, "http://127.0.0.1:8085/" },
                 { (int)SettingKeyList.SINC_CONNECT_INTERVAL, "60" },
                 { (int)SettingKeyList.SINC_MONITOR_INTERVAL, "60" },

@@ -318,7 +318,9 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Ferramentas
                     // above. An empty list writes nothing.
                     foreach (int _g in _grupo)
                     {
-                        grupoPst.RemoverItem(Convert.ToInt32(_perm), Global.Empresa.Id);
+                        // Like the employee branch, the item being edited (ItemId) is removed before it is added again.
+                        if (ItemId > 0)
+                            grupoPst.RemoverItem(ItemId, Global.Empresa.Id);
                         // _perm stays -1 when no resource is chosen, so only the removal runs and
                         // nothing is added.
                         if (_perm > 0)

@@ -1,7 +1,11 @@
 using System;
 using System.Data;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
+using Briviza.Gestor.Library.Components.Windows.Common;
+using Briviza.Gestor.Library.Components.Windows.Data;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
+using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
+using Briviza.Gestor.Library.Business.Classes.Fitness;
 
 namespace Briviza.Gestor.Desktop.Academia.Forms.Gerencial
 {
@@ -96,10 +100,12 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Gerencial
         public GerencialDashboardFrm()
         {
             InitializeComponent();
+            UseFiltroPesquisa = false;
         }
 
         protected override void Inicializar()
         {
+            // Tag is still null here, so binding the combos does not reload the charts.
             DataTable TblItem = FormatterHlp.Meses();
             TblItem.DefaultView.Sort = "id ASC";
             cmbMes.ComboBox.DisplayMember = "descricao";
@@ -112,17 +118,158 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Gerencial
             cmbAno.ComboBox.ValueMember = "id";
             cmbAno.ComboBox.DataSource = TblItem;
 
+            pnlMenuGrafico.Location = pnlMenu.Location;
+            pnlMenuGrafico.BackColor = ThemeHlp.MenuBackColor;
             lblDataGeracao.ForeColor = ThemeHlp.MenuForeColor;
         }
 
+        protected override void Preencher()
+        {
+            try
+            {
+                // Tag = 1 keeps the combos from reloading while month and year are set, so the
+                // charts load once with both.
+                DateTime DatAtual = Sql.GetDate();
+                cmbMes.Tag = 1;
+                cmbMes.ComboBox.SelectedValue = (short)DatAtual.Month;
+                cmbAno.Tag = 1;
+                cmbAno.ComboBox.SelectedValue = DatAtual.Year;
+                PrepararGraf();
+            }
+            finally
+            {
+                cmbMes.Tag = 0;
+                cmbAno.Tag = 0;
+            }
+        }
+
+        #region Gráficos
+
         /// <summary>
-        /// A troca de mês ou ano registra o período dos indicadores exibidos.
+        /// Gráficos de cada aba, na ordem do "tipo" das linhas do seu "grupo" (a aba i + 1).
+        /// </summary>
+        private ChartCmp[][] Graficos
+        {
+            get
+            {
+                return new[] {
+                    new[] { chtVisPosicao, chtVisClass, chtVisSexo, chtVisPosicaoComp, chtVisOrigemAdesao },
+                    new[] { chtRetMes, chtRetComp, chtRetCompAluAtiv },
+                    new[] { chtFatFormaPlano, chtFatEspecieMes, chtFatMensal, chtFatTicketMedio },
+                    new[] { chtTmkTipoAtend, chtTmkClassifAtend, chtTmkRankingAtend, chtmkRankingAgend },
+                    new[] { chtAluSituacao, chtAluIdade, chtAluBairro, chtAluProjVencto },
+                    new[] { chtVisOrigem, chtVisClasse, chtVisMes },
+                    new[] { chtMetaConversao, chtMetaRetencao, chtMetaFatur },
+                    new[] { chtOpnMaquinas, chtOpnServicos, chtOpnLocalizacao, chtOpnEstrutura, chtOpnLimpeza } };
+            }
+        }
+
+        /// <summary>
+        /// Avisos "nenhum indicador" de cada gráfico, na mesma ordem de Graficos.
+        /// </summary>
+        private LabelCmp[][] Avisos
+        {
+            get
+            {
+                return new[] {
+                    new[] { lblVisPosicao, lblVisClass, lblVisSexo, lblVisPosicaoComp, lblVisOrigemAdesao },
+                    new[] { lblRetMes, lblRetComp, lblRetCompCancel },
+                    new[] { lblFatFormaPlano, lblFatEspecieMes, lblFatMensal, lblFatTicketMedio },
+                    new[] { lblTmkTipoAtend, lblTmkClassifAtend, lblTmkRankingAtend, lblTmkRankingAgend },
+                    new[] { lblAluSituacao, lblAluIdade, lblAluBairro, lblAluProjVencto },
+                    new[] { lblVisOrigem, lblVisClasse, lblVisMes },
+                    new[] { lblMetaConversao, lblMetaRetencao, lblMetaFatur },
+                    new[] { lblOpnMaquinas, lblOpnServicos, lblOpnLocalizacao, lblOpnEstrutura, lblOpnLimpeza } };
+            }
+        }
+
+        /// <summary>
+        /// Indicadores do mês e ano escolhidos (FitnessGraficoStc.EmitirGraficoIndic).
+        /// </summary>
+        private void PrepararGraf()
+        {
+            int Mes = Convert.ToInt32(cmbMes.ComboBox.SelectedValue);
+            int Ano = Convert.ToInt32(cmbAno.ComboBox.SelectedValue);
+            DataTable TblItem = new FitnessGraficoStc(((EmpresaMdl)Global.Empresa).EmpresaGrupo.Id).EmitirGraficoIndic(Global.Empresa.Id, Mes, Ano);
+            if (TblItem != null && TblItem.Rows.Count > 0)
+            {
+                lblDataGeracao.Text = "Indicadores gerados em " + FormatterHlp.ExtractDateTimeFromAudit(Convert.ToString(TblItem.Rows[0]["auditoria"]), true);
+                ChartCmp[][] Chts = Graficos;
+                LabelCmp[][] Lbls = Avisos;
+                for (int Grupo = 0; Grupo < Chts.Length; Grupo++)
+                {
+                    for (int Tipo = 0; Tipo < Chts[Grupo].Length; Tipo++)
+                    {
+                        TblItem.DefaultView.RowFilter = "grupo = " + (Grupo + 1) + " AND tipo = " + (Tipo + 1);
+                        TblItem.DefaultView.Sort = "x0_order";
+                        DataTable TblChart = TblItem.DefaultView.ToTable();
+                        ChartCmp Cht = Chts[Grupo][Tipo];
+                        Cht.LegendsFontSize = 7;
+                        // The two-series comparisons take their series names (the years) from the data.
+                        if (Cht.Series.Count > 1 && TblChart.Rows.Count > 0)
+                        {
+                            for (int i = 0; i < Cht.Series.Count; i++)
+                            {
+                                Cht.Series[i].Name = "#" + i;
+                            }
+                            for (int i = 0; i < Cht.Series.Count; i++)
+                            {
+                                string Nome = Convert.ToString(TblChart.Rows[0]["s" + i + "_value"]);
+                                if (!string.IsNullOrEmpty(Nome))
+                                {
+                                    Cht.Series[i].Name = Nome;
+                                }
+                            }
+                        }
+                        Cht.DataSource = TblChart;
+                        ExibirGraf(Cht, Lbls[Grupo][Tipo]);
+                    }
+                }
+                tabChart.Visible = true;
+                lblAllCharts.SendToBack();
+                tabChart.BringToFront();
+            }
+            else
+            {
+                lblDataGeracao.Text = "Os indicadores não foram gerados nesse mês e ano";
+                tabChart.Visible = false;
+                tabChart.SendToBack();
+                lblAllCharts.BringToFront();
+            }
+        }
+
+        /// <summary>
+        /// O gráfico e o seu aviso ocupam o mesmo lugar: só um deles fica visível.
+        /// </summary>
+        private void ExibirGraf(ChartCmp Cht, LabelCmp LblSemInf)
+        {
+            DataTable TblItem = (DataTable)Cht.DataSource;
+            bool TemDados = TblItem != null && TblItem.Rows.Count > 0;
+            Cht.Visible = TemDados;
+            LblSemInf.Visible = !TemDados;
+            if (TemDados)
+            {
+                Cht.BringToFront();
+            }
+            else
+            {
+                LblSemInf.BringToFront();
+            }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// A troca de mês ou ano pelo usuário recarrega os indicadores.
         /// </summary>
         private void cmbMes_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
-                lblDataGeracao.Text = "Gerado em " + FormatterHlp.FormatDateTimeToString(Sql.GetDate());
+                if (cmbMes.Tag != null && !Convert.ToInt16(cmbMes.Tag).Equals(1) && cmbAno.Tag != null && !Convert.ToInt16(cmbAno.Tag).Equals(1))
+                {
+                    PrepararGraf();
+                }
             }
             catch (Exception ex) { ExceptHandler(ex); }
         }

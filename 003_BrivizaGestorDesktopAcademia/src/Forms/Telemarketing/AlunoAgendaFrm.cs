@@ -11,7 +11,8 @@ using Briviza.Gestor.Library.Business.Classes.Fitness;
 namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
 {
     /// <summary>
-    /// Agenda dos alunos (agendamentos e avaliações).
+    /// Agenda dos alunos da unidade (AlunoAgendaPst): todos os agendamentos em aberto ou, na
+    /// categoria DIA, os do dia; com UsaAvaliacaoAgendada, só as avaliações (tipo "AV").
     /// </summary>
     public partial class AlunoAgendaFrm : BasePesquisaFrm
     {
@@ -22,11 +23,45 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
         {
             InitializeComponent();
             UsaAvaliacaoAgendada = usaAvaliacaoAgendada;
+            UseExecutePesquisa = true;
         }
 
         protected override DataActionItf CriarBusca()
         {
-            return new AlunoAgendaPst();
+            AlunoAgendaPst Busca = new AlunoAgendaPst { Filters = new List<BaseMdl.Filter> {
+                new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.EQUAL, Global.Empresa.Id),
+                new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.EQUAL, "AB") } };
+            if (CategoriaAgenda == AlunoAgendaEditorFrm.CategoriaAgendaEnm.DIA)
+            {
+                DateTime Hoje = Sql.GetDate().Date;
+                Busca.Filters.Add(new BaseMdl.Filter("[data_agenda]", BaseMdl.FilterModeEnm.GREATER_EQUAL, Hoje));
+                Busca.Filters.Add(new BaseMdl.Filter("[data_agenda]", BaseMdl.FilterModeEnm.LESS, Hoje.AddDays(1)));
+            }
+            if (UsaAvaliacaoAgendada)
+            {
+                Busca.Filters.Add(new BaseMdl.Filter("[tipo]", BaseMdl.FilterModeEnm.EQUAL, "AV"));
+            }
+            return Busca;
+        }
+
+        protected override BaseEditorFrm CriarEditor()
+        {
+            return new AlunoAgendaEditorFrm { CategoriaAgenda = CategoriaAgenda, UsaAvaliacaoAgendada = UsaAvaliacaoAgendada };
+        }
+
+        protected override BaseEditorFrm CriarEditor(FormActionTypeList FormAction)
+        {
+            return new AlunoAgendaEditorFrm { CategoriaAgenda = CategoriaAgenda, UsaAvaliacaoAgendada = UsaAvaliacaoAgendada, FormActionType = FormAction };
+        }
+
+        /// <summary>
+        /// A exclusão cancela o agendamento (status "EX").
+        /// </summary>
+        protected override DataActionItf CriarExclusao(object SelRow)
+        {
+            AlunoAgendaPst Agenda = new AlunoAgendaPst(Convert.ToInt32(SelRow), BaseMdl.FillModeEnm.OnlyId);
+            Agenda.Auditoria = Sql.UserName + " - " + FormatterHlp.FormatDateTimeToString(Sql.GetDate()) + " - EXCLUIR";
+            return Agenda;
         }
     }
 }

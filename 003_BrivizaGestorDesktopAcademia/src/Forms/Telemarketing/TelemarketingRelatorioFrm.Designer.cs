@@ -1,10 +1,46 @@
+using Briviza.Gestor.Library.Components.Windows.Common;
+
 namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
 {
     partial class TelemarketingRelatorioFrm
     {
+        private ComboBoxCmp cmbRelatorio;
+        private LabelCmp lblPeriodo;
+        private DateTimePickerCmp dtpInicio;
+        private DateTimePickerCmp dtpFinal;
+        private LabelCmp lblFiltro;
+        private TextBoxCmp txtFiltro;
+
         private void InitializeComponent()
         {
+            this.cmbRelatorio = new ComboBoxCmp();
+            this.lblPeriodo = new LabelCmp();
+            this.dtpInicio = new DateTimePickerCmp();
+            this.dtpFinal = new DateTimePickerCmp();
+            this.lblFiltro = new LabelCmp();
+            this.txtFiltro = new TextBoxCmp();
             this.SuspendLayout();
+            this.cmbRelatorio.Location = new System.Drawing.Point(10, 27);
+            this.cmbRelatorio.Name = "cmbRelatorio";
+            this.cmbRelatorio.Size = new System.Drawing.Size(220, 25);
+            this.lblPeriodo.Location = new System.Drawing.Point(240, 30);
+            this.lblPeriodo.Size = new System.Drawing.Size(60, 20);
+            this.lblPeriodo.Text = "Período";
+            this.dtpInicio.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpInicio.Location = new System.Drawing.Point(300, 27);
+            this.dtpInicio.Name = "dtpInicio";
+            this.dtpInicio.Size = new System.Drawing.Size(115, 25);
+            this.dtpFinal.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpFinal.Location = new System.Drawing.Point(420, 27);
+            this.dtpFinal.Name = "dtpFinal";
+            this.dtpFinal.Size = new System.Drawing.Size(115, 25);
+            this.lblFiltro.Location = new System.Drawing.Point(545, 30);
+            this.lblFiltro.Size = new System.Drawing.Size(45, 20);
+            this.lblFiltro.Text = "Filtro";
+            this.txtFiltro.Location = new System.Drawing.Point(590, 27);
+            this.txtFiltro.Name = "txtFiltro";
+            this.txtFiltro.Size = new System.Drawing.Size(200, 25);
+            this.grpOpcoesPesquisa.Controls.AddRange(new System.Windows.Forms.Control[] { this.cmbRelatorio, this.lblPeriodo, this.dtpInicio, this.dtpFinal, this.lblFiltro, this.txtFiltro });
             // 
             // TelemarketingRelatorioFrm
             // 
