@@ -550,6 +550,8 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
             Controls.Add(pgbCarregando);
             Controls.Add(pnlFormContainer);
             ClientSize = new Size(600, 400);
+            // Fonte das telas: as derivadas (AutoScaleDimensions 7F, 17F) foram desenhadas sobre ela.
+            Font = ThemeHlp.CommonFont;
             KeyPreview = true;
             Name = "BaseFrm";
             StartPosition = FormStartPosition.CenterParent;

@@ -42,6 +42,8 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
         public BaseMdi()
         {
             IsMdiContainer = true;
+            // A área de conteúdo da janela base cobriria a área cliente MDI (as janelas-filhas).
+            pnlFormContainer.Visible = false;
             foreach (Control Item in Controls)
             {
                 if (Item is MdiClient Client)
