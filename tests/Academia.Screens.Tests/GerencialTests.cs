@@ -16,8 +16,8 @@ namespace Academia.Screens.Tests
         }
 
         // A6 dashboard: the month's indicators fill the student charts (situation counts the
-        // students, one more after a new active student); a month without indicators shows the
-        // notice instead of the charts.
+        // students, one more after a new active student); a month not yet begun has no indicators
+        // and shows the notice instead of the charts.
         [Fact]
         public void DashboardChartsTheMonthsIndicatorsAndAMonthWithoutThemShowsTheNotice()
         {
@@ -47,7 +47,7 @@ namespace Academia.Screens.Tests
                 Assert.Equal(Antes + 1, Ativos(Tela));
 
                 var Ano = Campo<ToolStripComboBox>(Tela, "cmbAno");
-                Ano.SelectedIndex = 40;
+                Ano.SelectedIndex = Ano.Items.Count - 1;
                 Chamar(Tela, "cmbAno_SelectedIndexChanged", Ano, EventArgs.Empty);
                 Assert.False(Campo<Control>(Tela, "tabChart").Visible);
                 Assert.Equal("Os indicadores não foram gerados nesse mês e ano", Campo<Control>(Tela, "lblDataGeracao").Text);
