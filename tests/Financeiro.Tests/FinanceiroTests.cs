@@ -91,7 +91,7 @@ namespace Gestor.Tests.Financeiro
                 {
                     foreach (Form Caixa in Application.OpenForms.Cast<Form>().Where(F => F.GetType().Name == "MessageBoxForm").ToList())
                     {
-                        if (!Vistas.Add(Caixa)) continue;
+                        if (!Caixa.Visible || !Caixa.IsHandleCreated || !Vistas.Add(Caixa)) continue;
                         Textos.Add(Convert.ToString(Caixa.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(Caixa)));
                         Caixa.DialogResult = DialogResult.Yes;
                     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Windows.Forms;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Core.Classes;
@@ -7,23 +8,111 @@ using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Core.Interfaces;
 using Briviza.Gestor.Library.Business.Classes.Comercial;
+using Briviza.Gestor.Library.Business.Classes.Enums;
+using Briviza.Gestor.Library.Business.Classes.Financeiro;
 
 namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
 {
     /// <summary>
-    /// Contratos de cobrança por carnê.
+    /// Contratos de cobrança por carnê. "Gerar carnê" gera as parcelas do contrato selecionado
+    /// (ContratoPst.GerarParcelasCarnet, com o valor da mensalidade e o primeiro vencimento da
+    /// janela) e as grava como movimentos do contrato; "Parcelas" lista os movimentos do carnê.
     /// </summary>
     public partial class CarnetFrm : BasePesquisaFrm
     {
+        private int ParcelasContratoId;
 
         public CarnetFrm() : base(true)
         {
             InitializeComponent();
+            UseIncluir = false;
+            UseAlterar = false;
+            UseExcluir = false;
+            UseTransferir = false;
+            mnuMais.DropDownItems.Add("Gerar carnê", null, (s, e) => Executar(Gerar));
+            mnuMais.DropDownItems.Add("Parcelas", null, (s, e) => Executar(() => { ParcelasContratoId = ContratoSelecionado(); Buscar(); }));
+            mnuMais.DropDownItems.Add("Contratos", null, (s, e) => Executar(() => { ParcelasContratoId = 0; Buscar(); }));
         }
 
-        protected override DataActionItf CriarBusca()
+        private void Executar(Action Acao)
         {
-            return new ContratoPst();
+            try { Acao(); }
+            catch (Exception ex) { ExceptHandler(ex); }
+        }
+
+        protected override void Preencher()
+        {
+            dtpVencimento.Value = Sql.GetDate().Date;
+        }
+
+        private int ContratoSelecionado()
+        {
+            List<object> Selecao = ObterSelecao(ParcelasContratoId > 0 ? "contrato_id" : "id");
+            if (Selecao == null || Selecao.Count != 1)
+            {
+                throw new ExceptionHlp("Selecione um contrato.");
+            }
+            return Convert.ToInt32(Selecao[0]);
+        }
+
+        protected override DataTable ExecutarBusca()
+        {
+            if (ParcelasContratoId > 0)
+            {
+                MovimentoPst Parcelas = new MovimentoPst { Filters = new List<BaseMdl.Filter>() };
+                Parcelas.Filters.Add(new BaseMdl.Filter("[contrato_id]", BaseMdl.FilterModeEnm.Equal, ParcelasContratoId));
+                Parcelas.Filters.Add(new BaseMdl.Filter("[status] = 'AT'", BaseMdl.FilterModeEnm.SQL));
+                Parcelas.OrderBy = "[parcela_vencimento], [parcela]";
+                return Parcelas.Pesquisar();
+            }
+            ContratoPst Contratos = new ContratoPst { Filters = new List<BaseMdl.Filter>() };
+            Contratos.Filters.Add(new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.Id));
+            Contratos.Filters.Add(new BaseMdl.Filter("[plano_cobranca] = " + (int)CobrancaPlanoEnm.CARNET, BaseMdl.FilterModeEnm.SQL));
+            Contratos.Filters.Add(new BaseMdl.Filter("[status] IN ('AT', 'PD')", BaseMdl.FilterModeEnm.SQL));
+            return Contratos.Pesquisar();
+        }
+
+        /// <summary>
+        /// GerarParcelasCarnet gera (parcelas - 1) movimentos, um por mês a partir do vencimento
+        /// informado; o contrato que não é de carnê fica sem movimentos.
+        /// </summary>
+        public void Gerar()
+        {
+            int ContratoId = ContratoSelecionado();
+            float Valor = FormatterHlp.FormatStringToSingle(txtValor.Text, "valor");
+            if (Valor <= 0 || nudParcelas.Value < 2)
+            {
+                throw new ExceptionHlp("Informe o valor da mensalidade e ao menos duas parcelas.");
+            }
+            ContratoPst Contrato = new ContratoPst(ContratoId);
+            DateTime Hoje = Sql.GetDate();
+            Contrato.GerarParcelasCarnet(Hoje, Convert.ToInt32(nudParcelas.Value), Valor, dtpVencimento.Value.Date);
+            if (Contrato.MovimentoList == null || Contrato.MovimentoList.Count == 0)
+            {
+                throw new ExceptionHlp("O contrato não é cobrado por carnê ou já tem parcelas geradas.");
+            }
+            string Auditoria = Sql.UserName + " - " + FormatterHlp.FormatDateTimeToString(Hoje) + " - GERAR CARNET";
+            try
+            {
+                Sql.BeginTransaction();
+                foreach (MovimentoPst Parcela in Contrato.MovimentoList)
+                {
+                    Parcela.Auditoria = Auditoria;
+                    Parcela.Empresa = Global.Empresa;
+                    Parcela.Aluno = Contrato.Aluno;
+                    Parcela.Contrato = Contrato;
+                    Parcela.Incluir();
+                }
+                Sql.Commit();
+            }
+            catch
+            {
+                Sql.Rollback();
+                throw;
+            }
+            TextoNotificacao = Contrato.MovimentoList.Count + " parcela(s) de carnê gerada(s).";
+            ParcelasContratoId = ContratoId;
+            Buscar();
         }
     }
 }

@@ -1,17 +1,19 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Windows.Forms;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Core.Interfaces;
-using Briviza.Gestor.Library.Business.Classes.Fitness;
+using Briviza.Gestor.Library.Business.Classes.Administracao;
 
 namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
 {
     /// <summary>
-    /// Acessos de alunos pelo Gympass.
+    /// Acessos de alunos pelo Gympass: os check-ins que o serviço central coletou para a unidade
+    /// (GympassColetar). Com UseAutoBuscar a lista é buscada ao abrir.
     /// </summary>
     public partial class GympassFrm : BasePesquisaFrm
     {
@@ -20,11 +22,35 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
         public GympassFrm() : base(true)
         {
             InitializeComponent();
+            UseIncluir = false;
+            UseAlterar = false;
+            UseExcluir = false;
+            UseTransferir = false;
         }
 
-        protected override DataActionItf CriarBusca()
+        protected override void Preencher()
         {
-            return new AlunoPst { Filters = new List<BaseMdl.Filter> { new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.Id) } };
+            if (UseAutoBuscar) Buscar();
+        }
+
+        protected override DataTable ExecutarBusca()
+        {
+            if (!new EmpresaPst { Id = Global.Empresa.Id }.UseGympass())
+            {
+                throw new ExceptionHlp("A unidade não está configurada para receber alunos do Gympass.");
+            }
+            DataPackHlp Pacote;
+            using (var Gateway = Global.CreateGateway(""))
+            {
+                Pacote = new DataPackHlp(Gateway.GympassColetar(new string[0]));
+            }
+            if (!string.IsNullOrEmpty(Pacote.DataException))
+            {
+                throw new ExceptionHlp(Pacote.DataException);
+            }
+            DataTable Acessos = Pacote.GetData() != null && Pacote.GetData().Tables.Count > 0 ? Pacote.GetData().Tables[0] : new DataTable("Table");
+            TextoNotificacao = Acessos.Rows.Count == 0 ? "Nenhum check-in do Gympass a processar." : "";
+            return Acessos;
         }
     }
 }

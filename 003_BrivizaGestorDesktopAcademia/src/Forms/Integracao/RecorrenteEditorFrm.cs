@@ -7,11 +7,16 @@ using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Core.Interfaces;
 using Briviza.Gestor.Library.Business.Classes.Comercial;
+using Briviza.Gestor.Library.Business.Classes.Enums;
 
 namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
 {
     /// <summary>
-    /// Editor da cobrança recorrente (troca de cartão).
+    /// Editor da cobrança recorrente do contrato (ObjectSelectedList[0]): grava o cartão do
+    /// portador, cifrado, num novo registro de venda on-line pela operadora de cobrança
+    /// recorrente da unidade; é desse registro que a rotina de cobrança lê o cartão. Na troca de
+    /// cartão com ValorAut, a parcela MovimentoId é cobrada em seguida (Autorizou diz se a
+    /// operadora aprovou).
     /// </summary>
     public partial class RecorrenteEditorFrm : BaseEditorFrm
     {
@@ -23,6 +28,64 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
         public RecorrenteEditorFrm() : base(true)
         {
             InitializeComponent();
+        }
+
+        protected override bool Validar()
+        {
+            string Numero = txtCartao.Text.Replace(" ", "");
+            if (txtNome.Text.Trim() == "" || Numero.Length < 13 || txtCvv.Text.Trim() == "")
+            {
+                throw new ExceptionHlp("Informe o portador, o número e o código de segurança do cartão.");
+            }
+            DateTime Validade;
+            if (!DateTime.TryParseExact("01/" + txtValidade.Text.Trim(), "dd/MM/yyyy", null, System.Globalization.DateTimeStyles.None, out Validade)
+                || Validade.AddMonths(1) <= Sql.GetDate().Date)
+            {
+                throw new ExceptionHlp("A validade do cartão (MM/AAAA) é inválida ou já passou.");
+            }
+            return true;
+        }
+
+        protected override DataActionItf Salvar(ref string SavedMessage)
+        {
+            object Gateway = Sql.ExecuteScalar("SELECT [id] FROM [administracao].[tbl_empresa_gateway] WHERE [empresa_id] = @empresa_id AND [cobranca_recorrente] = 1",
+                Sql.CreateNumericParameter("@empresa_id", Global.Empresa.Id, false));
+            if (Gateway == null || Gateway == DBNull.Value)
+            {
+                throw new ExceptionHlp("A unidade não tem operadora de cobrança recorrente configurada.");
+            }
+            string Cartao = CryptoHlp.Encrypt(string.Join("|", txtNome.Text.Trim().ToUpperInvariant(), txtCartao.Text.Replace(" ", ""), txtCvv.Text.Trim(), txtValidade.Text.Trim(), txtCpf.Text.Trim()));
+            ECommercePst Venda = new ECommercePst
+            {
+                Status = "AT",
+                Auditoria = Sql.UserName + " - " + FormatterHlp.FormatDateTimeToString(Sql.GetDate()) + (UseTrocaCartao ? " - TROCA DE CARTÃO" : " - RECORRENTE"),
+                Contrato = new ContratoPst { Id = Convert.ToInt32(ObjectSelectedList[0]) },
+                GatewayId = Convert.ToInt32(Gateway),
+                UsoGateway = (GatewayEnm)Convert.ToInt32(Gateway),
+                DataRegistro = Sql.GetDate(),
+                Operador = Global.Funcionario,
+                Acao = ECommerceAcaoEnm.CONTRATACAO
+            };
+            switch (Venda.UsoGateway)
+            {
+                case GatewayEnm.PAGARME: Venda.PgmCartaoToken = Cartao; break;
+                case GatewayEnm.CIELO: Venda.CieCartaoToken = Cartao; break;
+                case GatewayEnm.REDECARD: Venda.ErdCartaoToken = Cartao; break;
+                default: throw new ExceptionHlp("A operadora de cobrança recorrente da unidade não guarda cartão.");
+            }
+            Venda.Incluir();
+
+            if (UseTrocaCartao && ValorAut > 0 && MovimentoId > 0)
+            {
+                string Retorno = Global.CreateGateway("").CobrancaCobrar(Convert.ToString(MovimentoId)).ToUpperInvariant();
+                Autorizou = Retorno.StartsWith("1|");
+                SavedMessage = "Cartão gravado. Cobrança da parcela: " + (Retorno.Contains("|") ? Retorno.Substring(Retorno.IndexOf('|') + 1) : Retorno);
+            }
+            else
+            {
+                SavedMessage = "Cartão gravado para a cobrança recorrente.";
+            }
+            return Venda;
         }
     }
 }
