@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Core.Classes.Base;
@@ -174,18 +175,25 @@ namespace Gestor.Tests.Schema.Fitness
 
             int AlunoId = NovoAluno(Nome("ALUNO"));
             ProgAcompAlunoPst Ingresso = new ProgAcompAlunoPst { Status = "AT", Auditoria = "TESTE", Aluno = new AlunoPst { Id = AlunoId },
-                ProgAcomp = new ProgAcompPst { Id = ProgramaId }, DataIngresso = DateTime.Today };
+                ProgAcomp = new ProgAcompPst { Id = ProgramaId }, DataIngresso = DateTime.Today,
+                FaseInicial = new ProgAcompAlunoFasePst { Status = "AB", ProgAcompFase = new ProgAcompFasePst { Id = Convert.ToInt32(Fases.Rows[0]["id"]) } } };
             int IngressoId;
             Ingresso.Incluir(out IngressoId);
             Assert.Single(new ProgAcompAlunoPst { Filters = Filtro("[aluno_id]", AlunoId) }.Pesquisar().Rows);
 
-            // Advancing twice walks the two phases and concludes the enrolment.
-            Sql.ExecuteNonQuery("EXEC [fitness].[stp_prog_acomp_aluno_fase_avancar] @prog_acomp_aluno_id", Sql.CreateNumericParameter("@prog_acomp_aluno_id", IngressoId));
-            DataTable Abertas = new ProgAcompAlunoFasePst { Filters = new List<BaseMdl.Filter> { new BaseMdl.Filter("[prog_acomp_aluno_id]", BaseMdl.FilterModeEnm.EQUAL, IngressoId),
-                new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.EQUAL, "AT") } }.Pesquisar();
-            Assert.Equal(Convert.ToInt32(Fases.Rows[0]["id"]), Convert.ToInt32(Abertas.Rows[0]["prog_acomp_fase_id"]));
-            Sql.ExecuteNonQuery("EXEC [fitness].[stp_prog_acomp_aluno_fase_avancar] @prog_acomp_aluno_id", Sql.CreateNumericParameter("@prog_acomp_aluno_id", IngressoId));
-            Sql.ExecuteNonQuery("EXEC [fitness].[stp_prog_acomp_aluno_fase_avancar] @prog_acomp_aluno_id", Sql.CreateNumericParameter("@prog_acomp_aluno_id", IngressoId));
+            // Concluding the open phase as ProgAcompAlunoFaseUsc does ('AT', with UseAvancar) opens the
+            // next one ('AB'); concluding the last concludes the enrolment.
+            foreach (DataRow FaseRow in Fases.Rows)
+            {
+                DataRow Aberta = Assert.Single(new ProgAcompAlunoFasePst { Filters = new List<BaseMdl.Filter> { new BaseMdl.Filter("[aluno_id]", BaseMdl.FilterModeEnm.EQUAL, AlunoId),
+                    new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.EQUAL, "AB") } }.Pesquisar().Rows.Cast<DataRow>());
+                Assert.Equal(Convert.ToInt32(FaseRow["id"]), Convert.ToInt32(Aberta["prog_acomp_fase_id"]));
+                ProgAcompAlunoFasePst Fase = new ProgAcompAlunoFasePst(Convert.ToInt32(Aberta["id"]));
+                Fase.Status = "AT";
+                Fase.DataConclusao = DateTime.Today;
+                Fase.UseAvancar = true;
+                Fase.Alterar();
+            }
             Assert.Equal("CO", new ProgAcompAlunoPst(IngressoId).Status);
         }
 

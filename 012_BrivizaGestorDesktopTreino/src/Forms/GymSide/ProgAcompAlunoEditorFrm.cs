@@ -106,6 +106,22 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.GymSide
             if (cmbProgAcomp.IsSelected)
                 ProgAcompAluno.ProgAcomp = new ProgAcompPst {Id = Convert.ToInt32(cmbProgAcomp.SelectedValue)};
 
+            // Um novo ingresso abre ('AB') a primeira fase do programa; a conclusão a marca 'AT'
+            // (ProgAcompAlunoFaseUsc) e avança para a seguinte.
+            if (ProgAcompAlunoEdit == null && ProgAcompAluno.ProgAcomp != null)
+            {
+                var Fases = new ProgAcompFasePst { Filters = new List<BaseMdl.Filter>(), OrderBy = "ordem" };
+                Fases.Filters.Add(new BaseMdl.Filter("[status] = 'AT'", BaseMdl.FilterModeEnm.AND));
+                Fases.Filters.Add(new BaseMdl.Filter("[prog_acomp_id]", BaseMdl.FilterModeEnm.Equals, ProgAcompAluno.ProgAcomp.Id));
+                DataTable dtFases = Fases.Pesquisar();
+                ProgAcompAluno.FaseInicial = (dtFases == null || dtFases.Rows.Count == 0) ? null : new ProgAcompAlunoFasePst
+                {
+                    Status = "AB",
+                    Auditoria = ProgAcompAluno.Auditoria,
+                    ProgAcompFase = new ProgAcompFasePst { Id = Convert.ToInt32(dtFases.Rows[0]["id"]) }
+                };
+            }
+
             return ProgAcompAluno;
         }
 

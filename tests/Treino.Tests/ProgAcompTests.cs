@@ -1,0 +1,126 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Briviza.Gestor.Desktop.Treino.Components;
+using Briviza.Gestor.Desktop.Treino.Forms.Configuracao;
+using Briviza.Gestor.Desktop.Treino.Forms.GymSide;
+using Briviza.Gestor.Library.Business.Classes.Administracao;
+using Briviza.Gestor.Library.Business.Classes.Fitness;
+using Briviza.Gestor.Library.Components.Desktop.Forms;
+using Briviza.Gestor.Library.Components.Windows.Common;
+using Xunit;
+using static Treino.Tests.TreinoTests;
+
+namespace Treino.Tests
+{
+    /// <summary>
+    /// D5: the follow-up programme run from GymSide: joining, the history and each phase's conclusion.
+    /// </summary>
+    public class ProgAcompTests
+    {
+        private class IngressoEditor : ProgAcompAlunoEditorFrm
+        {
+            public List<string> Erros = new List<string>();
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+        }
+
+        private class AtendimentoEditor : ProgAcompAtendimentoEditorFrm
+        {
+            public List<string> Erros = new List<string>();
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+        }
+
+        // The student's phases as the history window searches them (its filter and order).
+        private static DataTable Historico(int AlunoId)
+        {
+            using (var Janela = new ProgAcompAlunoFaseFrm { AlunoEdit = new AlunoPst { Id = AlunoId } })
+                return ((ProgAcompAlunoFasePst)Chamar(Janela, "CriarBusca")).Pesquisar();
+        }
+
+        // The programme saved in its editor with two phases typed in the phase editor that Adicionar opens.
+        private static int NovoPrograma(string Nome)
+        {
+            var Fases = new Queue<string[]>(new[] { new[] { "INICIO", "LIGAR" }, new[] { "REVISAO", "" } });
+            var Vistas = new HashSet<Form>();
+            using (var Relogio = new Timer { Interval = 50 })
+            using (var Editor = new ProgAcompEditorFrm { FormActionType = FormActionTypeList.Insert })
+            {
+                Relogio.Tick += (s, e) =>
+                {
+                    foreach (ProgAcompEditorFaseFrm Fase in Application.OpenForms.OfType<ProgAcompEditorFaseFrm>().Where(F => F.Modal && Vistas.Add(F)).ToList())
+                    {
+                        string[] Dados = Fases.Dequeue();
+                        Campo<Control>(Fase, "txtDescricao").Text = Dados[0];
+                        Campo<Control>(Fase, "txtLembreteProfessor").Text = Dados[1];
+                        Fase.ExecSalvar(true, true, false);
+                    }
+                };
+                Relogio.Start();
+                Editor.Show();
+                Campo<Control>(Editor, "txtDescricao").Text = Nome;
+                Chamar(Editor, "Adicionar");
+                Chamar(Editor, "Adicionar");
+                Editor.ExecSalvar(true, false, false);
+            }
+            return Convert.ToInt32(Escalar("SELECT [id] FROM [fitness].[tbl_prog_acomp] WHERE [descricao] = @p0", Nome));
+        }
+
+        // Opens the phase in the follow-up window and saves it, concluded today or (null) not concluded,
+        // with the question "save without concluding?" answered No.
+        private static List<string> Atender(int AlunoId, int FaseId, DateTime? Conclusao)
+        {
+            using (var Relogio = new Timer { Interval = 50 })
+            using (var Editor = new AtendimentoEditor { AlunoEdit = new AlunoPst { Id = AlunoId }, AlunoFaseId = FaseId })
+            {
+                Relogio.Tick += (s, e) =>
+                {
+                    foreach (Form Caixa in Application.OpenForms.Cast<Form>().Where(F => F.GetType().Name == "MessageBoxForm").ToList())
+                        Caixa.DialogResult = DialogResult.No;
+                };
+                Relogio.Start();
+                Editor.Show();
+                if (Conclusao != null)
+                    Campo<DateTimePickerCmp>(Campo<ProgAcompAlunoFaseUsc>(Editor, "uscProgAcompAlunoFase"), "dtpDtConclusao").Value = Conclusao.Value;
+                Editor.ExecSalvar(true, false, false);
+                return Editor.Erros;
+            }
+        }
+
+        // A two-phase programme is configured, a student joins it and its first phase opens; the history lists it with the
+        // programme and the teacher's reminder; saving it unconcluded, refused at the question, changes
+        // nothing; concluding each phase opens the next, and the last concludes the enrolment.
+        [Fact]
+        public void StudentJoinsAProgrammeAndConcludesItsPhasesInOrder()
+        {
+            Sessao();
+            string Nome = Marca("PROGRAMA TESTE");
+            int ProgramaId = NovoPrograma(Nome);
+            int AlunoId = Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [nome], [data_limite_acesso]) VALUES ('AT', 1, @p0, CURDATE() + INTERVAL 30 DAY); SELECT SCOPE_IDENTITY()", Nome));
+
+            using (var Ingresso = new IngressoEditor { AlunoEdit = new AlunoPst(AlunoId), FormActionType = FormActionTypeList.Insert })
+            {
+                Ingresso.Show();
+                Campo<ComboBox>(Ingresso, "cmbProgAcomp").SelectedValue = ProgramaId;
+                Ingresso.ExecSalvar(true, false, false);
+                Assert.Empty(Ingresso.Erros);
+            }
+            DataRow Fase = Assert.Single(Historico(AlunoId).Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { "AB", Nome, "1 - INICIO", "LIGAR" }, new[] { "status", "prog_acomp_descricao", "ordem_fase_desc", "lembrete_professor" }.Select(C => Fase[C]));
+            int FaseId = Convert.ToInt32(Fase["id"]);
+
+            Assert.Contains("interrompida", Assert.Single(Atender(AlunoId, FaseId, null)));
+            Assert.Equal("AB", Convert.ToString(Escalar("SELECT [status] FROM [fitness].[tbl_prog_acomp_aluno_fase] WHERE [id] = @p0", FaseId)));
+
+            Assert.Empty(Atender(AlunoId, FaseId, DateTime.Today));
+            DataTable Fases = Historico(AlunoId);
+            Assert.Equal(new[] { "1 - INICIO AT", "2 - REVISAO AB" }, Fases.Rows.Cast<DataRow>().Select(R => R["ordem_fase_desc"] + " " + R["status"]));
+            Assert.NotEqual(DBNull.Value, Fases.Rows[0]["operador_conclusao_nome"]);
+
+            Assert.Empty(Atender(AlunoId, Convert.ToInt32(Fases.Rows[1]["id"]), DateTime.Today));
+            Assert.Equal("CO", Convert.ToString(Escalar("SELECT [status] FROM [fitness].[tbl_prog_acomp_aluno] WHERE [aluno_id] = @p0", AlunoId)));
+        }
+    }
+}
