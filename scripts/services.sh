@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts or stops the services the suite needs here:
 #   start: MariaDB (started if it isn't running, its data directory created if missing), the
-#          db/ schema (loaded again whenever db/ changed), the SQL Server stand-in
+#          db/ schema (loaded again whenever db/ changed, or always with GESTOR_DB_RELOAD=1), the SQL Server stand-in
 #          (stubs/SqlServer, built into bin/) on 127.0.0.1:1433, and bin/Settings.xml (written, or
 #          completed with keys it lacks), and the GatewayWsv web-service stand-in (stubs/GatewayWsv)
 #          on 127.0.0.1:8085 with its data in /tmp/gestor-services/gatewaywsv, and the printer stand-in
@@ -42,7 +42,7 @@ start_mariadb() {
 load_db() {
   local sum marker="$DATADIR/gestor-db.sha1"
   sum=$(cat db/load.sh db/*.sql 2>/dev/null | sha1sum | cut -d' ' -f1)
-  [ -f "$marker" ] && [ "$(cat "$marker")" = "$sum" ] && return 0
+  [ -z "${GESTOR_DB_RELOAD:-}" ] && [ -f "$marker" ] && [ "$(cat "$marker")" = "$sum" ] && return 0
   bash db/load.sh "${DB[@]}"
   echo "$sum" >"$marker"
 }

@@ -6,7 +6,8 @@ cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 # The suite is written for the pt-BR culture (dates typed as dd/MM/yyyy, decimal comma).
 export LANG=pt_BR.UTF-8
-[ -f scripts/services.sh ] && bash scripts/services.sh start
+# The tests start from the seed data: the schema is loaded afresh.
+GESTOR_DB_RELOAD=1 bash scripts/services.sh start
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 out=$(mktemp -d)
 for dll in bin/*.Tests.dll; do

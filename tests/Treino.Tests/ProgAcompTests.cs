@@ -50,7 +50,7 @@ namespace Treino.Tests
             {
                 Relogio.Tick += (s, e) =>
                 {
-                    foreach (ProgAcompEditorFaseFrm Fase in Application.OpenForms.OfType<ProgAcompEditorFaseFrm>().Where(F => F.Modal && Vistas.Add(F)).ToList())
+                    foreach (ProgAcompEditorFaseFrm Fase in Application.OpenForms.OfType<ProgAcompEditorFaseFrm>().Where(F => F.Modal && F.Visible && F.IsHandleCreated && Vistas.Add(F)).ToList())
                     {
                         string[] Dados = Fases.Dequeue();
                         Campo<Control>(Fase, "txtDescricao").Text = Dados[0];
