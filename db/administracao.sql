@@ -191,9 +191,6 @@ VALUES (1, 'AT', 'Academia Modelo', '000001', 1, 'Academia Modelo Ltda', 0, 0);
 INSERT INTO [tbl_grupo] ([id], [status], [nome], [codigo], [hierarquia]) VALUES (1, 'AT', 'Administradores', '2', 1);
 INSERT INTO [tbl_funcionario] ([id], [status], [empresa_id], [nome], [usuario], [senha], [email], [codigo], [grupo_id], [recebe_avaliacao], [abrangencia])
 VALUES (1, 'AT', 1, 'Administrador', 'admin', 'admin', 'admin@127.0.0.1', '1', 1, 'N', 0);
--- The operator of the automatic tasks (JobHlp.Cobrar runs as the unit's SISTEMA employee); no login.
-INSERT INTO [tbl_funcionario] ([status], [empresa_id], [nome], [codigo], [grupo_id], [recebe_avaliacao], [abrangencia])
-VALUES ('AT', 1, 'SISTEMA', 'SISTEMA', 1, 'N', 0);
 
 -- ---------------------------------------------------------------------------------------------
 -- Further administracao objects (issues 19-24) follow below.

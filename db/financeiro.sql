@@ -1498,7 +1498,7 @@ BEGIN
   END IF;
 END//
 
--- The session's movements (company, day, hour slot, operator): p_visao 0 lists them, 1 totals them
+-- The session's movements (company, day, operator): p_visao 0 lists them, 1 totals them
 -- by payment form; p_operacao_id and p_detalhe (a list of movement ids) narrow them when given.
 -- Receipts without cash (operation 10) stay out of the cash session.
 CREATE PROCEDURE [stp_caixa_movimento_buscar](IN p_visao SMALLINT, IN p_empresa_id INT, IN p_data_lancto DATE, IN p_hora_lancto INT,
@@ -1510,7 +1510,7 @@ BEGIN
       FROM [tbl_movimento] AS M
       LEFT JOIN [tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id]
      WHERE M.[empresa_id] = p_empresa_id AND M.[funcionario_id] = p_operador_id AND M.[status] = 'AT'
-       AND CAST(M.[data_movimento] AS DATE) = p_data_lancto AND (p_hora_lancto IS NULL OR HOUR(M.[data_movimento]) = p_hora_lancto)
+       AND CAST(M.[data_movimento] AS DATE) = p_data_lancto
        AND IFNULL(M.[operacao_id], 0) <> 10 AND (IFNULL(p_operacao_id, 0) = 0 OR M.[operacao_id] = p_operacao_id)
        AND (IFNULL(p_detalhe, '') = '' OR FIND_IN_SET(M.[id], p_detalhe) > 0)
      GROUP BY F.[id], F.[prefixo], F.[descritivo];
@@ -1520,7 +1520,7 @@ BEGIN
       LEFT JOIN [tbl_operacao] AS O ON O.[id] = M.[operacao_id]
       LEFT JOIN [tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id]
      WHERE M.[empresa_id] = p_empresa_id AND M.[funcionario_id] = p_operador_id AND M.[status] = 'AT'
-       AND CAST(M.[data_movimento] AS DATE) = p_data_lancto AND (p_hora_lancto IS NULL OR HOUR(M.[data_movimento]) = p_hora_lancto)
+       AND CAST(M.[data_movimento] AS DATE) = p_data_lancto
        AND IFNULL(M.[operacao_id], 0) <> 10 AND (IFNULL(p_operacao_id, 0) = 0 OR M.[operacao_id] = p_operacao_id)
        AND (IFNULL(p_detalhe, '') = '' OR FIND_IN_SET(M.[id], p_detalhe) > 0)
      ORDER BY M.[data_movimento];

@@ -359,6 +359,10 @@ SELECT V.[nome], V.[valor], NULL FROM (
 ) AS V
  WHERE NOT EXISTS (SELECT 1 FROM [administracao].[tbl_parametro] AS P WHERE P.[nome] = V.[nome]);
 
+-- The operator of the automatic tasks (JobHlp.Cobrar runs as the unit's SISTEMA employee); no login.
+INSERT INTO [administracao].[tbl_funcionario] ([status], [empresa_id], [nome], [codigo], [grupo_id], [recebe_avaliacao], [abrangencia])
+VALUES ('AT', 1, 'SISTEMA', 'SISTEMA', 1, 'N', 0);
+
 -- Employees received from the other point: sinc_status S waiting, P applied.
 CREATE TABLE [tbl_sinc_funcionario] (
   [id] INT AUTO_INCREMENT PRIMARY KEY,

@@ -53,7 +53,7 @@ namespace Academia.Screens.Tests
                 {
                     foreach (Form Caixa in Application.OpenForms.Cast<Form>().Where(F => F.Modal).ToList())
                     {
-                        if (!Caixa.Visible || !Caixa.IsHandleCreated || !Vistas.Add(Caixa)) continue;
+                        if (!Caixa.Visible || !Vistas.Add(Caixa)) continue;
                         FieldInfo Texto = Caixa.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                         TextBox Valor = Caixa.Controls.OfType<TextBox>().FirstOrDefault();
                         if (Texto != null) { Textos.Add((string)Texto.GetValue(Caixa)); Caixa.DialogResult = DialogResult.Yes; }
@@ -63,7 +63,7 @@ namespace Academia.Screens.Tests
                             if (Entradas.Count > 0) Valor.Text = Entradas.Dequeue();
                             Caixa.DialogResult = DialogResult.OK;
                         }
-                        else { Textos.Add(Caixa.GetType().Name); Caixa.Close(); }
+                        else { Textos.Add(Caixa.GetType().Name); Caixa.DialogResult = DialogResult.Cancel; }
                     }
                 };
                 Relogio.Start();

@@ -40,6 +40,8 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
 
         public static string Decrypt(string Value)
         {
+            // An empty setting decrypts to an empty text.
+            if (string.IsNullOrEmpty(Value)) { return ""; }
             byte[] Data = Convert.FromBase64String(Value);
             using (Aes Algorithm = Aes.Create())
             {
