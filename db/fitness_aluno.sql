@@ -1846,18 +1846,20 @@ BEGIN
    WHERE G.[aluno_id] = p_aluno_id AND G.[status] = 'AB' AND DATE(G.[data_agenda]) = CURDATE();
 END//
 
--- The columns the advanced search (AlunoPst criteria parser) offers.
+-- The criteria the advanced search (AlunoPst.ObterFiltroAvancado) offers over [viw_aluno]:
+-- [tipo] 22 text, 31 date, 8 integer; [expressao] 0 equal to [campo], 1 [campo] is an
+-- expression with the value as @busca, 2 [campo] between two values.
 CREATE PROCEDURE [stp_aluno_obter_criterio_avanc]()
 BEGIN
-  SELECT 'codigo' AS [campo], 'Matrícula' AS [descricao], 'VARCHAR' AS [tipo] UNION ALL
-  SELECT 'nome', 'Nome', 'VARCHAR' UNION ALL
-  SELECT 'cpf', 'CPF', 'VARCHAR' UNION ALL
-  SELECT 'email', 'E-mail', 'VARCHAR' UNION ALL
-  SELECT 'sexo', 'Sexo', 'VARCHAR' UNION ALL
-  SELECT 'data_nascimento', 'Data de nascimento', 'DATE' UNION ALL
-  SELECT 'data_limite_acesso', 'Limite de acesso', 'DATE' UNION ALL
-  SELECT 'data_ultimo_acesso', 'Último acesso', 'DATE' UNION ALL
-  SELECT 'idade', 'Idade', 'INT';
+  SELECT 1 AS [id], '[nome] LIKE @busca' AS [campo], 'Nome' AS [descricao], 22 AS [tipo], 1 AS [expressao] UNION ALL
+  SELECT 2, '[codigo]', 'Matrícula', 22, 0 UNION ALL
+  SELECT 3, '[cpf]', 'CPF', 22, 0 UNION ALL
+  SELECT 4, '[email] LIKE @busca', 'E-mail', 22, 1 UNION ALL
+  SELECT 5, '[sexo]', 'Sexo', 22, 0 UNION ALL
+  SELECT 6, '[data_nascimento]', 'Data de nascimento', 31, 2 UNION ALL
+  SELECT 7, '[data_limite_acesso]', 'Limite de acesso', 31, 2 UNION ALL
+  SELECT 8, '[data_ultimo_acesso] >= @busca', 'Último acesso desde', 31, 1 UNION ALL
+  SELECT 9, '[idade]', 'Idade', 8, 2;
 END//
 
 -- 003 AlunoFrm detail grids (titulo, detalhe).

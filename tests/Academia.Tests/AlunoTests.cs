@@ -82,6 +82,44 @@ namespace Academia.Tests
             Assert.Equal(1, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [fitness].[tbl_aluno] WHERE [id] = @p0 AND [nome] = @p1 AND [tel_celular] LIKE '%999998888'", Id, Nome + " EDITADO")));
         }
 
+        private class Filtro : AlunoFiltroFrm
+        {
+            public List<string> Erros = new List<string>();
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+        }
+
+        // A1: a criterion picked in the advanced filter, with its value, narrows the student search
+        // to the seeded student; a criterion without a value is refused and applies nothing.
+        [Fact]
+        public void AdvancedFilterNarrowsSearch()
+        {
+            Sessao();
+            string Nome = Marca("FILTRO TESTE");
+            int Id = Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [nome]) VALUES ('AT', 1, @p0); SELECT SCOPE_IDENTITY()", Nome));
+
+            using (var Lista = new Pesquisa { PreFiltro = Nome })
+            using (var Janela = new Filtro())
+            {
+                Janela.Show();
+                Esperar(() => Janela.IsShowed && Campo<ComboBox>(Janela, "cmbCriterio").Items.Count > 0);
+                Campo<ComboBox>(Janela, "cmbCriterio").SelectedValue = 1;
+                Chamar(Janela, "Aplicar");
+                Assert.Contains("Critério de pesquisa avançada incompleto.", Assert.Single(Janela.Erros));
+                Assert.False(Janela.Aplicou);
+
+                Campo<ComboBox>(Janela, "cmbCriterio").SelectedValue = 1;
+                Campo<Control>(Janela, "txtBusca").Text = Nome;
+                Chamar(Janela, "Aplicar");
+                Assert.True(Janela.Aplicou);
+
+                Lista.Show();
+                Esperar(() => Lista.IsShowed);
+                Lista.Pesquisar(Janela.ObjectSave);
+                Assert.Empty(Lista.Erros);
+                Assert.Equal(Id, Convert.ToInt32(Assert.Single(((DataTable)Lista.DataGrid.DataSource).Rows.Cast<DataRow>())["id"]));
+            }
+        }
+
         private class Cancelamento : CancelamentoContratoEditorFrm
         {
             public List<string> Erros = new List<string>();
