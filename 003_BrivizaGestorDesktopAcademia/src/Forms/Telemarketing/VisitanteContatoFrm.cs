@@ -24,7 +24,17 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
 
         protected override DataActionItf CriarBusca()
         {
-            return new VisitanteContatoPst();
+            return new VisitanteContatoPst { Filters = new List<BaseMdl.Filter> { new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.EQUAL, "AT") } };
+        }
+
+        protected override BaseEditorFrm CriarEditor()
+        {
+            return new VisitanteContatoEditorFrm();
+        }
+
+        protected override BaseEditorFrm CriarEditor(FormActionTypeList FormAction)
+        {
+            return new VisitanteContatoEditorFrm { FormActionType = FormAction };
         }
     }
 }
