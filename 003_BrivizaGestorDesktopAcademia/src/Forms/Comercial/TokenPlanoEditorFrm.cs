@@ -152,8 +152,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Comercial
                 Plano.Filters.Add(new BaseMdl.Filter("(([empresa_id] = @empresa_id AND [empresa_id] IS NOT NULL) OR ([empresa_id] IS NULL))", BaseMdl.FilterModeEnm.RoundBrackets) { FixedParamName = "@empresa_id", FieldValue = Global.Empresa.Id });
                 Plano.Filters.Add(new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT"));
                 Plano.Filters.Add(new BaseMdl.Filter("[empresa_grupo_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.EmpresaGrupo.Id));
-                Plano.Filters.Add(new BaseMdl.Filter("[data_vigencia_inicio]", BaseMdl.FilterModeEnm.GreaterThanOrEqual, now.Date));
-                Plano.Filters.Add(new BaseMdl.Filter("[data_vigencia_final]", BaseMdl.FilterModeEnm.LessThan, now.Date));
+                Plano.Filters.Add(new BaseMdl.Filter("[data_vigencia_inicio]", BaseMdl.FilterModeEnm.LessThanOrEqual, now.Date));
+                Plano.Filters.Add(new BaseMdl.Filter("[data_vigencia_final]", BaseMdl.FilterModeEnm.GreaterThanOrEqual, now.Date));
                 // Keeps only token-enabled plans. A NULL [use_Token] counts as disabled.
                 Plano.Filters.Add(new BaseMdl.Filter("ISNULL([use_Token], 0) = 1", BaseMdl.FilterModeEnm.Custom));
 

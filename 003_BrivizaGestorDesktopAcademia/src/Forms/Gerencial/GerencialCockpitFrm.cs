@@ -1,23 +1,47 @@
 using System;
-using System.Collections.Generic;
-using System.Windows.Forms;
+using System.Data;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
-using Briviza.Gestor.Library.Core.Classes;
-using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
-using Briviza.Gestor.Library.Core.Interfaces;
+using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
+using Briviza.Gestor.Library.Business.Classes.Comercial;
 
 namespace Briviza.Gestor.Desktop.Academia.Forms.Gerencial
 {
     /// <summary>
-    /// Indicadores gerenciais da unidade.
+    /// Indicadores gerenciais da unidade no mês da data de referência (ComercialCockpitStc): os da
+    /// unidade no topo (EmitirCockpitIndic) e o resumo de cada unidade do grupo na grade
+    /// (EmitirCockpitResumo).
     /// </summary>
-    public partial class GerencialCockpitFrm : BaseFrm
+    public partial class GerencialCockpitFrm : BasePesquisaFrm
     {
 
         public GerencialCockpitFrm() : base(true)
         {
             InitializeComponent();
+            UseIncluir = false;
+            UseAlterar = false;
+            UseExcluir = false;
+            UseDetalhar = false;
+            UseTransferir = false;
+        }
+
+        protected override void Preencher()
+        {
+            dtpReferencia.Value = Sql.GetDate().Date;
+        }
+
+        protected override DataTable ExecutarBusca()
+        {
+            DateTime Referencia = dtpReferencia.Value.Date;
+            ComercialCockpitStc Cockpit = new ComercialCockpitStc(((EmpresaMdl)Global.Empresa).EmpresaGrupo.Id);
+            DataTable TblIndic = Cockpit.EmitirCockpitIndic(Global.Empresa.Id, Referencia);
+            if (TblIndic != null && TblIndic.Rows.Count > 0)
+            {
+                DataRow Row = TblIndic.Rows[0];
+                lblIndicadores.Text = "Ativos: " + Convert.ToString(Row["ativos"]) + "   Adesões: " + Convert.ToString(Row["adesoes"])
+                    + "   Cancelamentos: " + Convert.ToString(Row["cancelamentos"]) + "   Faturamento: " + Convert.ToDecimal(Row["faturamento"]).ToString("C");
+            }
+            return Cockpit.EmitirCockpitResumo("", Referencia.Year, Referencia.Month);
         }
     }
 }

@@ -113,21 +113,22 @@ namespace Briviza.Gestor.Library.Components.Windows.Data
         }
 
         /// <summary>
-        /// Indica se há linhas selecionadas; com UseThrow, a falta de seleção gera a exceção.
+        /// Indica se há linhas selecionadas; com UseUnique, se há exatamente uma.
         /// </summary>
-        public bool HasSelectedRows(bool UseThrow)
+        public bool HasSelectedRows(bool UseUnique)
         {
-            bool Result = SelectedRows.Count > 0;
-            if (!Result && UseThrow)
+            return UseUnique ? SelectedRows.Count == 1 : SelectedRows.Count > 0;
+        }
+
+        /// <summary>
+        /// Com UseThrow, a falta de linha selecionada gera a exceção.
+        /// </summary>
+        public void ValidateSelectedRows(bool UseThrow)
+        {
+            if (UseThrow && !HasSelectedRows(false))
             {
                 throw new ExceptionHlp(GlobalMsg.NO_REGISTER_SELECTED);
             }
-            return Result;
-        }
-
-        public void ValidateSelectedRows(bool UseThrow)
-        {
-            HasSelectedRows(UseThrow);
         }
 
         /// <summary>
