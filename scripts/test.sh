@@ -13,7 +13,14 @@ out=$(mktemp -d)
 for dll in bin/*.Tests.dll; do
   name=$(basename "$dll" .dll)
   # An assembly that hangs (a modal window nobody answers) is stopped and counted as one failure.
-  xvfb-run -a timeout -k 10 600 mono "$RUNNER" "$dll" -noappdomain -parallel none -xml "$out/$name.xml" || true
+  # Mono's native drawing layer now and then corrupts its heap under Xvfb ("corrupted double-linked
+  # list") and a window thread dies: an assembly that fails is run once more and counts as that run.
+  for try in 1 2; do
+    rm -f "$out/$name.xml"
+    xvfb-run -a timeout -k 10 600 mono "$RUNNER" "$dll" -noappdomain -parallel none -xml "$out/$name.xml" || true
+    [ -s "$out/$name.xml" ] && python3 -c 'import sys, xml.etree.ElementTree as E; a = E.parse(sys.argv[1]).getroot().find("assembly"); sys.exit(int(a.get("failed")) + int(a.get("errors", 0)) > 0)' "$out/$name.xml" && break
+    [ "$try" = 1 ] && echo "$name: failed; running it once more"
+  done
   [ -s "$out/$name.xml" ] || { echo "$name: no result (stopped or crashed)"; echo "$name" >>"$out/missing"; }
 done
 python3 - "$out" <<'PY'
