@@ -14,12 +14,13 @@ for dll in bin/*.Tests.dll; do
   name=$(basename "$dll" .dll)
   # An assembly that hangs (a modal window nobody answers) is stopped and counted as one failure.
   # Mono's native drawing layer now and then corrupts its heap under Xvfb ("corrupted double-linked
-  # list") and a window thread dies: an assembly that fails is run once more and counts as that run.
-  for try in 1 2; do
+  # list") and a window thread dies: an assembly that fails is run again (twice at most, each time on
+  # the seed data) and counts as its last run.
+  for try in 1 2 3; do
     rm -f "$out/$name.xml"
     xvfb-run -a timeout -k 10 600 mono "$RUNNER" "$dll" -noappdomain -parallel none -xml "$out/$name.xml" || true
     [ -s "$out/$name.xml" ] && python3 -c 'import sys, xml.etree.ElementTree as E; a = E.parse(sys.argv[1]).getroot().find("assembly"); sys.exit(int(a.get("failed")) + int(a.get("errors", 0)) > 0)' "$out/$name.xml" && break
-    [ "$try" = 1 ] && echo "$name: failed; running it once more"
+    [ "$try" != 3 ] && echo "$name: failed; running it again, on the seed data" && GESTOR_DB_RELOAD=1 bash scripts/services.sh start >/dev/null
   done
   [ -s "$out/$name.xml" ] || { echo "$name: no result (stopped or crashed)"; echo "$name" >>"$out/missing"; }
 done

@@ -46,8 +46,6 @@ namespace Academia.Screens.Tests
                 Assert.StartsWith("Operação de pagamento recusada", Tela.Erros[Tela.Erros.Count - 1]);
             }
 
-            // The refund hierarchy as the unit's setup leaves it (administrators).
-            Escalar("EXEC [administracao].[stp_parametro_alterar] @p0, @p1, 0, '', 0", "HIE_MAX_EDITOR_CONTRATO_TOTAL", "1");
             using (var Tela = new Transacao { Name = "frmTransacaoOnLine", PermissionObject = "frmTransacaoOnLine" })
             {
                 Mostrar(Tela);
