@@ -18,7 +18,13 @@ for dll in bin/*.Tests.dll; do
   # the seed data) and counts as its last run.
   for try in 1 2 3; do
     rm -f "$out/$name.xml"
-    xvfb-run -a timeout -k 10 600 mono "$RUNNER" "$dll" -noappdomain -parallel none -xml "$out/$name.xml" || true
+    xvfb-run -a timeout -k 10 600 mono "$RUNNER" "$dll" -noappdomain -parallel none -xml "$out/$name.xml" &
+    # Mono now and then fails to exit once the results are written (a form's loading thread waits on
+    # an Invoke to a window that is gone): a runner still there 20 s after its results is stopped.
+    while kill -0 $! 2>/dev/null; do
+      [ -s "$out/$name.xml" ] && [ $(($(date +%s) - $(stat -c %Y "$out/$name.xml"))) -gt 20 ] && pkill -f "^mono .*-xml $out/$name.xml"
+      sleep 1
+    done
     [ -s "$out/$name.xml" ] && python3 -c 'import sys, xml.etree.ElementTree as E; a = E.parse(sys.argv[1]).getroot().find("assembly"); sys.exit(int(a.get("failed")) + int(a.get("errors", 0)) > 0)' "$out/$name.xml" && break
     [ "$try" != 3 ] && echo "$name: failed; running it again, on the seed data" && GESTOR_DB_RELOAD=1 bash scripts/services.sh start >/dev/null
   done
