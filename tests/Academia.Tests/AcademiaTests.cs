@@ -157,6 +157,22 @@ namespace Academia.Tests
             }
         }
 
+        // The header, laid out at a larger font scale, shrinks with the window and keeps the menu
+        // bar's room below the title part.
+        [Fact]
+        public void MainWindowHeaderKeepsTheMenuBar()
+        {
+            Sessao();
+            using (AcademiaMdi Mdi = new AcademiaMdi())
+            {
+                Mdi.Show();
+                Application.DoEvents();
+                SplitContainer Cabecalho = Campo<SplitContainer>(Mdi, "splHomeTop");
+                Assert.True(Cabecalho.Panel2.Height >= Cabecalho.Height / 5);
+                Assert.True(Mdi.Padding.Top <= Cabecalho.Bottom + 2);
+            }
+        }
+
         // The group's permission rows: a tag hides the menu items it names, and a screen whose
         // object the group lacks is refused while one it holds opens.
         [Fact]

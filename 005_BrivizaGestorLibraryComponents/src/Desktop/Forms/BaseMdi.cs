@@ -54,6 +54,28 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
         }
 
         /// <summary>
+        /// Mono's font scaling (AutoScaleMode.Font) scales neither the window's padding nor a split
+        /// container's splitter distance, as .NET does: a header laid out at a larger font scale
+        /// would keep its full height and leave the menu bar no room.
+        /// </summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified)
+        {
+            base.ScaleControl(factor, specified);
+            if (Type.GetType("Mono.Runtime") == null || factor.Height == 1F)
+            {
+                return;
+            }
+            Padding = new Padding((int)Math.Round(Padding.Left * factor.Width), (int)Math.Round(Padding.Top * factor.Height), (int)Math.Round(Padding.Right * factor.Width), (int)Math.Round(Padding.Bottom * factor.Height));
+            foreach (Control Item in Controls)
+            {
+                if (Item is SplitContainer Split)
+                {
+                    Split.SplitterDistance = (int)Math.Round(Split.SplitterDistance * (Split.Orientation == Orientation.Horizontal ? factor.Height : factor.Width));
+                }
+            }
+        }
+
+        /// <summary>
         /// Confere se o operador pode abrir o objeto de permissão: com as permissões carregadas
         /// (ContextHlp.LoadPermission), o objeto precisa constar delas; sem elas, não há restrição.
         /// </summary>
