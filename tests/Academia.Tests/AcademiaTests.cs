@@ -130,7 +130,8 @@ namespace Academia.Tests
             }
         }
 
-        // The seed unit has no licence: the right password ends at the licence check.
+        // The seed unit has no licence: the right password ends at the licence check, on the login
+        // screen and on the automatic login of the start's -u argument.
         [Fact]
         public void LoginStopsAtTheLicenceCheck()
         {
@@ -141,6 +142,9 @@ namespace Academia.Tests
                 Assert.Contains("ValidarLicenca", Erro.StackTrace);
                 Assert.Null(ComponentsHlp.MdiInstance);
             }
+            Assert.True((bool)Program("CarregarEmpresa", "000001"));
+            Assert.Contains("ValidarLicenca", Assert.IsType<ExceptionHlp>(Assert.ThrowsAny<Exception>(() => Program("AutenticarAuto", "admin", "admin"))).StackTrace);
+            Assert.Null(ComponentsHlp.MdiInstance);
         }
 
         // Every leaf item of the main menu (the "|" items only divide the bar) opens something.

@@ -31,7 +31,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
         /// </summary>
         public enum AcaoEnm { BUSCAR, AGENDAR, BAIXAR, REVERTER, BUSCAR_ATRASO, BUSCAR_HOJE, TRANSFERIR, SELECIONAR }
 
-        private string Auditoria;
+        protected string Auditoria;
 
         private System.ComponentModel.IContainer components;
         private Briviza.Gestor.Library.Components.Windows.Data.DataGridViewCmp dtgRecebimento;
@@ -100,6 +100,14 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
         /// </summary>
         public AcaoEnm Acao { get; set; }
 
+        /// <summary>
+        /// The FormaPagamento options whose payment types Inicializar offers in cmbTipo.
+        /// </summary>
+        protected virtual List<object> OpcoesTipoDocumento
+        {
+            get { return new List<object> { Convert.ToInt32(FormaPagamentoMdl.OpcaoList.Recebimento), Convert.ToInt32(FormaPagamentoMdl.OpcaoList.RecebimentoCredito) }; }
+        }
+
         protected override void Inicializar()
         {
             ContaFinanceiraPst cf = null;
@@ -132,7 +140,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
                 fp.Filters.Add(new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT"));
                 // Only payment types whose option is Recebimento or RecebimentoCredito are
                 // offered.
-                fp.Filters.Add(new BaseMdl.Filter("[opcao]", new List<object> { Convert.ToInt32(FormaPagamentoMdl.OpcaoList.Recebimento), Convert.ToInt32(FormaPagamentoMdl.OpcaoList.RecebimentoCredito) }));
+                fp.Filters.Add(new BaseMdl.Filter("[opcao]", this.OpcoesTipoDocumento));
 
                 this.cmbTipo.LoadDataSource("descritivo", "id", fp.Pesquisar(), true, true);
             }
@@ -475,7 +483,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
         /// Moves open installments to scheduled (AG), after one confirmation covering the whole
         /// selection.
         /// </summary>
-        private void Agendar()
+        protected virtual void Agendar()
         {
             List<RecebimentoPst> Lst = null;
             List<object> marcados = null;
@@ -575,7 +583,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
         /// Settles open or scheduled installments (BX) on one date, after one confirmation covering
         /// the whole selection.
         /// </summary>
-        private void Baixar()
+        protected virtual void Baixar()
         {
             RelatorioParametroEditorFrm form = null;
             List<RecebimentoPst> Lst = null;
@@ -699,7 +707,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
         /// Shared body of the three transfer actions. It asks for a new bank account, financial
         /// account or client, then reassigns all selected installments to it in one transaction.
         /// </summary>
-        private void Mudar(Forms.Configuracao.OpcaoTransferirEditorFrm.OpcaoEnm Opcao)
+        protected virtual void Mudar(Forms.Configuracao.OpcaoTransferirEditorFrm.OpcaoEnm Opcao)
         {
             Forms.Configuracao.OpcaoTransferirEditorFrm form = null;
             List<RecebimentoPst> Lst = null;
@@ -815,7 +823,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
         /// Returns settled or scheduled installments to open, after one confirmation covering the
         /// whole selection.
         /// </summary>
-        private void Reverter()
+        protected virtual void Reverter()
         {
             List<RecebimentoPst> Lst = null;
             List<object> marcados = null;
