@@ -1320,7 +1320,8 @@ CREATE VIEW [viw_pagamento] AS
          B.[nome] AS [conta_bancaria_nome], D.[descritivo] AS [tipo_documento_descritivo],
          E.[empresa_grupo_id], E.[nome] AS [empresa_nome], D.[descritivo] AS [tipo_documento_desc], X.[documento], X.[descricao] AS [extrato_resumo],
          C.[codigo] AS [conta_financeira_codigo], C.[classe] AS [conta_financeira_classe],
-         CONCAT(IFNULL(CONCAT(C.[codigo], ' - '), ''), C.[nome]) AS [conta_financeira_desc], IF(P.[movimento_id] IS NULL, 0, 1) AS [use_vinculado]
+         CONCAT(IFNULL(CONCAT(C.[codigo], ' - '), ''), C.[nome]) AS [conta_financeira_desc], IF(P.[movimento_id] IS NULL, 0, 1) AS [use_vinculado],
+         CASE P.[status] WHEN 'AB' THEN 'ABERTA' WHEN 'AG' THEN 'AGENDADA' WHEN 'BX' THEN 'BAIXADA' END AS [status_desc]
     FROM [financeiro].[tbl_pagamento] AS P
     LEFT JOIN [financeiro].[tbl_fornecedor] AS F ON F.[id] = P.[fornecedor_id]
     LEFT JOIN [financeiro].[tbl_conta_financeira] AS C ON C.[id] = P.[conta_financeira_id]
@@ -1335,7 +1336,8 @@ CREATE VIEW [viw_recebimento] AS
          E.[empresa_grupo_id], E.[nome] AS [empresa_nome], D.[descritivo] AS [tipo_documento_desc], X.[documento], X.[descricao] AS [extrato_resumo],
          C.[codigo] AS [conta_financeira_codigo], C.[classe] AS [conta_financeira_classe],
          CONCAT(IFNULL(CONCAT(C.[codigo], ' - '), ''), C.[nome]) AS [conta_financeira_desc],
-         IF(R.[movimento_id] IS NULL AND R.[contrato_id] IS NULL, 0, 1) AS [use_vinculado]
+         IF(R.[movimento_id] IS NULL AND R.[contrato_id] IS NULL, 0, 1) AS [use_vinculado],
+         CASE R.[status] WHEN 'AB' THEN 'ABERTA' WHEN 'AG' THEN 'AGENDADA' WHEN 'BX' THEN 'BAIXADA' END AS [status_desc]
     FROM [financeiro].[tbl_recebimento] AS R
     LEFT JOIN [financeiro].[tbl_fornecedor] AS F ON F.[id] = R.[fornecedor_id]
     LEFT JOIN [financeiro].[tbl_conta_financeira] AS C ON C.[id] = R.[conta_financeira_id]

@@ -262,6 +262,7 @@ namespace Gestor.Tests.Financeiro
                     Lista.Buscar();
                     Lista.DataGrid.SelectAll();
                     Assert.Equal(3, Lista.ObterSelecao().Count);
+                    Assert.All(((DataTable)Lista.DataGrid.DataSource).Rows.Cast<DataRow>(), Row => Assert.Equal("ABERTA", Row["status_desc"]));
 
                     Chamar(Lista, "Reverter");
                     Assert.Contains("que não permite reverter", Assert.Single(Lista.Erros));
