@@ -84,7 +84,7 @@ namespace Briviza.Gestor.Desktop.Academia.Components
 		public void Carregar()
 		{
 			cmbAno.SelectedValue = System.DateTime.Now.Year;
-			cmbMes.SelectedValue = System.DateTime.Now.Month;
+			cmbMes.SelectedValue = (short)System.DateTime.Now.Month;
 			cmbMes.Focus();
 		}
 		#endregion
