@@ -26,9 +26,9 @@ namespace Briviza.Gestor.Desktop.Treino.Components
         private void UmaMilha_CalcularVOMaxObtido()
         {
             float VoMaxObtido = 0;
-            // Dividing by 60 moves the value returned by UmaMilha_TempoObter up one time unit, so
-            // 720 becomes 12. The formula's time coefficient applies to that divided value.
-            float TempoMilha = UmaMilha_TempoObter(mskTempo.Text) / 60;
+            // Dividing by 60 turns the seconds returned by UmaMilha_TempoObter into minutes, so
+            // 754 becomes 12.57. The formula's time coefficient applies to that divided value.
+            float TempoMilha = UmaMilha_TempoObter(mskTempo.Text) / 60F;
             int FreqCard = this.txtFreqCard.GetIntegerText(true);
 
             // With no time or no heart rate, the result stays 0. CalcularVOMaxObtido then shows 0

@@ -36,7 +36,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
 
         private float[] FaixaEtariaVO;
         private short[] FaixaEtariaKatch;
-        private bool UseDefProtocolo = true;
+        private bool UseDefProtocolo = false;
 
         private System.ComponentModel.IContainer components;
         private GroupBoxCmp groupBoxCmp1;

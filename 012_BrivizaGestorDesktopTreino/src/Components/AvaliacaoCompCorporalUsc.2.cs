@@ -143,7 +143,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                 else if (Idade > 55)
                 {
                     FaixaPctGordura = FaixaEtariaH_56_65;
-                    lblRefProg.Text += "acima de 65 anos";
+                    lblRefProg.Text += "acima de 55 anos";
                 }
             }
             else
@@ -174,7 +174,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                 else if (Idade > 55)
                 {
                     FaixaPctGordura = FaixaEtariaM_56_65;
-                    lblRefProg.Text += "acima de 65 anos";
+                    lblRefProg.Text += "acima de 55 anos";
                 }
             }
 
@@ -318,7 +318,10 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                 }
                 else if (protocoloEnm == AvaliacaoCompCorporalProtocoloEnm.JacksonPollockTresDobras)
                 {
-                    var controls = new[] { txtMedida3_1, txtMedida3_2, txtMedida3_3, txtMedida4_1, txtMedida4_2, txtMedida4_3,
+                    // Men: chest, abdomen and thigh; women: thigh, triceps and suprailiac.
+                    var controls = Sexo == "M" ? new[] { txtMedida1_1, txtMedida1_2, txtMedida1_3, txtMedida2_1, txtMedida2_2, txtMedida2_3,
+                                         txtMedida3_1, txtMedida3_2, txtMedida3_3 } :
+                                       new[] { txtMedida3_1, txtMedida3_2, txtMedida3_3, txtMedida4_1, txtMedida4_2, txtMedida4_3,
                                          txtMedida5_1, txtMedida5_2, txtMedida5_3
                                        };
                     foreach (var control in controls)

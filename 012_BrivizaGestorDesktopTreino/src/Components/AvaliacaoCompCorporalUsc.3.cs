@@ -143,7 +143,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
 
                     if (somDobras3 > 0)
                     {
-                        valorA = Convert.ToSingle(1.099421
+                        valorA = Convert.ToSingle(1.0994921
                                                   - 0.0009929 * somDobras3
                                                   + 0.0000023 * somDobras3 * somDobras3
                                                   - 0.0001392 * idade);
@@ -210,7 +210,8 @@ namespace Briviza.Gestor.Desktop.Treino.Components
             else if (Protocolo == AvaliacaoCompCorporalProtocoloEnm.GuedesAceraHomensEMulheres)
             {
                 // The fold value comes from the second average field. There is no zero guard, so
-                // empty folds still give a result driven by weight, and for women also by height.
+                // empty folds still give a result driven by weight, and for women also by height
+                // (taken in cm; the identification step gives it in metres).
                 // For example, a man with fold 10 and weight 80 gives 3.1457 - 8.7752 + 10.8336 =
                 // 5.2.
                 Single suprailiacaMedida = axilarMedio;
@@ -226,8 +227,8 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                 else
                 {
                     pctGordura = Convert.ToSingle((0.11077 * suprailiacaMedida)
-                                                  - (0.17666 * altura)
-                                                  - (0.14354 * peso)
+                                                  - (0.17666 * altura * 100)
+                                                  + (0.14354 * peso)
                                                   + 51.03301);
                 }
             }

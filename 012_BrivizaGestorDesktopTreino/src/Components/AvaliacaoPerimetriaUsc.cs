@@ -141,6 +141,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                 // band Tag it sets. The stored band index is reused, not recomputed from the
                 // current age.
                 this.DefineFaixaEtariaRiscoCinturaQuadril(AlunoAvaliacaoPerimetria.RiscoCinturaQuadrilFaixaEtaria);
+                this.DefineFaixaRiscoMetab(Aluno.Sexo);
 
                 this.CalcularRiscoCinturaQuadril();
                 this.CalcularRiscoCircunfAbdominal();

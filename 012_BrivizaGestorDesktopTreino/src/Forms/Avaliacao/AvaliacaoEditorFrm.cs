@@ -170,6 +170,25 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Avaliacao
         }
 
         /// <summary>
+        /// A etapa da aba aberta é mostrada pelo seu ShowControl (a composição corporal recalcula
+        /// IMC e referências com o peso e a altura digitados na identificação).
+        /// </summary>
+        private void tabEtapas_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (tabEtapas.SelectedTab != null && tabEtapas.SelectedTab.Controls.Count > 0)
+                {
+                    ((Library.Components.Desktop.Containers.UserControlCmp)tabEtapas.SelectedTab.Controls[0]).ShowControl();
+                }
+            }
+            catch (Exception ex)
+            {
+                ExceptHandler(ex);
+            }
+        }
+
+        /// <summary>
         /// Pede o aluno avaliado (ativo, da unidade atual).
         /// </summary>
         private AlunoPst BuscarAluno()
@@ -187,6 +206,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Avaliacao
         public AvaliacaoEditorFrm()
         {
             tabEtapas = new TabControl() { Name = "tabEtapas", Dock = DockStyle.Fill };
+            tabEtapas.SelectedIndexChanged += tabEtapas_SelectedIndexChanged;
             uscIdentificacao = new AvaliacaoIdentificacaoUsc();
             uscParq = new AvaliacaoParqUsc();
             uscCoronariano = new AvaliacaoCoronarianoUsc();
