@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Diagnostics;
 using System.Windows.Forms;
 using Briviza.Gestor.Desktop.Financeiro.Forms;
@@ -14,16 +13,6 @@ namespace Briviza.Gestor.Desktop.Financeiro
 {
     static class Program
     {
-        #region Atributos Publicos
-
-        public static FinanceiroMdi MdiInstance
-        {
-            get { return (FinanceiroMdi)ComponentsHlp.MdiInstance; }
-            set { ComponentsHlp.MdiInstance = value; }
-        }
-
-        #endregion Atributos Publicos
-
         #region Metodos Publicos
 
         /// <summary>
@@ -89,8 +78,9 @@ namespace Briviza.Gestor.Desktop.Financeiro
             //Incializando módulo principal
             if (Login.UseAutenticado)
             {
-                CreateMdiInstance();
-                Application.Run(MdiInstance);
+                ComponentsHlp.MdiInstance = new FinanceiroMdi();
+                ComponentsHlp.AppIcon = Global.APP_ICON;
+                Application.Run(ComponentsHlp.MdiInstance);
             }
         }
 
@@ -121,20 +111,7 @@ namespace Briviza.Gestor.Desktop.Financeiro
             {
                 string EmpresaCod = "";
 
-                if (string.IsNullOrEmpty(Token))
-                {
-                    EmpresaCod = ContextHlp.GetSettings(SettingKeyList.CONTEXT_EMPRESA_COD);
-
-                    if (FormatterHlp.IsNumeric(EmpresaCod))
-                    {
-                        ContextHlp.SetSettings(SettingKeyList.CONTEXT_EMPRESA_COD, CryptoHlp.Encrypt(EmpresaCod));
-                    }
-                    else
-                    {
-                        EmpresaCod = CryptoHlp.Decrypt(EmpresaCod);
-                    }
-                }
-                else if (Token.Length > 6)
+                if (Token.Length > 6)
                 {
                     EmpresaCod = FormatterHlp.FormatStringToInt32(CryptoHlp.Decrypt(Token), "token", true).ToString("000000");
                 }
@@ -179,19 +156,6 @@ namespace Briviza.Gestor.Desktop.Financeiro
                 Global.Empresa = null;
                 return false;
             }
-        }
-
-        /// <summary>
-        /// Método para criar a instância principal do aplicativo
-        /// </summary>
-        private static void CreateMdiInstance()
-        {
-            if (MdiInstance == null)
-            {
-                MdiInstance = new FinanceiroMdi();
-            }
-
-            ComponentsHlp.AppIcon = Properties.Resources.Icon;
         }
 
         /// <summary>

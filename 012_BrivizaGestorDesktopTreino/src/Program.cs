@@ -6,15 +6,11 @@ using System.IO;
 using Briviza.Gestor.Desktop.Treino.Forms;
 using Briviza.Gestor.Desktop.Financeiro.GatewayProxy;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
-using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Components;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using System.Windows.Forms;
-using System.Threading;
-using Briviza.Gestor.Library.Components.Desktop.Forms;
-using Briviza.Gestor.Library.Automation.Classes.Helpers;
 
 namespace Briviza.Gestor.Desktop.Treino
 {
@@ -55,7 +51,7 @@ namespace Briviza.Gestor.Desktop.Treino
                 Control.CheckForIllegalCrossThreadCalls = false;
 
                 //Carrega as variáveis e inicializa a aplicação.
-                Load(Args);
+                Load();
             }
             catch (Exception ex)
             {
@@ -71,25 +67,16 @@ namespace Briviza.Gestor.Desktop.Treino
         /// <summary>
         /// Método responsável por carregar as variáveis globais e inicializar a aplicação.
         /// </summary>
-        private static void Load(string[] Args)
+        private static void Load()
         {
             //Configurações Locais
             ContextHlp.LoadLocalSettings();
-
-            if (ContextHlp.CheckServices)
-            {
-                //Verifica os serviços
-                ContextHlp.CheckAndStartServiceMonitor(null);
-            }
 
             //Configura o host para gravações hetereogêneas
             if (!ContextHlp.UseTempSettings)
             {
                 ContextHlp.ConfigureDynamicServerHost();
             }
-
-            //Verifica erros da execução anterior
-            ComponentsHlp.CheckPreviousRun();
 
             //Acessa o contexto anterior
             string Token = ContextHlp.GetSettings(SettingKeyList.CONTEXT_EMPRESA_COD);
@@ -131,39 +118,11 @@ namespace Briviza.Gestor.Desktop.Treino
             //Aplicando Tema
             ThemeHlp.Theme = Global.AppTheme;
 
-            //Executa o procedimento na prioridade de processo configurada
-            ContextHlp.SetCpuPriorityContext();
-
-            //Auto-Login
-            var Params = AutoLogin(Args);
-            if (Params != null && Params.Length == 2)
-            {
-                if (Global.Empresa != null && AutenticarAuto(Params[0], Params[1]))
-                {
-                    //Incializando módulo principal
-                    Application.Run(MdiInstance);
-                }
-                else
-                {
-                    //Run Login
-                    RunLogin();
-                }
-            }
-            else
-            {
-                //Run Login
-                RunLogin();
-            }
-        }
-
-        /// <summary>
-        /// Exibe o login e, autenticado o usuário, a janela principal.
-        /// </summary>
-        private static void RunLogin()
-        {
+            //Run Login
             LoginFrm Login = new LoginFrm();
             Application.Run(Login);
 
+            //Incializando módulo principal
             if (Login.UseAutenticado)
             {
                 CreateMdiInstance();
@@ -220,65 +179,6 @@ namespace Briviza.Gestor.Desktop.Treino
             }
         }
 
-        private static string[] AutoLogin(string[] Params)
-        {
-            string[] Values = null;
-
-            if (Params != null && Params.Length > 0)
-            {
-                if (Params[0].IndexOf("-u", StringComparison.InvariantCultureIgnoreCase) > -1)
-                {
-                    //Faz o parse para valores separados por | sendo o primeiro o usuario e o segundo a senha
-                    Values = Params[0].Replace("-u", "").Split('|');
-                }
-            }
-
-            return Values;
-        }
-
-        private static bool AutenticarAuto(string Usuario, string Senha)
-        {
-            FuncionarioPst Funcionario = null;
-
-            try
-            {
-                if (Global.Empresa != null)
-                {
-                    Funcionario = new FuncionarioPst();
-                    Funcionario.Filters = new List<BaseMdl.Filter>();
-
-                    Funcionario.Filters.Add(new BaseMdl.Filter("[status] = 'AT'", BaseMdl.FilterModeEnm.CustomFilter));
-                    Funcionario.Filters.Add(new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.Id));
-                    Funcionario.Filters.Add(new BaseMdl.Filter("[usuario] COLLATE Latin1_general_CI_AI", BaseMdl.FilterModeEnm.Equal, Usuario));
-                    Funcionario.Filters.Add(new BaseMdl.Filter("[senha] COLLATE Latin1_general_CI_AI", BaseMdl.FilterModeEnm.Equal, Senha));
-
-                    Funcionario.Carregar();
-
-                    Funcionario.Empresa.Carregar();
-                    Funcionario.Grupo.Carregar();
-
-                    if (Funcionario.Foto != null)
-                    {
-                        Funcionario.Foto.Carregar();
-                    }
-
-                    CreateUserSession(Funcionario);
-
-                    CreateMdiInstance();
-
-                    return true;
-                }
-                else
-                {
-                    return false;
-                }
-            }
-            finally
-            {
-                Funcionario = null;
-            }
-        }
-
         /// <summary>
         /// Método para retornar os dados da Empresa por do Token fornecido.
         /// </summary>
@@ -288,20 +188,7 @@ namespace Briviza.Gestor.Desktop.Treino
             {
                 string EmpresaCod = "";
 
-                if (string.IsNullOrEmpty(Token))
-                {
-                    EmpresaCod = ContextHlp.GetSettings(SettingKeyList.CONTEXT_EMPRESA_COD);
-
-                    if (FormatterHlp.IsNumeric(EmpresaCod))
-                    {
-                        ContextHlp.SetSettings(SettingKeyList.CONTEXT_EMPRESA_COD, CryptoHlp.Encrypt(EmpresaCod));
-                    }
-                    else
-                    {
-                        EmpresaCod = CryptoHlp.Decrypt(EmpresaCod);
-                    }
-                }
-                else if (Token.Length > 6)
+                if (Token.Length > 6)
                 {
                     EmpresaCod = FormatterHlp.FormatStringToInt32(CryptoHlp.Decrypt(Token), "token", true).ToString("000000");
                 }
@@ -322,13 +209,6 @@ namespace Briviza.Gestor.Desktop.Treino
                 {
                     Global.Empresa.EmpresaGrupo.Carregar();
                 }
-
-                if (Global.Empresa.Matriz != null)
-                {
-                    Global.Empresa.Matriz.Carregar();
-                }
-
-                EmpresaCod = Global.Empresa.CodigoExterno;
 
                 //Obtem os parâmetros globais
                 Global.RecarregarParametro();
@@ -351,14 +231,6 @@ namespace Briviza.Gestor.Desktop.Treino
                     }
                 }
 
-                //Desenvolvimento SINC
-                bool UsePivot = Global.Parametro.GetValor("SINC_PIVOT", true, "").Equals("S");
-                string SincEmpresaCod = Global.Parametro.GetValor("SINC_EMPRESA_COD", true, "");
-
-                string SincVersion = new SincHlp().ObterVersaoEmpresa(!UsePivot ? EmpresaCod : SincEmpresaCod);
-                string GestorVersion = FormatterHlp.FormatVersion(ContextHlp.ApplicationVersion, true);
-                ComponentsHlp.UpdateCheck(SincVersion, GestorVersion);
-
                 EmpresaPst EmpresaPst = new EmpresaPst();
                 EmpresaPst.Filters = new List<BaseMdl.Filter>()
                 {
@@ -378,8 +250,6 @@ namespace Briviza.Gestor.Desktop.Treino
                     ContextHlp.OnFileSend += new ContextHlp.OnFileSendEvent(ContextHlp_OnFileSend);
                 }
 
-                ContextHlp.ExecuteAsync(new ThreadStart(ColetarLicenca), ApartmentState.MTA);
-
                 return true;
             }
             catch (Exception ex)
@@ -387,48 +257,6 @@ namespace Briviza.Gestor.Desktop.Treino
                 ComponentsHlp.ShowDialogException(ex);
                 Global.Empresa = null;
                 return false;
-            }
-        }
-
-        private static void ColetarLicenca()
-        {
-            try
-            {
-                string BilletURL = Global.Parametro.GetValor("BILLET_URL_CHECK", true, "");
-
-                if (!string.IsNullOrEmpty(BilletURL))
-                {
-                    var result = Global.CreateGateway(BilletURL).ColetarLicenca();
-                    if(result != null && result[0] == "Ok" && result[1] != Global.Empresa.Licenca)
-                    {
-                        SqlHlp SQLHlp = null;
-
-                        try
-                        {
-                            SQLHlp = Global.Empresa.Sql;
-                            SQLHlp.BeginTransaction();
-
-                            Global.Empresa.Licenca = result[1];
-                            Global.Empresa.Alterar();
-
-                            SQLHlp.Commit();
-                        }
-                        catch
-                        {
-                            if (SQLHlp != null)
-                            {
-                                SQLHlp.Rollback();
-                            }
-                        }
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                if (ContextHlp.UseShowStackTrace)
-                {
-                    ComponentsHlp.ShowDialogException(ex);
-                }
             }
         }
 
@@ -445,18 +273,6 @@ namespace Briviza.Gestor.Desktop.Treino
 
             //Icone
             ComponentsHlp.AppIcon = Properties.Resources.Icon;
-        }
-
-        /// <summary>
-        /// Método para exibir a instância do MDI
-        /// </summary>
-        public static void Run()
-        {
-            //Cria a instância do Mdi pai
-            CreateMdiInstance();
-
-            //Exibe o item final
-            MdiInstance.Show();
         }
 
         /// <summary>

@@ -4,7 +4,6 @@ using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using System;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace Briviza.Gestor.Desktop.Treino.Forms
@@ -30,11 +29,6 @@ namespace Briviza.Gestor.Desktop.Treino.Forms
                     if (Global.Empresa.Id != Convert.ToInt32(Token))
                     {
                         Global.Empresa = new EmpresaPst(Convert.ToInt32(Token));
-                    }
-
-                    if (ContextHlp.GetSettings(SettingKeyList.WORKSTATION) != Global.Empresa.CodigoExterno)
-                    {
-                        ContextHlp.SetSettings(SettingKeyList.WORKSTATION, Global.Empresa.CodigoExterno);
                     }
 
                     if (Sql.UseConnectionSlave)
@@ -83,17 +77,11 @@ namespace Briviza.Gestor.Desktop.Treino.Forms
                         throw new ExceptionHlp(DesktopMsg.LOGIN_CAMPO_NAO_INF, "e-mail");
                     }
                 }
-
-                return;
             }
             catch
             {
                 Sql.Rollback();
                 throw;
-            }
-            finally
-            {
-
             }
         }
 
@@ -184,7 +172,6 @@ namespace Briviza.Gestor.Desktop.Treino.Forms
                 frmLicence.EmpresaId = Global.Empresa.Id;
                 frmLicence.EmpresaNome = Global.Empresa.Nome;
                 frmLicence.Licenca = Global.Empresa.Licenca;
-                frmLicence.OnResumeCobranca += new LicenceFrm.OnResumeCobrancaEvent(frmLicence_OnResumeCobranca);
             }
             else
             {
@@ -218,33 +205,10 @@ namespace Briviza.Gestor.Desktop.Treino.Forms
                 Sql.Commit();
                 Global.Empresa = registro;
             }
-            catch(Exception ex)
+            catch (Exception ex)
             {
                 Sql.Rollback();
                 ExceptHandler(ex);
-            }
-            finally
-            {
-
-            }
-        }
-
-        private void frmLicence_OnResumeCobranca(int TipoCobranca, float ValCobranca, out string Resumo, out float ValTotal)
-        {
-            Resumo = "";
-            ValTotal = 0;
-
-            if (TipoCobranca.Equals(1))
-            {
-                Resumo = "VALOR MENSAL PREFIXADO";
-            }
-            else if (TipoCobranca.Equals(2))
-            {
-                int Ativos = new Library.Business.Classes.Fitness.AlunoPst().ContarAtivo(Global.Empresa.Id, 3);
-
-                float Total = ValCobranca * Ativos;
-
-                Resumo = "VALOR MENSAL VARIÁVEL: TOTAL DE " + Convert.ToString(Ativos) + " ATIVOS NO MÊS ATUAL, COM VALOR COBRADO POR ALUNO DE " + FormatterHlp.FormatCurrencyToString(ValCobranca) + " TOTALIZA " + FormatterHlp.FormatCurrencyToString(Total);
             }
         }
 
