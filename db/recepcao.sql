@@ -547,12 +547,72 @@ BEGIN
            GROUP BY A.[empresa_id]) AS T;
 END//
 
--- The unit's access indicators of the reference day: accesses, distinct students and staff.
+-- The unit's management dashboard (001 GerencialDashboardFrm through RecepcaoGraficoStc.EmitirGraficoIndic,
+-- which sends the last day of the month asked): one row per chart point of that month, grupo the tab
+-- (1 indicadores, 2 comparativos), tipo the chart within it, x0/y0 the points (x1/y1 and the series
+-- names s0/s1 for the monthly comparison), auditoria when they were gathered.
 CREATE PROCEDURE [stp_grafico_indic](IN p_empresa_id INT, IN p_data_ref DATE)
 BEGIN
-  SELECT COUNT(*) AS [acessos], COUNT(DISTINCT A.[aluno_id]) AS [alunos], COUNT(DISTINCT A.[funcionario_id]) AS [funcionarios]
-    FROM [recepcao].[tbl_acesso] AS A
-   WHERE A.[empresa_id] = p_empresa_id AND A.[status] = 'AT' AND DATE(A.[data_acesso]) = IFNULL(p_data_ref, CURDATE());
+  DECLARE v_fim DATE DEFAULT IFNULL(p_data_ref, CURDATE());
+  DECLARE v_ini DATE DEFAULT DATE_SUB(v_fim, INTERVAL DAYOFMONTH(v_fim) - 1 DAY);
+  DECLARE v_aud VARCHAR(255) DEFAULT CONCAT('SISTEMA - ', DATE_FORMAT(NOW(), '%d/%m/%Y %H:%i:%s'), ' - INDICADORES');
+  SELECT T.[grupo], T.[tipo], T.[x0_order], T.[x0_value], T.[y0_value], T.[x1_value], T.[y1_value], T.[s0_value], T.[s1_value], v_aud AS [auditoria]
+    FROM (
+    -- 1 Indicadores: the month's accesses by kind of person; the students' by mode (AcessoTipoEnm),
+    -- their mean per weekday and per hour.
+    SELECT 1 AS [grupo], 1 AS [tipo], 0 AS [x0_order],
+           CASE WHEN A.[aluno_id] IS NOT NULL THEN 'Aluno' WHEN A.[funcionario_id] IS NOT NULL THEN 'Funcionário' ELSE 'Avulso' END AS [x0_value],
+           COUNT(*) AS [y0_value], NULL AS [x1_value], NULL AS [y1_value], NULL AS [s0_value], NULL AS [s1_value]
+      FROM [recepcao].[tbl_acesso] AS A WHERE A.[empresa_id] = p_empresa_id AND A.[status] = 'AT' AND DATE(A.[data_acesso]) BETWEEN v_ini AND v_fim
+     GROUP BY 4
+    UNION ALL
+    SELECT 1, 2, IFNULL(A.[tipo], 0), CASE A.[tipo] WHEN 1 THEN 'Biométrico' WHEN 2 THEN 'Digitação' WHEN 3 THEN 'Manual' WHEN 4 THEN 'Cartão' ELSE 'Outro' END,
+           COUNT(*), NULL, NULL, NULL, NULL
+      FROM [recepcao].[tbl_acesso] AS A WHERE A.[empresa_id] = p_empresa_id AND A.[status] = 'AT' AND A.[aluno_id] IS NOT NULL AND DATE(A.[data_acesso]) BETWEEN v_ini AND v_fim
+     GROUP BY 3, 4
+    UNION ALL
+    SELECT 1, 3, DAYOFWEEK(A.[data_acesso]), ELT(DAYOFWEEK(A.[data_acesso]), 'Dom', 'Seg', 'Ter', 'Qua', 'Qui', 'Sex', 'Sáb'),
+           ROUND(COUNT(*) / COUNT(DISTINCT DATE(A.[data_acesso])), 1), NULL, NULL, NULL, NULL
+      FROM [recepcao].[tbl_acesso] AS A WHERE A.[empresa_id] = p_empresa_id AND A.[status] = 'AT' AND A.[aluno_id] IS NOT NULL AND DATE(A.[data_acesso]) BETWEEN v_ini AND v_fim
+     GROUP BY 3, 4
+    UNION ALL
+    SELECT 1, 4, HOUR(A.[data_acesso]), CONCAT(LPAD(HOUR(A.[data_acesso]), 2, '0'), 'h'),
+           ROUND(COUNT(*) / COUNT(DISTINCT DATE(A.[data_acesso])), 1), NULL, NULL, NULL, NULL
+      FROM [recepcao].[tbl_acesso] AS A WHERE A.[empresa_id] = p_empresa_id AND A.[status] = 'AT' AND A.[aluno_id] IS NOT NULL AND DATE(A.[data_acesso]) BETWEEN v_ini AND v_fim
+     GROUP BY 3, 4
+    -- 2 Comparativos (students' accesses of the month): by age, by the form of the student's last
+    -- plan, month by month this year against the last, by gender.
+    UNION ALL
+    SELECT 2, 1, MIN(IFNULL(TIMESTAMPDIFF(YEAR, S.[data_nascimento], v_fim), -1)),
+           CASE WHEN S.[data_nascimento] IS NULL THEN 'Não informada' WHEN TIMESTAMPDIFF(YEAR, S.[data_nascimento], v_fim) < 18 THEN 'Até 17'
+                WHEN TIMESTAMPDIFF(YEAR, S.[data_nascimento], v_fim) < 30 THEN '18 a 29' WHEN TIMESTAMPDIFF(YEAR, S.[data_nascimento], v_fim) < 45 THEN '30 a 44'
+                WHEN TIMESTAMPDIFF(YEAR, S.[data_nascimento], v_fim) < 60 THEN '45 a 59' ELSE '60 ou mais' END,
+           COUNT(*), NULL, NULL, NULL, NULL
+      FROM [recepcao].[tbl_acesso] AS A INNER JOIN [fitness].[tbl_aluno] AS S ON S.[id] = A.[aluno_id]
+     WHERE A.[empresa_id] = p_empresa_id AND A.[status] = 'AT' AND DATE(A.[data_acesso]) BETWEEN v_ini AND v_fim
+     GROUP BY 4
+    UNION ALL
+    SELECT 2, 2, 0, IFNULL((SELECT CONCAT('Forma ', P.[forma]) FROM [comercial].[tbl_contrato] AS C INNER JOIN [comercial].[tbl_plano] AS P ON P.[id] = C.[plano_id]
+                             WHERE C.[aluno_id] = A.[aluno_id] AND C.[status] = 'AT' ORDER BY C.[id] DESC LIMIT 1), 'Avulso'),
+           COUNT(*), NULL, NULL, NULL, NULL
+      FROM [recepcao].[tbl_acesso] AS A
+     WHERE A.[empresa_id] = p_empresa_id AND A.[status] = 'AT' AND A.[aluno_id] IS NOT NULL AND DATE(A.[data_acesso]) BETWEEN v_ini AND v_fim
+     GROUP BY 4
+    UNION ALL
+    SELECT 2, 3, MONTH(A.[data_acesso]), LPAD(MONTH(A.[data_acesso]), 2, '0'),
+           SUM(IF(YEAR(A.[data_acesso]) = YEAR(v_fim) - 1, 1, 0)), LPAD(MONTH(A.[data_acesso]), 2, '0'),
+           SUM(IF(YEAR(A.[data_acesso]) = YEAR(v_fim), 1, 0)), YEAR(v_fim) - 1, YEAR(v_fim)
+      FROM [recepcao].[tbl_acesso] AS A
+     WHERE A.[empresa_id] = p_empresa_id AND A.[status] = 'AT' AND A.[aluno_id] IS NOT NULL
+       AND YEAR(A.[data_acesso]) BETWEEN YEAR(v_fim) - 1 AND YEAR(v_fim) AND MONTH(A.[data_acesso]) <= MONTH(v_fim)
+     GROUP BY 3, 4
+    UNION ALL
+    SELECT 2, 4, 0, CASE S.[sexo] WHEN 'M' THEN 'Masculino' WHEN 'F' THEN 'Feminino' ELSE 'Não informado' END, COUNT(*), NULL, NULL, NULL, NULL
+      FROM [recepcao].[tbl_acesso] AS A INNER JOIN [fitness].[tbl_aluno] AS S ON S.[id] = A.[aluno_id]
+     WHERE A.[empresa_id] = p_empresa_id AND A.[status] = 'AT' AND DATE(A.[data_acesso]) BETWEEN v_ini AND v_fim
+     GROUP BY 4
+    ) AS T
+   ORDER BY T.[grupo], T.[tipo], T.[x0_order], T.[x0_value];
 END//
 DELIMITER ;
 

@@ -89,7 +89,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                 // year are set, so PrepararGraf runs once with both values. The finally block sets
                 // Tag to 0 so later user picks reload.
                 cmbMes.Tag = 1;
-                cmbMes.ComboBox.SelectedValue = DatAtual.Month;
+                cmbMes.ComboBox.SelectedValue = (short)DatAtual.Month; // the months' id column is Int16
                 cmbAno.Tag = 1;
                 cmbAno.ComboBox.SelectedValue = DatAtual.Year;
                 PrepararGraf();

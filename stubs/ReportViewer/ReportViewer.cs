@@ -44,6 +44,7 @@ namespace Microsoft.Reporting.WinForms
                         ReadOnly = true,
                         AllowUserToAddRows = false,
                         RowHeadersVisible = false,
+                        TabStop = false, // a grade com o foco rolaria o cabeçalho (parâmetros) para fora da vista
                         AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells,
                         BackgroundColor = Color.White
                     };

@@ -1,8 +1,10 @@
 using Briviza.Gestor.Library.Business.Classes.Administracao.Model;
+using Briviza.Gestor.Library.Business.Classes.Financeiro;
 using Briviza.Gestor.Library.Business.Classes.Financeiro.Model;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Forms.ReportViewerFrm;
 using Briviza.Gestor.Library.Core.Classes;
+using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using System;
 using System.Collections.Generic;
@@ -106,9 +108,79 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Pede o período e as contas bancárias (todas marcadas) e emite os lançamentos do extrato
+        /// dessas contas no período, por conta e data.
+        /// </summary>
         private void EmitirExtrato(string Title, string TitleDetail)
         {
+            RelatorioParametroEditorFrm Frm = null;
+            DataTable ContaDtb = null;
+            DataTable ExtratoDtb = null;
+            Dictionary<string, bool> ContaDic = new Dictionary<string, bool>();
+            try
+            {
+                ContaDtb = new ContaBancariaPst
+                {
+                    Filters = new List<BaseMdl.Filter>() {
+                        new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.None, "AT"),
+                        new BaseMdl.Filter("[empresa_grupo_id]", BaseMdl.FilterModeEnm.None, Global.Empresa.EmpresaGrupo.Id)
+                    }
+                }.Pesquisar();
+                foreach (DataRow Row in ContaDtb.Rows)
+                {
+                    ContaDic[Convert.ToString(Row["nome"])] = true;
+                }
 
+                Frm = new RelatorioParametroEditorFrm(RelatorioParametroEditorFrm.ModeloParamList.PERIODO, true, ref ContaDic);
+                Frm.ShowDialog(this);
+                // Só emite o relatório se passar na confirmação
+                if (Frm.Salvou)
+                {
+                    List<object> ContaList = new List<object>();
+                    string ContaNomes = "";
+                    foreach (DataRow Row in ContaDtb.Rows)
+                    {
+                        if (ContaDic[Convert.ToString(Row["nome"])])
+                        {
+                            ContaList.Add(Convert.ToInt32(Row["id"]));
+                            ContaNomes += (ContaNomes == "" ? "" : ", ") + Convert.ToString(Row["nome"]);
+                        }
+                    }
+                    if (ContaList.Count == 0)
+                    {
+                        throw new ExceptionHlp(GlobalMsg.REPORT_PARAM_NOT_SET, "Conta Bancária");
+                    }
+
+                    // data_lancto guarda a hora: o último dia entra inteiro.
+                    ExtratoDtb = new ExtratoPst
+                    {
+                        Filters = new List<BaseMdl.Filter>() {
+                            new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.None, "AT"),
+                            new BaseMdl.Filter("[data_lancto]", BaseMdl.FilterModeEnm.GreaterThanEqual, Frm.DtInicio.Date),
+                            new BaseMdl.Filter("[data_lancto]", BaseMdl.FilterModeEnm.LessThan, Frm.DtFinal.Date.AddDays(1)),
+                            new BaseMdl.Filter("[conta_bancaria_id]", ContaList, false)
+                        }
+                    }.Pesquisar();
+
+                    ExtratoDtb.Columns.Add("conta_bancaria_nome", typeof(string));
+                    foreach (DataRow Row in ExtratoDtb.Rows)
+                    {
+                        Row["conta_bancaria_nome"] = ContaDtb.Select("id = " + Convert.ToInt32(Row["conta_bancaria_id"]))[0]["nome"];
+                    }
+                    ExtratoDtb.DefaultView.Sort = "conta_bancaria_nome, data_lancto";
+                    ExtratoDtb = ExtratoDtb.DefaultView.ToTable("ExtratoDtb");
+
+                    string FilterDetail = "Dt.Início " + FormatterHlp.FormatDateToString(Frm.DtInicio) + "; Dt.Final " + FormatterHlp.FormatDateToString(Frm.DtFinal) + "; Contas " + ContaNomes;
+                    this.EmitirRelat(Title, TitleDetail, @"Reports\Financeiro\ExtratoContaRpt.rdlc", ExtratoDtb, FilterDetail);
+                }
+            }
+            finally
+            {
+                Frm = null;
+                ContaDtb = null;
+                ExtratoDtb = null;
+            }
         }
     }
 }
