@@ -1397,7 +1397,7 @@ END//
 
 CREATE PROCEDURE [stp_extrato_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM [financeiro].[tbl_extrato] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[data_lancto];' AS [sql_text];
+  SELECT 'SELECT A.* FROM (SELECT X.*, E.[empresa_grupo_id] FROM [financeiro].[tbl_extrato] AS X LEFT JOIN [administracao].[tbl_empresa] AS E ON E.[id] = X.[empresa_id]) AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[data_lancto];' AS [sql_text];
 END//
 
 -- descricao repeats descritivo under the name the NFS-e screen's species list reads (BaseNFSeFrm).
