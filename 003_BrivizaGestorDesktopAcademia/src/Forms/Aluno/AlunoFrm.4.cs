@@ -408,9 +408,9 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
         {
             try
             {
-                // The detail load runs through ExecuteAsync, off the UI thread, so changing rows
-                // does not freeze the grid.
-                base.ExecuteAsync(new ThreadStart(ExibirDetalheAluno));
+                // The detail load runs after the selection event, on the window's thread (it fills
+                // controls and redraws the grid).
+                BeginInvoke(new Action(ExibirDetalheAluno));
             }
             catch (Exception ex)
             {
@@ -428,7 +428,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                     // last shown, which avoids repeating the load on the same row.
                     if (!UltDetAlunoId.Equals(Val))
                     {
-                        base.ExecuteAsync(new ThreadStart(ExibirDetalheAluno));
+                        BeginInvoke(new Action(ExibirDetalheAluno));
                     }
                 }
             }

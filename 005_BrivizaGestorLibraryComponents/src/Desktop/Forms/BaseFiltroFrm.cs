@@ -105,7 +105,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
                 LockMenuItem(mnuAplicar, true);
 
                 //EXECUÇÃO ASSÍNCRONA
-                ExecuteAsync(new ThreadStart(Aplicar));
+                BeginInvoke(new Action(Aplicar));
             }
             catch (Exception ex)
             {
@@ -129,7 +129,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
                 LockMenuItem(mnuLimpar, true);
 
                 //EXECUÇÃO ASSÍNCRONA
-                ExecuteAsync(new ThreadStart(Limpar));
+                BeginInvoke(new Action(Limpar));
             }
             catch (Exception ex)
             {
@@ -358,7 +358,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
                     // The whole menu is locked here and unlocked only in Preparar's finally, so no
                     // action can run while the window fills. In design mode nothing is prepared.
                     LockMenu(mnuJanela, true);
-                    ExecuteAsync(new ThreadStart(Preparar));
+                    BeginInvoke(new Action(Preparar));
                 }
             }
             catch (Exception ex)

@@ -261,7 +261,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
             finally
             {
                 // Always re-enable Aplicar, even after an error. The click handler disabled it
-                // before starting this on ExecuteAsync, which keeps a second apply from starting
+                // before starting this with BeginInvoke, which keeps a second apply from starting
                 // while one runs.
                 this.LockMenuItem(this.mnuAplicar, false);
                 this.HideWait(true);                                    // Oculta a tela de espera                
@@ -362,9 +362,9 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
                 if (!ContextHlp.IsDesignMode)
                 {
                     this.LockMenu(this.mnuJanela, true);
-                    // Preparar runs through ExecuteAsync while the menu stays locked, so Aplicar
-                    // cannot run before the fields are filled.
-                    this.ExecuteAsync(new ThreadStart(this.Preparar));          // Executa a preparação da tela de forma paralela
+                    // Preparar runs after the load, on the window's thread (it fills controls), while
+                    // the menu stays locked, so Aplicar cannot run before the fields are filled.
+                    this.BeginInvoke(new Action(this.Preparar));
                 }
             }
             catch (Exception ex)
@@ -409,7 +409,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
             try
             {
                 this.LockMenuItem(this.mnuAplicar, true);
-                this.ExecuteAsync(new ThreadStart(this.Aplicar));
+                this.BeginInvoke(new Action(this.Aplicar));
             }
             catch (Exception ex)
             {

@@ -495,7 +495,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
         public void Pesquisar(object ObjectFilter)
         {
             // Pesquisar, Buscar and Excluir share one lock. Their runs, often started through
-            // ExecuteAsync, therefore never overlap while replacing tblSource and the grid's data
+            // BeginInvoke, therefore never overlap while replacing tblSource and the grid's data
             // source.
             lock (_InstanceLock)
             {
@@ -793,7 +793,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
                     ShowNotify(strNotify);
                     Dao = null;
                     // This unlocks the item passed in, which was locked by the click handler
-                    // before ExecuteAsync. For a custom call, mnuAcao must be the item the caller
+                    // before BeginInvoke. For a custom call, mnuAcao must be the item the caller
                     // locked.
                     LockMenuItem(mnuAcao, false);
                     HideWait(true);
@@ -1005,9 +1005,9 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
         {
             if (!this.IsDisposed)
             {
-                // The lock and unlock helpers are reached from finally blocks of methods started
-                // with ExecuteAsync, so they marshal to the UI thread with Invoke. The IsDisposed
-                // check covers a form that Preparar has already closed.
+                // The lock and unlock helpers are reached from finally blocks of methods that a
+                // caller may run on another thread, so they marshal to the UI thread with Invoke.
+                // The IsDisposed check covers a form that Preparar has already closed.
                 this.Invoke((Action)(() => mnuControl.Enabled = !UseLock));
                 this.Invoke((Action)(() => btnBuscar.Enabled = !UseLock));
             }
@@ -1122,9 +1122,10 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
                 if (ContextHlp.IsDesignMode == false)
                 {
                     LockMenu(mnuJanela, true);
-                    // Preparar runs asynchronously while the menu stays locked. Its finally
-                    // unlocks the menu.
-                    ExecuteAsync(Preparar);
+                    // Preparar runs after the load, on the window's thread (it fills controls, and a
+                    // control drawn or measured from two threads at once corrupts the drawing
+                    // layer), while the menu stays locked. Its finally unlocks the menu.
+                    BeginInvoke(new Action(Preparar));
                 }
             }
             catch (Exception ex)
@@ -1253,7 +1254,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
                             LockMenuItem(mnuPesquisar, true);
 
                             //Realiza a pesquisa na janela-pai.
-                            ExecuteAsyncWithParam(Pesquisar, Dao);
+                            BeginInvoke(new Action<object>(Pesquisar), Dao);
                         }
                     }
                 }
@@ -1314,7 +1315,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
                 LockMenuItem(mnuExcluir, true);
                 // There is no finally here. Excluir unlocks the item itself when the asynchronous
                 // run ends.
-                ExecuteAsync(Excluir);
+                BeginInvoke(new Action(Excluir));
             }
             catch (Exception ex)
             {
@@ -1363,7 +1364,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
             {
                 LockMenuItem(mnuLimpar, true);
                 // There is no finally here. Limpar unlocks mnuLimpar itself in its own finally.
-                ExecuteAsync(Limpar);
+                BeginInvoke(new Action(Limpar));
             }
             catch (Exception ex)
             {
@@ -1380,7 +1381,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
                 // Buscar re-enables it in its finally.
                 btnBuscar.Enabled = false;
                 btnBuscar.Refresh();
-                ExecuteAsync(Buscar);
+                BeginInvoke(new Action(Buscar));
             }
             catch (Exception ex)
             {
