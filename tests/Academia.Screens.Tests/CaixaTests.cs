@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Briviza.Gestor.Desktop.Academia.Forms.Caixa;
 using Briviza.Gestor.Library.Components.Windows.Common;
@@ -60,6 +62,15 @@ namespace Academia.Screens.Tests
                 Assert.Equal(0, Lista.DataGrid.Rows.Count);
             }
             Assert.Empty(AbrirCaixa(Hoje, "50,00"));
+            // The cash report lists today's change fund in its own grid.
+            using (var Relatorio = new CaixaRelatorioFrm())
+            {
+                Mostrar(Relatorio);
+                Relatorio.Buscar();
+                Assert.True(Relatorio.DataGrid.Visible && Relatorio.DataGrid.DisplayedRowCount(false) > 0);
+                Assert.Contains(Relatorio.DataGrid.Rows.Cast<DataGridViewRow>().Select(Row => (DataRowView)Row.DataBoundItem), Row => Convert.ToDateTime(Row["data"]).Date == Hoje
+                    && Convert.ToString(Row["especie_descritivo"]) == "Dinheiro" && Convert.ToDecimal(Row["valor"]) >= 50);
+            }
 
             // Two instalments of a student due next week, as the contract leaves them.
             int[] Parcelas = new int[2];

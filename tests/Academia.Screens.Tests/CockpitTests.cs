@@ -34,6 +34,8 @@ namespace Academia.Screens.Tests
 
         private static IEnumerable<DataRowView> Linhas(BasePesquisaFrm Tela)
         {
+            // The rows show in the screen's own grid (the base form's grid stays hidden).
+            Assert.True(Tela.DataGrid.Visible && Tela.DataGrid.DisplayedRowCount(false) > 0);
             return Tela.DataGrid.Rows.Cast<DataGridViewRow>().Select(Row => (DataRowView)Row.DataBoundItem);
         }
 

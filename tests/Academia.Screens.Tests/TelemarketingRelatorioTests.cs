@@ -33,6 +33,8 @@ namespace Academia.Screens.Tests
                 Tela.Buscar();
                 Assert.Empty(Tela.Erros);
                 Assert.Equal(2, Tela.DataGrid.Rows.Count);
+                Assert.True(Tela.DataGrid.Visible);
+                Assert.Equal(2, Tela.DataGrid.DisplayedRowCount(false));
                 Assert.All(new[] { 0, 1 }, i => Assert.Equal(Nota, Convert.ToString(((DataRowView)Tela.DataGrid.Rows[i].DataBoundItem)["observacao"])));
 
                 Campo<Control>(Tela, "txtFiltro").Text = "";

@@ -1,4 +1,5 @@
 using Briviza.Gestor.Library.Components.Windows.Common;
+using Briviza.Gestor.Library.Components.Windows.Data;
 
 namespace Briviza.Gestor.Desktop.Academia.Forms
 {
@@ -10,6 +11,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms
         private LabelCmp lblFiltro;
         private TextBoxCmp txtFiltro;
         private CheckBoxCmp chkMatriculado;
+        private DataGridViewCmp dtgRelatorio;
 
         private void InitializeComponent()
         {
@@ -19,6 +21,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms
             this.lblFiltro = new LabelCmp();
             this.txtFiltro = new TextBoxCmp();
             this.chkMatriculado = new CheckBoxCmp();
+            this.dtgRelatorio = new DataGridViewCmp();
+            ((System.ComponentModel.ISupportInitialize)(this.dtgRelatorio)).BeginInit();
             this.SuspendLayout();
             this.cmbData.Location = new System.Drawing.Point(10, 27);
             this.cmbData.Name = "cmbData";
@@ -42,15 +46,33 @@ namespace Briviza.Gestor.Desktop.Academia.Forms
             this.chkMatriculado.Size = new System.Drawing.Size(120, 22);
             this.chkMatriculado.Text = "Matriculados";
             this.grpOpcoesPesquisa.Controls.AddRange(new System.Windows.Forms.Control[] { this.cmbData, this.dtpInicio, this.dtpFinal, this.lblFiltro, this.txtFiltro, this.chkMatriculado });
+            this.pnlFormContainer.Controls.Add(this.dtgRelatorio);
+            this.pnlFormContainer.Size = new System.Drawing.Size(900, 560);
+            // 
+            // dtgRelatorio
+            // 
+            this.dtgRelatorio.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.dtgRelatorio.BackgroundColor = System.Drawing.Color.FromArgb(234, 234, 234);
+            this.dtgRelatorio.Font = new System.Drawing.Font("Segoe UI", 10F);
+            this.dtgRelatorio.Location = new System.Drawing.Point(7, 127);
+            this.dtgRelatorio.Name = "dtgRelatorio";
+            this.dtgRelatorio.RowHeadersWidth = 25;
+            this.dtgRelatorio.Size = new System.Drawing.Size(886, 397);
+            this.dtgRelatorio.TabIndex = 1;
+            this.ttpBase.SetToolTip(this.dtgRelatorio, "Visitantes do relatório");
             // 
             // VisitanteRelatorioFrm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(900, 560);
+            this.DataGrid = this.dtgRelatorio;
             this.Name = "VisitanteRelatorioFrm";
             this.Text = "Relatório de Visitantes";
             this.Title = "Relatório de Visitantes";
+            ((System.ComponentModel.ISupportInitialize)(this.dtgRelatorio)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

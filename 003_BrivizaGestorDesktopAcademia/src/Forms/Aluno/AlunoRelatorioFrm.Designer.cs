@@ -1,4 +1,5 @@
 using Briviza.Gestor.Library.Components.Windows.Common;
+using Briviza.Gestor.Library.Components.Windows.Data;
 
 namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
 {
@@ -10,6 +11,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
         private DateTimePickerCmp dtpFinal;
         private LabelCmp lblFiltro;
         private TextBoxCmp txtFiltro;
+        private DataGridViewCmp dtgRelatorio;
 
         private void InitializeComponent()
         {
@@ -19,6 +21,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
             this.dtpFinal = new DateTimePickerCmp();
             this.lblFiltro = new LabelCmp();
             this.txtFiltro = new TextBoxCmp();
+            this.dtgRelatorio = new DataGridViewCmp();
+            ((System.ComponentModel.ISupportInitialize)(this.dtgRelatorio)).BeginInit();
             this.SuspendLayout();
             this.cmbData.Location = new System.Drawing.Point(10, 27);
             this.cmbData.Name = "cmbData";
@@ -41,15 +45,33 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
             this.txtFiltro.Name = "txtFiltro";
             this.txtFiltro.Size = new System.Drawing.Size(200, 25);
             this.grpOpcoesPesquisa.Controls.AddRange(new System.Windows.Forms.Control[] { this.cmbData, this.cmbSituacao, this.dtpInicio, this.dtpFinal, this.lblFiltro, this.txtFiltro });
+            this.pnlFormContainer.Controls.Add(this.dtgRelatorio);
+            this.pnlFormContainer.Size = new System.Drawing.Size(900, 560);
+            // 
+            // dtgRelatorio
+            // 
+            this.dtgRelatorio.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.dtgRelatorio.BackgroundColor = System.Drawing.Color.FromArgb(234, 234, 234);
+            this.dtgRelatorio.Font = new System.Drawing.Font("Segoe UI", 10F);
+            this.dtgRelatorio.Location = new System.Drawing.Point(7, 127);
+            this.dtgRelatorio.Name = "dtgRelatorio";
+            this.dtgRelatorio.RowHeadersWidth = 25;
+            this.dtgRelatorio.Size = new System.Drawing.Size(886, 397);
+            this.dtgRelatorio.TabIndex = 1;
+            this.ttpBase.SetToolTip(this.dtgRelatorio, "Alunos do relatório");
             // 
             // AlunoRelatorioFrm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(900, 560);
+            this.DataGrid = this.dtgRelatorio;
             this.Name = "AlunoRelatorioFrm";
             this.Text = "Relatório de Alunos";
             this.Title = "Relatório de Alunos";
+            ((System.ComponentModel.ISupportInitialize)(this.dtgRelatorio)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
