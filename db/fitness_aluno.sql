@@ -759,9 +759,11 @@ DELIMITER //
 CREATE PROCEDURE [stp_aluno_agenda_pesquisar]()
 BEGIN
   SELECT 'SELECT A.* FROM (SELECT G.*, NULLIF(L.[token_fcm], '''') AS [destinatario_token_fcm],
-                                    TIMESTAMPDIFF(MINUTE, NOW(), G.[data_agenda]) AS [tempo_inicio_minuto]
+                                    TIMESTAMPDIFF(MINUTE, NOW(), G.[data_agenda]) AS [tempo_inicio_minuto],
+                                    C.[nome] AS [colaborador_nome]
                              FROM [fitness].[tbl_aluno_agenda] AS G
-                             LEFT JOIN [fitness].[tbl_aluno] AS L ON L.[id] = G.[aluno_id]) AS A
+                             LEFT JOIN [fitness].[tbl_aluno] AS L ON L.[id] = G.[aluno_id]
+                             LEFT JOIN [administracao].[tbl_funcionario] AS C ON C.[id] = G.[colaborador_id]) AS A
            WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[descricao];' AS [sql_text];
 END//
 
@@ -2167,12 +2169,19 @@ END//
 -- AlunoHistoricoPst: the event kinds and origins offered by the history form.
 CREATE PROCEDURE [stp_aluno_historico_obter_tipo]()
 BEGIN
-  SELECT 0 AS [id], 'GERAL' AS [descricao] UNION ALL SELECT 1, 'ACESSO' UNION ALL SELECT 2, 'FINANCEIRO' UNION ALL SELECT 3, 'TREINO';
+  -- AlunoHistoricoTipoEnm, read by the operational history's combo (tipo_desc, tipo_id).
+  SELECT 0 AS [tipo_id], 'GERAL' AS [tipo_desc] UNION ALL SELECT 1, 'CONCESSÃO DE CRÉDITO' UNION ALL SELECT 2, 'TRANSFERÊNCIA DE UNIDADE'
+  UNION ALL SELECT 3, 'AQUISIÇÃO DE CLUBE' UNION ALL SELECT 4, 'SUSPENSÃO DE ACESSO' UNION ALL SELECT 5, 'RECEBIMENTO'
+  UNION ALL SELECT 6, 'MATRÍCULA/RENOVAÇÃO' UNION ALL SELECT 7, 'BLOQUEIO DE VALE' UNION ALL SELECT 8, 'CANCELAMENTO DE CONTRATO'
+  UNION ALL SELECT 9, 'RECEBIMENTO DE COBRANÇA' UNION ALL SELECT 10, 'BLOQUEIO DE ACESSO' UNION ALL SELECT 11, 'ESTÁGIO DE TREINO';
 END//
 
 CREATE PROCEDURE [stp_aluno_historico_obter_origem]()
 BEGIN
-  SELECT 0 AS [id], 'SISTEMA' AS [descricao] UNION ALL SELECT 1, 'RECEPÇÃO' UNION ALL SELECT 2, 'APLICATIVO';
+  -- AlunoHistoricoOrigemEnm, read by the operational history's combo (origem_desc, origem_id).
+  SELECT 0 AS [origem_id], 'SINCRONISMO' AS [origem_desc] UNION ALL SELECT 1, 'ACADEMIA' UNION ALL SELECT 2, 'WEBSITE'
+  UNION ALL SELECT 3, 'IMPORTAÇÃO' UNION ALL SELECT 4, 'WEBAPP' UNION ALL SELECT 5, 'FINANCEIRO' UNION ALL SELECT 6, 'TOTEM'
+  UNION ALL SELECT 7, 'SAC';
 END//
 
 -- AlunoContatoPst.Validar (called with -1, NULL ahead of the contact's fields): refuses a contact

@@ -8,6 +8,7 @@ using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Enums;
 using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
+using Briviza.Gestor.Desktop.Treino.Forms.Professor;
 using DataPackHlp = Briviza.Gestor.Library.Core.Classes.Helpers.DataPackHlp;
 
 namespace Briviza.Gestor.Desktop.Treino.Components
@@ -175,21 +176,33 @@ namespace Briviza.Gestor.Desktop.Treino.Components
             }
         }
 
+        /// <summary>
+        /// Notifica o aluno pelo canal do botão (Professor/AlunoContatoNotificarFrm), com o celular ou o
+        /// e-mail da tela como destinatário.
+        /// </summary>
+        private void Notificar(AlunoContatoNotificarFrm.OpcaoEnvioEnm Opcao, string Destinatario)
+        {
+            using (var Notificar = new AlunoContatoNotificarFrm(Opcao, Destinatario) { FuncionarioNome = Global.Funcionario.Nome, Assunto = "Mensagem" })
+            {
+                Notificar.ShowDialog(FindForm());
+            }
+        }
+
         private void btnSms_Click(object sender, EventArgs e)
         {
-            try { AbrirEndereco(string.IsNullOrEmpty(mskTelCelular.Text) ? "" : "sms:" + FormatterHlp.PhoneFormat(mskTelCelular.Text, true)); }
+            try { Notificar(AlunoContatoNotificarFrm.OpcaoEnvioEnm.SMS, FormatterHlp.PhoneFormat(mskTelCelular.Text, true)); }
             catch (Exception ex) { ExceptHandler(ex); }
         }
 
         private void btnWhatsApp_Click(object sender, EventArgs e)
         {
-            try { AbrirEndereco(string.IsNullOrEmpty(mskTelCelular.Text) ? "" : "https://wa.me/55" + FormatterHlp.PhoneFormat(mskTelCelular.Text, true)); }
+            try { Notificar(AlunoContatoNotificarFrm.OpcaoEnvioEnm.WHATSAPP, FormatterHlp.PhoneFormat(mskTelCelular.Text, true)); }
             catch (Exception ex) { ExceptHandler(ex); }
         }
 
         private void btnEMail_Click(object sender, EventArgs e)
         {
-            try { AbrirEndereco(string.IsNullOrEmpty(txtEmail.Text) ? "" : "mailto:" + txtEmail.Text.Trim()); }
+            try { Notificar(AlunoContatoNotificarFrm.OpcaoEnvioEnm.EMAIL, txtEmail.Text.Trim()); }
             catch (Exception ex) { ExceptHandler(ex); }
         }
 

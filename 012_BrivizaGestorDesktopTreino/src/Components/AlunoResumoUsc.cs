@@ -19,6 +19,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
         private LabelCmp lblDetalhe;
         private LabelCmp lblObservacao;
         private LinkLabel lnkAbrir;
+        private LinkLabel lnkIdentificacao;
 
         /// <summary>
         /// Aluno exibido (nulo antes de CarregarAluno).
@@ -40,11 +41,14 @@ namespace Briviza.Gestor.Desktop.Treino.Components
             lblObservacao = new LabelCmp() { Name = "lblObservacao", AutoSize = true, Location = new Point(3, 48) };
             lnkAbrir = new LinkLabel() { Name = "lnkAbrir", AutoSize = true, Location = new Point(3, 70), Text = "Ver histórico do aluno" };
             lnkAbrir.LinkClicked += lnkAbrir_LinkClicked;
+            lnkIdentificacao = new LinkLabel() { Name = "lnkIdentificacao", AutoSize = true, Location = new Point(240, 70), Text = "Identificação e contato" };
+            lnkIdentificacao.LinkClicked += lnkIdentificacao_LinkClicked;
 
             Controls.Add(lblAluno);
             Controls.Add(lblDetalhe);
             Controls.Add(lblObservacao);
             Controls.Add(lnkAbrir);
+            Controls.Add(lnkIdentificacao);
             Size = new Size(600, 92);
         }
 
@@ -104,6 +108,32 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                 if (Aluno != null)
                 {
                     new Forms.Professor.AlunoHistoricoOperacionalFrm() { AlunoEdit = Aluno }.ShowDialog(FindForm());
+                }
+            }
+            catch (Exception ex)
+            {
+                ComponentsHlp.ShowDialogException(ex);
+            }
+        }
+
+        /// <summary>
+        /// Abre a identificação do aluno exibido (cadastro e botões de contato) e, gravada, mostra o
+        /// resumo de novo.
+        /// </summary>
+        private void lnkIdentificacao_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            try
+            {
+                if (Aluno != null)
+                {
+                    using (var Editor = new Forms.Professor.AlunoIdentificacaoEditorFrm() { ObjectSelectedList = new System.Collections.Generic.List<object> { Aluno.Id }, FormActionType = Library.Components.Desktop.Forms.FormActionTypeList.Alterar })
+                    {
+                        Editor.ShowDialog(FindForm());
+                        if (Editor.Salvou)
+                        {
+                            CarregarAluno(new AlunoPst(Aluno.Id));
+                        }
+                    }
                 }
             }
             catch (Exception ex)

@@ -381,7 +381,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms
             {
                 if (txtBusca.IsFilled)
                 {
-                    AlunoPesquisaFrm Pesquisa = new AlunoPesquisaFrm(false) { PreFiltro = txtBusca.Text };
+                    AlunoPesquisaFrm Pesquisa = new AlunoPesquisaFrm(false) { PreFiltro = txtBusca.Text, UseManterJanela = false };
                     Pesquisa.ShowDialog(this);
 
                     if (Pesquisa.Selecionou)
@@ -424,9 +424,22 @@ namespace Briviza.Gestor.Desktop.Treino.Forms
             mnuCarteiraPrf_Click(sender, e);
         }
 
+        /// <summary>
+        /// O estágio é de um aluno: escolhido na pesquisa de alunos, abre a sua progressão.
+        /// </summary>
         private void mnuProfEstagioAluno_Click(object sender, EventArgs e)
         {
-            AbrirJanela(new AlunoEstagioFrm(true), "frmAlunoEstagio");
+            try
+            {
+                AlunoPesquisaFrm Pesquisa = new AlunoPesquisaFrm(false) { UseManterJanela = false };
+                Pesquisa.ShowDialog(this);
+
+                if (Pesquisa.Selecionou)
+                {
+                    AbrirJanela(new AlunoEstagioFrm(true) { AlunoEdit = new Library.Business.Classes.Fitness.AlunoPst { Id = Convert.ToInt32(Pesquisa.ObjectSelectedList[0]) } }, "frmAlunoEstagio");
+                }
+            }
+            catch (Exception exc) { ExceptHandler(exc); }
         }
 
         private void mnuAgendaCadastro_Click(object sender, EventArgs e)

@@ -46,6 +46,8 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
             AlunoAgendaEdit = null;
             if (ObjectSelectedList != null && ObjectSelectedList.Count > Index)
             {
+                // O agendamento já existente é alterado ao salvar, não incluído de novo.
+                FormActionType = FormActionTypeList.ALTERAR;
                 AlunoAgendaEdit = new AlunoAgendaPst(Convert.ToInt32(ObjectSelectedList[Index]));
                 dtpDataAgenda.Value = AlunoAgendaEdit.DataAgenda;
                 if (AlunoAgendaEdit.Colaborador != null) { cmbColaborador.SelectedValue = AlunoAgendaEdit.Colaborador.Id; }
@@ -79,6 +81,13 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
             Agenda.Operador = new FuncionarioPst() { Id = Global.Funcionario.Id };
             Agenda.Auditoria = Sql.UserName + " - " + FormatterHlp.FormatDateTimeToString(Sql.GetDate()) + " - " + Convert.ToString(FormActionType);
             AlunoAgendaEdit = Agenda;
+            if (Agenda.Id == 0)
+            {
+                // Quem abriu a janela lê o Id do agendamento novo (ProgAcompAlunoFaseUsc.btnAgendar_Click).
+                Agenda.Incluir(out int NovoId);
+                Agenda.Id = NovoId;
+                return null;
+            }
             return Agenda;
         }
 

@@ -483,7 +483,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
                 }
                 if (!this.cmbProfessor.IsSelected)
                 {
-                    throw new ExceptionHlp(DesktopMsg.ESTAGIO_TREINO_NAO_INF);
+                    throw new ExceptionHlp(DesktopMsg.ESTAGIO_TREINO_PROF_NAO_INF);
                 }
                 if (this.ShowDialogQuestion("Confirma registrar a progressão do estágio para " + ProximoEstagio + "?") != DialogResult.Yes)
                 {

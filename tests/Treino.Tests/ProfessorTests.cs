@@ -1,0 +1,215 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Briviza.Gestor.Desktop.Treino.Components;
+using Briviza.Gestor.Desktop.Treino.Forms;
+using Briviza.Gestor.Desktop.Treino.Forms.GymSide;
+using Briviza.Gestor.Desktop.Treino.Forms.Professor;
+using Briviza.Gestor.Library.Business.Classes.Fitness;
+using Briviza.Gestor.Library.Components.Desktop.Forms;
+using Xunit;
+using static Treino.Tests.TreinoTests;
+
+namespace Treino.Tests
+{
+    /// <summary>
+    /// The teacher's screens of one student: identification and contact, operational history (D6),
+    /// stage progression (D2) and the follow-up phase's appointment (D5).
+    /// </summary>
+    public class ProfessorTests
+    {
+        /// <summary>
+        /// Answers the modal windows as they show: a message box with Yes (its text kept), another
+        /// window, once ready, by the given action (run from the window's own message queue).
+        /// </summary>
+        private sealed class Modais : IDisposable
+        {
+            public readonly List<string> Textos = new List<string>();
+            private readonly HashSet<Form> Vistas = new HashSet<Form>();
+            private readonly Timer Relogio = new Timer { Interval = 50 };
+
+            public Modais(Action<Form> Responder)
+            {
+                Relogio.Tick += (s, e) =>
+                {
+                    foreach (Form Janela in Application.OpenForms.Cast<Form>().Where(F => F.Modal && F.Visible && F.IsHandleCreated).ToList())
+                    {
+                        FieldInfo Texto = Janela.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        if (Texto != null)
+                        {
+                            if (Vistas.Add(Janela)) { Textos.Add(Convert.ToString(Texto.GetValue(Janela))); Janela.DialogResult = DialogResult.Yes; }
+                        }
+                        else if ((!(Janela is BaseFrm Base) || Base.IsShowed) && Vistas.Add(Janela))
+                        {
+                            Janela.BeginInvoke((Action)(() =>
+                            {
+                                try { Responder(Janela); }
+                                catch (Exception Ex) { Textos.Add(Ex.ToString()); Janela.Close(); }
+                            }));
+                        }
+                    }
+                };
+                Relogio.Start();
+            }
+
+            public void Dispose() { Relogio.Dispose(); }
+        }
+
+        private static int NovoAluno(string Nome)
+        {
+            return Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [nome], [professor_id], [data_limite_acesso]) VALUES ('AT', 1, @p0, 2, CURDATE() + INTERVAL 30 DAY); SELECT SCOPE_IDENTITY()", Nome));
+        }
+
+        // From the summary at the top of the teacher's screens, the identification opens; its SMS and
+        // e-mail buttons notify the student through the gateway (each logged), a WhatsApp with no
+        // message is refused; the name is refused empty and then changed, and the operational history
+        // opened from the summary lists the change.
+        [Fact]
+        public void IdentificationNotifiesAndRenamesAndTheHistoryListsIt()
+        {
+            Sessao();
+            string Nome = Marca("IDENTIFICACAO TESTE");
+            string Email = "aluno" + DateTime.Now.Ticks + "@teste.local";
+            string Celular = "119" + (DateTime.Now.Ticks % 100000000).ToString("00000000");
+            int Aluno = NovoAluno(Nome);
+            Escalar("UPDATE [fitness].[tbl_aluno] SET [tel_celular] = @p0, [email] = @p1 WHERE [id] = @p2", Celular, Email, Aluno);
+            var Mensagens = new Queue<string>(new[] { "TREINO AMANHA", "FICHA NOVA", "" });
+            DataTable Historico = null;
+            var Resumo = new AlunoResumoUsc();
+            Resumo.CarregarAluno(new AlunoPst(Aluno));
+
+            using (var Caixas = new Modais(Janela =>
+            {
+                if (Janela is AlunoContatoNotificarFrm Contato)
+                {
+                    Campo<Control>(Contato, "txtMensagem").Text = Mensagens.Dequeue();
+                    Contato.mnuSalvar.PerformClick();
+                    if (!Contato.Salvou) Contato.Close();
+                }
+                else if (Janela is AlunoIdentificacaoEditorFrm Editor)
+                {
+                    var Usc = Campo<AlunoIdentificacaoUsc>(Editor, "uscAlunoIdentificacao");
+                    foreach (string Botao in new[] { "btnSms_Click", "btnEMail_Click", "btnWhatsApp_Click" })
+                        Chamar(Usc, Botao, null, EventArgs.Empty);
+                    Campo<Control>(Usc, "txtNome").Text = "";
+                    Editor.mnuSalvar.PerformClick();
+                    Campo<Control>(Usc, "txtNome").Text = Nome + " SILVA";
+                    Editor.mnuSalvar.PerformClick();
+                }
+                else if (Janela is AlunoHistoricoOperacionalFrm Lista)
+                {
+                    Historico = (DataTable)Lista.DataGrid.DataSource;
+                    Lista.Close();
+                }
+            }))
+            {
+                Chamar(Resumo, "lnkIdentificacao_LinkClicked", null, null);
+                Chamar(Resumo, "lnkAbrir_LinkClicked", null, null);
+                Assert.Equal(new[] { "Mensagem enviada com sucesso.", "Mensagem enviada com sucesso.", "Não foi possível enviar a notificação: Nenhuma mensagem escrita.",
+                    "Informe o nome do aluno.", "Operação realizada com sucesso." }, Caixas.Textos.Select(T => T.Split('\n')[0].Trim()));
+            }
+            foreach (string Log in new[] { "NOTIFICAR SMS: " + Celular, "NOTIFICAR E-MAIL: " + Email })
+                Assert.Equal(1, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [administracao].[tbl_funcionario_log] WHERE [funcionario_id] = 1 AND [log] = @p0", Log)));
+            Assert.Equal(Nome + " SILVA", Resumo.AlunoNome);
+            Assert.Equal("MUDOU DE " + Nome + " PARA " + Nome + " SILVA", Historico.Rows.Cast<DataRow>().Where(R => Convert.ToString(R["titulo"]) == "ALTERAÇÃO DE NOME").Select(R => R["detalhe"]).Single());
+        }
+
+        // From the main window's menu a student is picked and her stage progression opens: a
+        // progression with no stage is refused; INTERMEDIARIO with teacher 2 and then AVANCADO with
+        // teacher 3 are recorded in her history and leave her with teacher 3.
+        [Fact]
+        public void StageProgressionIsRecordedFromTheMenuAndOneWithoutStageIsRefused()
+        {
+            Sessao();
+            string Nome = Marca("ESTAGIO TESTE");
+            int Aluno = NovoAluno(Nome);
+            var Itens = new[] { new object[] { -1, 2, "" }, new object[] { 1, 2, "ADAPTADO" }, new object[] { 2, 3, "EVOLUIU" } };
+            // The main window as the program shows it, so that the screens it opens load.
+            var Mdi = (TreinoMdi)Program("get_MdiInstance");
+            Mdi.Show();
+            using (var Caixas = new Modais(Janela =>
+            {
+                var Pesquisa = (AlunoPesquisaFrm)Janela;
+                Pesquisa.PreFiltro = Nome;
+                Pesquisa.Buscar();
+                Pesquisa.dtgTabela.Rows[0].Selected = true;
+                Pesquisa.Transferir();
+            }))
+            {
+                foreach (object[] Item in Itens)
+                {
+                    Chamar(Mdi, "mnuProfEstagioAluno_Click", null, EventArgs.Empty);
+                    var Estagio = Mdi.MdiChildren.OfType<AlunoEstagioFrm>().Single();
+                    for (DateTime Limite = DateTime.Now.AddSeconds(30); !Estagio.IsShowed && DateTime.Now < Limite;) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                    Campo<ComboBox>(Estagio, "cmbEstagio").SelectedIndex = (int)Item[0];
+                    Campo<ComboBox>(Estagio, "cmbProfessor").SelectedValue = Item[1];
+                    Campo<Control>(Estagio, "txtComentario").Text = (string)Item[2];
+                    Chamar(Estagio, "mnuProgredir_Click", null, EventArgs.Empty);
+                    if (!Estagio.IsDisposed) Estagio.Close();
+                }
+                Mdi.Hide();
+                Assert.Equal(new[] { "O estágio para progressão não foi informado.", "Confirma registrar a progressão do estágio para INTERMEDIARIO?", "Operação realizada com sucesso.",
+                    "Confirma registrar a progressão do estágio para AVANCADO?", "Operação realizada com sucesso." }, Caixas.Textos.Select(T => T.Split('\n')[0].Trim()));
+            }
+            Assert.Equal(3, Convert.ToInt32(Escalar("SELECT [professor_id] FROM [fitness].[tbl_aluno] WHERE [id] = @p0", Aluno)));
+            DataTable Historico = new AlunoHistoricoPst { Filters = new List<Briviza.Gestor.Library.Core.Classes.Base.BaseMdl.Filter> { new Briviza.Gestor.Library.Core.Classes.Base.BaseMdl.Filter("[aluno_id]", Briviza.Gestor.Library.Core.Classes.Base.BaseMdl.FilterModeEnm.Equal, Aluno) }, OrderBy = "id ASC" }.Pesquisar();
+            string Operador = " - REGISTRADO POR " + new Briviza.Gestor.Library.Business.Classes.Administracao.FuncionarioPst(1).Nome;
+            Assert.Equal(new[] { "INTERMEDIARIO ADAPTADO" + Operador + " 2", "AVANCADO EVOLUIU" + Operador + " 3" },
+                Historico.Rows.Cast<DataRow>().Select(R => R["titulo"] + " " + R["detalhe"] + " " + R["funcionario_id"]));
+        }
+
+        private class AtendimentoEditor : ProgAcompAtendimentoEditorFrm
+        {
+            public List<string> Erros = new List<string>();
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+        }
+
+        // The follow-up phase's Agendar books the student with teacher 2 (a booking with no teacher
+        // is refused first) and then moves the same booking to teacher 3: the phase points at it and
+        // shows its date and the teacher's name.
+        [Fact]
+        public void PhaseAppointmentIsBookedAndMovedAndOneWithoutTeacherIsRefused()
+        {
+            Sessao();
+            string Nome = Marca("AGENDA TESTE");
+            int Aluno = NovoAluno(Nome);
+            int Programa = Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_prog_acomp] ([descricao], [empresa_id]) VALUES (@p0, 1); SELECT SCOPE_IDENTITY()", Nome));
+            int Fase = Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_prog_acomp_fase] ([descricao], [prog_acomp_id], [ordem]) VALUES ('INICIO', @p0, 1); SELECT SCOPE_IDENTITY()", Programa));
+            int Ingresso = Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_prog_acomp_aluno] ([aluno_id], [prog_acomp_id], [data_ingresso]) VALUES (@p0, @p1, CURDATE()); SELECT SCOPE_IDENTITY()", Aluno, Programa));
+            int AlunoFase = Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_prog_acomp_aluno_fase] ([status], [prog_acomp_aluno_id], [prog_acomp_fase_id]) VALUES ('AB', @p0, @p1); SELECT SCOPE_IDENTITY()", Ingresso, Fase));
+            DateTime Data = DateTime.Today.AddDays(2).AddHours(10);
+            var Itens = new Queue<int>(new[] { -1, 2, 3 });
+
+            using (var Editor = new AtendimentoEditor { AlunoEdit = new AlunoPst { Id = Aluno }, AlunoFaseId = AlunoFase })
+            using (var Caixas = new Modais(Janela =>
+            {
+                var Agenda = (AlunoAgendaEditorFrm)Janela;
+                int Colaborador = Itens.Dequeue();
+                if (Colaborador < 0) Campo<ComboBox>(Agenda, "cmbColaborador").SelectedIndex = -1; else Agenda.ColaboradorId = Colaborador;
+                Agenda.DataAgenda = Data.AddHours(Colaborador);
+                Agenda.mnuSalvar.PerformClick();
+                if (!Agenda.Salvou) Agenda.Close();
+            }))
+            {
+                Editor.Show();
+                var Usc = Campo<ProgAcompAlunoFaseUsc>(Editor, "uscProgAcompAlunoFase");
+                var Responsaveis = new List<string>();
+                while (Itens.Count > 0)
+                {
+                    Chamar(Usc, "btnAgendar_Click", null, EventArgs.Empty);
+                    Responsaveis.Add(Campo<Control>(Usc, "txtResponsavel").Text + " " + Campo<Control>(Usc, "txtDataAgendado").Text);
+                }
+                Assert.Empty(Editor.Erros);
+                Assert.Contains("Responsável", Caixas.Textos[0]);
+                Assert.Equal(new[] { " ", "PAULO PROFESSOR " + Data.AddHours(2).ToString("dd/MM/yyyy HH:mm"), "RITA PROFESSORA " + Data.AddHours(3).ToString("dd/MM/yyyy HH:mm") }, Responsaveis);
+            }
+            DataTable Agendas = new AlunoAgendaPst { Filters = new List<Briviza.Gestor.Library.Core.Classes.Base.BaseMdl.Filter> { new Briviza.Gestor.Library.Core.Classes.Base.BaseMdl.Filter("[aluno_id]", Briviza.Gestor.Library.Core.Classes.Base.BaseMdl.FilterModeEnm.Equal, Aluno) } }.Pesquisar();
+            DataRow Marcada = Assert.Single(Agendas.Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { "RITA PROFESSORA", "AC", Data.AddHours(3) }, new[] { Marcada["colaborador_nome"], Marcada["tipo"], Marcada["data_agenda"] });
+            Assert.Equal(Convert.ToInt32(Marcada["id"]), Convert.ToInt32(Escalar("SELECT [aluno_agenda_id] FROM [fitness].[tbl_prog_acomp_aluno_fase] WHERE [id] = @p0", AlunoFase)));
+        }
+    }
+}
