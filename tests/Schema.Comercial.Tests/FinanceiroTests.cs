@@ -42,7 +42,7 @@ namespace Gestor.Tests.Schema
         public void MovimentoBalanceFollowsItsPaymentsAndOverpaymentIsRefused()
         {
             MovimentoPst Venda = new MovimentoPst { Status = "AT", Auditoria = "teste", Empresa = new EmpresaPst { Id = 1 }, Operacao = new OperacaoPst { Id = 2 },
-                DataMovimento = DateTime.Now, Valor = 100f, Saldo = 100f };
+                DataMovimento = DateTime.Now, Valor = 100f, Saldo = 100f, Consultor = new FuncionarioPst { Id = 2 } };
             Venda.Incluir(out int VendaId);
             Venda.Id = VendaId;
 
@@ -52,6 +52,8 @@ namespace Gestor.Tests.Schema
             Pagamento.Incluir();
             Venda.SaldoRecalcular(VendaId, "teste", 1);
             Assert.Equal(70f, new MovimentoPst(VendaId).Saldo);
+            // The sale keeps its consultant when loaded again (and so when saved again).
+            Assert.Equal(2, new MovimentoPst(VendaId).Consultor.Id);
 
             Pagamento.Valor = 80f;
             Exception Erro = Assert.ThrowsAny<Exception>(() => Pagamento.Validar());

@@ -191,7 +191,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Financeiro
             this.Funcionario = FuncionarioPst.Preencher(Row["funcionario_id"], BaseMdl.FillModeEnm.PERSISTENT);
             this.Aluno = AlunoPst.Preencher(Row["aluno_id"], BaseMdl.FillModeEnm.PERSISTENT);
             this.Movimento = MovimentoPst.Preencher(Row["movimento_id"], BaseMdl.FillModeEnm.PERSISTENT);
-            this.Funcionario = FuncionarioPst.Preencher(Row["funcionario_id"], BaseMdl.FillModeEnm.PERSISTENT);
+            this.Consultor = FuncionarioPst.Preencher(Row["consultor_id"], BaseMdl.FillModeEnm.PERSISTENT);
             this.Especie = FormaPagamentoPst.Preencher(Row["especie_id"], BaseMdl.FillModeEnm.PERSISTENT);
             this.Operacao = OperacaoPst.Preencher(Row["operacao_id"], BaseMdl.FillModeEnm.PERSISTENT);
 
