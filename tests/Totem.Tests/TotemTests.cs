@@ -182,6 +182,7 @@ namespace Gestor.Tests.Totem
                 Assert.Equal(DateTime.Today, new AlunoFichaTreinoPst(1).DataUltDivisaoTreino.Date);
                 for (int i = 0; i < 50 && Directory.GetFiles(PASTA_IMPRESSAO).Length == Impressos; i++) Thread.Sleep(100);
                 Assert.Equal(Impressos + 1, Directory.GetFiles(PASTA_IMPRESSAO).Length);
+                Assert.Contains("%%Pages: 1\n", File.ReadAllText(Directory.GetFiles(PASTA_IMPRESSAO).OrderBy(File.GetLastWriteTime).Last()));
 
                 Directory.CreateDirectory(PASTA_FILA_WSV);
                 DateTime Inicio = DateTime.Now.AddSeconds(-1);

@@ -155,6 +155,12 @@ namespace Briviza.Gestor.Library.Devices.Classes.Helpers
             float MarginLeft = 0;
             float PageWidth = PageObject.DefaultPageSettings.PrintableArea.Width;
             float PageHeight = PageObject.DefaultPageSettings.PrintableArea.Height;
+            if (PageHeight <= 0)
+            {
+                // Mono reports no printable area: the paper's size stands for it.
+                PageWidth = PageObject.DefaultPageSettings.PaperSize.Width;
+                PageHeight = PageObject.DefaultPageSettings.PaperSize.Height;
+            }
 
             if (_Margin != null && _Margin.Length == 4)
             {
