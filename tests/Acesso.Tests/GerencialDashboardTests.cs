@@ -36,8 +36,9 @@ namespace Acesso.Tests
             Program.GetMethod("CreateUserSession").Invoke(null, new object[] { Operador });
         }
 
-        // The access dashboard opens on this month and its access-type chart holds the points
-        // RecepcaoGraficoStc computed (an access made now among them).
+        // The access dashboard opens on this month and its access-type chart, on the tab shown
+        // first, holds the points RecepcaoGraficoStc computed (an access made now among them) and
+        // is drawn.
         [Fact]
         public void DashboardChartsTheMonthsAccessIndicators()
         {
@@ -51,12 +52,17 @@ namespace Acesso.Tests
 
             using (Dashboard Tela = new Dashboard())
             {
-                Tela.Show();
-                Application.DoEvents();
-                Assert.Empty(Tela.Erros);
                 Chart Grafico = (Chart)Tela.Controls.Find("chtTipoAcesso", true)[0];
+                int Pinturas = 0;
+                Grafico.Paint += (Sender, Args) => Pinturas++;
+                Tela.Show();
+                for (int i = 0; i < 50 && Pinturas == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                Assert.Empty(Tela.Erros);
                 Assert.True(Grafico.Visible);
                 Assert.Equal(Esperados, Grafico.Series[0].Points.Select(Ponto => Ponto.AxisLabel + "=" + Ponto.YValues[0]).ToList());
+                // The chart on the tab shown first is drawn on screen (its window belongs to the
+                // window's thread, whose loop paints it).
+                Assert.True(Pinturas > 0);
             }
         }
     }
