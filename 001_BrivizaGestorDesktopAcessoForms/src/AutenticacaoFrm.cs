@@ -189,8 +189,9 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
         {
             try
             {
+                // Autenticar reads the boxes and closes the window, so it runs on the window's thread.
                 if (e.KeyCode == Keys.Return)
-                    ExecuteAsync(Autenticar);
+                    BeginInvoke(new Action(Autenticar));
             }
             catch (Exception ex)
             {
@@ -207,7 +208,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
         {
             try
             {
-                ExecuteAsync(Autenticar);
+                BeginInvoke(new Action(Autenticar));
             }
             catch (Exception ex)
             {

@@ -216,9 +216,9 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
 
                         if (UseBalao)
                         {
-                            ComponentsHlp.ShowPopupNotify(ContextHlp.APP_NAME + ": CLUBE",
+                            Invoke(new Action(() => ComponentsHlp.ShowPopupNotify(ContextHlp.APP_NAME + ": CLUBE",
                                 FormatterHlp.Abbreviate(UltAlunoClu, 0, false).ToUpperInvariant() + ContextHlp.NEW_LINE +
-                                "BIOMETRIA importada com sucesso");
+                                "BIOMETRIA importada com sucesso")));
                         }
                         else
                         {

@@ -99,8 +99,9 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                     }
                 }
 
-                // Executar thread para incializar o windows
-                ExecuteAsync(Carregar);
+                // Carregar runs after the load on the window's thread (it fills controls and starts
+                // the devices, whose events touch them); ListarAcesso queries on its own thread.
+                BeginInvoke(new Action(Carregar));
                 ExecuteAsync(ListarAcesso);
             }
             catch (Exception ex)
@@ -198,7 +199,8 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
         {
             try
             {
-                MostrarHora();
+                // The timer ticks on a pool thread; the display is updated on the window's thread.
+                Invoke(new Action(MostrarHora));
             }
             catch { }
             finally

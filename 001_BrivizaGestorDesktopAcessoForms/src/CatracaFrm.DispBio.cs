@@ -21,6 +21,8 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
         /// </summary>
         private void Biometric_OnStart(Exception Except)
         {
+            // Devices report on their own threads; the controls change on the window's.
+            if (InvokeRequired && IsHandleCreated) { BeginInvoke(new Action<Exception>(Biometric_OnStart), Except); return; }
             try
             {
                 if (!UseWaitExternal)
@@ -76,6 +78,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
         /// </summary>
         private void Biometric_OnCapture(int TemplateId, string CaptureHash, string Statistics, Exception Except)
         {
+            if (InvokeRequired && IsHandleCreated) { BeginInvoke(new Action<int, string, string, Exception>(Biometric_OnCapture), TemplateId, CaptureHash, Statistics, Except); return; }
             try
             {
                 if (!UseWaitExternal)
@@ -120,6 +123,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
 
         private void Biometric_OnError(Exception Except)
         {
+            if (InvokeRequired && IsHandleCreated) { BeginInvoke(new Action<Exception>(Biometric_OnError), Except); return; }
             if (!UseWaitExternal)
             {
                 pctBiometria.Tag = new object[] {0, Except};

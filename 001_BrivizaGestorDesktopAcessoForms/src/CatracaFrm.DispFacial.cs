@@ -20,6 +20,8 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
         /// </summary>
         private void Face_OnStart(Exception Except)
         {
+            // Devices report on their own threads; the controls change on the window's.
+            if (InvokeRequired && IsHandleCreated) { BeginInvoke(new Action<Exception>(Face_OnStart), Except); return; }
             Face_OnStart(Except, false);
         }
 
@@ -76,6 +78,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
         /// </summary>
         private void Face_OnCapture(string FaceId, Exception Except)
         {
+            if (InvokeRequired && IsHandleCreated) { BeginInvoke(new Action<string, Exception>(Face_OnCapture), FaceId, Except); return; }
             if (Except == null)
             {
                 if (!string.IsNullOrEmpty(FaceId) && _Face != null && _Face.Templates != null)
@@ -205,6 +208,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
         /// </summary>
         private void Face_OnError(Exception Except)
         {
+            if (InvokeRequired && IsHandleCreated) { BeginInvoke(new Action<Exception>(Face_OnError), Except); return; }
             if (!UseWaitExternal)
             {
                 pctFacial.Tag = new object[] { 0, Except };

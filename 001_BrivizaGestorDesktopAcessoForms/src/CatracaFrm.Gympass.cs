@@ -570,9 +570,9 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                                 UltAlunoGmp = Convert.ToString(_tb.Rows[0]["aluno_nome"]);
                                 if (UseBalao)
                                 {
-                                    ComponentsHlp.ShowPopupNotify(ContextHlp.APP_NAME + ": GYMPASS",
+                                    Invoke(new Action(() => ComponentsHlp.ShowPopupNotify(ContextHlp.APP_NAME + ": GYMPASS",
                                         FormatterHlp.Abbreviate(UltAlunoGmp).ToUpperInvariant() + ContextHlp.NEW_LINE +
-                                        "Check-IN validado com sucesso");
+                                        "Check-IN validado com sucesso")));
                                 }
                                 else
                                 {
@@ -595,8 +595,8 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                             UltCriticaGmp = Convert.ToString(_tl.Rows[0]["log"]);
                             if (UseBalao)
                             {
-                                ComponentsHlp.ShowPopupNotify(ContextHlp.APP_NAME + ": GYMPASS", (UltCriticaGmp +
-                                    ContextHlp.NEW_LINE + ContextHlp.NEW_LINE + "DICA: Confira na opção de alertas e se necessário atualize o cadastro do aluno"));
+                                Invoke(new Action(() => ComponentsHlp.ShowPopupNotify(ContextHlp.APP_NAME + ": GYMPASS", (UltCriticaGmp +
+                                    ContextHlp.NEW_LINE + ContextHlp.NEW_LINE + "DICA: Confira na opção de alertas e se necessário atualize o cadastro do aluno"))));
                             }
                             else
                             {

@@ -90,6 +90,8 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
         /// </summary>
         private void Inner_OnSpin(bool Spun)
         {
+            // Devices report on their own threads; the controls change on the window's.
+            if (InvokeRequired && IsHandleCreated) { BeginInvoke(new Action<bool>(Inner_OnSpin), Spun); return; }
             try
             {
                 WaitInnerSpin = false;
@@ -117,6 +119,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
 
         public void Inner_OnDataInput(string InputText, bool UseValidate, InnerHlp.DataInputTypeEnm DataInputType, string[] Args)
         {
+            if (InvokeRequired && IsHandleCreated) { BeginInvoke(new Action<string, bool, InnerHlp.DataInputTypeEnm, string[]>(Inner_OnDataInput), InputText, UseValidate, DataInputType, Args); return; }
             try
             {
                 string msg = "";
@@ -147,6 +150,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
 
         private void Inner_OnError(Exception Except)
         {
+            if (InvokeRequired && IsHandleCreated) { BeginInvoke(new Action<Exception>(Inner_OnError), Except); return; }
             pctCatraca.Tag = new object[] { 0, Except };
             pctCatraca.Image = (Image)ImgInativo.Clone();
             pctCatraca.Refresh();
@@ -160,6 +164,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
         /// </summary>
         private void Inner_OnNotice(string Notice)
         {
+            if (InvokeRequired && IsHandleCreated) { BeginInvoke(new Action<string>(Inner_OnNotice), Notice); return; }
             if (ContextHlp.UseShowStackTrace)
             {
                 // Gravar o log em um arquivo
@@ -192,6 +197,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
         /// </summary>
         private void Inner_OnNoticeExternal(string Notice)
         {
+            if (InvokeRequired && IsHandleCreated) { BeginInvoke(new Action<string>(Inner_OnNoticeExternal), Notice); return; }
             if (OnNotice != null)
             {
                 OnNotice(Notice);

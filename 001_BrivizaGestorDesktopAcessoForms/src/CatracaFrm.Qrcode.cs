@@ -14,7 +14,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
         {
             try
             {
-                MonitorarQrCode();
+                Invoke(new MethodInvoker(MonitorarQrCode));
             } catch { }
         }
         #endregion

@@ -16,6 +16,8 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
         /// </summary>
         private void WebCamFrame_NewFrame(object sender, NewFrameEventArgs eventArgs)
         {
+            // Frames arrive on the capture thread and hold only while the handler runs.
+            if (InvokeRequired && IsHandleCreated) { Invoke(new NewFrameEventHandler(WebCamFrame_NewFrame), sender, eventArgs); return; }
             try
             {
                 WebCamImageUsing = true;

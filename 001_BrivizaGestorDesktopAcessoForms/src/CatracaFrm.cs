@@ -278,6 +278,8 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
 
         public void DefinirMensagem(MensagemTipoList MensagemTipo, string Detalhe)
         {
+            // Monitors and devices call this from their own threads; the controls change on the window's.
+            if (InvokeRequired && IsHandleCreated) { Invoke(new Action<MensagemTipoList, string>(DefinirMensagem), MensagemTipo, Detalhe); return; }
             bool ProcessarMensagem = true;
             // An ERRO message stays on screen for TIME_SHOW_MESSAGE seconds. During that window
             // any other type except LIBERANDO is dropped, so a release always replaces an error at
@@ -479,24 +481,9 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
 
             try
             {
-                lstUltAceDia.Items.Clear();
                 DtbAcesso = new AcessoPst().Listar(Global.Empresa.Id);
-
-                if ((DtbAcesso != null) && (DtbAcesso.Rows.Count > 0))
-                {
-                    // The "qtd" count is taken from the first row only. Each row then adds its
-                    // "detalhe" text.
-                    lstUltAceDia.Items.Add(("*** LISTA DOS ÚLTIMOS " + Convert.ToString(DtbAcesso.Rows[0]["qtd"]) + " ACESSOS HOJE ***"));
-
-                    foreach (DataRow drwAcesso in DtbAcesso.Rows)
-                    {
-                        lstUltAceDia.Items.Add(drwAcesso["detalhe"]);
-                    }
-                }
-                else
-                {
-                    lstUltAceDia.Items.Add(("*** NENHUM ACESSO HOJE ***"));
-                }
+                // The query runs on the caller's thread; the list is filled on the window's thread.
+                if (InvokeRequired && IsHandleCreated) { Invoke(new Action<DataTable>(ListarAcesso), DtbAcesso); } else { ListarAcesso(DtbAcesso); }
 
                 // People and clubs are requested in the background only while TablePes is still
                 // null. TablePes is assigned once ListarPessoas returns.
@@ -517,6 +504,27 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
             finally
             {
                 DtbAcesso = null;
+            }
+        }
+
+        private void ListarAcesso(DataTable DtbAcesso)
+        {
+            lstUltAceDia.Items.Clear();
+
+            if ((DtbAcesso != null) && (DtbAcesso.Rows.Count > 0))
+            {
+                // The "qtd" count is taken from the first row only. Each row then adds its
+                // "detalhe" text.
+                lstUltAceDia.Items.Add(("*** LISTA DOS ÚLTIMOS " + Convert.ToString(DtbAcesso.Rows[0]["qtd"]) + " ACESSOS HOJE ***"));
+
+                foreach (DataRow drwAcesso in DtbAcesso.Rows)
+                {
+                    lstUltAceDia.Items.Add(drwAcesso["detalhe"]);
+                }
+            }
+            else
+            {
+                lstUltAceDia.Items.Add(("*** NENHUM ACESSO HOJE ***"));
             }
         }
 

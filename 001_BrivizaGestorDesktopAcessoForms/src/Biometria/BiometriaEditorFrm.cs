@@ -146,6 +146,8 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
         /// </summary>
         private void Biometric_OnEnrollment(short Count, string CaptureHash, Exception Except)
         {
+            // Devices report on their own threads; the controls change on the window's.
+            if (InvokeRequired && IsHandleCreated) { BeginInvoke(new Action<short, string, Exception>(Biometric_OnEnrollment), Count, CaptureHash, Except); return; }
             short enrollmentRepeat;
             try
             {
@@ -210,6 +212,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
 
         private void Biometric_OnError(Exception Except)
         {
+            if (InvokeRequired && IsHandleCreated) { BeginInvoke(new Action<Exception>(Biometric_OnError), Except); return; }
             try
             {
                 if (Except != null)
@@ -230,6 +233,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
 
         private void Biometric_OnStart(Exception Except)
         {
+            if (InvokeRequired && IsHandleCreated) { BeginInvoke(new Action<Exception>(Biometric_OnStart), Except); return; }
             try
             {
                 if (Except != null)

@@ -514,6 +514,8 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
 
         void Biometric_OnStart(Exception Except)
         {
+            // Devices report on their own threads; the controls change on the window's.
+            if (InvokeRequired && IsHandleCreated) { BeginInvoke(new Action<Exception>(Biometric_OnStart), Except); return; }
             try
             {
                 // Rethrown so the start error reaches the single message path below.
@@ -539,6 +541,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
 
         void Biometric_OnError(Exception Except)
         {
+            if (InvokeRequired && IsHandleCreated) { BeginInvoke(new Action<Exception>(Biometric_OnError), Except); return; }
             try
             {
                 if (Except != null)
@@ -555,6 +558,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
 
         void Biometric_OnCapture(int TemplateId, string CaptureHash, string Statistics, Exception Except)
         {
+            if (InvokeRequired && IsHandleCreated) { BeginInvoke(new Action<int, string, string, Exception>(Biometric_OnCapture), TemplateId, CaptureHash, Statistics, Except); return; }
             // This flag is held through validation and any auto-save. A capture that arrives
             // meanwhile is dropped, not queued.
             if (!WaitAccessValidate)
