@@ -210,9 +210,10 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
         }
 
         /// <summary>
-        /// Runs off the UI thread through ExecuteAsync (MTA). For a webcam entry it toggles the
-        /// device: a running one is stopped, otherwise it is started. The finally block re-enables
-        /// the menu item disabled in mnuCapturar_Click.
+        /// Runs off the UI thread through ExecuteAsync (MTA), so the face sensor's wait doesn't hold
+        /// the window; the photo, the wait and the menu item are handed to the window's thread. For
+        /// a webcam entry it toggles the device: a running one is stopped, otherwise it is started.
+        /// The finally block re-enables the menu item disabled in mnuCapturar_Click.
         /// </summary>
         private void CapturarImagem()
         {
@@ -258,7 +259,8 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                                     // GDI+ needs the source stream for the lifetime of an image
                                     // read from it, so a Bitmap copy is kept and the stream can be
                                     // closed.
-                                    pctWebCam.Image = new Bitmap(Image.FromStream(ms));
+                                    Bitmap Foto = new Bitmap(Image.FromStream(ms));
+                                    Invoke((Action)(() => pctWebCam.Image = Foto));
 
                                     ms.Close();
                                     ms.Dispose();
@@ -274,8 +276,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
             }
             finally
             {
-                HideWait();
-                mnuCapturar.Enabled = true;
+                if (!IsDisposed) Invoke((Action)(() => { HideWait(); mnuCapturar.Enabled = true; }));
             }
         }
         #endregion

@@ -1043,33 +1043,41 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
         }
 
         /// <summary>
-        /// The name arrives as object to fit ExecuteAsyncWithParam.
+        /// The name arrives as object to fit ExecuteAsyncWithParam. The collection from the web runs
+        /// on that worker; the grid, the wait and the messages are handed to the window's thread.
         /// </summary>
         private void Coletar(object Nome)
         {
             try
             {
-                ShowWait();
+                Invoke((Action)ShowWait);
 
                 var TotReg = 0;
 
                 Global.CadastroColetarWS(0, Convert.ToString(Nome), out TotReg); // Invoca rotina de coleta da WEB
 
-                //Atualiza control da Grid.
-                RecarregarPessoa(false);
-
                 // The list is reloaded without dialogs before the count is shown, so new records
                 // can be searched right away.
-                ShowDialogInformation("Concluído" + ContextHlp.NEW_LINE + Convert.ToString(TotReg) + " registro(s) coletado(s)");
+                Invoke((Action)(() =>
+                {
+                    //Atualiza control da Grid.
+                    RecarregarPessoa(false);
+
+                    ShowDialogInformation("Concluído" + ContextHlp.NEW_LINE + Convert.ToString(TotReg) + " registro(s) coletado(s)");
+                }));
             }
             catch(Exception ex)
             {
-                ExceptHandler(ex);
+                // An error raised on the window's thread comes back wrapped by Invoke.
+                ExceptHandler(ex is System.Reflection.TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex);
             }
             finally
             {
-                HideWait();
-                if(mnuColetar != null) mnuColetar.Enabled = true;
+                if (!IsDisposed) Invoke((Action)(() =>
+                {
+                    HideWait();
+                    if(mnuColetar != null) mnuColetar.Enabled = true;
+                }));
             }
         }
         #endregion
@@ -1094,10 +1102,11 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
         {
             try
             {
-                // Disabled before the asynchronous run so repeated clicks do not start it twice.
-                // RecarregarPessoa re-enables it, and the catch does so if the start fails.
+                // Disabled before the run (after the click, on the window's thread) so repeated
+                // clicks do not start it twice. RecarregarPessoa re-enables it, and the catch does
+                // so if the start fails.
                 mnuRecarregar.Enabled = false;
-                ContextHlp.ExecuteAsync(RecarregarPessoa);
+                BeginInvoke(new Action(RecarregarPessoa));
             }
             catch(Exception ex)
             {
@@ -1111,7 +1120,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
             try
             {
                 mnuImportarClube.Enabled = false;
-                ContextHlp.ExecuteAsync(ImportarClube);
+                BeginInvoke(new Action(ImportarClube));
             }
             catch(Exception ex)
             {

@@ -159,7 +159,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms {
 
         /// <summary>
         /// ColetarMensagem runs through ContextHlp.ExecuteAsync in an MTA apartment, so the timer
-        /// tick on the UI thread is not blocked while messages are collected.
+        /// tick on the UI thread is not blocked while messages are collected; it hands what it
+        /// shows back to the UI thread.
         /// </summary>
         private void tmrBroadcast_Tick(object sender, EventArgs e) {
             try {

@@ -164,21 +164,25 @@ namespace Briviza.Gestor.Desktop.Academia.Forms
                 {
                     Tabela = ObterOperador().Notificar(true, Global.Empresa.Id);
 
-                    if (Tabela != null && Tabela.Rows.Count > 0 && Tabela.Select("tipo = 1").Length > 0)
+                    // A consulta roda fora da linha da interface; o menu e o aviso são entregues a ela.
+                    Invoke((Action)(() =>
                     {
-                        mnuMensagem.UseBackgroundImageAnimation = true;
-
-                        if (!UseAvisoBroadcast)
+                        if (Tabela != null && Tabela.Rows.Count > 0 && Tabela.Select("tipo = 1").Length > 0)
                         {
-                            ComponentsHlp.ShowPopupNotify(ContextHlp.APP_NAME + ": NOVA MENSAGEM", Convert.ToString(Tabela.Select("tipo = 1")[0]["notificacao"]));
-                            UseAvisoBroadcast = true;
+                            mnuMensagem.UseBackgroundImageAnimation = true;
+
+                            if (!UseAvisoBroadcast)
+                            {
+                                ComponentsHlp.ShowPopupNotify(ContextHlp.APP_NAME + ": NOVA MENSAGEM", Convert.ToString(Tabela.Select("tipo = 1")[0]["notificacao"]));
+                                UseAvisoBroadcast = true;
+                            }
                         }
-                    }
-                    else
-                    {
-                        UseAvisoBroadcast = false;
-                        mnuMensagem.UseBackgroundImageAnimation = false;
-                    }
+                        else
+                        {
+                            UseAvisoBroadcast = false;
+                            mnuMensagem.UseBackgroundImageAnimation = false;
+                        }
+                    }));
                 }
             }
             catch (Exception ex)
@@ -204,12 +208,16 @@ namespace Briviza.Gestor.Desktop.Academia.Forms
                     Tarefas = new DataTable[] { ObterOperador().Notificar(false, Global.Empresa.Id) };
 
                     bool Pendente = Tarefas[0] != null && Tarefas[0].Rows.Count > 0;
-                    mnuTelemTarefas.UseBackgroundImageAnimation = Pendente;
-
-                    if (Pendente && !UseAvisoTarefa)
+                    // O menu e o aviso são entregues à linha da interface, como em ColetarMensagem.
+                    Invoke((Action)(() =>
                     {
-                        ComponentsHlp.ShowPopupNotify(ContextHlp.APP_NAME + ": TAREFAS", Convert.ToString(Tarefas[0].Rows[0]["notificacao"]));
-                    }
+                        mnuTelemTarefas.UseBackgroundImageAnimation = Pendente;
+
+                        if (Pendente && !UseAvisoTarefa)
+                        {
+                            ComponentsHlp.ShowPopupNotify(ContextHlp.APP_NAME + ": TAREFAS", Convert.ToString(Tarefas[0].Rows[0]["notificacao"]));
+                        }
+                    }));
                     UseAvisoTarefa = Pendente;
                 }
             }

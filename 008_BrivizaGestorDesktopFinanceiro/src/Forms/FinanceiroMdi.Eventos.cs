@@ -274,7 +274,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms
     }
 
     /// <summary>
-    /// A coleta de mensagens roda fora da thread da interface.
+    /// A coleta de mensagens roda fora da thread da interface; o que ela mostra volta a essa thread.
     /// </summary>
     private void tmrBroadcast_Tick(object sender, EventArgs e)
     {

@@ -510,27 +510,31 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms
           // Notifica todas as mensagens
           Tabela = Operador.Notificar(true, Global.Empresa.Id);
 
-          // Verifica se tem algum alerta
-          if (Tabela != null && Tabela.Rows.Count > 0 && Tabela.Select("tipo = 1").Length > 0)
+          // The query runs on the worker; the menu and the popup are handed to the UI thread.
+          Invoke((Action)(() =>
           {
-            // Seta a imagem de alerta 
-            mnuMensagem.UseBackgroundImageAnimation = true;
-
-            // Se já emitiu Broadcast antes, não quer que mostre mais o aviso no menu de Mensagens
-            if (!UseAvisoBroadcast)
+            // Verifica se tem algum alerta
+            if (Tabela != null && Tabela.Rows.Count > 0 && Tabela.Select("tipo = 1").Length > 0)
             {
-              // The popup text always comes from the first row, which may not be the row of type
-              // 1.
-              ComponentsHlp.ShowPopupNotify(ContextHlp.APP_NAME + ": NOVA MENSAGEM", Convert.ToString(Tabela.Rows[0]["notificacao"]));
-              UseAvisoBroadcast = true;
+              // Seta a imagem de alerta 
+              mnuMensagem.UseBackgroundImageAnimation = true;
+
+              // Se já emitiu Broadcast antes, não quer que mostre mais o aviso no menu de Mensagens
+              if (!UseAvisoBroadcast)
+              {
+                // The popup text always comes from the first row, which may not be the row of type
+                // 1.
+                ComponentsHlp.ShowPopupNotify(ContextHlp.APP_NAME + ": NOVA MENSAGEM", Convert.ToString(Tabela.Rows[0]["notificacao"]));
+                UseAvisoBroadcast = true;
+              }
             }
-          }
-          else
-          {
-            // Remove o aviso do alerta
-            UseAvisoBroadcast = false;
-            mnuMensagem.UseBackgroundImageAnimation = false;
-          }
+            else
+            {
+              // Remove o aviso do alerta
+              UseAvisoBroadcast = false;
+              mnuMensagem.UseBackgroundImageAnimation = false;
+            }
+          }));
         }
       }
       catch (Exception ex)
@@ -641,7 +645,8 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms
         }
 
         Sql.Commit();
-        ShowDialogInformation("Operação realizada com sucesso.");
+        // The absorption runs on the worker; the message and the alert are handed to the UI thread.
+        Invoke((Action)(() => ShowDialogInformation("Operação realizada com sucesso.")));
       }
       catch (Exception ex)
       {
@@ -656,7 +661,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms
         RedeLoja = null;
 
         // Esconde o aviso
-        uscAlerta.Visible = false;        
+        if (!IsDisposed) Invoke((Action)(() => uscAlerta.Visible = false));
       }
     }
 

@@ -913,9 +913,10 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
         {
             try
             {
-                // The work runs through ExecuteAsync. Errors inside Agendar are handled there;
-                // this catch only covers starting the call.
-                base.ExecuteAsync(new System.Threading.ThreadStart(this.Agendar));
+                // The work runs after the click, on the window's thread (it asks, fills the grid
+                // and shows messages). Errors inside Agendar are handled there; this catch only
+                // covers starting the call.
+                base.BeginInvoke(new Action(this.Agendar));
             }
             catch (Exception ex)
             {
@@ -927,7 +928,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
         {
             try
             {
-                base.ExecuteAsync(new System.Threading.ThreadStart(this.Baixar));
+                base.BeginInvoke(new Action(this.Baixar));
             }
             catch (Exception ex)
             {
@@ -939,7 +940,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
         {
             try
             {
-                base.ExecuteAsync(new System.Threading.ThreadStart(this.TransferirContaBancaria));
+                base.BeginInvoke(new Action(this.TransferirContaBancaria));
             }
             catch (Exception ex)
             {
@@ -951,7 +952,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
         {
             try
             {
-                base.ExecuteAsync(new System.Threading.ThreadStart(this.TransferirContaFinanceira));
+                base.BeginInvoke(new Action(this.TransferirContaFinanceira));
             }
             catch (Exception ex)
             {
@@ -963,7 +964,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
         {
             try
             {
-                base.ExecuteAsync(new System.Threading.ThreadStart(this.TransferirFornecedor));
+                base.BeginInvoke(new Action(this.TransferirFornecedor));
             }
             catch (Exception ex)
             {
@@ -975,7 +976,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
         {
             try
             {
-                base.ExecuteAsync(new System.Threading.ThreadStart(this.Reverter));
+                base.BeginInvoke(new Action(this.Reverter));
             }
             catch (Exception ex)
             {

@@ -54,9 +54,6 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
 
         public AlunoCobrancaEditorFrm()
         {
-            // Trocar, Cobrar and Baixar run through ExecuteAsync and open modal dialogs, which
-            // Windows Forms requires on a single-threaded apartment.
-            ApartmentMode = ApartmentState.STA;
             InitializeComponent();
         }
 
@@ -652,7 +649,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
             }
         }
         /// <summary>
-        /// The menu is disabled for the whole async action; the action's finally block re-enables
+        /// The menu is disabled for the whole action, which runs after the click on the window's
+        /// thread (it opens dialogs and refills the grid); the action's finally block re-enables
         /// it. This catch covers only a failure to start it.
         /// </summary>
         private void mnuTrocar_Click(object sender, EventArgs e)
@@ -661,7 +659,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
             {
                 mnuJanela.Enabled = false;
 
-                ExecuteAsync(Trocar);
+                BeginInvoke(new Action(Trocar));
             }
             catch (Exception ex)
             {
@@ -786,7 +784,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
             {
                 mnuJanela.Enabled = false;
 
-                ExecuteAsync(Cobrar);
+                BeginInvoke(new Action(Cobrar));
             }
             catch (Exception ex)
             {
@@ -894,7 +892,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
             {
                 mnuJanela.Enabled = false;
 
-                ExecuteAsync(Baixar);
+                BeginInvoke(new Action(Baixar));
             }
             catch (Exception ex)
             {

@@ -444,7 +444,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
         {
             try
             {
-                this.ExecuteAsync(this.Imprimir);
+                this.BeginInvoke(new Action(this.Imprimir));
             }
             catch (Exception ex)
             {

@@ -263,7 +263,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
         {
             try
             {
-                this.ExecuteAsync(this.Descontar);
+                this.BeginInvoke(new Action(this.Descontar));
             }
             catch (Exception ex)
             {

@@ -177,7 +177,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
             try
             {
                 // Salvar catches its own exceptions, so this catch only covers starting the call.
-                ExecuteAsync(new ThreadStart(Salvar));
+                BeginInvoke(new Action(Salvar));
             }
             catch (Exception ex)
             {

@@ -320,7 +320,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
         private void mnuEstornar_Click(object sender, EventArgs e)
         {
             // Estornar has its own catch. This catch only sees failures in starting the call.
-            try { this.ExecuteAsync(new System.Threading.ThreadStart(this.Estornar)); }
+            try { this.BeginInvoke(new Action(this.Estornar)); }
             catch (Exception ex)
             { this.ExceptHandler(ex); }
         }

@@ -203,7 +203,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
         {
             try
             {
-                ExecuteAsync(BuscarCons);
+                BeginInvoke(new Action(BuscarCons));
             }
             catch (Exception ex)
             {
@@ -215,7 +215,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
         {
             try
             {
-                ContextHlp.ExecuteAsync(SelecCons, ApartmentState.MTA);
+                BeginInvoke(new Action(SelecCons));
             }
             catch (Exception ex)
             {

@@ -434,7 +434,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
 
         private void mnuTestar_Click(object sender, EventArgs e)
         {
-            ExecuteAsync(new ThreadStart(Testar));
+            BeginInvoke(new Action(Testar));
         }
 
         private void lnkInfLegalWhatsApp_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -803,7 +803,9 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
         /// <summary>
         /// E-mails the view link of each selected note to the student. Confirmation is asked before
         /// the selection is checked. Errors for a single note are written to that row's
-        /// nfse_resumo, and the loop goes on.
+        /// nfse_resumo, and the loop goes on. It runs on a worker, so the sends and the pause
+        /// between them don't hold the window; the wait, the menu, the dialogs, the notice and the
+        /// rows' writes are handed to the window's thread.
         /// </summary>
         private void EnviarNota()
         {
@@ -812,12 +814,11 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
 
             try
             {
-                ShowWait();
-                LockMenu(true);
+                Invoke((Action)(() => { ShowWait(); LockMenu(true); }));
 
-                if (ShowDialogQuestion("Enviar para o e-mail dos respectivos alunos as notas das parcelas selecionadas?") == DialogResult.Yes)
+                if ((DialogResult)Invoke(new Func<DialogResult>(() => ShowDialogQuestion("Enviar para o e-mail dos respectivos alunos as notas das parcelas selecionadas?"))) == DialogResult.Yes)
                 {
-                    var Lista = this.ObterSelecao("");
+                    var Lista = (List<object>)Invoke(new Func<List<object>>(() => this.ObterSelecao("")));
 
                     if (Lista.Count == 0)
                     {
@@ -848,7 +849,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
                             {
                                 if (!string.IsNullOrEmpty(email))
                                 {
-                                    ShowNotify("Enviando nota " + Convert.ToString(Row["nfse_num"]) + ": " + Convert.ToString(i) + " de " + Convert.ToString(total) + "...");
+                                    Invoke((Action)(() => ShowNotify("Enviando nota " + Convert.ToString(Row["nfse_num"]) + ": " + Convert.ToString(i) + " de " + Convert.ToString(total) + "...")));
                                     i++;
 
                                     // There are two URL template kinds. Links to prtdadospge.aspx
@@ -887,7 +888,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
 
                                     // Written into the row so the grid shows the outcome of each
                                     // send.
-                                    Row["nfse_resumo"] = "Enviado para " + email + ": " + retorno;
+                                    Invoke((Action)(() => Row["nfse_resumo"] = "Enviado para " + email + ": " + retorno));
 
                                     // The pause happens only after a send, never after a skipped
                                     // row.
@@ -907,13 +908,13 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
                         }
                         catch (Exception ex)
                         {
-                            Row["nfse_resumo"] = "Erro ao enviar - " + FormatterHlp.FormatExceptionText(ex, ContextHlp.UseShowStackTrace);
+                            Invoke((Action)(() => Row["nfse_resumo"] = "Erro ao enviar - " + FormatterHlp.FormatExceptionText(ex, ContextHlp.UseShowStackTrace)));
                         }
                     }
 
                     // Shown once the loop ends, even if every note failed. The outcome for each
                     // note is in the row's Resumo column.
-                    ShowDialogInformation("Envio de Notas" + ContextHlp.NEW_LINE + "- Verifique as observações listadas.");
+                    Invoke((Action)(() => ShowDialogInformation("Envio de Notas" + ContextHlp.NEW_LINE + "- Verifique as observações listadas.")));
                 }
             }
             catch (Exception Ex)
@@ -922,9 +923,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
             }
             finally
             {
-                ShowNotify("");
-                HideWait();
-                LockMenu(false);
+                if (!IsDisposed) Invoke((Action)(() => { ShowNotify(""); HideWait(); LockMenu(false); }));
 
                 TableSource = null;
                 Row = null;
@@ -1065,9 +1064,10 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
         {
             try
             {
-                // The batch actions and sending go through ExecuteAsync, while printing runs
-                // inline.
-                ExecuteAsync(new ThreadStart(GerarNota));
+                // The batch actions run after the click on the window's thread (they fill the grid
+                // and show dialogs), sending runs on a worker (it pauses between mails) and
+                // printing runs inline.
+                BeginInvoke(new Action(GerarNota));
             }
             catch (Exception Ex)
             {
@@ -1081,7 +1081,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
         {
             try
             {
-                ExecuteAsync(new ThreadStart(RedefinirNota));
+                BeginInvoke(new Action(RedefinirNota));
             }
             catch (Exception Ex)
             {
@@ -1114,7 +1114,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
         {
             try
             {
-                ExecuteAsync(new ThreadStart(CancelarNota));
+                BeginInvoke(new Action(CancelarNota));
             }
             catch (Exception Ex)
             {
@@ -1158,7 +1158,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
                 // a second one. ResumirNota turns it back on in its finally block, and the catch
                 // here does the same if starting fails.
                 this.btnResumir.Enabled = false;
-                ExecuteAsync(new ThreadStart(ResumirNota));
+                BeginInvoke(new Action(ResumirNota));
             }
             catch (Exception Ex)
             {

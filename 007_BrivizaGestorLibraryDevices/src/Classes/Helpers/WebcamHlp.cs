@@ -145,8 +145,10 @@ namespace Briviza.Gestor.Library.Devices.Classes.Helpers
                 }
 
                 // Frames are cloned because the capture reuses its frame buffer after the handler
-                // returns.
-                ImagePreview.Image =  (Bitmap)eventArgs.Frame.Clone();
+                // returns; the clone is shown on the preview's thread (frames arrive on the
+                // capture's).
+                Bitmap Frame = (Bitmap)eventArgs.Frame.Clone();
+                if (ImagePreview.InvokeRequired) { ImagePreview.BeginInvoke((Action)(() => ImagePreview.Image = Frame)); } else { ImagePreview.Image = Frame; }
             }
 
 

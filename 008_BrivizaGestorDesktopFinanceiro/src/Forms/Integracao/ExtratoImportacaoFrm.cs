@@ -1040,13 +1040,14 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms.Integracao
         #region Menu events
 
         /// <summary>
-        /// Saving runs through ExecuteAsync, not directly in the click handler.
+        /// Saving runs after the click on the window's thread (through BeginInvoke), not directly in
+        /// the click handler.
         /// </summary>
         public void mnuSalvar_Click(object sender, EventArgs e)
         {
             try
             {
-                base.ExecuteAsync(new ThreadStart(Salvar));
+                base.BeginInvoke(new Action(Salvar));
             }
             catch (Exception ex)
             {

@@ -338,8 +338,8 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
             }
             catch (Exception ex)
             {
-                // Errors are handled here because BuscarProf runs through ExecuteAsync and also
-                // after saving.
+                // Errors are handled here because BuscarProf runs after the menu click (through
+                // BeginInvoke) and also after saving.
                 base.ExceptHandler(ex);
             }
             finally
@@ -415,7 +415,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
         {
             try
             {
-                this.ExecuteAsync(BuscarProf);
+                this.BeginInvoke(new Action(BuscarProf));
             }
             catch (Exception ex)
             {
