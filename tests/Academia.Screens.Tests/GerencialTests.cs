@@ -22,9 +22,9 @@ namespace Academia.Screens.Tests
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.ToString()); }
         }
 
-        // A6 dashboard: the month's indicators fill the student charts (situation counts the
-        // students, one more after a new active student); a month not yet begun has no indicators
-        // and shows the notice instead of the charts.
+        // A6 dashboard: the month's indicators fill the student charts (situation counts the active
+        // students, a new one among them); a month not yet begun has no indicators and shows the
+        // notice instead of the charts.
         [Fact]
         public void DashboardChartsTheMonthsIndicatorsAndAMonthWithoutThemShowsTheNotice()
         {
@@ -39,19 +39,18 @@ namespace Academia.Screens.Tests
                     if (Convert.ToString(Row["x0_value"]) == "Ativos") return Convert.ToInt32(Row["y0_value"]);
                 return 0;
             };
-            int Antes;
-            using (var Tela = new Dashboard())
-            {
-                Mostrar(Tela);
-                Assert.Empty(Tela.Erros);
-                Assert.True(Campo<Control>(Tela, "tabChart").Visible);
-                Antes = Ativos(Tela);
-            }
+            // Other tests add students meanwhile: the chart's count, new student included, lies between
+            // the unit's active students counted just before and just after the screen gathers it.
+            Func<int> Contar = () => Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [fitness].[tbl_aluno] WHERE [empresa_id] = 1 AND [status] = 'AT' AND [data_limite_acesso] >= @p0",
+                new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(1).AddDays(-1).ToString("yyyy-MM-dd")));
             Escalar("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [codigo], [nome], [data_limite_acesso]) VALUES ('AT', 1, @p0, @p0, '2999-12-31')", Marca("DASH").Substring(0, 20));
             using (var Tela = new Dashboard())
             {
+                int De = Contar();
                 Mostrar(Tela);
-                Assert.Equal(Antes + 1, Ativos(Tela));
+                Assert.Empty(Tela.Erros);
+                Assert.True(Campo<Control>(Tela, "tabChart").Visible);
+                Assert.InRange(Ativos(Tela), De, Contar());
 
                 var Ano = Campo<ToolStripComboBox>(Tela, "cmbAno");
                 Ano.SelectedIndex = Ano.Items.Count - 1;

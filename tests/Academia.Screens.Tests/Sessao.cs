@@ -89,7 +89,8 @@ namespace Academia.Screens.Tests
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(10);
             }
-            Assert.True(Tela.IsShowed);
+            // A start that fails closes the screen (BasePesquisaFrm.Preparar) after showing the error.
+            Assert.True(Tela.IsShowed, Tela.IsDisposed ? "The screen closed while starting: its start failed (see the error it showed)" : "The screen did not finish starting in 30 s");
         }
 
         internal static string Marca(string Prefixo) { return Prefixo + " " + DateTime.Now.Ticks; }

@@ -144,13 +144,15 @@ namespace Gestor.Tests.Totem
             return Tela;
         }
 
+        // Searches the registration in the database, as Enter in the search box does (the list the
+        // kiosk opens with holds only the unit's first 15 students by name, which the students other
+        // tests add push the seed's out of), and picks the seed's student among the codes that end so.
         private static DataRow Aluno(TotemFrm Tela, string Matricula)
         {
             Chamar(Tela, typeof(TotemFrm), "lblMatricula_Click", null, EventArgs.Empty);
-            Chamar(Tela, typeof(TotemFrm), "Filtrar", Matricula);
-            DataView Alunos = ((DataTable)Campo<DataGridView>(Tela, "dtgAluno").DataSource).DefaultView;
-            Assert.Equal(1, Alunos.Count);
-            return Alunos[0].Row;
+            Campo<Control>(Tela, "txtNome").Text = Matricula;
+            Chamar(Tela, typeof(TotemFrm), "Buscar", true);
+            return Assert.Single(((DataTable)Campo<DataGridView>(Tela, "dtgAluno").DataSource).Select("codigo = '00" + Matricula + "'"));
         }
 
         [Fact]
@@ -166,6 +168,9 @@ namespace Gestor.Tests.Totem
         [Fact]
         public void StudentFoundByRegistrationSeesPrintsAndSendsTheWorkout()
         {
+            // The sheet of student 123 as the seed has it: an earlier day's print left the next
+            // division current.
+            SqlHlp.Instance.ExecuteNonQuery("UPDATE [fitness].[tbl_aluno_ficha_treino] SET [ult_divisao_treino] = NULL, [data_ult_divisao_treino] = NULL WHERE [id] = 1");
             Treino Tela = AbrirTela<Treino>();
             try
             {
@@ -287,8 +292,10 @@ namespace Gestor.Tests.Totem
         [Fact]
         public void TeacherLogsInAndReleasesAUsedUpSheet()
         {
+            // The seed sheet of student 456, used up and active again whatever an earlier run left.
             AlunoFichaTreinoPst Ficha = new AlunoFichaTreinoPst(2);
             Ficha.Sessoes = Ficha.Sessao;
+            Ficha.Status = "AT";
             Ficha.Alterar(false);
             Acoes Tela = AbrirTela<Acoes>();
             try
