@@ -2011,7 +2011,7 @@ BEGIN
   END IF;
   UPDATE [fitness].[tbl_aluno] SET [data_ult_transf_plano] = CURDATE() WHERE [id] = p_aluno_id;
   INSERT INTO [fitness].[tbl_aluno_historico] ([status], [auditoria], [aluno_id], [funcionario_id], [tipo], [origem], [data_evento], [titulo], [detalhe])
-  VALUES ('AT', p_auditoria, p_aluno_id, p_funcionario_id, 0, 0, NOW(), 'Transferência', p_observacao);
+  VALUES ('AT', p_auditoria, p_aluno_id, p_funcionario_id, 2, 0, NOW(), 'Transferência', p_observacao);
 END//
 
 -- Club membership of the student (the charges are written by the caller).
@@ -2020,7 +2020,7 @@ BEGIN
   UPDATE [comercial].[tbl_contrato] SET [clube] = 1, [auditoria] = p_auditoria
    WHERE [id] = (SELECT [ult_contrato_id] FROM [fitness].[tbl_aluno] WHERE [id] = p_aluno_id);
   INSERT INTO [fitness].[tbl_aluno_historico] ([status], [auditoria], [aluno_id], [funcionario_id], [tipo], [origem], [data_evento], [titulo], [detalhe])
-  VALUES ('AT', p_auditoria, p_aluno_id, p_funcionario_id, 0, 0, NOW(), CONCAT('Clube ativado: ', IFNULL(p_valor, 0)), p_observacao);
+  VALUES ('AT', p_auditoria, p_aluno_id, p_funcionario_id, 3, 0, NOW(), CONCAT('Clube ativado: ', IFNULL(p_valor, 0)), p_observacao);
 END//
 
 -- AlunoPst.Cancelar: the student's active contract (or p_contrato_id) is cancelled at the date;

@@ -411,12 +411,18 @@ BEGIN
   SELECT T.[id], T.[nome] FROM [recepcao].[tbl_acesso_bloqueio_tipo] AS T ORDER BY T.[id];
 END//
 
--- The member's suspended days: the length of its active suspensions (tipo 2).
+-- The member's suspension balance (AcessoBloqueioEditorFrm): the days of suspension its last
+-- contract's plan allows (dias_trancamento) less the days of the active suspensions (tipo 2) of
+-- that contract; 0 without a contract.
 CREATE PROCEDURE [stp_acesso_bloqueio_saldo_obter](IN p_aluno_id INT)
 BEGIN
-  SELECT CAST(IFNULL(SUM(DATEDIFF(IFNULL(B.[data_final], B.[data_inicio]), B.[data_inicio]) + 1), 0) AS SIGNED) AS [saldo]
-    FROM [recepcao].[tbl_acesso_bloqueio] AS B
-   WHERE B.[aluno_id] = p_aluno_id AND B.[status] = 'AT' AND B.[tipo] = 2;
+  SELECT CAST(GREATEST(IFNULL(P.[dias_trancamento], 0) - IFNULL((SELECT SUM(DATEDIFF(IFNULL(B.[data_final], B.[data_inicio]), B.[data_inicio]) + 1)
+                                                                     FROM [recepcao].[tbl_acesso_bloqueio] AS B
+                                                                    WHERE B.[aluno_id] = p_aluno_id AND B.[contrato_id] = C.[id] AND B.[status] = 'AT' AND B.[tipo] = 2), 0), 0) AS SIGNED) AS [saldo]
+    FROM [fitness].[tbl_aluno] AS A
+    LEFT JOIN [comercial].[tbl_contrato] AS C ON C.[id] = A.[ult_contrato_id]
+    LEFT JOIN [comercial].[tbl_plano] AS P ON P.[id] = C.[plano_id]
+   WHERE A.[id] = p_aluno_id;
 END//
 
 -- 1 when an active automatic block (tipo 1, a pending debt) of the contract covers the date.

@@ -21,8 +21,6 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
         private int UltDetAlunoId = -1;
         private int AlunoEmpresaId = -1;
 
-        private readonly string[] EXCEPT_SEM_TELA = { "Esta ação ainda não tem tela nesta versão.", "Use o histórico operacional do aluno." };
-
         public AlunoFrm() : base(true)
         {
             InitializeComponent();
@@ -80,10 +78,10 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
 
         #region Acesso
 
-        private void mnuBloquear_Click(object sender, EventArgs e) { Executar(() => { AlunoSelecionado(); throw new ExceptionHlp(EXCEPT_SEM_TELA); }); }
-        private void mnuSuspender_Click(object sender, EventArgs e) { Executar(() => { AlunoSelecionado(); throw new ExceptionHlp(EXCEPT_SEM_TELA); }); }
-        private void mnuTransferirUnidade_Click(object sender, EventArgs e) { Executar(() => { AlunoSelecionado(); throw new ExceptionHlp(EXCEPT_SEM_TELA); }); }
-        private void mnuAdquirirClube_Click(object sender, EventArgs e) { Executar(() => { AlunoSelecionado(); throw new ExceptionHlp(EXCEPT_SEM_TELA); }); }
+        private void mnuBloquear_Click(object sender, EventArgs e) { Executar(() => AbrirTela(new AcessoBloqueioEditorFrm { AlunoEdit = AlunoSelecionado(), Tipo = BloqueioTipoEnm.BLOQUEIO, FormActionType = FormActionTypeList.INCLUIR, UseManterJanela = false })); }
+        private void mnuSuspender_Click(object sender, EventArgs e) { Executar(() => AbrirTela(new AcessoBloqueioEditorFrm { AlunoEdit = AlunoSelecionado(), Tipo = BloqueioTipoEnm.SUSPENSAO, FormActionType = FormActionTypeList.INCLUIR, UseManterJanela = false })); }
+        private void mnuTransferirUnidade_Click(object sender, EventArgs e) { Executar(() => AbrirTela(new TransferenciaUnidadeEditorFrm { AlunoEdit = AlunoSelecionado(), FormActionType = FormActionTypeList.INCLUIR, UseManterJanela = false })); }
+        private void mnuAdquirirClube_Click(object sender, EventArgs e) { Executar(() => AbrirTela(new ClubeAcessoEditorFrm { AlunoEdit = AlunoSelecionado(), FormActionType = FormActionTypeList.INCLUIR, UseManterJanela = false })); }
         private void mnuInspecionar_Click(object sender, EventArgs e) { Executar(() => Inspecionar(AlunoSelecionado(false).Codigo)); }
 
         #endregion
