@@ -65,5 +65,74 @@ namespace Academia.Screens.Tests
             Assert.Equal(1, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [recepcao].[tbl_acesso_bloqueio] WHERE [aluno_id] = @p0 AND [tipo] = 2 AND [contrato_id] = @p1 AND [data_final] = CURDATE() + INTERVAL 3 DAY", Convert.ToInt32(Suspenso), Convert.ToInt32(Contrato))));
             Assert.Equal(6, new AcessoBloqueioPst { Aluno = new AlunoPst { Id = Convert.ToInt32(Suspenso) } }.SaldoObter());
         }
+
+        private class Transferencia : TransferenciaUnidadeEditorFrm
+        {
+            public List<string> Erros = new List<string>();
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+        }
+
+        private class Clube : ClubeAcessoEditorFrm
+        {
+            public List<string> Erros = new List<string>();
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+        }
+
+        // A2 Acesso menu: a student moves to another active unit of the group (none chosen is
+        // refused first); another's contract becomes a club one at the unit's club fee, and a
+        // student with no contract is refused.
+        [Fact]
+        public void TransferAndClubAreStored()
+        {
+            Sessao.Abrir();
+            string Nome = Marca("UNID");
+            int Unidade = Convert.ToInt32(Escalar("INSERT INTO [administracao].[tbl_empresa] ([id], [status], [nome], [codigo_externo], [empresa_grupo_id]) SELECT (SELECT MAX([id]) FROM [administracao].[tbl_empresa]) + 1, 'AT', @p0, @p0, [empresa_grupo_id] FROM [administracao].[tbl_empresa] WHERE [id] = 1; SELECT [id] FROM [administracao].[tbl_empresa] WHERE [codigo_externo] = @p0", Nome));
+            try
+            {
+                int Transferido = Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [codigo], [nome]) VALUES ('AT', 1, @p0, @p0); SELECT SCOPE_IDENTITY()", Nome));
+                using (var Editor = new Transferencia { AlunoEdit = new AlunoPst(Transferido), FormActionType = FormActionTypeList.INCLUIR, UseManterJanela = false })
+                {
+                    Mostrar(Editor);
+                    Editor.ExecSalvar(true, false, false);
+                    Assert.Contains("unidade de destino", Assert.Single(Editor.Erros));
+                    Campo<ComboBox>(Editor, "cmbEmpresa").SelectedValue = Unidade;
+                    Editor.ExecSalvar(true, false, false);
+                    Assert.Single(Editor.Erros);
+                }
+                Assert.Equal(Unidade, Convert.ToInt32(Escalar("SELECT [empresa_id] FROM [fitness].[tbl_aluno] WHERE [id] = @p0", Transferido)));
+                Assert.Equal(1, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [fitness].[tbl_aluno_historico] WHERE [aluno_id] = @p0 AND [tipo] = 2", Transferido)));
+            }
+            finally
+            {
+                Escalar("UPDATE [administracao].[tbl_empresa] SET [status] = 'EX' WHERE [id] = @p0", Unidade);
+            }
+
+            object Taxa = Escalar("SELECT MIN([id]) FROM [financeiro].[tbl_taxa] WHERE [status] = 'AT' AND [tipo] = 3 AND [empresa_id] = 1");
+            if (Taxa is DBNull)
+                Taxa = Escalar("INSERT INTO [financeiro].[tbl_taxa] ([status], [empresa_id], [descricao], [valor], [tipo]) VALUES ('AT', 1, @p0, 50, 3); SELECT SCOPE_IDENTITY()", Nome);
+            int Socio = Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [codigo], [nome]) VALUES ('AT', 1, @p0, @p0); SELECT SCOPE_IDENTITY()", Nome + " C"));
+            object Plano = Escalar("INSERT INTO [comercial].[tbl_plano] ([status], [empresa_id], [descricao]) VALUES ('AT', 1, @p0); SELECT SCOPE_IDENTITY()", Nome);
+            int Contrato = Convert.ToInt32(Escalar("INSERT INTO [comercial].[tbl_contrato] ([status], [empresa_id], [aluno_id], [plano_id], [data_vigencia_inicio], [data_vigencia_final]) VALUES ('AT', 1, @p0, @p1, CURDATE(), CURDATE() + INTERVAL 1 YEAR); SELECT SCOPE_IDENTITY()", Socio, Convert.ToInt32(Plano)));
+            Escalar("UPDATE [fitness].[tbl_aluno] SET [ult_contrato_id] = @p0 WHERE [id] = @p1", Contrato, Socio);
+            int SemContrato = Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [codigo], [nome]) VALUES ('AT', 1, @p0, @p0); SELECT SCOPE_IDENTITY()", Nome + " N"));
+            using (var Editor = new Clube { AlunoEdit = new AlunoPst(SemContrato), FormActionType = FormActionTypeList.INCLUIR, UseManterJanela = false })
+            {
+                Mostrar(Editor);
+                Campo<ComboBox>(Editor, "cmbTaxa").SelectedValue = Convert.ToInt32(Taxa);
+                Editor.ExecSalvar(true, false, false);
+                Assert.Contains("não tem contrato", Assert.Single(Editor.Erros));
+            }
+            using (var Editor = new Clube { AlunoEdit = new AlunoPst(Socio), FormActionType = FormActionTypeList.INCLUIR, UseManterJanela = false })
+            {
+                Mostrar(Editor);
+                Campo<ComboBox>(Editor, "cmbTaxa").SelectedValue = Convert.ToInt32(Taxa);
+                Chamar(Editor, "cmbTaxa_SelectionChangeCommitted", null, EventArgs.Empty);
+                Editor.ExecSalvar(true, false, false);
+                Assert.Empty(Editor.Erros);
+            }
+            Assert.Equal(1, Convert.ToInt32(Escalar("SELECT [clube] FROM [comercial].[tbl_contrato] WHERE [id] = @p0", Contrato)));
+            Assert.Equal(1, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [fitness].[tbl_aluno_historico] WHERE [aluno_id] = @p0 AND [tipo] = 3 AND [titulo] = CONCAT('Clube ativado: ', (SELECT [valor] FROM [financeiro].[tbl_taxa] WHERE [id] = @p1))", Socio, Convert.ToInt32(Taxa))));
+            Assert.Equal(0, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [fitness].[tbl_aluno_historico] WHERE [aluno_id] = @p0", SemContrato)));
+        }
     }
 }
