@@ -103,6 +103,7 @@ namespace Gestor.Tests.Acesso
             Assert.True((bool)ProgramType.GetMethod("CarregarEmpresa").Invoke(null, new object[] { "000001" }));
             FuncionarioPst Operador = new FuncionarioPst(1);
             Operador.Grupo.Carregar();
+            Operador.IdentificarSql();
             ProgramType.GetMethod("CreateUserSession").Invoke(null, new object[] { Operador });
         }
 

@@ -33,6 +33,7 @@ namespace Acesso.Tests
             Assert.True((bool)Program.GetMethod("CarregarEmpresa").Invoke(null, new object[] { "000001" }));
             FuncionarioPst Operador = new FuncionarioPst(1);
             Operador.Grupo.Carregar();
+            Operador.IdentificarSql();
             Program.GetMethod("CreateUserSession").Invoke(null, new object[] { Operador });
         }
 

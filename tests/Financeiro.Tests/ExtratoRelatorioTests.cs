@@ -37,6 +37,7 @@ namespace Gestor.Tests.Financeiro
             Assert.True((bool)Program.GetMethod("CarregarEmpresa").Invoke(null, new object[] { "1" }));
             FuncionarioPst Usuario = new FuncionarioPst(1);
             Usuario.Grupo.Carregar();
+            Usuario.IdentificarSql();
             Program.GetMethod("CreateUserSession").Invoke(null, new object[] { Usuario });
         }
 

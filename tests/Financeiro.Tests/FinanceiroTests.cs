@@ -39,6 +39,7 @@ namespace Gestor.Tests.Financeiro
 
             FuncionarioPst Usuario = new FuncionarioPst(1);
             Usuario.Grupo.Carregar();
+            Usuario.IdentificarSql();
             Program("CreateUserSession", Usuario);
         }
 

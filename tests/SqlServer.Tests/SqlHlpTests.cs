@@ -77,17 +77,17 @@ namespace Gestor.Tests.SqlServer
             Sql.BeginTransaction();
             try
             {
-                Sql.ExecuteNonQuery("INSERT INTO [administracao].[tbl_empresa] ([id], [status], [nome], [codigo_externo], [empresa_grupo_id]) VALUES (2, 'AT', 'Filial', '000002', 1), (3, 'IN', 'Inativa', '000003', 1)");
+                Sql.ExecuteNonQuery("INSERT INTO [administracao].[tbl_empresa] ([id], [status], [nome], [codigo_externo], [empresa_grupo_id]) VALUES (9002, 'AT', 'Filial', '009002', 1), (9003, 'IN', 'Inativa', '009003', 1)");
                 Registro Empresa = new Registro { SqlCustom = Sql, OrderBy = "A.[id] DESC" };
                 Empresa.Filters = new List<BaseMdl.Filter> { new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.EQUAL, "AT") };
                 DataTable Ativas = Empresa.PesquisarEmpresa();
                 Assert.Equal(2, Ativas.Rows.Count);
-                Assert.Equal(2, Convert.ToInt32(Ativas.Rows[0]["id"]));
+                Assert.Equal(9002, Convert.ToInt32(Ativas.Rows[0]["id"]));
 
                 Empresa.Filters.Add(new BaseMdl.Filter(BaseMdl.FilterModeEnm.TOP, 1));
                 DataTable Table = Empresa.PesquisarEmpresa();
                 Assert.Equal(1, Table.Rows.Count);
-                Assert.Equal("000002", Table.Rows[0]["codigo_externo"]);
+                Assert.Equal("009002", Table.Rows[0]["codigo_externo"]);
             }
             finally
             {

@@ -128,7 +128,9 @@ namespace Gestor.Tests.Totem
         private static TotemMdi AbrirTotem()
         {
             Assert.True(Program.CarregarEmpresa("1"));
-            Program.CreateUserSession(new FuncionarioPst(1));
+            FuncionarioPst Operador = new FuncionarioPst(1);
+            Operador.IdentificarSql();
+            Program.CreateUserSession(Operador);
             TotemMdi Totem = new TotemMdi();
             Program.MdiInstance = Totem;
             Totem.Show();

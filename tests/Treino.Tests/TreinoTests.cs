@@ -50,6 +50,7 @@ namespace Treino.Tests
             Assert.True((bool)Program("CarregarEmpresa", "000001"));
             FuncionarioPst Operador = new FuncionarioPst(1);
             Operador.Grupo.Carregar();
+            Operador.IdentificarSql();
             Program("CreateUserSession", Operador);
             Program("CreateMdiInstance");
         }
