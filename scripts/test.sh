@@ -13,10 +13,10 @@ out=$(mktemp -d)
 for dll in bin/*.Tests.dll; do
   name=$(basename "$dll" .dll)
   # An assembly that hangs (a modal window nobody answers) is stopped and counted as one failure.
-  # Mono's drawing layer is not thread-safe: a screen that still fills controls off the window's
-  # thread (Acesso's turnstile screen) now and then corrupts its heap ("corrupted double-linked
-  # list") and the run dies: an assembly that fails is run again (twice at most, each time on the
-  # seed data) and counts as its last run.
+  # Mono's drawing layer is not thread-safe: a screen that fills controls off the window's thread
+  # corrupts its heap ("corrupted double-linked list") and the run dies. The screens the tests open
+  # no longer do; should one still, an assembly that fails is run again (twice at most, each time on
+  # the seed data) and counts as its last run.
   for try in 1 2 3; do
     rm -f "$out/$name.xml"
     xvfb-run -a timeout -k 10 600 mono "$RUNNER" "$dll" -noappdomain -parallel none -xml "$out/$name.xml" &

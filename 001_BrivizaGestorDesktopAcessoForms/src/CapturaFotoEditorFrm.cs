@@ -276,7 +276,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
             }
             finally
             {
-                if (!IsDisposed) Invoke((Action)(() => { HideWait(); mnuCapturar.Enabled = true; }));
+                if (IsHandleCreated && !IsDisposed) BeginInvoke((Action)(() => { HideWait(); mnuCapturar.Enabled = true; }));
             }
         }
         #endregion

@@ -78,7 +78,8 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
         /// </summary>
         private void Biometric_OnCapture(int TemplateId, string CaptureHash, string Statistics, Exception Except)
         {
-            if (InvokeRequired && IsHandleCreated) { BeginInvoke(new Action<int, string, string, Exception>(Biometric_OnCapture), TemplateId, CaptureHash, Statistics, Except); return; }
+            // A capture that arrives while another is being validated is dropped here, not queued.
+            if (InvokeRequired && IsHandleCreated) { if (!WaitAccessValidate) BeginInvoke(new Action<int, string, string, Exception>(Biometric_OnCapture), TemplateId, CaptureHash, Statistics, Except); return; }
             try
             {
                 if (!UseWaitExternal)

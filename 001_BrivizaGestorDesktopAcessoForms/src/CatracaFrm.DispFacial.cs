@@ -78,7 +78,8 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
         /// </summary>
         private void Face_OnCapture(string FaceId, Exception Except)
         {
-            if (InvokeRequired && IsHandleCreated) { BeginInvoke(new Action<string, Exception>(Face_OnCapture), FaceId, Except); return; }
+            // A capture that arrives while another is being validated is dropped here, not queued.
+            if (InvokeRequired && IsHandleCreated) { if (!WaitAccessValidate) BeginInvoke(new Action<string, Exception>(Face_OnCapture), FaceId, Except); return; }
             if (Except == null)
             {
                 if (!string.IsNullOrEmpty(FaceId) && _Face != null && _Face.Templates != null)

@@ -1073,7 +1073,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
             }
             finally
             {
-                if (!IsDisposed) Invoke((Action)(() =>
+                if (IsHandleCreated && !IsDisposed) BeginInvoke((Action)(() =>
                 {
                     HideWait();
                     if(mnuColetar != null) mnuColetar.Enabled = true;

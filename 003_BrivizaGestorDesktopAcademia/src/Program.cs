@@ -244,7 +244,7 @@ namespace Briviza.Gestor.Desktop.Academia
 
                     Funcionario.Empresa.Carregar();
                     Funcionario.Grupo.Carregar();
-                    // The automatic login passes the unit's licence check as the login screen does.
+                    // The automatic login validates the unit's licence as the login screen does.
                     Funcionario.ValidarLicenca(out string Advertencia, Global.CURRENT_APP, Global.Empresa.Id);
 
                     if (Funcionario.Foto != null)

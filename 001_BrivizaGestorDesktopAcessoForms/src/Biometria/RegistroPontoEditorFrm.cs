@@ -558,9 +558,9 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
 
         void Biometric_OnCapture(int TemplateId, string CaptureHash, string Statistics, Exception Except)
         {
-            if (InvokeRequired && IsHandleCreated) { BeginInvoke(new Action<int, string, string, Exception>(Biometric_OnCapture), TemplateId, CaptureHash, Statistics, Except); return; }
             // This flag is held through validation and any auto-save. A capture that arrives
-            // meanwhile is dropped, not queued.
+            // meanwhile is dropped here on the device's thread, not queued.
+            if (InvokeRequired && IsHandleCreated) { if (!WaitAccessValidate) BeginInvoke(new Action<int, string, string, Exception>(Biometric_OnCapture), TemplateId, CaptureHash, Statistics, Except); return; }
             if (!WaitAccessValidate)
             {
                 try

@@ -164,8 +164,9 @@ namespace Briviza.Gestor.Desktop.Academia.Forms
                 {
                     Tabela = ObterOperador().Notificar(true, Global.Empresa.Id);
 
-                    // A consulta roda fora da linha da interface; o menu e o aviso são entregues a ela.
-                    Invoke((Action)(() =>
+                    // A consulta roda fora da linha da interface; o menu e o aviso são entregues a ela,
+                    // com a tabela como argumento (o finally abaixo limpa a variável).
+                    if (IsHandleCreated && !IsDisposed) BeginInvoke((Action<DataTable>)(Tabela =>
                     {
                         if (Tabela != null && Tabela.Rows.Count > 0 && Tabela.Select("tipo = 1").Length > 0)
                         {
@@ -182,7 +183,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms
                             UseAvisoBroadcast = false;
                             mnuMensagem.UseBackgroundImageAnimation = false;
                         }
-                    }));
+                    }), Tabela);
                 }
             }
             catch (Exception ex)
@@ -208,8 +209,9 @@ namespace Briviza.Gestor.Desktop.Academia.Forms
                     Tarefas = new DataTable[] { ObterOperador().Notificar(false, Global.Empresa.Id) };
 
                     bool Pendente = Tarefas[0] != null && Tarefas[0].Rows.Count > 0;
-                    // O menu e o aviso são entregues à linha da interface, como em ColetarMensagem.
-                    Invoke((Action)(() =>
+                    // O menu e o aviso são entregues à linha da interface, como em ColetarMensagem; o
+                    // aviso é marcado lá, depois de exibido.
+                    if (IsHandleCreated && !IsDisposed) BeginInvoke((Action<DataTable[]>)(Tarefas =>
                     {
                         mnuTelemTarefas.UseBackgroundImageAnimation = Pendente;
 
@@ -217,8 +219,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms
                         {
                             ComponentsHlp.ShowPopupNotify(ContextHlp.APP_NAME + ": TAREFAS", Convert.ToString(Tarefas[0].Rows[0]["notificacao"]));
                         }
-                    }));
-                    UseAvisoTarefa = Pendente;
+                        UseAvisoTarefa = Pendente;
+                    }), Tarefas);
                 }
             }
             catch (Exception ex)

@@ -510,8 +510,9 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms
           // Notifica todas as mensagens
           Tabela = Operador.Notificar(true, Global.Empresa.Id);
 
-          // The query runs on the worker; the menu and the popup are handed to the UI thread.
-          Invoke((Action)(() =>
+          // The query runs on the worker; the menu and the popup are handed to the UI thread, with
+          // the table as an argument (the finally below clears the variable).
+          if (IsHandleCreated && !IsDisposed) BeginInvoke((Action<DataTable>)(Tabela =>
           {
             // Verifica se tem algum alerta
             if (Tabela != null && Tabela.Rows.Count > 0 && Tabela.Select("tipo = 1").Length > 0)
@@ -522,9 +523,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms
               // Se já emitiu Broadcast antes, não quer que mostre mais o aviso no menu de Mensagens
               if (!UseAvisoBroadcast)
               {
-                // The popup text always comes from the first row, which may not be the row of type
-                // 1.
-                ComponentsHlp.ShowPopupNotify(ContextHlp.APP_NAME + ": NOVA MENSAGEM", Convert.ToString(Tabela.Rows[0]["notificacao"]));
+                ComponentsHlp.ShowPopupNotify(ContextHlp.APP_NAME + ": NOVA MENSAGEM", Convert.ToString(Tabela.Select("tipo = 1")[0]["notificacao"]));
                 UseAvisoBroadcast = true;
               }
             }
@@ -534,7 +533,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms
               UseAvisoBroadcast = false;
               mnuMensagem.UseBackgroundImageAnimation = false;
             }
-          }));
+          }), Tabela);
         }
       }
       catch (Exception ex)
@@ -661,7 +660,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms
         RedeLoja = null;
 
         // Esconde o aviso
-        if (!IsDisposed) Invoke((Action)(() => uscAlerta.Visible = false));
+        if (IsHandleCreated && !IsDisposed) BeginInvoke((Action)(() => uscAlerta.Visible = false));
       }
     }
 

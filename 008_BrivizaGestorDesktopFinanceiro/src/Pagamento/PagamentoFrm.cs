@@ -218,14 +218,14 @@ namespace Briviza.Gestor.Desktop.Financeiro.Pagamento
                 marcados = base.ObterSelecao("");
                 if (marcados != null && marcados.Count > 0 && Confirmar(marcados))
                 {
-                    string Auditoria = this.Sql.UserName + " - " + FormatterHlp.FormatDateTimeToString(this.Sql.GetDate()) + " - " + Operacao;
+                    string AuditoriaLote = this.Sql.UserName + " - " + FormatterHlp.FormatDateTimeToString(this.Sql.GetDate()) + " - " + Operacao;
 
                     Lst = new List<PagamentoPst>();
 
                     foreach (var i in marcados)
                     {
                         var pst = new PagamentoPst(Convert.ToInt32(i));
-                        pst.Auditoria = Auditoria;
+                        pst.Auditoria = AuditoriaLote;
                         Mudanca(pst);
                         Lst.Add(pst);
                     }

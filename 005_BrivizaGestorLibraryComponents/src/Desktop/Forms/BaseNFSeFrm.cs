@@ -923,7 +923,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
             }
             finally
             {
-                if (!IsDisposed) Invoke((Action)(() => { ShowNotify(""); HideWait(); LockMenu(false); }));
+                if (IsHandleCreated && !IsDisposed) BeginInvoke((Action)(() => { ShowNotify(""); HideWait(); LockMenu(false); }));
 
                 TableSource = null;
                 Row = null;
