@@ -49,7 +49,8 @@ namespace Acesso.Tests
             Indicadores.DefaultView.RowFilter = "grupo = 1 AND tipo = 1";
             Indicadores.DefaultView.Sort = "x0_order";
             List<string> Esperados = Indicadores.DefaultView.ToTable().Rows.Cast<DataRow>().Select(Row => Row["x0_value"] + "=" + Convert.ToDouble(Row["y0_value"])).ToList();
-            Assert.NotEmpty(Esperados);
+            int Alunos = Convert.ToInt32(SqlHlp.Instance.ExecuteScalar("SELECT COUNT(*) FROM [recepcao].[tbl_acesso] WHERE [empresa_id] = 1 AND [status] = 'AT' AND [aluno_id] IS NOT NULL AND MONTH([data_acesso]) = MONTH(GETDATE()) AND YEAR([data_acesso]) = YEAR(GETDATE())"));
+            Assert.Contains("Aluno=" + Alunos, Esperados);
 
             using (Dashboard Tela = new Dashboard())
             {
