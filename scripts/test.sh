@@ -20,8 +20,8 @@ for dll in bin/*.Tests.dll; do
   for try in 1 2 3; do
     rm -f "$out/$name.xml"
     xvfb-run -a timeout -k 10 600 mono "$RUNNER" "$dll" -noappdomain -parallel none -xml "$out/$name.xml" &
-    # Mono now and then fails to exit once the results are written (a form's loading thread waits on
-    # an Invoke to a window that is gone): a runner still there 20 s after its results is stopped.
+    # Mono now and then fails to exit once the results are written (a worker thread waits on an
+    # Invoke to a window that is gone): a runner still there 20 s after its results is stopped.
     while kill -0 $! 2>/dev/null; do
       [ -s "$out/$name.xml" ] && [ $(($(date +%s) - $(stat -c %Y "$out/$name.xml"))) -gt 20 ] && pkill -f "^mono .*-xml $out/$name.xml"
       sleep 1

@@ -331,7 +331,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
                 tblSource = FormatterHlp.Meses();
                 tblSource.DefaultView.Sort = "id ASC";
                 cmbMes.LoadDataSource("descricao", "id", tblSource, true, false);
-                cmbMes.SelectedValue = dtAtual.Month;
+                cmbMes.SelectedValue = (short)dtAtual.Month;
 
                 tblSource = FormatterHlp.Anos();
                 tblSource.DefaultView.Sort = "id ASC";

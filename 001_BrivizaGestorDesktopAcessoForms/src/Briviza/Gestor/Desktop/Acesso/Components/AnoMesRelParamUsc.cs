@@ -44,7 +44,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Components
         {
             // Selects by id, so it only has an effect once Inicializar has bound both lists.
             this.cmbAno.SelectedValue = DateTime.Now.Year;
-            this.cmbMes.SelectedValue = DateTime.Now.Month;
+            this.cmbMes.SelectedValue = (short)DateTime.Now.Month;
             this.cmbMes.Focus();
         }
 
