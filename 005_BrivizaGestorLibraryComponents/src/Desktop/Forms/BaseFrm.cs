@@ -384,12 +384,19 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
             }
             foreach (Control Item in Controls)
             {
-                bool Enable = Item.Enabled;
-                bool Visible = Item.Visible;
+                // Enabled/Visible read back the parent's state: only what a rule turns off is written.
+                bool Enable = true;
+                bool Visible = true;
                 string ObjectTitle;
                 ContextHlp.CheckPermission(PermissionObject, Item.Name, ref Enable, ref Visible, out ObjectTitle);
-                Item.Enabled = Enable;
-                Item.Visible = Visible;
+                if (!Enable)
+                {
+                    Item.Enabled = false;
+                }
+                if (!Visible)
+                {
+                    Item.Visible = false;
+                }
                 if (Item is ToolStrip Strip)
                 {
                     SetSecurityRules(Strip.Items);
@@ -418,12 +425,18 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
         {
             foreach (ToolStripItem Item in Items)
             {
-                bool Enable = Item.Enabled;
-                bool Visible = Item.Available;
+                bool Enable = true;
+                bool Visible = true;
                 string ObjectTitle;
                 ContextHlp.CheckPermission(PermissionObject, Item.Name, ref Enable, ref Visible, out ObjectTitle);
-                Item.Enabled = Enable;
-                Item.Available = Visible;
+                if (!Enable)
+                {
+                    Item.Enabled = false;
+                }
+                if (!Visible)
+                {
+                    Item.Available = false;
+                }
                 if (Item is ToolStripDropDownItem DropDown)
                 {
                     SetSecurityRules(DropDown.DropDownItems);

@@ -84,6 +84,8 @@ namespace Briviza.Gestor.Library.Components.Windows.Data
 
         public object GetRowValue(DataGridViewRow Row, string ColumnName)
         {
+            // Callers name a column as in SQL too ("[id]").
+            ColumnName = ColumnName.Trim('[', ']');
             if (Row.DataBoundItem is DataRowView View && View.Row.Table.Columns.Contains(ColumnName))
             {
                 return View.Row[ColumnName];
@@ -97,6 +99,7 @@ namespace Briviza.Gestor.Library.Components.Windows.Data
             {
                 throw new ExceptionHlp(GlobalMsg.NO_REGISTER_SELECTED);
             }
+            ColumnName = ColumnName.Trim('[', ']');
             if (CurrentRow.DataBoundItem is DataRowView View && View.Row.Table.Columns.Contains(ColumnName))
             {
                 View.Row[ColumnName] = Value ?? DBNull.Value;
