@@ -1,0 +1,68 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading;
+using Briviza.Gestor.Library.Automation.Classes.Helpers;
+using Briviza.Gestor.Library.Business.Classes.Administracao;
+using Briviza.Gestor.Library.Core.Classes;
+using Briviza.Gestor.Library.Core.Classes.Base;
+using Briviza.Gestor.Library.Core.Classes.Helpers;
+
+namespace Briviza.Gestor.Library.Automation
+{
+    /// <summary>
+    /// Start of the unit's automatic tasks (JobHlp): reads the local settings and the unit of their
+    /// token as the apps' start does, then runs JOB_TASKS at once and every JOB_INTERVAL minutes
+    /// until the process is stopped.
+    /// </summary>
+    public static class Program
+    {
+        public static void Main(string[] Args)
+        {
+            JobHlp Job = Iniciar();
+            Console.WriteLine(Job.AppInf + ": tarefas automáticas iniciadas.");
+            Thread.Sleep(Timeout.Infinite);
+        }
+
+        public static JobHlp Iniciar()
+        {
+            //Configurações Locais
+            ContextHlp.LoadLocalSettings();
+
+            //Acessa o contexto anterior
+            string Token = ContextHlp.GetSettings(SettingKeyList.CONTEXT_EMPRESA_COD);
+
+            if (string.IsNullOrEmpty(Token))
+            {
+                DataRow drEmpresa = new EmpresaPst().ObterContextEmpresaCod();
+
+                if (drEmpresa != null)
+                {
+                    Token = Convert.ToString(drEmpresa["codigo_externo"]);
+                }
+            }
+
+            if (FormatterHlp.IsNumeric(Token))
+            {
+                ContextHlp.SetSettings(SettingKeyList.CONTEXT_EMPRESA_COD, CryptoHlp.Encrypt(Token));
+            }
+            else
+            {
+                Token = CryptoHlp.Decrypt(Token);
+            }
+
+            //Carrega a empresa do token
+            string EmpresaCod = FormatterHlp.FormatStringToInt32(Token, "token", true).ToString("000000");
+            EmpresaPst Empresa = new EmpresaPst();
+            Empresa.Filters = new List<BaseMdl.Filter>();
+            Empresa.Filters.Add(new BaseMdl.Filter("[id]", BaseMdl.FilterModeEnm.Equal, Convert.ToInt32(EmpresaCod.Substring(3))));
+            Empresa.Carregar(BaseMdl.FillModeEnm.IdentityFields, GlobalMsg.TOKEN_INVALIDO);
+
+            //Inicia as tarefas da empresa
+            JobHlp Job = JobHlp.New(Empresa.Id);
+            Job.AppInf = ContextHlp.APP_NAME + " Automation " + FormatterHlp.FormatVersion(ContextHlp.ApplicationVersion, false);
+            Job.Start();
+            return Job;
+        }
+    }
+}
