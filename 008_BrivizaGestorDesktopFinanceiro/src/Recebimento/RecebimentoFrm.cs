@@ -1307,6 +1307,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
             // 
             // status_desc
             // 
+            this.status_desc.DataPropertyName = "status_desc";
             this.status_desc.HeaderText = "Situação";
             this.status_desc.Name = "status_desc";
             this.status_desc.ReadOnly = true;

@@ -147,6 +147,10 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms.Integracao
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     txtArquivo.Text = dlg.FileName;
+                    // Where OleDb is absent (Mono) the builder throws as the connection would, but
+                    // leaves nothing behind: a connection whose constructor threw still gets
+                    // finalized, throws again there and ends the program.
+                    new System.Data.OleDb.OleDbConnectionStringBuilder();
                     cn = new System.Data.OleDb.OleDbConnection();
                     // HDR=NO makes the first sheet row data rather than column names. IMEX=1 has
                     // the provider read mixed-type columns as text.
