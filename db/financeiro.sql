@@ -914,6 +914,9 @@ BEGIN
   INSERT INTO [tbl_recebimento] ([status], [auditoria], [codigo_externo], [empresa_id], [operador_id], [data_emissao], [data_baixa], [data_vencimento], [tipo_documento_id], [parcela], [parcelas], [valor], [observacao], [contrato_id], [aluno_id], [tentativas], [data_ult_tentativa], [movimento_id], [ecommerce_id], [fornecedor_id], [conta_financeira_id], [centro_id], [conta_bancaria_id], [extrato_id])
   VALUES (IFNULL(p_status, 'AT'), p_auditoria, p_codigo_externo, p_empresa_id, p_operador_id, p_data_emissao, p_data_baixa, p_data_vencimento, p_tipo_documento_id, p_parcela, p_parcelas, p_valor, p_observacao, p_contrato_id, p_aluno_id, p_tentativas, p_data_ult_tentativa, p_movimento_id, p_ecommerce_id, p_fornecedor_id, p_conta_financeira_id, p_centro_id, p_conta_bancaria_id, p_extrato_id);
   SET p_id = LAST_INSERT_ID();
+  -- The editor's Código is filled by the system (read-only on screen): an entry without one takes its id,
+  -- which stp_recebimento_parcelar hands on to its other instalments.
+  UPDATE [tbl_recebimento] SET [codigo_externo] = CAST([id] AS CHAR) WHERE [id] = p_id AND IFNULL([codigo_externo], '') = '';
 END//
 
 CREATE PROCEDURE [stp_recebimento_alterar](IN p_id INT,

@@ -300,9 +300,16 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
         {
             String SavedMessage = "";
 
-            // Builds the record from the screen only to check it; a refused installment
-            // confirmation inside Salvar ends validation by exception.
+            // Builds the record from the screen only to check it; the save builds it again.
             RecebimentoPst recebimentoEdit = (RecebimentoPst) Salvar(ref SavedMessage);
+
+            // Only new entries with more than one installment ask for confirmation, once, here;
+            // declining throws so nothing is saved.
+            if (recebimentoEdit.Id <= 0 && recebimentoEdit.Parcelas > 1 && 
+                ShowDialogQuestion("Confirma a inclusão de " + Convert.ToString(recebimentoEdit.Parcelas) + " parcelas?") == DialogResult.No)
+            {
+                throw new ExceptionHlp("Operação interrompida pelo operador.");
+            }
 
             // The same recurring type is refused on save even if the lock above was bypassed,
             // since it is checked on the values read from the screen.
@@ -350,14 +357,6 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
             // operator.
             RecebimentoPst recebimentoEdit = 
                 this.RecebimentoEdit ?? new RecebimentoPst() { Operador = new FuncionarioPst() { Id = Global.Funcionario.Id } };
-
-            // Only new entries with more than one installment ask for confirmation; declining
-            // throws so nothing is saved.
-            if (recebimentoEdit.Id <= 0 && Parcelas > 1 && 
-                ShowDialogQuestion("Confirma a inclusão de " + Convert.ToString(Parcelas) + " parcelas?") == DialogResult.No)
-            {
-                throw new ExceptionHlp("Operação interrompida pelo operador.");
-            }
 
             // Audit text is user, server date-time and either "BAIXAR" when the status is BX or
             // the form action, e.g. "user - date - BAIXAR".
