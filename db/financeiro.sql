@@ -1192,12 +1192,17 @@ CREATE TABLE [tbl_operadora_cartao_config] (
 );
 
 -- Service invoices (NFS-e): a company's issuing configuration and its parameters, the invoices
--- of movements and the batches they are sent in.
+-- of movements and the batches they are sent in. nome, aliquota_iss and use_priori are the
+-- provider (CIM) as the NFS-e screen lists it (GatewayWsv NFSeConfigPesquisar): its name, its ISS
+-- rate and its order among the company's providers.
 CREATE TABLE [tbl_movimento_nfse_config] (
   [id] INT AUTO_INCREMENT PRIMARY KEY,
   [status] VARCHAR(2) NOT NULL DEFAULT 'AT',
   [empresa_grupo_id] INT NULL,
   [empresa_id] INT NULL,
+  [nome] VARCHAR(255) NULL,
+  [aliquota_iss] DOUBLE NULL,
+  [use_priori] INT NULL,
   [nfse_titulo] VARCHAR(255) NULL,
   [nfse_detalhe] VARCHAR(2048) NULL,
   [cert_digit_arquivo] TEXT NULL,
@@ -1272,6 +1277,9 @@ SELECT V.[nome], V.[valor], 1 FROM (
 ) AS V
  WHERE NOT EXISTS (SELECT 1 FROM [administracao].[tbl_parametro] AS P WHERE P.[nome] = V.[nome]);
 INSERT INTO [tbl_bandeira_cartao] ([nome]) VALUES ('Visa'), ('Mastercard'), ('Elo'), ('American Express'), ('Hipercard');
+-- The seed unit's NFS-e provider, so that its NFS-e screen has one to issue with.
+INSERT INTO [tbl_movimento_nfse_config] ([empresa_grupo_id], [empresa_id], [nome], [aliquota_iss], [use_priori], [limite_rps_lote], [ultimo_lotenum], [ultimo_rpsnum])
+VALUES (1, 1, 'Academia Modelo', 5, 1, 50, 0, 0);
 
 CREATE VIEW [viw_movimento] AS
   SELECT M.*, O.[nome] AS [operacao_nome], F.[prefixo] AS [especie_prefixo], F.[descritivo] AS [especie_descritivo],

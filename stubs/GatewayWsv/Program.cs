@@ -8,7 +8,7 @@
 // --dados: folder that holds the files sent, the message queue and, when MariaDB can't be
 // reached, the link table (links.txt). --versao: the version ApplicationVersion returns (else
 // DIR/versao.txt). --db: MySqlConnector connection string of the MariaDB database that holds
-// comercial.tbl_link (db/comercial.sql).
+// comercial.tbl_link (db/comercial.sql) and the units' NFS-e data (db/financeiro.sql).
 using System;
 using System.IO;
 using System.Linq;
@@ -47,7 +47,7 @@ namespace GatewayWsv
             }
 
             string UrlBase = "http://127.0.0.1:" + Porta + "/";
-            Servico Svc = new Servico(PastaDados, Versao, UrlBase, new LinkArmazem(Conexao, Path.Combine(PastaDados, "links.txt")));
+            Servico Svc = new Servico(PastaDados, Versao, UrlBase, new LinkArmazem(Conexao, Path.Combine(PastaDados, "links.txt")), new NFSe(Conexao));
 
             HttpListener Listener = new HttpListener();
             Listener.Prefixes.Add(UrlBase);

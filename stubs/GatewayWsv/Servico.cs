@@ -1,9 +1,9 @@
 // Stand-in for the suite's own SOAP web service GatewayWsv: the operations the apps call. Files
 // and documents are stored, links shortened into comercial.tbl_link, messages queued as files.
 // Payment operations are refused (nothing is charged or paid) and licence operations always
-// refuse. Partner and NFS-e providers can't be reached from here: their calls are refused, and a
-// collection of pending partner items finds none. The units' synchronisation packs are stored and
-// handed back in Sincronismo.cs.
+// refuse. Partners can't be reached from here: a collection of pending partner items finds none.
+// The units' synchronisation packs are stored and handed back in Sincronismo.cs; the NFS-e
+// configuration, list and issue (refused by the city's service) are in NFSe.cs.
 using System;
 using System.Data;
 using System.IO;
@@ -18,17 +18,18 @@ namespace GatewayWsv
     {
         private const string RECUSA_PAGAMENTO = "Operação de pagamento recusada: este serviço não cobra, não estorna nem baixa pagamentos.";
         private const string RECUSA_LICENCA = "Licença recusada: este serviço não libera licenças.";
-        private const string RECUSA_EXTERNO = "Serviço externo indisponível: {0} não pode ser atendido por este serviço.";
 
         private readonly string PastaDados;
         private readonly string Versao;
         private readonly string UrlBase;
         private readonly LinkArmazem Links;
         private readonly Sincronismo Sinc;
+        private readonly NFSe NFSe;
         private readonly object Trava = new object();
 
-        public Servico(string PastaDados, string Versao, string UrlBase, LinkArmazem Links)
+        public Servico(string PastaDados, string Versao, string UrlBase, LinkArmazem Links, NFSe NFSe)
         {
+            this.NFSe = NFSe;
             this.PastaDados = PastaDados;
             this.Versao = Versao;
             this.UrlBase = UrlBase;
@@ -85,7 +86,7 @@ namespace GatewayWsv
                 case "NFSeRedefinir":
                 case "NFSeCancelar":
                 case "NFSeConfigPesquisar":
-                    return new DataPackHlp { DataException = string.Format(RECUSA_EXTERNO, Op) };
+                    return NFSe.Executar(Op, P);
 
                 case "ProcessarRecebimento":
                     return Sinc.ProcessarRecebimento(P);
