@@ -435,19 +435,21 @@ namespace Gestor.Tests.Financeiro
         }
 
         /// <summary>
-        /// The NFS-e screen asks the web-service stand-in for the providers; it refuses NFS-e
-        /// operations and the screen shows that answer.
+        /// The NFS-e screen opens with the unit's providers from the web service and lists the
+        /// receipts pending an NFS-e through it.
         /// </summary>
         [Fact]
-        public void NFSeScreenShowsTheWebServiceAnswer()
+        public void NFSeScreenOpensWithTheProvidersAndLists()
         {
             Sessao();
             using (NFSe Tela = new NFSe())
             {
                 Abrir(Tela);
-                string Erro = Assert.Single(Tela.Erros);
-                Assert.Contains("Não foi possível executar a operação de coletar lista de prestador (CIM) nota", Erro);
-                Assert.Contains("Serviço externo indisponível: NFSeConfigPesquisar", Erro);
+                Assert.Empty(Tela.Erros);
+                Assert.Contains(Tela.TableCim.Rows.Cast<DataRow>(), Row => Convert.ToInt32(Row["empresa_id"]) == 1);
+                Tela.Buscar();
+                Assert.Empty(Tela.Erros);
+                Assert.All(((DataTable)Tela.DataGrid.DataSource).Rows.Cast<DataRow>(), Row => Assert.Equal("PD", Row["nfse_status"]));
             }
         }
     }
