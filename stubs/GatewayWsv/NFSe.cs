@@ -52,6 +52,13 @@ namespace GatewayWsv
   LEFT JOIN [financeiro].[tbl_movimento_nfse_config] AS G ON G.[id] = N.[nfse_config_id]
  WHERE M.[status] = 'AT' AND M.[valor] > 0";
 
+        // What the list gives: the grid's columns and those the screen's actions read.
+        private const string COLUNAS = @"A.[nfse_status], A.[nfse_resumo], A.[nfse_data_rps], A.[nfse_data_emissao], A.[operacao_nome], A.[data_movimento],
+       A.[parcela_vencimento], A.[parcela_compensacao], A.[data_baixa], A.[parcela_desc], A.[valor], A.[especie_nome], A.[especie_descritivo], A.[saldo],
+       A.[plano_descricao], A.[taxa_desc], A.[contrato_cod], A.[funcionario_nome], A.[aluno_codigo], A.[aluno_nome], A.[aluno_cpf], A.[codigo_externo],
+       A.[movimento_pai_cod], A.[nfse_config_nome], A.[id], A.[empresa_nome], A.[empresa_id], A.[empresa_cod], A.[aluno_id], A.[aluno_nfse_email],
+       A.[nfse_num], A.[nfse_codverif], A.[nfse_view_url]";
+
         private readonly string Conexao;
 
         public NFSe(string Conexao)
@@ -71,10 +78,11 @@ namespace GatewayWsv
                 switch (Op)
                 {
                     case "NFSeConfigPesquisar":
-                        return Pacote(Comando(Cn, "SELECT [id], [nome], [empresa_id], [empresa_grupo_id], [aliquota_iss], [use_priori] FROM [financeiro].[tbl_movimento_nfse_config] WHERE [status] = 'AT' AND [empresa_grupo_id] = @grupo ORDER BY [empresa_id], [use_priori]", "@grupo", Grupo));
+                        // The ISS rate as the screen reads and writes it back: text with a dot.
+                        return Pacote(Comando(Cn, "SELECT [id], [nome], [empresa_id], [empresa_grupo_id], CAST(CAST([aliquota_iss] AS DECIMAL(10, 2)) AS CHAR) AS [aliquota_iss], [use_priori] FROM [financeiro].[tbl_movimento_nfse_config] WHERE [status] = 'AT' AND [empresa_grupo_id] = @grupo ORDER BY [empresa_id], [use_priori]", "@grupo", Grupo));
                     case "NFSePesquisar":
                         MySqlCommand Busca = Comando(Cn, "", "@grupo", Grupo);
-                        Busca.CommandText = "SELECT A.* FROM (" + MOVIMENTOS + ") AS A WHERE A.[empresa_grupo_id] = @grupo" + Filtrar(P.Corpo.Element(Program.Ns + "Filtros"), Busca) + " ORDER BY A.[parcela_vencimento], A.[id]";
+                        Busca.CommandText = "SELECT " + COLUNAS + " FROM (" + MOVIMENTOS + ") AS A WHERE A.[empresa_grupo_id] = @grupo" + Filtrar(P.Corpo.Element(Program.Ns + "Filtros"), Busca) + " ORDER BY A.[parcela_vencimento], A.[id]";
                         return Pacote(Busca);
                     case "NFSeResumir":
                         return Pacote(Comando(Cn, @"SELECT G.[id], E.[nome] AS [empresa_nome], G.[nome] AS [nfse_config_nome],
@@ -183,7 +191,7 @@ namespace GatewayWsv
         private DataPackHlp Situacao(MySqlConnection Cn, object Grupo, List<int> Ids)
         {
             MySqlCommand Busca = Comando(Cn, "", "@grupo", Grupo);
-            Busca.CommandText = "SELECT A.[id], A.[nfse_status], A.[nfse_resumo], A.[nfse_data_rps], A.[nfse_data_emissao], A.[nfse_config_id], A.[nfse_config_nome] FROM (" +
+            Busca.CommandText = "SELECT A.[id], A.[nfse_status], A.[nfse_resumo], A.[nfse_data_rps], A.[nfse_data_emissao], A.[nfse_config_nome] FROM (" +
                 MOVIMENTOS + ") AS A WHERE A.[empresa_grupo_id] = @grupo AND A.[id] IN (" + string.Join(", ", Ids.Select(Id => Convert.ToString(Id))) + ") ORDER BY A.[id]";
             if (Ids.Count == 0) { Busca.CommandText = Busca.CommandText.Replace("IN ()", "IN (NULL)"); }
             return Pacote(Busca);
