@@ -69,6 +69,8 @@ namespace GatewayWsv.Tests
             DataRow Emitida = Assert.Single(Emitidas.Rows.Cast<DataRow>());
             Assert.Equal("PD", Emitida["nfse_status"]);
             Assert.Matches(@"^RPS \d+: Serviço de NFS-e da prefeitura indisponível", Convert.ToString(Emitida["nfse_resumo"]));
+            // The screen writes each column of the answer over its row.
+            Assert.All(Emitidas.Columns.Cast<DataColumn>(), Coluna => Assert.Contains(Coluna.ColumnName, Lista.Columns.Cast<DataColumn>().Select(C => C.ColumnName)));
 
             DataRow Listada = Assert.Single(Tabela(Gateway.NFSePesquisar(Filtros)).Rows.Cast<DataRow>());
             Assert.Equal(Emitida["nfse_resumo"], Listada["nfse_resumo"]);
