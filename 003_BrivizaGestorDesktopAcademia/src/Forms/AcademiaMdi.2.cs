@@ -749,16 +749,17 @@ namespace Briviza.Gestor.Desktop.Academia.Forms {
         }
 
         private void mnuArquivoAdmColab_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmFuncionario", "Funcionário", () => new FuncionarioPst { Filters = new List<BaseMdl.Filter> { new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.Id) } });
+            AbrirCadastro("frmFuncionario", "Funcionário", () => new FuncionarioPst { Filters = new List<BaseMdl.Filter> { new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.Id) } }, () => new FuncionarioEditorFrm());
         }
 
         private void mnuArquivoAdmPers_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmPersonal", "Personal", () => new AlunoPersonalPst());
+            AbrirCadastro("frmPersonal", "Personal", () => new AlunoPersonalPst(), () => new AlunoPersonalEditorFrm());
         }
 
         private void mnuAdmUnidade_Click(object sender, EventArgs e) {
             var frmName = "frmEmpresaEditor";
-            var mdiChield = new EmpresaEditorFrm { Name = frmName, PermissionObject = frmName };
+            // The editor works on the current unit: opened on its record, saving alters it.
+            var mdiChield = new EmpresaEditorFrm { Name = frmName, PermissionObject = frmName, FormActionType = FormActionTypeList.ALTERAR, ObjectSelectedList = new List<object> { Global.Empresa.Id }, UseNavegar = false };
 
             ShowChieldForm(mdiChield);
         }
@@ -768,7 +769,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms {
         }
 
         private void mnuComArqTaxa_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmTaxa", "Taxa (Produto ou Serviço)", () => new TaxaPst());
+            AbrirCadastro("frmTaxa", "Taxa (Produto ou Serviço)", () => new TaxaPst(), () => new TaxaEditorFrm());
         }
 
         private void mnuComArqTermo_Click(object sender, EventArgs e) {
@@ -776,39 +777,39 @@ namespace Briviza.Gestor.Desktop.Academia.Forms {
         }
 
         private void mnuComArqBanco_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmBanco", "Banco", () => new BancoPst());
+            AbrirCadastro("frmBanco", "Banco", () => new BancoPst(), () => new CadastroNomeEditorFrm(CadastroNomeEditorFrm.CadastroEnm.BANCO));
         }
 
         private void mnuComComissao_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmComissao", "Comissão", () => new ComissaoPst());
+            AbrirCadastro("frmComissao", "Comissão", () => new ComissaoPst(), () => new ComissaoEditorFrm());
         }
 
         private void mnuArqAdmOperCartao_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmOperadoraCartao", "Operadora de Cartão", () => new OperadoraCartaoPst());
+            AbrirCadastro("frmOperadoraCartao", "Operadora de Cartão", () => new OperadoraCartaoPst(), () => new OperadoraCartaoEditorFrm());
         }
 
         private void mnuMotSuspensao_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmAcessoBloqueioMotivo", "Motivo de Bloqueio/Suspensão", () => new AcessoBloqueioMotivoPst());
+            AbrirCadastro("frmAcessoBloqueioMotivo", "Motivo de Bloqueio/Suspensão", () => new AcessoBloqueioMotivoPst(), () => new CadastroNomeEditorFrm(CadastroNomeEditorFrm.CadastroEnm.MOTIVO_BLOQUEIO));
         }
 
         private void mnuCargo_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmCargo", "Cargo", () => new CargoPst());
+            AbrirCadastro("frmCargo", "Cargo", () => new CargoPst(), () => new CadastroNomeEditorFrm(CadastroNomeEditorFrm.CadastroEnm.CARGO));
         }
 
         private void mnuArqTmkScript_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmContatoScript", "Script para Contato", () => new ContatoScriptPst());
+            AbrirCadastro("frmContatoScript", "Script para Contato", () => new ContatoScriptPst(), () => new ContatoScriptEditorFrm());
         }
 
         private void mnuArqTelemarkMotivContAlu_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmAlunoContatoMotivo", "Resposta do Aluno", () => new AlunoContatoMotivoPst());
+            AbrirCadastro("frmAlunoContatoMotivo", "Resposta do Aluno", () => new AlunoContatoMotivoPst(), () => new ContatoMotivoEditorFrm(false));
         }
 
         private void mnuArqTelemarkMotivContVis_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmVisitanteContatoMotivo", "Resposta do Visitante", () => new VisitanteContatoMotivoPst());
+            AbrirCadastro("frmVisitanteContatoMotivo", "Resposta do Visitante", () => new VisitanteContatoMotivoPst(), () => new ContatoMotivoEditorFrm(true));
         }
 
         private void mnuArqAdmParam_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmParametro", "Parâmetros", () => new ParametroPst(Global.Empresa.Id, false));
+            AbrirCadastro("frmParametro", "Parâmetros", () => new ParametroPst(Global.Empresa.Id, false), () => new ParametroEditorFrm());
         }
 
         private void mnuArqAdmPermRest_Click(object sender, EventArgs e) {
