@@ -189,8 +189,8 @@ namespace Academia.Screens.Tests
 
         // The restriction tree: a restriction saved for a hierarchy level reaches every group at that
         // level and below it (a new group at the lowest level included) and lists on the restrictions
-        // screen, leaves the other grants alone, and one without a level is refused. The grants are
-        // removed afterwards (a group with grants sees only those screens).
+        // screen, leaves the other grants alone, and one without a level is refused. The restrictions are
+        // removed afterwards.
         [Fact]
         public void RestrictionForALevelReachesTheGroupsBelowIt()
         {

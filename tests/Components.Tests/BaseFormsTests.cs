@@ -136,7 +136,7 @@ namespace Gestor.Tests.Components
         }
 
         [Fact]
-        public void MdiOpensOnlyTheChildFormsTheOperatorIsAllowed()
+        public void MdiRefusesTheChildFormsRestrictedToTheOperator()
         {
             // The session as the app sets it up: a connection instance (never opened here) and the
             // group's permissions.
@@ -148,7 +148,9 @@ namespace Gestor.Tests.Components
             Permissoes.Columns.Add("permissao_objeto", typeof(string));
             Permissoes.Columns.Add("permissao_nome", typeof(string));
             Permissoes.Columns.Add("tag", typeof(string));
-            Permissoes.Rows.Add(0, 1, DBNull.Value, "frmAluno", "Alunos", "");
+            // The group's restrictions: the cash screen whole, two elements of the student screen.
+            Permissoes.Rows.Add(0, 1, DBNull.Value, "frmCaixa", "Caixa", "");
+            Permissoes.Rows.Add(0, 2, DBNull.Value, "frmAluno", "Alunos", "disable=mnuIncluir,mnuExcluir");
             ContextHlp.LoadPermission(Permissoes);
 
             using (Mdi Janela = new Mdi())

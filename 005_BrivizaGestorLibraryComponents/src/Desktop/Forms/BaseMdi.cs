@@ -76,8 +76,10 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
         }
 
         /// <summary>
-        /// Confere se o operador pode abrir o objeto de permissão: com as permissões carregadas
-        /// (ContextHlp.LoadPermission), o objeto precisa constar delas; sem elas, não há restrição.
+        /// Confere se o operador pode abrir o objeto de permissão. As permissões carregadas
+        /// (ContextHlp.LoadPermission) são as restrições de uso do grupo ou do operador: o objeto
+        /// restrito sem elementos indisponíveis (tag) fica vedado; com elementos, abre e só eles
+        /// são desligados (SetSecurityRules).
         /// </summary>
         public static bool HasPermission(string PermissionObject)
         {
@@ -89,6 +91,12 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
             bool Visible = true;
             string ObjectTitle;
             ContextHlp.CheckPermission(PermissionObject, "", ref Enable, ref Visible, out ObjectTitle);
+            if (string.IsNullOrEmpty(ObjectTitle))
+            {
+                return true;
+            }
+            // Com um elemento, a restrição sem tag devolve título vazio; com tag, mantém o título.
+            ContextHlp.CheckPermission(PermissionObject, PermissionObject, ref Enable, ref Visible, out ObjectTitle);
             return !string.IsNullOrEmpty(ObjectTitle);
         }
 
