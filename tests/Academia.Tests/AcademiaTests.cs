@@ -178,8 +178,8 @@ namespace Academia.Tests
             }
         }
 
-        // The group's permission rows: a tag hides the menu items it names, and a screen whose
-        // object the group lacks is refused while one it holds opens.
+        // The group's restrictions: a tag hides the menu items it names, and a screen restricted
+        // whole is refused while one without a restriction opens.
         [Fact]
         public void GroupPermissionsHideMenuItemsAndRefuseScreens()
         {
@@ -196,8 +196,8 @@ namespace Academia.Tests
                     Assert.False(Campo<ToolStripMenuItem>(Janela, "mnuVisitante").Available);
                     Assert.True(Campo<ToolStripMenuItem>(Janela, "mnuAluno").Available);
                 }
-                Assert.True(BaseMdi.HasPermission("frmAluno"));
-                Assert.False(BaseMdi.HasPermission("frmVisitante"));
+                Assert.False(BaseMdi.HasPermission("frmAluno"));
+                Assert.True(BaseMdi.HasPermission("frmVisitante"));
             }
             finally
             {
