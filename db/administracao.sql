@@ -199,7 +199,6 @@ INSERT INTO [tbl_permissao] ([nome], [objeto]) VALUES
 ('Financeiro - Menu principal', 'FinanceiroMdi'),
 ('Treino - Menu principal', 'TreinoMdi'),
 ('Aluno', 'frmAluno'),
-('Aluno - Filtro', 'frmAlunoFiltro'),
 ('Aluno - Grupo', 'frmAlunoGrupo'),
 ('Aluno - Relatório', 'frmAlunoRelatorio'),
 ('Aluno - Agenda', 'frmAlunoAgenda'),
