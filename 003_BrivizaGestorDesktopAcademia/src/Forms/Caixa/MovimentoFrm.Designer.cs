@@ -20,6 +20,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Caixa
         private TextBoxCmp txtObservacao;
         private ToolStripMenuItemCmp mnuExecutar;
 
+        private Briviza.Gestor.Library.Components.Windows.Data.DataGridViewCmp dtgMovimento;
+
         private void InitializeComponent()
         {
             this.lblPeriodo = new LabelCmp();
@@ -35,6 +37,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Caixa
             this.lblObservacao = new LabelCmp();
             this.txtObservacao = new TextBoxCmp();
             this.mnuExecutar = new ToolStripMenuItemCmp();
+            this.dtgMovimento = new Briviza.Gestor.Library.Components.Windows.Data.DataGridViewCmp();
+            ((System.ComponentModel.ISupportInitialize)(this.dtgMovimento)).BeginInit();
             this.SuspendLayout();
             this.lblPeriodo.Location = new System.Drawing.Point(10, 30);
             this.lblPeriodo.Size = new System.Drawing.Size(60, 20);
@@ -93,15 +97,33 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Caixa
             this.mnuExecutar.Visible = false;
             this.mnuExecutar.Click += new System.EventHandler(this.mnuExecutar_Click);
             this.mnuJanela.Items.Add(this.mnuExecutar);
+            this.pnlFormContainer.Controls.Add(this.dtgMovimento);
+            this.pnlFormContainer.Size = new System.Drawing.Size(900, 560);
+            // 
+            // dtgMovimento
+            // 
+            this.dtgMovimento.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.dtgMovimento.BackgroundColor = System.Drawing.Color.FromArgb(234, 234, 234);
+            this.dtgMovimento.Font = new System.Drawing.Font("Segoe UI", 10F);
+            this.dtgMovimento.Location = new System.Drawing.Point(7, 127);
+            this.dtgMovimento.Name = "dtgMovimento";
+            this.dtgMovimento.RowHeadersWidth = 25;
+            this.dtgMovimento.Size = new System.Drawing.Size(886, 307);
+            this.dtgMovimento.TabIndex = 1;
+            this.ttpBase.SetToolTip(this.dtgMovimento, "Movimentos");
             // 
             // MovimentoFrm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(900, 560);
+            this.DataGrid = this.dtgMovimento;
             this.Name = "MovimentoFrm";
             this.Text = "Movimentos";
             this.Title = "Movimentos";
+            ((System.ComponentModel.ISupportInitialize)(this.dtgMovimento)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -11,6 +11,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
         private LabelCmp lblVencimento;
         private DateTimePickerCmp dtpVencimento;
 
+        private Briviza.Gestor.Library.Components.Windows.Data.DataGridViewCmp dtgCarnet;
+
         private void InitializeComponent()
         {
             this.lblValor = new LabelCmp();
@@ -19,6 +21,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
             this.nudParcelas = new System.Windows.Forms.NumericUpDown();
             this.lblVencimento = new LabelCmp();
             this.dtpVencimento = new DateTimePickerCmp();
+            this.dtgCarnet = new Briviza.Gestor.Library.Components.Windows.Data.DataGridViewCmp();
+            ((System.ComponentModel.ISupportInitialize)(this.dtgCarnet)).BeginInit();
             this.SuspendLayout();
             this.lblValor.Location = new System.Drawing.Point(10, 30);
             this.lblValor.Size = new System.Drawing.Size(80, 20);
@@ -42,15 +46,33 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
             this.dtpVencimento.Name = "dtpVencimento";
             this.dtpVencimento.Size = new System.Drawing.Size(115, 25);
             this.grpOpcoesPesquisa.Controls.AddRange(new System.Windows.Forms.Control[] { this.lblValor, this.txtValor, this.lblParcelas, this.nudParcelas, this.lblVencimento, this.dtpVencimento });
+            this.pnlFormContainer.Controls.Add(this.dtgCarnet);
+            this.pnlFormContainer.Size = new System.Drawing.Size(900, 560);
+            // 
+            // dtgCarnet
+            // 
+            this.dtgCarnet.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.dtgCarnet.BackgroundColor = System.Drawing.Color.FromArgb(234, 234, 234);
+            this.dtgCarnet.Font = new System.Drawing.Font("Segoe UI", 10F);
+            this.dtgCarnet.Location = new System.Drawing.Point(7, 127);
+            this.dtgCarnet.Name = "dtgCarnet";
+            this.dtgCarnet.RowHeadersWidth = 25;
+            this.dtgCarnet.Size = new System.Drawing.Size(886, 397);
+            this.dtgCarnet.TabIndex = 1;
+            this.ttpBase.SetToolTip(this.dtgCarnet, "Parcelas do carnê");
             // 
             // CarnetFrm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(900, 560);
+            this.DataGrid = this.dtgCarnet;
             this.Name = "CarnetFrm";
             this.Text = "Carnê";
             this.Title = "Carnê";
+            ((System.ComponentModel.ISupportInitialize)(this.dtgCarnet)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
