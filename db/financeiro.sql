@@ -1593,18 +1593,29 @@ BEGIN
   UPDATE [tbl_movimento] SET [saldo] = GREATEST(0, [valor] - v_pago), [auditoria] = p_auditoria WHERE [id] = p_movimento_id;
 END//
 
--- Receives a movement's balance: a movement of operation p_tipo pays it, and its balance ends.
+-- Receives a movement's balance: the payments the caller wrote for it (movements of no balance of their own
+-- yet) lower it by their sum and are dated and signed now; with none, a movement of operation p_tipo pays it
+-- all and its balance ends.
 CREATE PROCEDURE [stp_movimento_receber](IN p_operador_id INT, IN p_movimento_id INT, IN p_auditoria VARCHAR(255), IN p_tipo INT, IN p_observacao VARCHAR(255))
 BEGIN
+  DECLARE v_pago DOUBLE;
   IF NOT EXISTS (SELECT 1 FROM [tbl_movimento] WHERE [id] = p_movimento_id AND [status] = 'AT' AND [saldo] > 0) THEN
     SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'O movimento não tem saldo a receber.';
   END IF;
-  INSERT INTO [tbl_movimento] ([status], [auditoria], [empresa_id], [funcionario_id], [aluno_id], [movimento_id], [especie_id], [operacao_id],
-                               [data_movimento], [valor], [saldo], [observacao], [contrato_id], [consultor_id], [personal_id])
-  SELECT 'AT', p_auditoria, [empresa_id], p_operador_id, [aluno_id], [id], [especie_id], p_tipo, NOW(), [saldo], 0, p_observacao,
-         [contrato_id], [consultor_id], [personal_id]
-    FROM [tbl_movimento] WHERE [id] = p_movimento_id;
-  UPDATE [tbl_movimento] SET [saldo] = 0, [auditoria] = p_auditoria WHERE [id] = p_movimento_id;
+  SELECT SUM([valor]) INTO v_pago FROM [tbl_movimento] WHERE [movimento_id] = p_movimento_id AND [status] = 'AT' AND [saldo] IS NULL;
+  IF v_pago IS NOT NULL THEN
+    UPDATE [tbl_movimento] SET [saldo] = 0, [funcionario_id] = IFNULL([funcionario_id], p_operador_id), [operacao_id] = IFNULL([operacao_id], p_tipo),
+                               [data_movimento] = IFNULL([data_movimento], NOW()), [observacao] = IFNULL([observacao], p_observacao)
+     WHERE [movimento_id] = p_movimento_id AND [status] = 'AT' AND [saldo] IS NULL;
+    UPDATE [tbl_movimento] SET [saldo] = GREATEST(0, [saldo] - v_pago), [auditoria] = p_auditoria WHERE [id] = p_movimento_id;
+  ELSE
+    INSERT INTO [tbl_movimento] ([status], [auditoria], [empresa_id], [funcionario_id], [aluno_id], [movimento_id], [especie_id], [operacao_id],
+                                 [data_movimento], [valor], [saldo], [observacao], [contrato_id], [consultor_id], [personal_id])
+    SELECT 'AT', p_auditoria, [empresa_id], p_operador_id, [aluno_id], [id], [especie_id], p_tipo, NOW(), [saldo], 0, p_observacao,
+           [contrato_id], [consultor_id], [personal_id]
+      FROM [tbl_movimento] WHERE [id] = p_movimento_id;
+    UPDATE [tbl_movimento] SET [saldo] = 0, [auditoria] = p_auditoria WHERE [id] = p_movimento_id;
+  END IF;
 END//
 
 -- Grants the balance left on a movement as a discount.
