@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Briviza.Gestor.Desktop.Academia.Forms.Aluno;
+using Briviza.Gestor.Library.Business.Classes.Administracao;
+using Briviza.Gestor.Library.Business.Classes.Enums;
+using Briviza.Gestor.Library.Business.Classes.Financeiro;
+using Briviza.Gestor.Library.Business.Classes.Fitness;
+using Briviza.Gestor.Library.Components.Desktop.Forms;
+using Briviza.Gestor.Library.Core.Classes.Base;
+using Xunit;
+using static Academia.Screens.Tests.Sessao;
+
+namespace Academia.Screens.Tests
+{
+    public class PesquisaTelaTests
+    {
+        // The search screens opened from the main menu (the staff list holds seed rows) can be used at
+        // once: search fields, Buscar and the menu bar enabled; their rows are in a visible grid of
+        // their own, not in the base form's hidden one.
+        [Fact]
+        public void SearchScreensOpenFromTheMenuEnabledAndListInAVisibleGrid()
+        {
+            Abrir();
+            using (var Caixas = new FerramentasTests.Respostas())
+            using (var Mdi = new FerramentasTests.Janela())
+            {
+                Chamar(Mdi, "Carregar");
+                Mdi.Show();
+                Application.DoEvents();
+                var Falhas = new List<string>();
+                foreach (string Item in new[] { "mnuArquivoAdmColab", "mnuCargo", "mnuAgendaCadastroAtiv", "mnuAgendaParticipacaoAtiv", "mnuTarefasAudienciaAula", "mnuCaixaConf",
+                    "mnuCaixaConsulta", "mnuCaixaAcoesAltParc", "mnuTarefasContacAniv", "mnuTarefasAgendAval", "mnuTelemContatAvulsoVisitante", "mnuTelemContatAvulsoAluno",
+                    "mnuTelemMonitorPagante", "mnuGympayRecorrente", "mnuAlunoCobCar", "mnuGympayNFSe", "mnuMensagem", "mnuAgendaCadastro" })
+                {
+                    Chamar(Mdi, Item + "_Click", null, EventArgs.Empty);
+                    var Lista = Mdi.MdiChildren.OfType<BasePesquisaFrm>().LastOrDefault();
+                    Assert.True(Lista != null, Item + " " + string.Join(" / ", Mdi.Erros.Concat(Caixas.Textos)));
+                    for (DateTime Limite = DateTime.Now.AddSeconds(30); !Lista.IsShowed && DateTime.Now < Limite;) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+                    Assert.True(Lista.IsShowed, Item);
+                    Application.DoEvents();
+
+                    var Busca = Campo<Control>(Lista, "grpOpcoesPesquisa").Controls.Cast<Control>().Where(c => c.Visible && !(c is Label));
+                    var Menu = Campo<MenuStrip>(Lista, "mnuJanela").Items.Cast<ToolStripItem>().Where(i => i.Available);
+                    Falhas.AddRange(Busca.Where(c => !c.Enabled).Select(c => Item + ": " + c.Name + " disabled"));
+                    Falhas.AddRange(Menu.Where(i => !i.Enabled).Select(i => Item + ": " + i.Name + " disabled"));
+                    if (!Campo<Control>(Lista, "btnBuscar").Enabled) Falhas.Add(Item + ": btnBuscar disabled");
+
+                    Lista.Buscar();
+                    Application.DoEvents();
+                    if (!Lista.DataGrid.Visible || Lista.DataGrid.Width < 300 || Lista.DataGrid.Height < 100) Falhas.Add(Item + ": grid not shown");
+                    if (Item == "mnuArquivoAdmColab" && Lista.DataGrid.DisplayedRowCount(false) == 0) Falhas.Add(Item + ": no row shown");
+                    Lista.Close();
+                }
+                Assert.Empty(Falhas);
+            }
+        }
+
+        // Aluno › Recebimento › Vale: a student's open voucher instalment is paid from the voucher
+        // list's Pagar; its balance drops by the amount paid and the payment movement is written.
+        [Fact]
+        public void OpenVoucherInstalmentIsPaidFromTheVoucherList()
+        {
+            Abrir();
+            int ValeId;
+            new MovimentoPst { Status = "AT", Empresa = new EmpresaPst(1, BaseMdl.FillModeEnm.NONE), Funcionario = new FuncionarioPst(1, BaseMdl.FillModeEnm.NONE), Aluno = new AlunoPst(3, BaseMdl.FillModeEnm.NONE),
+                Especie = new FormaPagamentoPst((int)FormaPagamentoEnm.VALE, BaseMdl.FillModeEnm.NONE), Operacao = new OperacaoPst(1, BaseMdl.FillModeEnm.NONE), DataMovimento = DateTime.Today,
+                Valor = 80, Saldo = 80, Parcela = 1, Parcelas = 1, ParcelaVencimento = DateTime.Today }.Incluir(out ValeId);
+
+            using (var Caixas = new FerramentasTests.Respostas())
+            using (var Vale = new AlunoValeFrm { AlunoEdit = new AlunoPst(3) })
+            {
+                Mostrar(Vale);
+                Assert.True(Vale.DataGrid.Visible);
+                Selecionar(Vale.DataGrid, "id", ValeId);
+                Vale.DataGrid.CurrentCell = Vale.DataGrid.SelectedRows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                // As Incluir ("Pagar") opens the editor the list makes.
+                using (var Pagar = (AlunoValeEditorFrm)Chamar(Vale, "CriarEditor"))
+                {
+                    Pagar.FormActionType = FormActionTypeList.INCLUIR;
+                    Mostrar(Pagar);
+                    Control Pagamento = Campo<Control>(Pagar, "uscFormaPagamento");
+                    Assert.Contains("80", Campo<Control>(Pagamento, "lblSaldo").Text);
+                    Campo<Control>(Pagamento, "txtValor").Text = "30,00";
+                    Campo<Button>(Pagamento, "btnInserirPagto").PerformClick();
+                    Pagar.ExecSalvar(true, false, false);
+                }
+                Assert.True(Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [financeiro].[tbl_movimento] WHERE [movimento_id] = @p0", ValeId)) > 0, string.Join(" / ", Caixas.Textos));
+            }
+            Assert.Equal("50", Convert.ToString(Escalar("SELECT CAST([saldo] AS DECIMAL(10,0)) FROM [financeiro].[tbl_movimento] WHERE [id] = @p0", ValeId)));
+            Assert.Equal("30", Convert.ToString(Escalar("SELECT CAST(SUM([valor]) AS DECIMAL(10,0)) FROM [financeiro].[tbl_movimento] WHERE [movimento_id] = @p0 AND [status] = 'AT'", ValeId)));
+        }
+    }
+}
