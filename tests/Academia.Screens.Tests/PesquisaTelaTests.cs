@@ -18,7 +18,7 @@ namespace Academia.Screens.Tests
     {
         // The search screens opened from the main menu (the staff list holds seed rows) can be used at
         // once: search fields, Buscar and the menu bar enabled; their rows are in a visible grid of
-        // their own, not in the base form's hidden one.
+        // their own, not in the base form's hidden one; each closes without an error.
         [Fact]
         public void SearchScreensOpenFromTheMenuEnabledAndListInAVisibleGrid()
         {
@@ -30,7 +30,7 @@ namespace Academia.Screens.Tests
                 Mdi.Show();
                 Application.DoEvents();
                 var Falhas = new List<string>();
-                foreach (string Item in new[] { "mnuArquivoAdmColab", "mnuCargo", "mnuAgendaCadastroAtiv", "mnuAgendaParticipacaoAtiv", "mnuTarefasAudienciaAula", "mnuCaixaConf",
+                foreach (string Item in new[] { "mnuAlunoCadastro", "mnuArquivoAdmColab", "mnuCargo", "mnuAgendaCadastroAtiv", "mnuAgendaParticipacaoAtiv", "mnuTarefasAudienciaAula", "mnuCaixaConf",
                     "mnuCaixaConsulta", "mnuCaixaAcoesAltParc", "mnuTarefasContacAniv", "mnuTarefasAgendAval", "mnuTelemContatAvulsoVisitante", "mnuTelemContatAvulsoAluno",
                     "mnuTelemMonitorPagante", "mnuGympayRecorrente", "mnuAlunoCobCar", "mnuGympayNFSe", "mnuMensagem", "mnuAgendaCadastro" })
                 {
@@ -53,7 +53,8 @@ namespace Academia.Screens.Tests
                     if (Item == "mnuArquivoAdmColab" && Lista.DataGrid.DisplayedRowCount(false) == 0) Falhas.Add(Item + ": no row shown");
                     Lista.Close();
                 }
-                Assert.Empty(Falhas);
+                // Closing a screen (the student search's grid clears its selection) shows no error.
+                Assert.Empty(Falhas.Concat(Caixas.Textos));
             }
         }
 

@@ -409,8 +409,11 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
             try
             {
                 // The detail load runs after the selection event, on the window's thread (it fills
-                // controls and redraws the grid).
-                BeginInvoke(new Action(ExibirDetalheAluno));
+                // controls and redraws the grid); a window being closed (its grid clears the selection) has none.
+                if (IsHandleCreated)
+                {
+                    BeginInvoke(new Action(ExibirDetalheAluno));
+                }
             }
             catch (Exception ex)
             {
