@@ -998,6 +998,25 @@ SELECT V.[nome], V.[valor], 1 FROM (
 ) AS V
  WHERE NOT EXISTS (SELECT 1 FROM [tbl_parametro] AS P WHERE P.[nome] = V.[nome]);
 
+-- The unit's parameters read with GetValor(..., true) by the online transactions' refund
+-- (REC_MULTA_CANC_COBRAR 0: the cancellation fee isn't charged back), the WhatsApp broadcast
+-- (INTERVAL_ENVIO_WHATSAPP: seconds between messages), the absent students' contact task
+-- (TMK_DIAS_AUSENCIA: days without access) and the recurring billing run (days of use, texts of its
+-- e-mails and SMS). The unit's WhatsApp account (Swha, encrypted: modo|tipo_fixo|url|token) is the
+-- GatewayWsv stand-in's /whatsapp queue. Added when no row of that name exists yet.
+INSERT INTO [tbl_parametro] ([nome], [valor], [empresa_id])
+SELECT V.[nome], V.[valor], 1 FROM (
+  SELECT 'REC_MULTA_CANC_COBRAR' AS [nome], '0' AS [valor] UNION ALL SELECT 'INTERVAL_ENVIO_WHATSAPP', '5' UNION ALL
+  SELECT 'TMK_DIAS_AUSENCIA', '7' UNION ALL SELECT 'DIAS_UTILIZACAO_RECORRENCIA', '30' UNION ALL
+  SELECT 'EMAIL_TEXTO_RECORRENCIA_CONFIRM', '' UNION ALL SELECT 'EMAIL_TEXTO_RECORRENCIA_ERRO', '' UNION ALL SELECT 'EMAIL_TEXTO_RECORRENCIA_CANC', '' UNION ALL
+  SELECT 'SMS_TEXTO_RECORRENCIA_CONFIRM', '' UNION ALL SELECT 'SMS_TEXTO_RECORRENCIA_ERRO', '' UNION ALL SELECT 'SMS_TEXTO_RECORRENCIA_CANC', ''
+) AS V
+ WHERE NOT EXISTS (SELECT 1 FROM [tbl_parametro] AS P WHERE P.[nome] = V.[nome]);
+-- The seeded employees get the external code the employee save gives (their id): the WhatsApp
+-- broadcast finds its operator by it (JobHlp.PrepareWhaNotify).
+UPDATE [tbl_funcionario] SET [codigo_externo] = CAST([id] AS CHAR) WHERE [codigo_externo] IS NULL;
+UPDATE [tbl_empresa] SET [swha] = 'eZUfzlo3fCvT1PlRi+yR/1GBpZPOzCdUzyUUklEGdp45zxGlHXOak6n710SEFLL3k9zgxb+obMsny/Py9ljsUQ==' WHERE [id] = 1 AND [swha] IS NULL;
+
 -- The employees' log as LogFrm shows it (FUNCIONARIO): its [detalhe] column is titled "Funcionário"
 -- and filtered as "Nome do Funcionário", so it holds the employee's name.
 DROP PROCEDURE IF EXISTS [stp_funcionario_obter_log];

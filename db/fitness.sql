@@ -189,7 +189,9 @@ CREATE TABLE [tbl_visitante_questionario] (
 -- (VisitantePst.Preencher) and the questionnaire answers with the question's order and texts
 -- (VisitantePst.PesquisarQuestionario orders by [ordem]).
 CREATE VIEW [viw_visitante] AS
-  SELECT V.*, C.[nome] AS [consultor_nome]
+  SELECT V.*, C.[nome] AS [consultor_nome],
+         IF(EXISTS (SELECT 1 FROM [fitness].[tbl_aluno] AS A WHERE A.[visitante_id] = V.[id]), 'SIM', 'NÃO') AS [matriculado],
+         REGEXP_REPLACE(V.[tel_celular], '[^0-9]', '') AS [tel_celular_formatado]
     FROM [fitness].[tbl_visitante] AS V
     LEFT JOIN [administracao].[tbl_funcionario] AS C ON C.[id] = V.[consultor_id];
 

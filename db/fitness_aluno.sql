@@ -688,7 +688,7 @@ CREATE VIEW [viw_aluno] AS
   SELECT A.*, P.[nome] AS [professor_nome], P.[grupo_id] AS [professor_grupo_id], P.[conselho] AS [professor_conselho],
          A.[data_limite_acesso] AS [data_vencto_plano], C.[nome] AS [consultor_nome], E.[empresa_grupo_id], E.[nome] AS [empresa_desc],
          TIMESTAMPDIFF(YEAR, A.[data_nascimento], CURDATE()) AS [idade],
-         DATEDIFF(CURDATE(), A.[data_ultimo_acesso]) AS [dias_ultimo_acesso],
+         DATEDIFF(CURDATE(), A.[data_ultimo_acesso]) AS [dias_ultimo_acesso], REGEXP_REPLACE(A.[tel_celular], '[^0-9]', '') AS [tel_celular_formatado],
          F.[data_validade] AS [data_ult_validade_treino],
          CASE WHEN A.[status] = 'CA' THEN 3 WHEN IFNULL(A.[data_limite_acesso], '1900-01-01') < CURDATE() THEN 1 ELSE 0 END AS [situacao]
     FROM [fitness].[tbl_aluno] AS A
@@ -2074,6 +2074,10 @@ END//
 
 CREATE PROCEDURE [stp_aluno_transferir_consultor](IN p_aluno_id INT, IN p_auditoria VARCHAR(255), IN p_consultor_id INT, IN p_use_afeta_contrato BIT)
 BEGIN
+  -- The caseload audit (CarteiraAuditoriaFrm) reads the move from tbl_funcionario_carteira_log.
+  INSERT INTO [administracao].[tbl_funcionario_carteira_log] ([empresa_id], [data_hora], [tipo], [funcionario_origem_id], [funcionario_destino_id], [aluno_id], [auditoria])
+  SELECT [empresa_id], NOW(3), 'CONSULTOR', [consultor_id], p_consultor_id, [id], p_auditoria
+    FROM [fitness].[tbl_aluno] WHERE [id] = p_aluno_id AND NOT ([consultor_id] <=> p_consultor_id);
   UPDATE [fitness].[tbl_aluno] SET [consultor_id] = p_consultor_id, [auditoria] = p_auditoria WHERE [id] = p_aluno_id;
   IF IFNULL(p_use_afeta_contrato, 0) = 1 THEN
     UPDATE [comercial].[tbl_contrato] SET [consultor_id] = p_consultor_id WHERE [aluno_id] = p_aluno_id AND [status] = 'AT';

@@ -346,7 +346,7 @@ BEGIN
    ORDER BY 3 DESC, 2;
 END//
 
--- Each contact (tipo 0 students, 1 visitors); use_data_agend filters by the next-contact date;
+-- Each contact (tipo 0 students, 1 visitors, -1 both); use_data_agend filters by the next-contact date;
 -- filtro_motivos is a comma list of reason ids.
 CREATE PROCEDURE [stp_telemarketing_relatorio_detal_atend_consultor](IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE, IN p_tipo SMALLINT,
   IN p_use_data_agend BIT, IN p_filtro_motivos VARCHAR(1024), IN p_filtro_consultor VARCHAR(1024))
@@ -355,7 +355,7 @@ BEGIN
     FROM [fitness].[tbl_aluno_contato] AS C
    INNER JOIN [fitness].[tbl_aluno] AS A ON A.[id] = C.[aluno_id]
     LEFT JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = C.[operador_id]
-   WHERE IFNULL(p_tipo, 0) = 0 AND A.[empresa_id] = p_empresa_id
+   WHERE IFNULL(p_tipo, 0) IN (-1, 0) AND A.[empresa_id] = p_empresa_id
      AND DATE(IF(p_use_data_agend = 1, C.[data_prox_contato], C.[data_contato])) BETWEEN p_data_inicio AND p_data_final
      AND (IFNULL(p_filtro_motivos, '') = '' OR FIND_IN_SET(C.[motivo_id], p_filtro_motivos) > 0)
      AND (IFNULL(p_filtro_consultor, '') = '' OR FIND_IN_SET(F.[id], p_filtro_consultor) > 0 OR F.[nome] LIKE CONCAT('%', p_filtro_consultor, '%'))
@@ -364,7 +364,7 @@ BEGIN
     FROM [fitness].[tbl_visitante_contato] AS C
    INNER JOIN [fitness].[tbl_visitante] AS V ON V.[id] = C.[visitante_id]
     LEFT JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = C.[operador_id]
-   WHERE p_tipo = 1 AND V.[empresa_id] = p_empresa_id
+   WHERE p_tipo IN (-1, 1) AND V.[empresa_id] = p_empresa_id
      AND DATE(IF(p_use_data_agend = 1, C.[data_prox_contato], C.[data_contato])) BETWEEN p_data_inicio AND p_data_final
      AND (IFNULL(p_filtro_motivos, '') = '' OR FIND_IN_SET(C.[motivo_id], p_filtro_motivos) > 0)
      AND (IFNULL(p_filtro_consultor, '') = '' OR FIND_IN_SET(F.[id], p_filtro_consultor) > 0 OR F.[nome] LIKE CONCAT('%', p_filtro_consultor, '%'))

@@ -8,7 +8,8 @@
 // --dados: folder that holds the files sent, the message queue and, when MariaDB can't be
 // reached, the link table (links.txt). --versao: the version ApplicationVersion returns (else
 // DIR/versao.txt). --db: MySqlConnector connection string of the MariaDB database that holds
-// comercial.tbl_link (db/comercial.sql).
+// comercial.tbl_link (db/comercial.sql). POST /whatsapp: the WhatsApp platform of the units'
+// account (a JSON message), queued.
 using System;
 using System.IO;
 using System.Linq;
@@ -72,6 +73,19 @@ namespace GatewayWsv
                 if (Ctx.Request.HttpMethod == "GET")
                 {
                     Svc.Obter(Uri.UnescapeDataString(Ctx.Request.Url.AbsolutePath), Ctx.Response);
+                    Ctx.Response.Close();
+                    return;
+                }
+
+                // The units' WhatsApp account (Empresa.Swha) points here: each message the suite's
+                // WhatsAppHlp posts (JSON) is queued as an EnviarWha call is.
+                if (Ctx.Request.Url.AbsolutePath == "/whatsapp")
+                {
+                    string Json = new StreamReader(Ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
+                    Svc.Executar("EnviarWha", new Pedido(new XElement(Ns + "EnviarWha", new XElement(Ns + "Json", Json)), null));
+                    byte[] Ok = Encoding.UTF8.GetBytes("{\"success\":true,\"message\":\"Ok\"}");
+                    Ctx.Response.ContentType = "application/json";
+                    Ctx.Response.OutputStream.Write(Ok, 0, Ok.Length);
                     Ctx.Response.Close();
                     return;
                 }

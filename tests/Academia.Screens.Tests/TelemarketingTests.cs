@@ -40,7 +40,7 @@ namespace Academia.Screens.Tests
             }
             Assert.Equal(2, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [fitness].[tbl_aluno_contato] WHERE [observacao] = @p0 AND [motivo_id] IS NOT NULL AND [operador_id] = 1", Nota)));
 
-            using (var Lista = new AlunoContatoFrm(usaContatoProgramado: true, tarefa: AlunoContatoEditorFrm.TarefaEnm.AUSENTE))
+            using (var Lista = new AlunoContatoFrm(usaContatoProgramado: true))
             {
                 Mostrar(Lista);
                 Lista.Buscar();

@@ -38,7 +38,7 @@ namespace Academia.Screens.Tests
             }
             Assert.Equal(2, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [fitness].[tbl_visitante_contato] WHERE [observacao] = @p0 AND [motivo_id] IS NOT NULL AND [visitante_id] = @p1 AND [operador_id] = 1", Nota, Convert.ToInt32(VisitanteId))));
 
-            using (var Lista = new VisitanteContatoFrm { UseDivulgar = true })
+            using (var Lista = new VisitanteContatoFrm())
             {
                 Mostrar(Lista);
                 Lista.Buscar();

@@ -329,7 +329,7 @@ namespace Library.Tests
             Assert.Equal(Cod, new DataPackHlp { DataXML = Guardado[0].Value, SchemaXML = Guardado[1].Value }.GetData().Tables[0].Rows[0]["codigo_externo"]);
             Assert.Equal("Administrador Central", Convert.ToString(Valor("SELECT [nome] FROM [administracao].[tbl_funcionario] WHERE [id] = 1")));
             Assert.Equal(0, Convert.ToInt32(Valor("SELECT COUNT(*) FROM [sinc].[tbl_sinc_registro] WHERE [enviado] = 0")));
-            Sql.ExecuteNonQuery("UPDATE [administracao].[tbl_funcionario] SET [nome] = 'Administrador', [codigo_externo] = NULL WHERE [id] = 1");
+            Sql.ExecuteNonQuery("UPDATE [administracao].[tbl_funcionario] SET [nome] = 'Administrador', [codigo_externo] = '1' WHERE [id] = 1");
         }
     }
 }

@@ -24,6 +24,41 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
             InitializeComponent();
             UsaAvaliacaoAgendada = usaAvaliacaoAgendada;
             UseExecutePesquisa = true;
+            mnuMais.DropDownItems.Add("Confirmar", null, (s, e) => BeginInvoke(new Action(Confirmar))).Name = "mnuConfirmar";
+        }
+
+        /// <summary>
+        /// Confirma os agendamentos selecionados: ficam encerrados (status "EN", como o atendimento
+        /// concluído os deixa), com a confirmação na observação, e saem da lista dos abertos.
+        /// </summary>
+        public void Confirmar()
+        {
+            try
+            {
+                List<object> Selecao = ObterSelecao();
+                if (Selecao == null || Selecao.Count == 0)
+                {
+                    throw new ExceptionHlp("Selecione o agendamento.");
+                }
+                DateTime Agora = Sql.GetDate();
+                foreach (object Id in Selecao)
+                {
+                    AlunoAgendaPst Agenda = new AlunoAgendaPst(Convert.ToInt32(Id));
+                    if (Agenda.Status != "AB")
+                    {
+                        continue;
+                    }
+                    Agenda.Auditoria = Sql.UserName + " - " + FormatterHlp.FormatDateTimeToString(Agora) + " - CONFIRMAR";
+                    Agenda.Status = "EN";
+                    Agenda.Observacao = (Agenda.Observacao + " (AGENDAMENTO CONFIRMADO EM " + FormatterHlp.FormatDateTimeToString(Agora) + ")").Trim();
+                    Agenda.Alterar();
+                }
+                Buscar();
+            }
+            catch (Exception ex)
+            {
+                ExceptHandler(ex);
+            }
         }
 
         protected override DataActionItf CriarBusca()

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Windows.Forms;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Core.Classes;
@@ -22,8 +23,56 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
             InitializeComponent();
         }
 
+        /// <summary>
+        /// A divulgação lista os visitantes da unidade: "Enviar mensagem" abre o envio por WhatsApp
+        /// aos selecionados, que registra o contato de cada um.
+        /// </summary>
+        protected override void Inicializar()
+        {
+            if (UseDivulgar)
+            {
+                UseAlterar = false;
+                UseExcluir = false;
+                if (mnuMais.DropDownItems.Find("mnuEnviarMensagem", false).Length == 0)
+                {
+                    mnuMais.DropDownItems.Add("Enviar mensagem", null, (s, e) => BeginInvoke(new Action(EnviarMensagem))).Name = "mnuEnviarMensagem";
+                }
+            }
+        }
+
+        public void EnviarMensagem()
+        {
+            try
+            {
+                DataTable Visitantes = ((DataTable)DataGrid.DataSource)?.Clone();
+                foreach (DataGridViewRow Row in DataGrid.SelectedRows)
+                {
+                    Visitantes.ImportRow(((DataRowView)Row.DataBoundItem).Row);
+                }
+                if (Visitantes == null || Visitantes.Rows.Count == 0)
+                {
+                    throw new ExceptionHlp("Selecione os visitantes que receberão a mensagem.");
+                }
+                using (WhaDivulgarFrm Envio = new WhaDivulgarFrm { TipoEnvio = WhaDivulgarFrm.TipoEnvioEnm.VISITANTE, DataSource = Visitantes })
+                {
+                    Envio.ShowDialog(this);
+                }
+                Buscar();
+            }
+            catch (Exception ex)
+            {
+                ExceptHandler(ex);
+            }
+        }
+
         protected override DataActionItf CriarBusca()
         {
+            if (UseDivulgar)
+            {
+                return new VisitantePst { OrderBy = "[nome]", Filters = new List<BaseMdl.Filter> {
+                    new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.EQUAL, Global.Empresa.Id),
+                    new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.EQUAL, "AT") } };
+            }
             return new VisitanteContatoPst { Filters = new List<BaseMdl.Filter> { new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.EQUAL, "AT") } };
         }
 
