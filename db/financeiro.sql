@@ -878,6 +878,9 @@ END//
 -- With the third argument 1 the row is hidden (status EX) instead of deleted.
 CREATE PROCEDURE [stp_movimento_excluir](IN p_id INT, IN p_auditoria VARCHAR(255), IN p_use_ocultar BIT)
 BEGIN
+  IF EXISTS (SELECT 1 FROM [tbl_movimento] WHERE [movimento_id] = p_id AND [status] = 'AT') THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'A parcela tem pagamentos ativos: estorne-os antes de excluí-la.';
+  END IF;
   IF IFNULL(p_use_ocultar, 0) = 1 THEN
     UPDATE [tbl_movimento] SET [status] = 'EX', [auditoria] = p_auditoria WHERE [id] = p_id;
   ELSE
@@ -1943,6 +1946,8 @@ BEGIN
     LEFT JOIN [administracao].[tbl_funcionario] AS U ON U.[id] = M.[funcionario_id]
    WHERE (IFNULL(p_empresa_id, 0) = 0 OR M.[empresa_id] = p_empresa_id) AND M.[status] = 'AT' AND IFNULL(M.[operacao_id], 0) <> 10
      AND CAST(M.[data_movimento] AS DATE) BETWEEN p_data_inicio AND p_data_final
+     -- What came in: an instalment still open, or one whose payments are rows of their own, is not.
+     AND IFNULL(M.[saldo], 0) = 0 AND NOT EXISTS (SELECT 1 FROM [tbl_movimento] AS P WHERE P.[movimento_id] = M.[id] AND P.[status] = 'AT')
    GROUP BY CAST(M.[data_movimento] AS DATE), U.[nome], O.[nome], F.[descritivo] ORDER BY 1, 2;
 END//
 
@@ -2036,17 +2041,18 @@ BEGIN
    GROUP BY X.[data] ORDER BY X.[data];
 END//
 
--- Carnet instalments (receivables of carnet plans) of the period; p_opcao 1 only the open ones.
+-- Carnet instalments (the movements of carnet plans' contracts, as CarnetFrm writes them) of the
+-- period by due date; p_opcao 1 only the open ones.
 CREATE PROCEDURE [stp_relatorio_carnet](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_data_inicio DATE, IN p_data_final DATE, IN p_opcao SMALLINT)
 BEGIN
-  SELECT R.*, A.[codigo] AS [aluno_codigo], A.[nome] AS [aluno_nome]
-    FROM [tbl_recebimento] AS R
-   INNER JOIN [comercial].[tbl_contrato] AS C ON C.[id] = R.[contrato_id]
+  SELECT M.*, M.[parcela_vencimento] AS [data_vencimento], A.[codigo] AS [aluno_codigo], A.[nome] AS [aluno_nome]
+    FROM [tbl_movimento] AS M
+   INNER JOIN [comercial].[tbl_contrato] AS C ON C.[id] = M.[contrato_id]
    INNER JOIN [comercial].[tbl_plano] AS P ON P.[id] = C.[plano_id] AND P.[cobranca] = 2
-    LEFT JOIN [fitness].[tbl_aluno] AS A ON A.[id] = R.[aluno_id]
-   WHERE (IFNULL(p_empresa_id, 0) = 0 OR R.[empresa_id] = p_empresa_id) AND R.[status] <> 'EX'
-     AND (IFNULL(p_opcao, 0) <> 1 OR R.[status] = 'AB') AND R.[data_vencimento] BETWEEN p_data_inicio AND p_data_final
-   ORDER BY R.[data_vencimento];
+    LEFT JOIN [fitness].[tbl_aluno] AS A ON A.[id] = M.[aluno_id]
+   WHERE (IFNULL(p_empresa_id, 0) = 0 OR M.[empresa_id] = p_empresa_id) AND M.[status] = 'AT' AND M.[movimento_id] IS NULL
+     AND (IFNULL(p_opcao, 0) <> 1 OR M.[saldo] > 0) AND M.[parcela_vencimento] BETWEEN p_data_inicio AND p_data_final
+   ORDER BY M.[parcela_vencimento];
 END//
 
 -- Gympass check-ins billed in the period (movements of contracts of Gympass plans).

@@ -85,9 +85,11 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Caixa
                 new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.EQUAL, "AT")
             };
 
-            // A consulta e a troca da data do caixa olham a data do movimento; as demais ações, o
+            // A consulta e a troca da data do caixa olham a data do movimento; a compensação, a data
+            // de compensação dos pagamentos (cheque e cartão) que a têm; as demais ações, o
             // vencimento das parcelas.
-            string Campo = Acao == AcaoEnm.CONSULTAR || Acao == AcaoEnm.MUDAR_DATA_MOVIMENTO || Acao == AcaoEnm.DEVOLVER_CHEQUE ? "[data_movimento]" : "[parcela_vencimento]";
+            string Campo = Acao == AcaoEnm.CONSULTAR || Acao == AcaoEnm.MUDAR_DATA_MOVIMENTO || Acao == AcaoEnm.DEVOLVER_CHEQUE ? "[data_movimento]"
+                : Acao == AcaoEnm.MUDAR_DATA_COMPENSACAO ? "[parcela_compensacao]" : "[parcela_vencimento]";
             Filtros.Add(new BaseMdl.Filter(Campo, BaseMdl.FilterModeEnm.GREATER_EQUAL, dtpInicio.Value.Date));
             Filtros.Add(new BaseMdl.Filter(Campo, BaseMdl.FilterModeEnm.LESS, dtpFinal.Value.Date.AddDays(1)));
 

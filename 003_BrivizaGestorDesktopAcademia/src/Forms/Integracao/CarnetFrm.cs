@@ -16,7 +16,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
     /// <summary>
     /// Contratos de cobrança por carnê. "Gerar carnê" gera as parcelas do contrato selecionado
     /// (ContratoPst.GerarParcelasCarnet, com o valor da mensalidade e o primeiro vencimento da
-    /// janela) e as grava como movimentos do contrato; "Parcelas" lista os movimentos do carnê.
+    /// janela) e as grava como movimentos do contrato (uma vez: o contrato com parcelas de carnê
+    /// ativas é recusado); "Parcelas" lista os movimentos do carnê.
     /// </summary>
     public partial class CarnetFrm : BasePesquisaFrm
     {
@@ -84,12 +85,22 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
             {
                 throw new ExceptionHlp("Informe o valor da mensalidade e ao menos duas parcelas.");
             }
+            // GerarParcelasCarnet não olha os movimentos já gravados: o contrato que já tem parcelas
+            // de carnê ativas é recusado aqui.
+            MovimentoPst Geradas = new MovimentoPst { Filters = new List<BaseMdl.Filter>() };
+            Geradas.Filters.Add(new BaseMdl.Filter("[contrato_id]", BaseMdl.FilterModeEnm.Equal, ContratoId));
+            Geradas.Filters.Add(new BaseMdl.Filter("[especie_prefixo]", BaseMdl.FilterModeEnm.Equal, "CAR"));
+            Geradas.Filters.Add(new BaseMdl.Filter("[status] = 'AT'", BaseMdl.FilterModeEnm.SQL));
+            if (Geradas.Pesquisar().Rows.Count > 0)
+            {
+                throw new ExceptionHlp("O contrato já tem parcelas de carnê geradas.");
+            }
             ContratoPst Contrato = new ContratoPst(ContratoId);
             DateTime Hoje = Sql.GetDate();
             Contrato.GerarParcelasCarnet(Hoje, Convert.ToInt32(nudParcelas.Value), Valor, dtpVencimento.Value.Date);
             if (Contrato.MovimentoList == null || Contrato.MovimentoList.Count == 0)
             {
-                throw new ExceptionHlp("O contrato não é cobrado por carnê ou já tem parcelas geradas.");
+                throw new ExceptionHlp("O contrato não é cobrado por carnê.");
             }
             string Auditoria = Sql.UserName + " - " + FormatterHlp.FormatDateTimeToString(Hoje) + " - GERAR CARNET";
             try

@@ -60,7 +60,9 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
                 ECommercePst Tentativas = new ECommercePst { Filters = new List<BaseMdl.Filter>() };
                 Tentativas.Filters.Add(new BaseMdl.Filter("[contrato_id]", BaseMdl.FilterModeEnm.Equal, TentativasContratoId));
                 Tentativas.OrderBy = "[data_registro] DESC, [id] DESC";
-                return Tentativas.Pesquisar();
+                // Só as colunas da tentativa: os parâmetros da operadora (credenciais) e os dados do
+                // cartão (token, hash) ficam fora da lista.
+                return Tentativas.Pesquisar().DefaultView.ToTable(false, "id", "contrato_id", "data_registro", "status", "uso_gateway_nome", "acao", "critica", "observacao");
             }
             ContratoPst Contratos = new ContratoPst { Filters = new List<BaseMdl.Filter>() };
             Contratos.Filters.Add(new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.Id));
@@ -91,7 +93,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
                 throw new ExceptionHlp(DesktopMsg.COBRANCA_CONTRATO_NAO_COBRA_IMEDIATO, @"Não há parcela em aberto.");
             }
             UltimaCobranca = JobHlp.New(Global.Empresa.Id).Cobrar(Convert.ToInt32(Abertas.Rows[0]["id"]), Global.Funcionario.CodigoExterno);
-            TextoNotificacao = UltimaCobranca.Replace(Environment.NewLine, " ").Trim();
+            TextoNotificacao = UltimaCobranca.Replace(Environment.NewLine, " ").Replace("<br />", " ").Trim();
             TentativasContratoId = ContratoId;
             Buscar();
         }
