@@ -88,7 +88,7 @@ CREATE TABLE [tbl_funcionario] (
   [tel_recado] VARCHAR(25) NULL,
   [tel_celular] VARCHAR(25) NULL,
   [codigo_acesso] VARCHAR(25) NULL,
-  [meta_faturamento] DOUBLE NULL,
+  [meta_faturamento] DECIMAL(18,2) NULL,
   [meta_conversao] DOUBLE NULL,
   [meta_retencao] DOUBLE NULL,
   [endereco] VARCHAR(255) NULL,
@@ -603,7 +603,7 @@ CREATE PROCEDURE [stp_funcionario_incluir](OUT p_id INT, IN p_status VARCHAR(2),
   IN p_usuario VARCHAR(255), IN p_senha VARCHAR(255), IN p_email VARCHAR(255), IN p_codigo_externo VARCHAR(25), IN p_foto_id INT, IN p_recebe_avaliacao VARCHAR(1),
   IN p_codigo VARCHAR(25), IN p_grupo_id INT, IN p_biometria_1 TEXT, IN p_biometria_2 TEXT, IN p_acesso_biometria BIT, IN p_abrangencia SMALLINT,
   IN p_data_nascimento DATE, IN p_tel_residencia VARCHAR(255), IN p_tel_recado VARCHAR(25), IN p_tel_celular VARCHAR(25), IN p_codigo_acesso VARCHAR(25),
-  IN p_meta_faturamento DOUBLE, IN p_meta_conversao DOUBLE, IN p_meta_retencao DOUBLE, IN p_endereco VARCHAR(255), IN p_observacao TEXT, IN p_token_fcm VARCHAR(1024),
+  IN p_meta_faturamento DECIMAL(18,2), IN p_meta_conversao DOUBLE, IN p_meta_retencao DOUBLE, IN p_endereco VARCHAR(255), IN p_observacao TEXT, IN p_token_fcm VARCHAR(1024),
   IN p_url_meet VARCHAR(1024), IN p_data_limite_acesso DATETIME, IN p_cpf VARCHAR(25), IN p_uf VARCHAR(2), IN p_responsavel_nome VARCHAR(255), IN p_conselho VARCHAR(255),
   IN p_cargo_id INT)
 BEGIN
@@ -628,7 +628,7 @@ CREATE PROCEDURE [stp_funcionario_alterar](IN p_id INT, IN p_status VARCHAR(2), 
   IN p_usuario VARCHAR(255), IN p_senha VARCHAR(255), IN p_email VARCHAR(255), IN p_codigo_externo VARCHAR(25), IN p_foto_id INT, IN p_recebe_avaliacao VARCHAR(1),
   IN p_codigo VARCHAR(25), IN p_grupo_id INT, IN p_biometria_1 TEXT, IN p_biometria_2 TEXT, IN p_acesso_biometria BIT, IN p_abrangencia SMALLINT,
   IN p_data_nascimento DATE, IN p_tel_residencia VARCHAR(255), IN p_tel_recado VARCHAR(25), IN p_tel_celular VARCHAR(25), IN p_codigo_acesso VARCHAR(25),
-  IN p_meta_faturamento DOUBLE, IN p_meta_conversao DOUBLE, IN p_meta_retencao DOUBLE, IN p_endereco VARCHAR(255), IN p_observacao TEXT, IN p_token_fcm VARCHAR(1024),
+  IN p_meta_faturamento DECIMAL(18,2), IN p_meta_conversao DOUBLE, IN p_meta_retencao DOUBLE, IN p_endereco VARCHAR(255), IN p_observacao TEXT, IN p_token_fcm VARCHAR(1024),
   IN p_url_meet VARCHAR(1024), IN p_data_limite_acesso DATETIME, IN p_cpf VARCHAR(25), IN p_uf VARCHAR(2), IN p_responsavel_nome VARCHAR(255), IN p_conselho VARCHAR(255),
   IN p_cargo_id INT)
 BEGIN

@@ -70,7 +70,7 @@ CREATE TABLE [tbl_plano_item] (
   [auditoria] VARCHAR(255) NULL,
   [plano_id] INT NULL,
   [descricao] VARCHAR(255) NULL,
-  [valor] DOUBLE NULL,
+  [valor] DECIMAL(18,2) NULL,
   [fator] SMALLINT NULL,
   [parcelas] SMALLINT NULL,
   [classe] SMALLINT NULL,
@@ -101,8 +101,8 @@ CREATE TABLE [tbl_comissao] (
   [status] VARCHAR(2) NOT NULL DEFAULT 'AT',
   [auditoria] VARCHAR(255) NULL,
   [empresa_id] INT NULL,
-  [valor_faixa_inicio] DOUBLE NULL,
-  [valor_faixa_final] DOUBLE NULL,
+  [valor_faixa_inicio] DECIMAL(18,2) NULL,
+  [valor_faixa_final] DECIMAL(18,2) NULL,
   [mensal_comum_tipo] SMALLINT NULL,
   [mensal_comum_comissao] DOUBLE NULL,
   [mensal_recor_tipo] SMALLINT NULL,
@@ -149,7 +149,7 @@ CREATE TABLE [tbl_contrato_item] (
   [contrato_id] INT NULL,
   [plano_item_id] INT NULL,
   [descricao] VARCHAR(255) NULL,
-  [valor] DOUBLE NULL,
+  [valor] DECIMAL(18,2) NULL,
   [parcelas] SMALLINT NULL,
   [referencia] VARCHAR(255) NULL,
   [codigo_externo] VARCHAR(25) NULL,
@@ -175,7 +175,7 @@ CREATE TABLE [tbl_ecommerce] (
   [pgm_status] SMALLINT NULL,
   [pgm_transacao] TEXT NULL,
   [pgm_cartao_mascarado] TEXT NULL,
-  [pgm_valor] DOUBLE NULL,
+  [pgm_valor] DECIMAL(18,2) NULL,
   [pgm_parcelas] SMALLINT NULL,
   [pgm_cartao_token] TEXT NULL,
   [pgm_cartao_hash] TEXT NULL,
@@ -188,7 +188,7 @@ CREATE TABLE [tbl_ecommerce] (
   [cie_status] SMALLINT NULL,
   [cie_transacao] TEXT NULL,
   [cie_cartao_mascarado] TEXT NULL,
-  [cie_valor] DOUBLE NULL,
+  [cie_valor] DECIMAL(18,2) NULL,
   [cie_parcelas] SMALLINT NULL,
   [cie_cartao_token] TEXT NULL,
   [cie_cartao_hash] TEXT NULL,
@@ -202,7 +202,7 @@ CREATE TABLE [tbl_ecommerce] (
   [erd_status] SMALLINT NULL,
   [erd_transacao] TEXT NULL,
   [erd_cartao_mascarado] TEXT NULL,
-  [erd_valor] DOUBLE NULL,
+  [erd_valor] DECIMAL(18,2) NULL,
   [erd_parcelas] SMALLINT NULL,
   [erd_cartao_token] TEXT NULL,
   [erd_bandeira] SMALLINT NULL,
@@ -215,17 +215,17 @@ CREATE TABLE [tbl_ecommerce] (
   [gmp_cliente] TEXT NULL,
   [gmp_token] TEXT NULL,
   [gmp_transacao] TEXT NULL,
-  [gmp_valor] DOUBLE NULL,
+  [gmp_valor] DECIMAL(18,2) NULL,
   [gmp_comissao] DOUBLE NULL,
   [ttp_status] TEXT NULL,
   [ttp_descricao] TEXT NULL,
   [ttp_aluno_token] TEXT NULL,
-  [ttp_valor] DOUBLE NULL,
+  [ttp_valor] DECIMAL(18,2) NULL,
   [ttp_comissao] DOUBLE NULL,
   [gtn_status] SMALLINT NULL,
   [gtn_transacao] TEXT NULL,
   [gtn_cartao_mascarado] TEXT NULL,
-  [gtn_valor] DOUBLE NULL,
+  [gtn_valor] DECIMAL(18,2) NULL,
   [gtn_parcelas] SMALLINT NULL,
   [gtn_cartao_token] TEXT NULL,
   [gtn_cartao_hash] TEXT NULL,
@@ -240,7 +240,7 @@ CREATE TABLE [tbl_ecommerce] (
   [mpg_ordem] TEXT NULL,
   [mpg_referencia] TEXT NULL,
   [mpg_cartao_mascarado] TEXT NULL,
-  [mpg_valor] DOUBLE NULL,
+  [mpg_valor] DECIMAL(18,2) NULL,
   [mpg_parcelas] SMALLINT NULL,
   [mpg_cartao_token] TEXT NULL,
   [mpg_cartao_hash] TEXT NULL,
@@ -252,11 +252,11 @@ CREATE TABLE [tbl_ecommerce] (
   [mpg_portador] TEXT NULL,
   [asa_cliente] TEXT NULL,
   [asa_tipo] SMALLINT NULL,
-  [asa_valor] DOUBLE NULL,
+  [asa_valor] DECIMAL(18,2) NULL,
   [asa_data_vencimento] DATE NULL,
   [asa_descricao] TEXT NULL,
   [asa_parcelas] SMALLINT NULL,
-  [asa_valor_parcela] DOUBLE NULL,
+  [asa_valor_parcela] DECIMAL(18,2) NULL,
   [asa_desconto] DOUBLE NULL,
   [asa_juros] DOUBLE NULL,
   [asa_multa] DOUBLE NULL,
@@ -273,7 +273,7 @@ CREATE TABLE [tbl_ecommerce] (
   [asa_transacao] TEXT NULL,
   [asa_transacao_status] SMALLINT NULL,
   [asa_cobranca_status] SMALLINT NULL,
-  [cora_valor] DOUBLE NULL,
+  [cora_valor] DECIMAL(18,2) NULL,
   [cora_nome_servico] TEXT NULL,
   [cora_data_vencimento] DATE NULL,
   [cora_multa] DOUBLE NULL,
@@ -285,7 +285,7 @@ CREATE TABLE [tbl_ecommerce] (
   [cora_status] SMALLINT NULL,
   [cora_url_boleto] TEXT NULL,
   [cora_pix_copia_cola] TEXT NULL,
-  [bbp_valor] DOUBLE NULL,
+  [bbp_valor] DECIMAL(18,2) NULL,
   [bbp_status] SMALLINT NULL,
   [bbp_data_vencimento] DATE NULL,
   [bbp_multa] DOUBLE NULL,
@@ -444,7 +444,7 @@ CREATE PROCEDURE [stp_plano_item_incluir](OUT p_id INT,
     IN p_auditoria VARCHAR(255),
     IN p_plano_id INT,
     IN p_descricao VARCHAR(255),
-    IN p_valor DOUBLE,
+    IN p_valor DECIMAL(18,2),
     IN p_fator SMALLINT,
     IN p_parcelas SMALLINT,
     IN p_classe SMALLINT,
@@ -461,7 +461,7 @@ CREATE PROCEDURE [stp_plano_item_alterar](IN p_id INT,
     IN p_auditoria VARCHAR(255),
     IN p_plano_id INT,
     IN p_descricao VARCHAR(255),
-    IN p_valor DOUBLE,
+    IN p_valor DECIMAL(18,2),
     IN p_fator SMALLINT,
     IN p_parcelas SMALLINT,
     IN p_classe SMALLINT,
@@ -554,8 +554,8 @@ CREATE PROCEDURE [stp_comissao_incluir](OUT p_id INT,
     IN p_status VARCHAR(2),
     IN p_auditoria VARCHAR(255),
     IN p_empresa_id INT,
-    IN p_valor_faixa_inicio DOUBLE,
-    IN p_valor_faixa_final DOUBLE,
+    IN p_valor_faixa_inicio DECIMAL(18,2),
+    IN p_valor_faixa_final DECIMAL(18,2),
     IN p_mensal_comum_tipo SMALLINT,
     IN p_mensal_comum_comissao DOUBLE,
     IN p_mensal_recor_tipo SMALLINT,
@@ -577,8 +577,8 @@ CREATE PROCEDURE [stp_comissao_alterar](IN p_id INT,
     IN p_status VARCHAR(2),
     IN p_auditoria VARCHAR(255),
     IN p_empresa_id INT,
-    IN p_valor_faixa_inicio DOUBLE,
-    IN p_valor_faixa_final DOUBLE,
+    IN p_valor_faixa_inicio DECIMAL(18,2),
+    IN p_valor_faixa_final DECIMAL(18,2),
     IN p_mensal_comum_tipo SMALLINT,
     IN p_mensal_comum_comissao DOUBLE,
     IN p_mensal_recor_tipo SMALLINT,
@@ -704,7 +704,7 @@ CREATE PROCEDURE [stp_contrato_item_incluir](OUT p_id INT,
     IN p_contrato_id INT,
     IN p_plano_item_id INT,
     IN p_descricao VARCHAR(255),
-    IN p_valor DOUBLE,
+    IN p_valor DECIMAL(18,2),
     IN p_parcelas SMALLINT,
     IN p_referencia VARCHAR(255),
     IN p_codigo_externo VARCHAR(25),
@@ -721,7 +721,7 @@ CREATE PROCEDURE [stp_contrato_item_alterar](IN p_id INT,
     IN p_contrato_id INT,
     IN p_plano_item_id INT,
     IN p_descricao VARCHAR(255),
-    IN p_valor DOUBLE,
+    IN p_valor DECIMAL(18,2),
     IN p_parcelas SMALLINT,
     IN p_referencia VARCHAR(255),
     IN p_codigo_externo VARCHAR(25),
@@ -763,7 +763,7 @@ CREATE PROCEDURE [stp_ecommerce_incluir](OUT p_id INT,
     IN p_pgm_status SMALLINT,
     IN p_pgm_transacao VARCHAR(255),
     IN p_pgm_cartao_mascarado VARCHAR(255),
-    IN p_pgm_valor DOUBLE,
+    IN p_pgm_valor DECIMAL(18,2),
     IN p_pgm_parcelas SMALLINT,
     IN p_pgm_cartao_token VARCHAR(255),
     IN p_pgm_cartao_hash VARCHAR(255),
@@ -776,7 +776,7 @@ CREATE PROCEDURE [stp_ecommerce_incluir](OUT p_id INT,
     IN p_cie_status SMALLINT,
     IN p_cie_transacao VARCHAR(255),
     IN p_cie_cartao_mascarado VARCHAR(255),
-    IN p_cie_valor DOUBLE,
+    IN p_cie_valor DECIMAL(18,2),
     IN p_cie_parcelas SMALLINT,
     IN p_cie_cartao_token VARCHAR(255),
     IN p_cie_cartao_hash VARCHAR(255),
@@ -790,7 +790,7 @@ CREATE PROCEDURE [stp_ecommerce_incluir](OUT p_id INT,
     IN p_erd_status SMALLINT,
     IN p_erd_transacao VARCHAR(255),
     IN p_erd_cartao_mascarado VARCHAR(255),
-    IN p_erd_valor DOUBLE,
+    IN p_erd_valor DECIMAL(18,2),
     IN p_erd_parcelas SMALLINT,
     IN p_erd_cartao_token VARCHAR(255),
     IN p_erd_bandeira SMALLINT,
@@ -803,17 +803,17 @@ CREATE PROCEDURE [stp_ecommerce_incluir](OUT p_id INT,
     IN p_gmp_cliente VARCHAR(255),
     IN p_gmp_token VARCHAR(255),
     IN p_gmp_transacao VARCHAR(255),
-    IN p_gmp_valor DOUBLE,
+    IN p_gmp_valor DECIMAL(18,2),
     IN p_gmp_comissao DOUBLE,
     IN p_ttp_status VARCHAR(255),
     IN p_ttp_descricao VARCHAR(255),
     IN p_ttp_aluno_token VARCHAR(255),
-    IN p_ttp_valor DOUBLE,
+    IN p_ttp_valor DECIMAL(18,2),
     IN p_ttp_comissao DOUBLE,
     IN p_gtn_status SMALLINT,
     IN p_gtn_transacao VARCHAR(255),
     IN p_gtn_cartao_mascarado VARCHAR(255),
-    IN p_gtn_valor DOUBLE,
+    IN p_gtn_valor DECIMAL(18,2),
     IN p_gtn_parcelas SMALLINT,
     IN p_gtn_cartao_token VARCHAR(255),
     IN p_gtn_cartao_hash VARCHAR(255),
@@ -828,7 +828,7 @@ CREATE PROCEDURE [stp_ecommerce_incluir](OUT p_id INT,
     IN p_mpg_ordem VARCHAR(255),
     IN p_mpg_referencia VARCHAR(255),
     IN p_mpg_cartao_mascarado VARCHAR(255),
-    IN p_mpg_valor DOUBLE,
+    IN p_mpg_valor DECIMAL(18,2),
     IN p_mpg_parcelas SMALLINT,
     IN p_mpg_cartao_token VARCHAR(255),
     IN p_mpg_cartao_hash VARCHAR(255),
@@ -840,11 +840,11 @@ CREATE PROCEDURE [stp_ecommerce_incluir](OUT p_id INT,
     IN p_mpg_portador VARCHAR(255),
     IN p_asa_cliente VARCHAR(255),
     IN p_asa_tipo SMALLINT,
-    IN p_asa_valor DOUBLE,
+    IN p_asa_valor DECIMAL(18,2),
     IN p_asa_data_vencimento DATE,
     IN p_asa_descricao VARCHAR(255),
     IN p_asa_parcelas SMALLINT,
-    IN p_asa_valor_parcela DOUBLE,
+    IN p_asa_valor_parcela DECIMAL(18,2),
     IN p_asa_desconto DOUBLE,
     IN p_asa_juros DOUBLE,
     IN p_asa_multa DOUBLE,
@@ -861,7 +861,7 @@ CREATE PROCEDURE [stp_ecommerce_incluir](OUT p_id INT,
     IN p_asa_transacao VARCHAR(255),
     IN p_asa_transacao_status SMALLINT,
     IN p_asa_cobranca_status SMALLINT,
-    IN p_cora_valor DOUBLE,
+    IN p_cora_valor DECIMAL(18,2),
     IN p_cora_nome_servico VARCHAR(255),
     IN p_cora_data_vencimento DATE,
     IN p_cora_multa DOUBLE,
@@ -873,7 +873,7 @@ CREATE PROCEDURE [stp_ecommerce_incluir](OUT p_id INT,
     IN p_cora_status SMALLINT,
     IN p_cora_url_boleto VARCHAR(1024),
     IN p_cora_pix_copia_cola VARCHAR(1024),
-    IN p_bbp_valor DOUBLE,
+    IN p_bbp_valor DECIMAL(18,2),
     IN p_bbp_status SMALLINT,
     IN p_bbp_data_vencimento DATE,
     IN p_bbp_multa DOUBLE,
@@ -909,7 +909,7 @@ CREATE PROCEDURE [stp_ecommerce_alterar](IN p_id INT,
     IN p_pgm_status SMALLINT,
     IN p_pgm_transacao VARCHAR(255),
     IN p_pgm_cartao_mascarado VARCHAR(255),
-    IN p_pgm_valor DOUBLE,
+    IN p_pgm_valor DECIMAL(18,2),
     IN p_pgm_parcelas SMALLINT,
     IN p_pgm_cartao_token VARCHAR(255),
     IN p_pgm_cartao_hash VARCHAR(255),
@@ -922,7 +922,7 @@ CREATE PROCEDURE [stp_ecommerce_alterar](IN p_id INT,
     IN p_cie_status SMALLINT,
     IN p_cie_transacao VARCHAR(255),
     IN p_cie_cartao_mascarado VARCHAR(255),
-    IN p_cie_valor DOUBLE,
+    IN p_cie_valor DECIMAL(18,2),
     IN p_cie_parcelas SMALLINT,
     IN p_cie_cartao_token VARCHAR(255),
     IN p_cie_cartao_hash VARCHAR(255),
@@ -936,7 +936,7 @@ CREATE PROCEDURE [stp_ecommerce_alterar](IN p_id INT,
     IN p_erd_status SMALLINT,
     IN p_erd_transacao VARCHAR(255),
     IN p_erd_cartao_mascarado VARCHAR(255),
-    IN p_erd_valor DOUBLE,
+    IN p_erd_valor DECIMAL(18,2),
     IN p_erd_parcelas SMALLINT,
     IN p_erd_cartao_token VARCHAR(255),
     IN p_erd_bandeira SMALLINT,
@@ -949,17 +949,17 @@ CREATE PROCEDURE [stp_ecommerce_alterar](IN p_id INT,
     IN p_gmp_cliente VARCHAR(255),
     IN p_gmp_token VARCHAR(255),
     IN p_gmp_transacao VARCHAR(255),
-    IN p_gmp_valor DOUBLE,
+    IN p_gmp_valor DECIMAL(18,2),
     IN p_gmp_comissao DOUBLE,
     IN p_ttp_status VARCHAR(255),
     IN p_ttp_descricao VARCHAR(255),
     IN p_ttp_aluno_token VARCHAR(255),
-    IN p_ttp_valor DOUBLE,
+    IN p_ttp_valor DECIMAL(18,2),
     IN p_ttp_comissao DOUBLE,
     IN p_gtn_status SMALLINT,
     IN p_gtn_transacao VARCHAR(255),
     IN p_gtn_cartao_mascarado VARCHAR(255),
-    IN p_gtn_valor DOUBLE,
+    IN p_gtn_valor DECIMAL(18,2),
     IN p_gtn_parcelas SMALLINT,
     IN p_gtn_cartao_token VARCHAR(255),
     IN p_gtn_cartao_hash VARCHAR(255),
@@ -974,7 +974,7 @@ CREATE PROCEDURE [stp_ecommerce_alterar](IN p_id INT,
     IN p_mpg_ordem VARCHAR(255),
     IN p_mpg_referencia VARCHAR(255),
     IN p_mpg_cartao_mascarado VARCHAR(255),
-    IN p_mpg_valor DOUBLE,
+    IN p_mpg_valor DECIMAL(18,2),
     IN p_mpg_parcelas SMALLINT,
     IN p_mpg_cartao_token VARCHAR(255),
     IN p_mpg_cartao_hash VARCHAR(255),
@@ -986,11 +986,11 @@ CREATE PROCEDURE [stp_ecommerce_alterar](IN p_id INT,
     IN p_mpg_portador VARCHAR(255),
     IN p_asa_cliente VARCHAR(255),
     IN p_asa_tipo SMALLINT,
-    IN p_asa_valor DOUBLE,
+    IN p_asa_valor DECIMAL(18,2),
     IN p_asa_data_vencimento DATE,
     IN p_asa_descricao VARCHAR(255),
     IN p_asa_parcelas SMALLINT,
-    IN p_asa_valor_parcela DOUBLE,
+    IN p_asa_valor_parcela DECIMAL(18,2),
     IN p_asa_desconto DOUBLE,
     IN p_asa_juros DOUBLE,
     IN p_asa_multa DOUBLE,
@@ -1007,7 +1007,7 @@ CREATE PROCEDURE [stp_ecommerce_alterar](IN p_id INT,
     IN p_asa_transacao VARCHAR(255),
     IN p_asa_transacao_status SMALLINT,
     IN p_asa_cobranca_status SMALLINT,
-    IN p_cora_valor DOUBLE,
+    IN p_cora_valor DECIMAL(18,2),
     IN p_cora_nome_servico VARCHAR(255),
     IN p_cora_data_vencimento DATE,
     IN p_cora_multa DOUBLE,
@@ -1019,7 +1019,7 @@ CREATE PROCEDURE [stp_ecommerce_alterar](IN p_id INT,
     IN p_cora_status SMALLINT,
     IN p_cora_url_boleto VARCHAR(1024),
     IN p_cora_pix_copia_cola VARCHAR(1024),
-    IN p_bbp_valor DOUBLE,
+    IN p_bbp_valor DECIMAL(18,2),
     IN p_bbp_status SMALLINT,
     IN p_bbp_data_vencimento DATE,
     IN p_bbp_multa DOUBLE,
@@ -1298,13 +1298,13 @@ END//
 -- Plan values: the monthly fee is the sum of the active MENSALIDADE items (classe 2), the fee the
 -- sum of the TAXA items (classe 3), each item counted with its factor (1 when unset); the
 -- instalments are the most any monthly item is split into.
-CREATE FUNCTION [stf_plano_obter_mensalidade](p_plano_id INT) RETURNS DOUBLE READS SQL DATA
+CREATE FUNCTION [stf_plano_obter_mensalidade](p_plano_id INT) RETURNS DECIMAL(18,2) READS SQL DATA
 BEGIN
   RETURN (SELECT SUM([valor] * IFNULL(NULLIF([fator], 0), 1)) FROM [comercial].[tbl_plano_item]
            WHERE [plano_id] = p_plano_id AND [status] = 'AT' AND [classe] = 2);
 END//
 
-CREATE FUNCTION [stf_plano_obter_taxa](p_plano_id INT) RETURNS DOUBLE READS SQL DATA
+CREATE FUNCTION [stf_plano_obter_taxa](p_plano_id INT) RETURNS DECIMAL(18,2) READS SQL DATA
 BEGIN
   RETURN (SELECT SUM([valor] * IFNULL(NULLIF([fator], 0), 1)) FROM [comercial].[tbl_plano_item]
            WHERE [plano_id] = p_plano_id AND [status] = 'AT' AND [classe] = 3);
@@ -1318,14 +1318,14 @@ END//
 
 -- Contract values, from its items (by the class of the plan item they came from) and from the
 -- financeiro movements and receivables that carry the contract id.
-CREATE FUNCTION [stf_contrato_valor_mensalidade](p_contrato_id INT, p_data DATE) RETURNS DOUBLE READS SQL DATA
+CREATE FUNCTION [stf_contrato_valor_mensalidade](p_contrato_id INT, p_data DATE) RETURNS DECIMAL(18,2) READS SQL DATA
 BEGIN
   RETURN (SELECT SUM(I.[valor]) FROM [comercial].[tbl_contrato_item] AS I
             LEFT JOIN [comercial].[tbl_plano_item] AS P ON P.[id] = I.[plano_item_id]
            WHERE I.[contrato_id] = p_contrato_id AND I.[status] IN ('AT', 'PD') AND IFNULL(P.[classe], 2) = 2 AND I.[valor] > 0);
 END//
 
-CREATE FUNCTION [stf_contrato_valor_taxas](p_contrato_id INT) RETURNS DOUBLE READS SQL DATA
+CREATE FUNCTION [stf_contrato_valor_taxas](p_contrato_id INT) RETURNS DECIMAL(18,2) READS SQL DATA
 BEGIN
   RETURN (SELECT SUM(I.[valor]) FROM [comercial].[tbl_contrato_item] AS I
            INNER JOIN [comercial].[tbl_plano_item] AS P ON P.[id] = I.[plano_item_id]
@@ -1333,7 +1333,7 @@ BEGIN
 END//
 
 -- Discounts are the items with a negative value.
-CREATE FUNCTION [stf_contrato_valor_desconto](p_contrato_id INT) RETURNS DOUBLE READS SQL DATA
+CREATE FUNCTION [stf_contrato_valor_desconto](p_contrato_id INT) RETURNS DECIMAL(18,2) READS SQL DATA
 BEGIN
   RETURN (SELECT SUM(-I.[valor]) FROM [comercial].[tbl_contrato_item] AS I
            WHERE I.[contrato_id] = p_contrato_id AND I.[status] IN ('AT', 'PD') AND I.[valor] < 0);
@@ -1354,23 +1354,23 @@ BEGIN
             (SELECT COUNT(*) FROM [financeiro].[tbl_movimento] WHERE [contrato_id] = p_contrato_id AND [status] = 'AT' AND [saldo] > 0), 0);
 END//
 
-CREATE FUNCTION [stf_contrato_valor_bruto_pago](p_contrato_id INT) RETURNS DOUBLE READS SQL DATA
+CREATE FUNCTION [stf_contrato_valor_bruto_pago](p_contrato_id INT) RETURNS DECIMAL(18,2) READS SQL DATA
 BEGIN
   RETURN (SELECT SUM([valor]) FROM [financeiro].[tbl_movimento] WHERE [contrato_id] = p_contrato_id AND [status] = 'AT');
 END//
 
 -- Paid is the gross amount less what is still owed on it.
-CREATE FUNCTION [stf_contrato_valor_pago](p_contrato_id INT) RETURNS DOUBLE READS SQL DATA
+CREATE FUNCTION [stf_contrato_valor_pago](p_contrato_id INT) RETURNS DECIMAL(18,2) READS SQL DATA
 BEGIN
   RETURN (SELECT SUM([valor] - IFNULL([saldo], 0)) FROM [financeiro].[tbl_movimento] WHERE [contrato_id] = p_contrato_id AND [status] = 'AT');
 END//
 
-CREATE FUNCTION [stf_contrato_valor_saldo_vale](p_contrato_id INT) RETURNS DOUBLE READS SQL DATA
+CREATE FUNCTION [stf_contrato_valor_saldo_vale](p_contrato_id INT) RETURNS DECIMAL(18,2) READS SQL DATA
 BEGIN
   RETURN (SELECT SUM([saldo]) FROM [financeiro].[tbl_movimento] WHERE [contrato_id] = p_contrato_id AND [status] = 'AT' AND [saldo] > 0);
 END//
 
-CREATE FUNCTION [stf_contrato_valor_baixado](p_contrato_id INT) RETURNS DOUBLE READS SQL DATA
+CREATE FUNCTION [stf_contrato_valor_baixado](p_contrato_id INT) RETURNS DECIMAL(18,2) READS SQL DATA
 BEGIN
   RETURN (SELECT SUM([valor]) FROM [financeiro].[tbl_recebimento] WHERE [contrato_id] = p_contrato_id AND [status] = 'BX');
 END//
@@ -1432,7 +1432,7 @@ BEGIN
 END//
 
 CREATE PROCEDURE [stp_plano_item_validar](IN p_action SMALLINT, IN p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255),
-    IN p_plano_id INT, IN p_descricao VARCHAR(255), IN p_valor DOUBLE, IN p_fator SMALLINT, IN p_parcelas SMALLINT,
+    IN p_plano_id INT, IN p_descricao VARCHAR(255), IN p_valor DECIMAL(18,2), IN p_fator SMALLINT, IN p_parcelas SMALLINT,
     IN p_classe SMALLINT, IN p_codigo_externo VARCHAR(25), IN p_parcela SMALLINT)
 BEGIN
   IF IFNULL(TRIM(p_descricao), '') = '' THEN
@@ -1598,8 +1598,8 @@ CREATE PROCEDURE [stp_contrato_cobranca_cobrar](IN p_auditoria VARCHAR(255), IN 
 BEGIN
   SELECT R.[id] AS [recebimento_id], R.[empresa_id], IFNULL(R.[tentativas], 0) AS [tentativas], P.[cobranca] AS [tipo_cobranca],
          CAST(1 AS UNSIGNED) AS [use_cobranca], R.[contrato_id], R.[valor], R.[data_vencimento], R.[movimento_id],
-         CAST(NULL AS CHAR) AS [msg_cobranca], CAST(NULL AS DOUBLE) AS [valor_limite_baixa_auto_recorrente],
-         CAST(NULL AS DOUBLE) AS [valor_limite_baixa_auto_carnet], CAST(NULL AS SIGNED) AS [limite_reten_manual], CAST(NULL AS SIGNED) AS [qtd_reten_manual_hoje],
+         CAST(NULL AS CHAR) AS [msg_cobranca], CAST(NULL AS DECIMAL(18,2)) AS [valor_limite_baixa_auto_recorrente],
+         CAST(NULL AS DECIMAL(18,2)) AS [valor_limite_baixa_auto_carnet], CAST(NULL AS SIGNED) AS [limite_reten_manual], CAST(NULL AS SIGNED) AS [qtd_reten_manual_hoje],
          E.[nome] AS [empresa_nome], E.[empresa_grupo_id], E.[telefone] AS [empresa_telefone], E.[email] AS [empresa_email],
          E.[smtp] AS [empresa_smtp], E.[smss] AS [empresa_smss], A.[codigo] AS [matricula], A.[nome] AS [aluno_nome], A.[email], A.[tel_celular]
     FROM [financeiro].[tbl_recebimento] AS R

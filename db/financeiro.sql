@@ -92,7 +92,7 @@ CREATE TABLE [tbl_taxa] (
   [codigo_externo] VARCHAR(25) NULL,
   [empresa_id] INT NULL,
   [descricao] VARCHAR(255) NULL,
-  [valor] DOUBLE NULL,
+  [valor] DECIMAL(18,2) NULL,
   [tipo] SMALLINT NULL,
   [opcao] SMALLINT NULL,
   [conta_financeira_id] INT NULL,
@@ -166,7 +166,7 @@ CREATE TABLE [tbl_movimento] (
   [especie_id] INT NULL,
   [operacao_id] INT NULL,
   [data_movimento] DATETIME NULL,
-  [valor] DOUBLE NULL,
+  [valor] DECIMAL(18,2) NULL,
   [parcela] SMALLINT NULL,
   [parcela_vencimento] DATE NULL,
   [parcelas] SMALLINT NULL,
@@ -180,11 +180,11 @@ CREATE TABLE [tbl_movimento] (
   [cartao_bandeira_id] INT NULL,
   [cartao_validade] DATE NULL,
   [contrato_id] INT NULL,
-  [saldo] DOUBLE NULL,
+  [saldo] DECIMAL(18,2) NULL,
   [taxa_id] INT NULL,
   [transacao] VARCHAR(25) NULL,
   [parcela_compensacao] DATE NULL,
-  [saldo_compensacao] DOUBLE NULL,
+  [saldo_compensacao] DECIMAL(18,2) NULL,
   [consultor_id] INT NULL,
   [data_baixa] DATE NULL,
   [personal_id] INT NULL,
@@ -204,7 +204,7 @@ CREATE TABLE [tbl_recebimento] (
   [tipo_documento_id] INT NULL,
   [parcela] INT NULL,
   [parcelas] INT NULL,
-  [valor] DOUBLE NULL,
+  [valor] DECIMAL(18,2) NULL,
   [observacao] VARCHAR(2048) NULL,
   [contrato_id] INT NULL,
   [aluno_id] INT NULL,
@@ -232,7 +232,7 @@ CREATE TABLE [tbl_pagamento] (
   [tipo_documento_id] INT NULL,
   [parcela] SMALLINT NULL,
   [parcelas] SMALLINT NULL,
-  [valor] DOUBLE NULL,
+  [valor] DECIMAL(18,2) NULL,
   [observacao] VARCHAR(255) NULL,
   [movimento_id] INT NULL,
   [fornecedor_id] INT NULL,
@@ -263,7 +263,7 @@ CREATE TABLE [tbl_extrato] (
   [fornecedor_id] INT NULL,
   [data_lancto] DATETIME NULL,
   [descricao] VARCHAR(255) NULL,
-  [valor] DOUBLE NULL,
+  [valor] DECIMAL(18,2) NULL,
   [documento] VARCHAR(255) NULL,
   [codigo_externo] VARCHAR(25) NULL,
   [tipo_documento_id] INT NULL,
@@ -538,7 +538,7 @@ CREATE PROCEDURE [stp_taxa_incluir](OUT p_id INT,
     IN p_codigo_externo VARCHAR(25),
     IN p_empresa_id INT,
     IN p_descricao VARCHAR(255),
-    IN p_valor DOUBLE,
+    IN p_valor DECIMAL(18,2),
     IN p_tipo SMALLINT,
     IN p_opcao SMALLINT,
     IN p_conta_financeira_id INT,
@@ -555,7 +555,7 @@ CREATE PROCEDURE [stp_taxa_alterar](IN p_id INT,
     IN p_codigo_externo VARCHAR(25),
     IN p_empresa_id INT,
     IN p_descricao VARCHAR(255),
-    IN p_valor DOUBLE,
+    IN p_valor DECIMAL(18,2),
     IN p_tipo SMALLINT,
     IN p_opcao SMALLINT,
     IN p_conta_financeira_id INT,
@@ -775,7 +775,7 @@ CREATE PROCEDURE [stp_movimento_incluir](OUT p_id INT,
     IN p_especie_id INT,
     IN p_operacao_id INT,
     IN p_data_movimento DATETIME,
-    IN p_valor DOUBLE,
+    IN p_valor DECIMAL(18,2),
     IN p_parcela SMALLINT,
     IN p_parcela_vencimento DATE,
     IN p_parcelas SMALLINT,
@@ -789,11 +789,11 @@ CREATE PROCEDURE [stp_movimento_incluir](OUT p_id INT,
     IN p_cartao_bandeira_id INT,
     IN p_cartao_validade DATE,
     IN p_contrato_id INT,
-    IN p_saldo DOUBLE,
+    IN p_saldo DECIMAL(18,2),
     IN p_taxa_id INT,
     IN p_transacao VARCHAR(25),
     IN p_parcela_compensacao DATE,
-    IN p_saldo_compensacao DOUBLE,
+    IN p_saldo_compensacao DECIMAL(18,2),
     IN p_consultor_id INT,
     IN p_data_baixa DATE,
     IN p_personal_id INT,
@@ -815,7 +815,7 @@ CREATE PROCEDURE [stp_movimento_alterar](IN p_id INT,
     IN p_especie_id INT,
     IN p_operacao_id INT,
     IN p_data_movimento DATETIME,
-    IN p_valor DOUBLE,
+    IN p_valor DECIMAL(18,2),
     IN p_parcela SMALLINT,
     IN p_parcela_vencimento DATE,
     IN p_parcelas SMALLINT,
@@ -829,11 +829,11 @@ CREATE PROCEDURE [stp_movimento_alterar](IN p_id INT,
     IN p_cartao_bandeira_id INT,
     IN p_cartao_validade DATE,
     IN p_contrato_id INT,
-    IN p_saldo DOUBLE,
+    IN p_saldo DECIMAL(18,2),
     IN p_taxa_id INT,
     IN p_transacao VARCHAR(25),
     IN p_parcela_compensacao DATE,
-    IN p_saldo_compensacao DOUBLE,
+    IN p_saldo_compensacao DECIMAL(18,2),
     IN p_consultor_id INT,
     IN p_data_baixa DATE,
     IN p_personal_id INT,
@@ -900,7 +900,7 @@ CREATE PROCEDURE [stp_recebimento_incluir](OUT p_id INT,
     IN p_tipo_documento_id INT,
     IN p_parcela INT,
     IN p_parcelas INT,
-    IN p_valor DOUBLE,
+    IN p_valor DECIMAL(18,2),
     IN p_observacao VARCHAR(2048),
     IN p_contrato_id INT,
     IN p_aluno_id INT,
@@ -931,7 +931,7 @@ CREATE PROCEDURE [stp_recebimento_alterar](IN p_id INT,
     IN p_tipo_documento_id INT,
     IN p_parcela INT,
     IN p_parcelas INT,
-    IN p_valor DOUBLE,
+    IN p_valor DECIMAL(18,2),
     IN p_observacao VARCHAR(2048),
     IN p_contrato_id INT,
     IN p_aluno_id INT,
@@ -989,7 +989,7 @@ CREATE PROCEDURE [stp_pagamento_incluir](OUT p_id INT,
     IN p_tipo_documento_id INT,
     IN p_parcela SMALLINT,
     IN p_parcelas SMALLINT,
-    IN p_valor DOUBLE,
+    IN p_valor DECIMAL(18,2),
     IN p_observacao VARCHAR(255),
     IN p_movimento_id INT,
     IN p_fornecedor_id INT,
@@ -1015,7 +1015,7 @@ CREATE PROCEDURE [stp_pagamento_alterar](IN p_id INT,
     IN p_tipo_documento_id INT,
     IN p_parcela SMALLINT,
     IN p_parcelas SMALLINT,
-    IN p_valor DOUBLE,
+    IN p_valor DECIMAL(18,2),
     IN p_observacao VARCHAR(255),
     IN p_movimento_id INT,
     IN p_fornecedor_id INT,
@@ -1096,7 +1096,7 @@ CREATE PROCEDURE [stp_extrato_incluir](OUT p_id INT,
     IN p_fornecedor_id INT,
     IN p_data_lancto DATETIME,
     IN p_descricao VARCHAR(255),
-    IN p_valor DOUBLE,
+    IN p_valor DECIMAL(18,2),
     IN p_documento VARCHAR(255),
     IN p_codigo_externo VARCHAR(25),
     IN p_tipo_documento_id INT,
@@ -1119,7 +1119,7 @@ CREATE PROCEDURE [stp_extrato_alterar](IN p_id INT,
     IN p_fornecedor_id INT,
     IN p_data_lancto DATETIME,
     IN p_descricao VARCHAR(255),
-    IN p_valor DOUBLE,
+    IN p_valor DECIMAL(18,2),
     IN p_documento VARCHAR(255),
     IN p_codigo_externo VARCHAR(25),
     IN p_tipo_documento_id INT,
@@ -1534,7 +1534,7 @@ END//
 
 -- An expense taken from the session can not exceed the cash it holds.
 CREATE PROCEDURE [stp_caixa_movimento_calcular](IN p_empresa_id INT, IN p_data_lancto DATE, IN p_hora_lancto SMALLINT,
-    IN p_operador_id INT, IN p_valor_despesa DOUBLE)
+    IN p_operador_id INT, IN p_valor_despesa DECIMAL(18,2))
 BEGIN
   IF IFNULL(p_valor_despesa, 0) > (SELECT IFNULL(SUM(M.[valor]), 0) FROM [tbl_movimento] AS M
                                     INNER JOIN [tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id] AND F.[prefixo] = 'DIN'
@@ -1569,11 +1569,11 @@ END//
 -- of another movement can not exceed its balance.
 CREATE PROCEDURE [stp_movimento_validar](IN p_action VARCHAR(255), IN p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255),
     IN p_codigo_externo VARCHAR(25), IN p_empresa_id INT, IN p_funcionario_id INT, IN p_aluno_id INT, IN p_movimento_id INT,
-    IN p_especie_id INT, IN p_operacao_id INT, IN p_data_movimento DATETIME, IN p_valor DOUBLE, IN p_parcela SMALLINT,
+    IN p_especie_id INT, IN p_operacao_id INT, IN p_data_movimento DATETIME, IN p_valor DECIMAL(18,2), IN p_parcela SMALLINT,
     IN p_parcela_vencimento DATE, IN p_parcelas SMALLINT, IN p_cheque_numero VARCHAR(25), IN p_cheque_banco_id INT,
     IN p_cheque_banco_agencia VARCHAR(10), IN p_cheque_banco_conta VARCHAR(25), IN p_observacao VARCHAR(255), IN p_cartao_numero VARCHAR(255),
-    IN p_cartao_operadora_id INT, IN p_cartao_bandeira_id INT, IN p_cartao_validade DATE, IN p_contrato_id INT, IN p_saldo DOUBLE,
-    IN p_taxa_id INT, IN p_transacao VARCHAR(25), IN p_parcela_compensacao DATE, IN p_saldo_compensacao DOUBLE, IN p_consultor_id INT,
+    IN p_cartao_operadora_id INT, IN p_cartao_bandeira_id INT, IN p_cartao_validade DATE, IN p_contrato_id INT, IN p_saldo DECIMAL(18,2),
+    IN p_taxa_id INT, IN p_transacao VARCHAR(25), IN p_parcela_compensacao DATE, IN p_saldo_compensacao DECIMAL(18,2), IN p_consultor_id INT,
     IN p_data_baixa DATE, IN p_personal_id INT, IN p_bol_url_pdf VARCHAR(1536))
 BEGIN
   IF p_operacao_id IS NULL THEN
@@ -1591,7 +1591,7 @@ END//
 -- A movement's balance: its value less the active movements that pay it.
 CREATE PROCEDURE [stp_movimento_saldo_recalcular](IN p_movimento_id INT, IN p_auditoria VARCHAR(255), IN p_operador_id INT)
 BEGIN
-  DECLARE v_pago DOUBLE;
+  DECLARE v_pago DECIMAL(18,2);
   SELECT IFNULL(SUM([valor]), 0) INTO v_pago FROM [tbl_movimento] WHERE [movimento_id] = p_movimento_id AND [status] = 'AT';
   UPDATE [tbl_movimento] SET [saldo] = GREATEST(0, [valor] - v_pago), [auditoria] = p_auditoria WHERE [id] = p_movimento_id;
 END//
@@ -1666,8 +1666,8 @@ END//
 CREATE PROCEDURE [stp_recebimento_parcelar](IN p_recebimento_id INT, IN p_opcao SMALLINT)
 BEGIN
   DECLARE v_parcelas INT;
-  DECLARE v_valor DOUBLE;
-  DECLARE v_total DOUBLE;
+  DECLARE v_valor DECIMAL(18,2);
+  DECLARE v_total DECIMAL(18,2);
   DECLARE i INT DEFAULT 2;
   SELECT GREATEST(IFNULL([parcelas], 1), 1), [valor], [valor] INTO v_parcelas, v_valor, v_total FROM [tbl_recebimento] WHERE [id] = p_recebimento_id;
   IF p_opcao = 2 THEN
@@ -1691,8 +1691,8 @@ END//
 CREATE PROCEDURE [stp_pagamento_parcelar](IN p_pagamento_id INT, IN p_opcao SMALLINT)
 BEGIN
   DECLARE v_parcelas INT;
-  DECLARE v_valor DOUBLE;
-  DECLARE v_total DOUBLE;
+  DECLARE v_valor DECIMAL(18,2);
+  DECLARE v_total DECIMAL(18,2);
   DECLARE i INT DEFAULT 2;
   SELECT GREATEST(IFNULL([parcelas], 1), 1), [valor], [valor] INTO v_parcelas, v_valor, v_total FROM [tbl_pagamento] WHERE [id] = p_pagamento_id;
   IF p_opcao = 2 THEN
@@ -1716,7 +1716,7 @@ END//
 -- due date, value, instalment and debtor), other than itself; NULL when none.
 CREATE PROCEDURE [stp_recebimento_verificar](IN p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255), IN p_codigo_externo VARCHAR(25),
     IN p_empresa_id INT, IN p_operador_id INT, IN p_data_emissao DATETIME, IN p_data_baixa DATETIME, IN p_data_vencimento DATE,
-    IN p_tipo_documento_id INT, IN p_parcela INT, IN p_parcelas INT, IN p_valor DOUBLE, IN p_observacao VARCHAR(2048), IN p_contrato_id INT,
+    IN p_tipo_documento_id INT, IN p_parcela INT, IN p_parcelas INT, IN p_valor DECIMAL(18,2), IN p_observacao VARCHAR(2048), IN p_contrato_id INT,
     IN p_aluno_id INT, IN p_tentativas INT, IN p_data_ult_tentativa DATETIME, IN p_movimento_id INT, IN p_ecommerce_id INT,
     IN p_fornecedor_id INT, IN p_conta_financeira_id INT, IN p_centro_id INT, IN p_conta_bancaria_id INT, IN p_extrato_id INT)
 BEGIN
@@ -1731,7 +1731,7 @@ END//
 
 CREATE PROCEDURE [stp_pagamento_verificar](IN p_id INT, IN p_auditoria VARCHAR(255), IN p_codigo_externo VARCHAR(25), IN p_status VARCHAR(2),
     IN p_empresa_id INT, IN p_operador_id INT, IN p_data_emissao DATETIME, IN p_data_baixa DATETIME, IN p_data_vencimento DATETIME,
-    IN p_tipo_documento_id INT, IN p_parcela SMALLINT, IN p_parcelas SMALLINT, IN p_valor DOUBLE, IN p_observacao VARCHAR(255),
+    IN p_tipo_documento_id INT, IN p_parcela SMALLINT, IN p_parcelas SMALLINT, IN p_valor DECIMAL(18,2), IN p_observacao VARCHAR(255),
     IN p_movimento_id INT, IN p_fornecedor_id INT, IN p_conta_financeira_id INT, IN p_centro_id INT, IN p_conta_bancaria_id INT, IN p_extrato_id INT)
 BEGIN
   SELECT [id] FROM [tbl_pagamento]

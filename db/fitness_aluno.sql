@@ -2015,7 +2015,7 @@ BEGIN
 END//
 
 -- Club membership of the student (the charges are written by the caller).
-CREATE PROCEDURE [stp_aluno_ativar_clube](IN p_auditoria VARCHAR(255), IN p_aluno_id INT, IN p_funcionario_id INT, IN p_observacao VARCHAR(1024), IN p_valor DOUBLE)
+CREATE PROCEDURE [stp_aluno_ativar_clube](IN p_auditoria VARCHAR(255), IN p_aluno_id INT, IN p_funcionario_id INT, IN p_observacao VARCHAR(1024), IN p_valor DECIMAL(18,2))
 BEGIN
   UPDATE [comercial].[tbl_contrato] SET [clube] = 1, [auditoria] = p_auditoria
    WHERE [id] = (SELECT [ult_contrato_id] FROM [fitness].[tbl_aluno] WHERE [id] = p_aluno_id);
@@ -2025,7 +2025,7 @@ END//
 
 -- AlunoPst.Cancelar: the student's active contract (or p_contrato_id) is cancelled at the date;
 -- returns the transaction text.
-CREATE PROCEDURE [stp_aluno_cancelar](IN p_aluno_id INT, IN p_auditoria VARCHAR(255), IN p_data_cancelamento DATE, IN p_valor_canc DOUBLE,
+CREATE PROCEDURE [stp_aluno_cancelar](IN p_aluno_id INT, IN p_auditoria VARCHAR(255), IN p_data_cancelamento DATE, IN p_valor_canc DECIMAL(18,2),
   IN p_autorizador_id INT, IN p_observacao VARCHAR(1024), IN p_contrato_id INT, IN p_use_historico BIT)
 BEGIN
   IF NOT EXISTS (SELECT 1 FROM [comercial].[tbl_contrato] WHERE [aluno_id] = p_aluno_id AND [status] = 'AT'

@@ -91,7 +91,7 @@ namespace Academia.Screens.Tests
                 Campo<Control>(Movimentos, "txtValor").Text = "130,00";
                 Movimentos.Executar();
             }
-            Assert.Equal("120|120|130|130", Escalar("SELECT GROUP_CONCAT(CONCAT([valor], '|', [saldo]) ORDER BY [id] SEPARATOR '|') FROM [financeiro].[tbl_movimento] WHERE [id] IN (@p0, @p1)", Parcelas[0], Parcelas[1]));
+            Assert.Equal("120.00|120.00|130.00|130.00", Escalar("SELECT GROUP_CONCAT(CONCAT([valor], '|', [saldo]) ORDER BY [id] SEPARATOR '|') FROM [financeiro].[tbl_movimento] WHERE [id] IN (@p0, @p1)", Parcelas[0], Parcelas[1]));
         }
     }
 }

@@ -2353,9 +2353,10 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
             //'Converte o tipo de acordo com o tipo enviado ou onde será definido o valor resultante
             else
             {
-                // The value becomes a float when T is decimal or the value is float or double; the
-                // final cast then needs T to be float, or it throws InvalidCastException.
-                if (typeof(T).Equals(typeof(System.Decimal)) || Value.GetType().Equals(typeof(System.Single)) || Value.GetType().Equals(typeof(System.Double)))
+                // The value becomes a float when T is decimal or the value is float, double or decimal
+                // (the money columns); the final cast then needs T to be float, or it throws
+                // InvalidCastException.
+                if (typeof(T).Equals(typeof(System.Decimal)) || Value.GetType().Equals(typeof(System.Single)) || Value.GetType().Equals(typeof(System.Double)) || Value.GetType().Equals(typeof(System.Decimal)))
                 {
                     Ret = System.Convert.ToSingle(Value);
                 }
