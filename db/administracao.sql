@@ -88,7 +88,7 @@ CREATE TABLE [tbl_funcionario] (
   [tel_recado] VARCHAR(25) NULL,
   [tel_celular] VARCHAR(25) NULL,
   [codigo_acesso] VARCHAR(25) NULL,
-  [meta_faturamento] DOUBLE NULL,
+  [meta_faturamento] DECIMAL(18,2) NULL,
   [meta_conversao] DOUBLE NULL,
   [meta_retencao] DOUBLE NULL,
   [endereco] VARCHAR(255) NULL,
@@ -736,7 +736,7 @@ CREATE PROCEDURE [stp_funcionario_incluir](OUT p_id INT, IN p_status VARCHAR(2),
   IN p_usuario VARCHAR(255), IN p_senha VARCHAR(255), IN p_email VARCHAR(255), IN p_codigo_externo VARCHAR(25), IN p_foto_id INT, IN p_recebe_avaliacao VARCHAR(1),
   IN p_codigo VARCHAR(25), IN p_grupo_id INT, IN p_biometria_1 TEXT, IN p_biometria_2 TEXT, IN p_acesso_biometria BIT, IN p_abrangencia SMALLINT,
   IN p_data_nascimento DATE, IN p_tel_residencia VARCHAR(255), IN p_tel_recado VARCHAR(25), IN p_tel_celular VARCHAR(25), IN p_codigo_acesso VARCHAR(25),
-  IN p_meta_faturamento DOUBLE, IN p_meta_conversao DOUBLE, IN p_meta_retencao DOUBLE, IN p_endereco VARCHAR(255), IN p_observacao TEXT, IN p_token_fcm VARCHAR(1024),
+  IN p_meta_faturamento DECIMAL(18,2), IN p_meta_conversao DOUBLE, IN p_meta_retencao DOUBLE, IN p_endereco VARCHAR(255), IN p_observacao TEXT, IN p_token_fcm VARCHAR(1024),
   IN p_url_meet VARCHAR(1024), IN p_data_limite_acesso DATETIME, IN p_cpf VARCHAR(25), IN p_uf VARCHAR(2), IN p_responsavel_nome VARCHAR(255), IN p_conselho VARCHAR(255),
   IN p_cargo_id INT)
 BEGIN
@@ -761,7 +761,7 @@ CREATE PROCEDURE [stp_funcionario_alterar](IN p_id INT, IN p_status VARCHAR(2), 
   IN p_usuario VARCHAR(255), IN p_senha VARCHAR(255), IN p_email VARCHAR(255), IN p_codigo_externo VARCHAR(25), IN p_foto_id INT, IN p_recebe_avaliacao VARCHAR(1),
   IN p_codigo VARCHAR(25), IN p_grupo_id INT, IN p_biometria_1 TEXT, IN p_biometria_2 TEXT, IN p_acesso_biometria BIT, IN p_abrangencia SMALLINT,
   IN p_data_nascimento DATE, IN p_tel_residencia VARCHAR(255), IN p_tel_recado VARCHAR(25), IN p_tel_celular VARCHAR(25), IN p_codigo_acesso VARCHAR(25),
-  IN p_meta_faturamento DOUBLE, IN p_meta_conversao DOUBLE, IN p_meta_retencao DOUBLE, IN p_endereco VARCHAR(255), IN p_observacao TEXT, IN p_token_fcm VARCHAR(1024),
+  IN p_meta_faturamento DECIMAL(18,2), IN p_meta_conversao DOUBLE, IN p_meta_retencao DOUBLE, IN p_endereco VARCHAR(255), IN p_observacao TEXT, IN p_token_fcm VARCHAR(1024),
   IN p_url_meet VARCHAR(1024), IN p_data_limite_acesso DATETIME, IN p_cpf VARCHAR(25), IN p_uf VARCHAR(2), IN p_responsavel_nome VARCHAR(255), IN p_conselho VARCHAR(255),
   IN p_cargo_id INT)
 BEGIN
@@ -1130,6 +1130,25 @@ SELECT V.[nome], V.[valor], 1 FROM (
   SELECT 'USE_PARC_ESPECIAL' AS [nome], '0' AS [valor] UNION ALL SELECT 'URL_BASE_ECOMMERCE', ''
 ) AS V
  WHERE NOT EXISTS (SELECT 1 FROM [tbl_parametro] AS P WHERE P.[nome] = V.[nome]);
+
+-- The unit's parameters read with GetValor(..., true) by the online transactions' refund
+-- (REC_MULTA_CANC_COBRAR 0: the cancellation fee isn't charged back), the WhatsApp broadcast
+-- (INTERVAL_ENVIO_WHATSAPP: seconds between messages), the absent students' contact task
+-- (TMK_DIAS_AUSENCIA: days without access) and the recurring billing run (days of use, texts of its
+-- e-mails and SMS). The unit's WhatsApp account (Swha, encrypted: modo|tipo_fixo|url|token) is the
+-- GatewayWsv stand-in's /whatsapp queue. Added when no row of that name exists yet.
+INSERT INTO [tbl_parametro] ([nome], [valor], [empresa_id])
+SELECT V.[nome], V.[valor], 1 FROM (
+  SELECT 'REC_MULTA_CANC_COBRAR' AS [nome], '0' AS [valor] UNION ALL SELECT 'INTERVAL_ENVIO_WHATSAPP', '5' UNION ALL
+  SELECT 'TMK_DIAS_AUSENCIA', '7' UNION ALL SELECT 'DIAS_UTILIZACAO_RECORRENCIA', '30' UNION ALL
+  SELECT 'EMAIL_TEXTO_RECORRENCIA_CONFIRM', '' UNION ALL SELECT 'EMAIL_TEXTO_RECORRENCIA_ERRO', '' UNION ALL SELECT 'EMAIL_TEXTO_RECORRENCIA_CANC', '' UNION ALL
+  SELECT 'SMS_TEXTO_RECORRENCIA_CONFIRM', '' UNION ALL SELECT 'SMS_TEXTO_RECORRENCIA_ERRO', '' UNION ALL SELECT 'SMS_TEXTO_RECORRENCIA_CANC', ''
+) AS V
+ WHERE NOT EXISTS (SELECT 1 FROM [tbl_parametro] AS P WHERE P.[nome] = V.[nome]);
+-- The seeded employees get the external code the employee save gives (their id): the WhatsApp
+-- broadcast finds its operator by it (JobHlp.PrepareWhaNotify).
+UPDATE [tbl_funcionario] SET [codigo_externo] = CAST([id] AS CHAR) WHERE [codigo_externo] IS NULL;
+UPDATE [tbl_empresa] SET [swha] = 'eZUfzlo3fCvT1PlRi+yR/1GBpZPOzCdUzyUUklEGdp45zxGlHXOak6n710SEFLL3k9zgxb+obMsny/Py9ljsUQ==' WHERE [id] = 1 AND [swha] IS NULL;
 
 -- The employees' log as LogFrm shows it (FUNCIONARIO): its [detalhe] column is titled "Funcionário"
 -- and filtered as "Nome do Funcionário", so it holds the employee's name.
