@@ -1612,7 +1612,7 @@ END//
 -- all and its balance ends.
 CREATE PROCEDURE [stp_movimento_receber](IN p_operador_id INT, IN p_movimento_id INT, IN p_auditoria VARCHAR(255), IN p_tipo INT, IN p_observacao VARCHAR(255))
 BEGIN
-  DECLARE v_pago DOUBLE;
+  DECLARE v_pago DECIMAL(18,2);
   IF NOT EXISTS (SELECT 1 FROM [tbl_movimento] WHERE [id] = p_movimento_id AND [status] = 'AT' AND [saldo] > 0) THEN
     SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'O movimento não tem saldo a receber.';
   END IF;
