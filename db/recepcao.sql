@@ -61,12 +61,17 @@ END //
 CREATE PROCEDURE [stp_acesso_validar_entrada](IN p_user_type SMALLINT, IN p_user_id INT, IN p_access_type SMALLINT,
     IN p_empresa_id INT, IN p_observacao VARCHAR(255))
 BEGIN
-  DECLARE v_id INT DEFAULT CAST(SUBSTRING(CAST(p_user_id AS CHAR), 2) AS SIGNED);
+  -- A device read (biometric, typed code, card) sends the person's id with a leading 1 (id 42 as 142);
+  -- a manual release (access type 3) sends the plain id from its list, or -1 when there is no one to
+  -- check (a walk-in, or a person the operator has just released by access code).
+  DECLARE v_id INT DEFAULT IF(p_access_type = 3, p_user_id, CAST(SUBSTRING(CAST(p_user_id AS CHAR), 2) AS SIGNED));
   DECLARE v_nome VARCHAR(255);
   DECLARE v_status VARCHAR(2);
   DECLARE v_limite DATE;
   DECLARE v_msg VARCHAR(255);
-  IF p_user_type = 0 THEN
+  IF p_access_type = 3 AND p_user_id <= 0 THEN
+    SELECT NULL;
+  ELSEIF p_user_type = 0 THEN
     SELECT [nome], [status], [data_limite_acesso] INTO v_nome, v_status, v_limite
       FROM [fitness].[tbl_aluno] WHERE [id] = v_id LIMIT 1;
     IF v_nome IS NULL THEN
@@ -303,17 +308,30 @@ BEGIN
      AND (IFNULL(p_user_id, 0) = 0 OR CONCAT('1', F.[id]) = CAST(p_user_id AS CHAR));
 END//
 
--- The people the registry form and the turnstile list: the unit's active students and staff.
+-- The people the manual release (RegistroAcessoEditorFrm) searches, as its grid and filters read them:
+-- [id] the person's own id, [tipo] 0 student, 1 employee or personal (the cargo's name in [detalhe]),
+-- 4 visitor; [codigo] the matrícula; [situacao] as AlunoPst.ObterSituacaoDic names it.
 CREATE PROCEDURE [stp_acesso_listar_pessoas](IN p_empresa_id INT)
 BEGIN
-  SELECT CAST(CONCAT('1', A.[id]) AS SIGNED) AS [id], 0 AS [user_type], A.[id] AS [aluno_id], NULL AS [funcionario_id], A.[nome], A.[codigo_acesso]
+  SELECT A.[id], 0 AS [tipo], A.[nome], 'ALUNO' AS [detalhe], CAST(IFNULL(A.[codigo], A.[id]) AS CHAR) AS [codigo], A.[codigo_acesso],
+         CASE WHEN EXISTS (SELECT 1 FROM [recepcao].[tbl_acesso_bloqueio] b WHERE b.[aluno_id] = A.[id] AND b.[status] = 'AT'
+                             AND IFNULL(b.[data_inicio], CURDATE()) <= CURDATE() AND IFNULL(b.[data_final], CURDATE()) >= CURDATE()) THEN 'bloqueado'
+              WHEN A.[data_limite_acesso] < CURDATE() THEN 'vencido' ELSE 'liberado' END AS [situacao], E.[nome] AS [empresa_nome]
     FROM [fitness].[tbl_aluno] AS A
+    LEFT JOIN [administracao].[tbl_empresa] AS E ON E.[id] = A.[empresa_id]
    WHERE A.[empresa_id] = p_empresa_id AND A.[status] = 'AT'
   UNION ALL
-  SELECT CAST(CONCAT('1', F.[id]) AS SIGNED), 1, NULL, F.[id], F.[nome], F.[codigo_acesso]
+  SELECT F.[id], 1, F.[nome], IFNULL(UPPER(C.[nome]), 'FUNCIONÁRIO'), CAST(IFNULL(F.[codigo], F.[id]) AS CHAR), F.[codigo_acesso], 'liberado', E.[nome]
     FROM [administracao].[tbl_funcionario] AS F
+    LEFT JOIN [administracao].[tbl_cargo] AS C ON C.[id] = F.[cargo_id]
+    LEFT JOIN [administracao].[tbl_empresa] AS E ON E.[id] = F.[empresa_id]
    WHERE F.[empresa_id] = p_empresa_id AND F.[status] = 'AT'
-   ORDER BY 5;
+  UNION ALL
+  SELECT V.[id], 4, V.[nome], 'VISITANTE', CAST(V.[id] AS CHAR), NULL, 'visitante', E.[nome]
+    FROM [fitness].[tbl_visitante] AS V
+    LEFT JOIN [administracao].[tbl_empresa] AS E ON E.[id] = V.[empresa_id]
+   WHERE V.[empresa_id] = p_empresa_id AND V.[status] = 'AT'
+   ORDER BY 3;
 END//
 
 -- Club members of the group marked at another unit (administracao.stp_empresa_clube_marcar).
@@ -630,7 +648,8 @@ INSERT INTO [tbl_acesso_bloqueio_tipo] ([id], [nome]) VALUES (0, 'BLOQUEIO'), (1
 -- ---------------------------------------------------------------------------------------------
 -- Section: Acesso reports (issue 14). viw_acesso as RecepcaoRelatorioStc.EmitirAcesso filters it
 -- and GerencialRelatorioFrm's AcessoRpt reads it: [tipo_usuario] and [referencia] are
--- AcessoTipoUsuarioEnm (0 student, 1 employee, 2 walk-in: an access of neither), [matricula] the
+-- AcessoTipoUsuarioEnm (0 student, 1 employee, 2 walk-in: an access of neither), [referencia_desc] its
+-- name as CatracaHistoricoDataFrm filters and shows it (ALUNO, FUNCIONARIO, AVULSO), [matricula] the
 -- student's registration (its id when it has none) or the employee's id, [empresa_grupo_id] the
 -- unit's group. Replaces the issue 24 view above, which counted walk-ins as employees.
 -- ---------------------------------------------------------------------------------------------
@@ -638,6 +657,7 @@ CREATE OR REPLACE VIEW [viw_acesso] AS
   SELECT A.*, IFNULL(AL.[nome], F.[nome]) AS [nome],
          CASE WHEN A.[aluno_id] IS NOT NULL THEN 0 WHEN A.[funcionario_id] IS NOT NULL THEN 1 ELSE 2 END AS [tipo_usuario],
          CASE WHEN A.[aluno_id] IS NOT NULL THEN 0 WHEN A.[funcionario_id] IS NOT NULL THEN 1 ELSE 2 END AS [referencia],
+         CASE WHEN A.[aluno_id] IS NOT NULL THEN 'ALUNO' WHEN A.[funcionario_id] IS NOT NULL THEN 'FUNCIONARIO' ELSE 'AVULSO' END AS [referencia_desc],
          CAST(COALESCE(AL.[codigo], A.[aluno_id], A.[funcionario_id]) AS CHAR(25)) AS [matricula],
          E.[empresa_grupo_id], O.[nome] AS [operador_nome]
     FROM [recepcao].[tbl_acesso] AS A

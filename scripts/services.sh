@@ -5,7 +5,10 @@
 #          (stubs/SqlServer, built into bin/) on 127.0.0.1:1433, and bin/Settings.xml (written, or
 #          completed with keys it lacks), and the GatewayWsv web-service stand-in (stubs/GatewayWsv)
 #          on 127.0.0.1:8085 with its data in /tmp/gestor-services/gatewaywsv, and the printer stand-in
-#          (stubs/Printer: a CUPS queue writing each job to /tmp/gestor-services/impressao).
+#          (stubs/Printer: a CUPS queue writing each job to /tmp/gestor-services/impressao), and the
+#          turnstile stand-in (stubs/Turnstile) on 127.0.0.1:3000, where the seed's INNER_* parameters
+#          point Acesso: a line written to /tmp/gestor-services/catraca.in is typed at the turnstile,
+#          and what Acesso sends it (RELEASE, DENY) is logged in /tmp/gestor-services/catraca.log.
 #   stop:  the stand-ins and the MariaDB this script started.
 # Idempotent; needs no input. Logs in /tmp/gestor-services/.
 set -euo pipefail
@@ -24,6 +27,7 @@ DB=(--socket="$SOCK" -uroot)
 mariadb_up() { mariadb-admin "${DB[@]}" --connect-timeout=2 ping >/dev/null 2>&1; }
 tds_up() { (exec 3<>"/dev/tcp/127.0.0.1/$TDS_PORT") 2>/dev/null; }
 wsv_up() { (exec 3<>"/dev/tcp/127.0.0.1/8085") 2>/dev/null; }
+catraca_up() { (exec 3<>"/dev/tcp/127.0.0.1/3000") 2>/dev/null; }
 
 start_mariadb() {
   mariadb_up && return 0
@@ -64,17 +68,28 @@ start_wsv() {
   echo "services.sh: the GatewayWsv stand-in did not start (see $RUN/gatewaywsv.log)" >&2; exit 1
 }
 
+# Its input is a fifo held open for reading and writing, so each writer's end is no end of input.
+start_catraca() {
+  catraca_up && return 0
+  [ -p "$RUN/catraca.in" ] || { rm -f "$RUN/catraca.in"; mkfifo "$RUN/catraca.in"; }
+  setsid mono bin/Gestor.Stubs.Turnstile.exe --porta 3000 <>"$RUN/catraca.in" >"$RUN/catraca.log" 2>&1 &
+  echo $! >"$RUN/catraca.pid"
+  for _ in $(seq 60); do catraca_up && return 0; sleep 0.5; done
+  echo "services.sh: the turnstile stand-in did not start (see $RUN/catraca.log)" >&2; exit 1
+}
+
 case "${1:-}" in
   start)
     start_mariadb
     load_db
     start_tds
     start_wsv
+    start_catraca
     bash stubs/Printer/printer.sh
     mono bin/Gestor.Stubs.SqlServer.exe --settings bin/Settings.xml
     ;;
   stop)
-    for s in tds gatewaywsv; do
+    for s in tds gatewaywsv catraca; do
       if [ -f "$RUN/$s.pid" ]; then kill "$(cat "$RUN/$s.pid")" 2>/dev/null || true; rm -f "$RUN/$s.pid"; fi
     done
     if [ -f "$RUN/mariadb.started" ]; then mariadb-admin "${DB[@]}" shutdown 2>/dev/null || true; rm -f "$RUN/mariadb.started"; fi

@@ -557,6 +557,9 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
         {
             InitializeComponent();
             // Limpa container para preencher somente quando form abrir
+            // (with Tag set, as Preencher does, the tab change this raises leaves the menu alone:
+            // there is no tab selected to read)
+            tbcFiltro.Tag = true;
             tbcFiltro.Controls.Clear();
 
             // Each grid maps to its own status column so that the shared CellFormatting handler

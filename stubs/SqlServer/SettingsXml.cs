@@ -36,7 +36,8 @@ namespace Gestor.Stubs.SqlServer
                 { (int)SettingKeyList.ASYNC_MODE, "false" },
                 { (int)SettingKeyList.BIOMETRIC_USAGE, "0" },
                 { (int)SettingKeyList.FACE_USAGE, "0" },
-                { (int)SettingKeyList.INNER_USAGE, "0" },
+                // Acesso's turnstile window uses the turnstile (the stand-in that services.sh starts).
+                { (int)SettingKeyList.INNER_USAGE, "1" },
                 { (int)SettingKeyList.SHOW_STACKTRACE, "false" },
                 { (int)SettingKeyList.STORAGE_FILE_PATH, Storage + "storage" + Path.DirectorySeparatorChar },
                 { (int)SettingKeyList.STORAGE_FILE_PATH_REMOVED, Storage + "removed" + Path.DirectorySeparatorChar },

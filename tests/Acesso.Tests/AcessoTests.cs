@@ -25,7 +25,7 @@ using Xunit;
 
 namespace Gestor.Tests.Acesso
 {
-    public class AcessoTests
+    public partial class AcessoTests
     {
         private const BindingFlags Membro = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
         private static readonly Type ProgramType = typeof(CatracaFrm).Assembly.GetType("Briviza.Gestor.Desktop.Acesso.Program");
