@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Briviza.Gestor.Desktop.Acesso.Forms;
+using Briviza.Gestor.Desktop.Acesso.Forms.Biometria;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Desktop.Acesso;
@@ -137,6 +138,8 @@ namespace Gestor.Tests.Acesso
             string Avulso = "ENTREGADOR " + DateTime.Now.Ticks;
             NaCatraca(Janela =>
             {
+                // The window lists the people for the editor in the background as it opens.
+                Assert.True(Aguardar(() => typeof(CatracaFrm).GetField("TablePes", Membro).GetValue(Janela) != null));
                 List<string> Achados = new List<string>();
                 Assert.Empty(Liberar(Janela, Nome, false, Editor => Achados.AddRange(((DataGridView)Editor.Controls.Find("dtgPessoa", true)[0]).Rows.Cast<DataGridViewRow>().Select(Row => Convert.ToString(Row.Cells["nome"].Value)))));
                 Assert.Equal(new[] { Nome }, Achados);
@@ -166,6 +169,36 @@ namespace Gestor.Tests.Acesso
                 Assert.Equal(1, Acessos(Id));
                 Assert.True(Aguardar(() => Recebidas().Skip(Antes).Any(Linha => Linha.StartsWith("< RELEASE"))));
                 Assert.All(Recebidas().Skip(Antes), Linha => Assert.True(!Linha.Contains("BEM VINDO") || Linha.EndsWith("BEM VINDO CODIGO"), Linha));
+            });
+        }
+
+        // B3: the time clock, closed and opened again from its menu, still takes a code typed at
+        // the turnstile as one clock-in, not as an access.
+        [Fact]
+        public void TimeClockReopenedTakesTurnstileCodesAsClockIns()
+        {
+            Sessao();
+            Sql.ExecuteNonQuery("UPDATE [administracao].[tbl_funcionario] SET [codigo_acesso] = '7001' WHERE [id] = 1");
+            Func<string, int> Contar = Condicao => Convert.ToInt32(Sql.ExecuteScalar("SELECT COUNT(*) FROM [recepcao].[tbl_acesso] WHERE [funcionario_id] = 1 AND " + Condicao));
+            NaCatraca(Janela =>
+            {
+                Parametro.SetValor("REG_PONTO_AUTO", "1");
+                Principal Mdi = (Principal)Janela.MdiParent;
+                Chamar(Mdi, "mnuRegistroPonto_Click", null, EventArgs.Empty);
+                Form Ponto = Mdi.MdiChildren.OfType<RegistroPontoEditorFrm>().Single();
+                Assert.True(Aguardar(() => Ponto.Visible));
+                Ponto.Close();
+                Assert.False(Ponto.Visible);
+                Chamar(Mdi, "mnuRegistroPonto_Click", null, EventArgs.Empty);
+                Assert.True(Aguardar(() => Ponto.Visible));
+
+                int Pontos = Contar("[auditoria] = 'PONTO'"), Acessos = Contar("IFNULL([auditoria], '') <> 'PONTO'");
+                Digitar("7001");
+                Assert.True(Aguardar(() => Contar("[auditoria] = 'PONTO'") > Pontos));
+                // A second handler would record the code again once the first entry's message is shown.
+                for (System.Diagnostics.Stopwatch Relogio = System.Diagnostics.Stopwatch.StartNew(); Relogio.ElapsedMilliseconds < 4000; System.Threading.Thread.Sleep(20)) { Application.DoEvents(); }
+                Assert.Equal(Pontos + 1, Contar("[auditoria] = 'PONTO'"));
+                Assert.Equal(Acessos, Contar("IFNULL([auditoria], '') <> 'PONTO'"));
             });
         }
 

@@ -138,8 +138,9 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
             // Any Entidade value not handled here leaves busca null.
             if (Entidade == BiometriaEditorFrm.EntidadeEnm.FUNCIONARIO || Entidade == BiometriaEditorFrm.EntidadeEnm.PERSONAL)
             {
+                // An employee without a group is no personal trainer ([grupo_id] <> n leaves NULL out).
                 if (Entidade == BiometriaEditorFrm.EntidadeEnm.FUNCIONARIO)
-                    fltLista.Add(new BaseMdl.Filter("[grupo_id]", BaseMdl.FilterModeEnm.NotEqual, Convert.ToInt32(GrupoEnm.Personal)));
+                    fltLista.Add(new BaseMdl.Filter("ISNULL([grupo_id], 0) <> " + Convert.ToString(Convert.ToInt32(GrupoEnm.Personal)), BaseMdl.FilterModeEnm.Custom));
                 else
                     fltLista.Add(new BaseMdl.Filter("[grupo_id]", BaseMdl.FilterModeEnm.Equal, Convert.ToInt32(GrupoEnm.Personal)));
 

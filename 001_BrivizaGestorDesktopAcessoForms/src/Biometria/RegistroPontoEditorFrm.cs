@@ -364,6 +364,8 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
         {
             this.frmCatraca = frmCatraca;
 
+            // Each opening from the menu calls this again: one handler, so a code is one entry.
+            this.frmCatraca.OnInput -= new CatracaFrm.OnInputEvent(frmCatraca_OnInput);
             this.frmCatraca.OnInput += new CatracaFrm.OnInputEvent(frmCatraca_OnInput);
         }
 
@@ -438,6 +440,17 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
             {
                 ExceptHandler(Except);
             }
+        }
+
+        /// <summary>
+        /// Under Mono a child window shown again is not activated (OnActivated does not run), so
+        /// the window reopened after a close takes the turnstile's reads again here.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible && frmCatraca != null)
+                frmCatraca.UseWaitExternal = true;
         }
 
         protected override void OnClosing(CancelEventArgs e)
