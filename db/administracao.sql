@@ -147,13 +147,25 @@ BEGIN
 END//
 
 -- The search exposes the employee's company group, the filter of a login by group scope.
+-- p_completo 1 gives the whole row (FuncionarioPst's own loading, the login); 0 the columns the
+-- lists show (FuncionarioPst.UseLista), without the user, password or access code.
 CREATE PROCEDURE [stp_funcionario_pesquisar](IN p_completo INT)
 BEGIN
+  IF p_completo = 1 THEN
   SELECT 'SELECT A.* FROM (SELECT F.*, C.[nome] AS [cargo_nome], E.[empresa_grupo_id]
                              FROM [administracao].[tbl_funcionario] AS F
                             INNER JOIN [administracao].[tbl_empresa] AS E ON E.[id] = F.[empresa_id]
                              LEFT JOIN [administracao].[tbl_cargo] AS C ON C.[id] = F.[cargo_id]) AS A
            WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[nome];' AS [sql_text];
+  ELSE
+  SELECT 'SELECT A.* FROM (SELECT F.[id], F.[status], F.[empresa_id], F.[codigo], F.[nome], F.[email], F.[tel_celular], F.[foto_id],
+                                  F.[grupo_id], G.[nome] AS [grupo_nome], C.[nome] AS [cargo_nome], E.[empresa_grupo_id], E.[nome] AS [empresa_desc]
+                             FROM [administracao].[tbl_funcionario] AS F
+                            INNER JOIN [administracao].[tbl_empresa] AS E ON E.[id] = F.[empresa_id]
+                             LEFT JOIN [administracao].[tbl_grupo] AS G ON G.[id] = F.[grupo_id]
+                             LEFT JOIN [administracao].[tbl_cargo] AS C ON C.[id] = F.[cargo_id]) AS A
+           WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[nome];' AS [sql_text];
+  END IF;
 END//
 
 CREATE PROCEDURE [stp_funcionario_incluir_log](IN p_funcionario_id INT, IN p_log TEXT, IN p_host VARCHAR(255))

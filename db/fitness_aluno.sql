@@ -721,6 +721,13 @@ CREATE VIEW [viw_aluno_rel_geral] AS SELECT V.* FROM [fitness].[viw_aluno] AS V;
 CREATE VIEW [viw_aluno_mod_cartao] AS SELECT V.* FROM [fitness].[viw_aluno] AS V;
 CREATE VIEW [viw_aluno_wod_estagio] AS SELECT V.* FROM [fitness].[viw_aluno] AS V;
 
+-- ViewList.LISTA: the columns the Totem's student list and its screens read, without the student's
+-- password or access code.
+CREATE VIEW [viw_aluno_lista] AS
+  SELECT V.[id], V.[status], V.[empresa_id], V.[empresa_grupo_id], V.[codigo], V.[nome], V.[foto_id], V.[professor_id],
+         V.[professor_nome], V.[professor_grupo_id], V.[ult_ficha_treino_id]
+    FROM [fitness].[viw_aluno] AS V;
+
 -- ViewList.PRG_ACOMP: with the student's follow-up programme (the last one joined).
 CREATE VIEW [viw_aluno_prg_acomp] AS
   SELECT V.*, PA.[id] AS [prog_acomp_aluno_id], PA.[prog_acomp_id], PA.[data_ingresso], P.[descricao] AS [prog_acomp_desc]

@@ -139,7 +139,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Arquivo
 
             try
             {
-                FuncionarioBus = new FuncionarioPst();
+                FuncionarioBus = new FuncionarioPst() { UseLista = true };
                 FuncionarioBus.Filters = new System.Collections.Generic.List<BaseMdl.Filter>();
                 // Only active employees ('AT') of the current company are offered, so a punch
                 // cannot be registered for another company's staff.

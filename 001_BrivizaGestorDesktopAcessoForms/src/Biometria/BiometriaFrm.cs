@@ -144,7 +144,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
                 else
                     fltLista.Add(new BaseMdl.Filter("[grupo_id]", BaseMdl.FilterModeEnm.Equal, Convert.ToInt32(GrupoEnm.Personal)));
 
-                busca = new FuncionarioPst() { Filters = fltLista };
+                busca = new FuncionarioPst() { UseLista = true, Filters = fltLista };
             }
 
             return busca;

@@ -749,7 +749,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms {
         }
 
         private void mnuArquivoAdmColab_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmFuncionario", "Funcionário", () => new FuncionarioPst { Filters = new List<BaseMdl.Filter> { new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.Id) } });
+            AbrirCadastro("frmFuncionario", "Funcionário", () => new FuncionarioPst { UseLista = true, Filters = new List<BaseMdl.Filter> { new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.Id) } });
         }
 
         private void mnuArquivoAdmPers_Click(object sender, EventArgs e) {

@@ -24,8 +24,16 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
 
         // === PARAMETRIZAÇÃO STP =========================================================================================
 
+        /// <summary>
+        /// Pesquisar gives the columns the lists show (stp_funcionario_pesquisar 0), without the
+        /// user, password or access code; unset, the whole row that the class's own loading reads.
+        /// </summary>
+        public bool UseLista { get; set; }
+
         public DataTable Pesquisar()
         {
+            if (UseLista)
+                return Pesquisar("EXEC [administracao].[stp_funcionario_pesquisar] 0");
             return Pesquisar("EXEC [administracao].[stp_funcionario_pesquisar] 1");
         }
 
@@ -691,7 +699,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
                     }
                 }
 
-                Pst = new FuncionarioPst();
+                Pst = new FuncionarioPst() { UseLista = true };
                 Pst.Filters = new List<BaseMdl.Filter>();
                 Pst.Filters.Add(new BaseMdl.Filter("[status] = 'AT'", BaseMdl.FilterModeEnm.Custom));
                 Pst.Filters.Add(new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.Equal, EmpresaId));

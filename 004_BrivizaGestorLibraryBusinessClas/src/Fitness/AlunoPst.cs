@@ -34,6 +34,10 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
             PRG_ACOMP,
             ECM_CARTAO,
             EST_TREINO,
+            /// <summary>
+            /// The columns a list of students shows (viw_aluno_lista), without password or access code.
+            /// </summary>
+            LISTA,
         }
 
         public ViewList View { get; set; }
@@ -65,6 +69,10 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
             else if (this.View == ViewList.EST_TREINO)
             {
                 View = "'[fitness].[viw_aluno_wod_estagio]'";
+            }
+            else if (this.View == ViewList.LISTA)
+            {
+                View = "'[fitness].[viw_aluno_lista]'";
             }
             return base.Pesquisar("EXEC [fitness].[stp_aluno_pesquisar] " + View);
         }

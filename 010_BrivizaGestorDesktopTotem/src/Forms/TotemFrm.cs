@@ -148,7 +148,7 @@ namespace Briviza.Gestor.Desktop.Totem.Forms
                     // TotemMdi; with no parent the call throws a NullReferenceException.
                     this.LoadMsg("Buscando...");
 
-                    clsPesquisa = new AlunoPst();
+                    clsPesquisa = new AlunoPst() { View = AlunoPst.ViewList.LISTA };
                     clsPesquisa.Filters = new List<BaseMdl.Filter>();
                     clsPesquisa.Filters.Add(new BaseMdl.Filter("[status] = 'AT'", BaseMdl.FilterModeEnm.UserDefined));
                     // Convert.ToInt32(null) gives 0, so with no unit selected the query filters on

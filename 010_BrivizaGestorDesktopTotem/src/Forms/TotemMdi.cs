@@ -63,7 +63,7 @@ namespace Briviza.Gestor.Desktop.Totem.Forms
         /// <summary>Carregar os alunos ativos da unidade (a lista inicial da busca do totem)</summary>
         private void CarregarAlunos()
         {
-            AlunoPst Aluno = new AlunoPst();
+            AlunoPst Aluno = new AlunoPst() { View = AlunoPst.ViewList.LISTA };
             Aluno.Filters = new List<BaseMdl.Filter>();
             Aluno.Filters.Add(new BaseMdl.Filter("[status] = 'AT'", BaseMdl.FilterModeEnm.UserDefined));
             Aluno.Filters.Add(new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.EqualTo, Global.Empresa.Id));
