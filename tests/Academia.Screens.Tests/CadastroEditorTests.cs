@@ -155,7 +155,7 @@ namespace Academia.Screens.Tests
                 Escolher(Editor, "cmbTipo", Briviza.Gestor.Library.Business.Classes.Enums.TaxaTipoEnm.CLUBE);
                 C.Salvar(Editor);
             }
-            Assert.Equal("35.5 3 1", Convert.ToString(Escalar("SELECT CONCAT([valor], ' ', [tipo], ' ', [empresa_id]) FROM [financeiro].[tbl_taxa] WHERE [descricao] = @p0", Nome)));
+            Assert.Equal("35.50 3 1", Convert.ToString(Escalar("SELECT CONCAT([valor], ' ', [tipo], ' ', [empresa_id]) FROM [financeiro].[tbl_taxa] WHERE [descricao] = @p0", Nome)));
         }
 
         [Fact]
@@ -172,7 +172,7 @@ namespace Academia.Screens.Tests
                 Campo<Control[]>(Editor, "txtComissoes")[0].Text = "5";
                 C.Salvar(Editor);
 
-                Editor = C.Editor("valor_faixa_inicio", Inicio);
+                Editor = C.Editor("valor_faixa_inicio", Inicio.ToString("F2"));
                 Assert.Equal("5", Campo<Control[]>(Editor, "txtComissoes")[0].Text);
                 Campo<Control[]>(Editor, "txtComissoes")[4].Text = "2";
                 C.Salvar(Editor);
