@@ -1488,7 +1488,7 @@ BEGIN
   [descricao], [frequencia], [data_abertura], [data_validade], [sessao], [sessoes], [observacao],
   [ult_divisao_treino], [data_ult_divisao_treino], [codigo_externo])
   VALUES (IFNULL(p_status, 'AT'), p_auditoria, p_empresa_id, p_aluno_id, p_professor_id, p_autorizador_id,
-  p_ficha_treino_id, p_objetivo, p_descricao, p_frequencia, p_data_abertura, p_data_validade, p_sessao, p_sessoes,
+  p_ficha_treino_id, IFNULL(p_objetivo, 0), p_descricao, p_frequencia, p_data_abertura, p_data_validade, p_sessao, p_sessoes,
   p_observacao, p_ult_divisao_treino, p_data_ult_divisao_treino, p_codigo_externo);
   SET p_id = LAST_INSERT_ID();
   -- The sheet saved for a student becomes the student's last one (as stp_aluno_ficha_treino_gerar):
@@ -1504,7 +1504,7 @@ CREATE PROCEDURE [stp_aluno_ficha_treino_alterar](IN p_id INT, IN p_status VARCH
 BEGIN
   UPDATE [fitness].[tbl_aluno_ficha_treino] SET [status] = IFNULL(p_status, [status]), [auditoria] = p_auditoria, [empresa_id] = p_empresa_id,
   [aluno_id] = p_aluno_id, [professor_id] = p_professor_id, [autorizador_id] = p_autorizador_id,
-  [ficha_treino_id] = p_ficha_treino_id, [objetivo] = p_objetivo, [descricao] = p_descricao,
+  [ficha_treino_id] = p_ficha_treino_id, [objetivo] = IFNULL(p_objetivo, 0), [descricao] = p_descricao,
   [frequencia] = p_frequencia, [data_abertura] = p_data_abertura, [data_validade] = p_data_validade,
   [sessao] = p_sessao, [sessoes] = p_sessoes, [observacao] = p_observacao,
   [ult_divisao_treino] = p_ult_divisao_treino, [data_ult_divisao_treino] = p_data_ult_divisao_treino,
@@ -2249,7 +2249,7 @@ BEGIN
   END IF;
   INSERT INTO [fitness].[tbl_aluno_ficha_treino] ([status], [auditoria], [empresa_id], [aluno_id], [professor_id], [ficha_treino_id], [objetivo],
          [descricao], [data_abertura], [data_validade], [sessao], [observacao])
-  SELECT 'AT', p_auditoria, p_empresa_id, p_aluno_id, A.[professor_id], F.[id], F.[objetivo], F.[descricao], CURDATE(),
+  SELECT 'AT', p_auditoria, p_empresa_id, p_aluno_id, A.[professor_id], F.[id], IFNULL(F.[objetivo], 0), F.[descricao], CURDATE(),
          DATE_ADD(CURDATE(), INTERVAL 90 DAY), 0, F.[observacao]
     FROM [fitness].[tbl_ficha_treino] AS F
     LEFT JOIN [fitness].[tbl_aluno] AS A ON A.[id] = p_aluno_id

@@ -255,7 +255,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
                     this.btnExercAplicar.Enabled = false;
                     this.Aguardar();
                     this.UseAutoSalvar = true;
-                    this.ExecSalvar(false, false, false);
+                    this.ExecSalvar(false, false, true);
                 }
             }
             catch (Exception Ex)
@@ -297,7 +297,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
                     this.btnExercClicked = this.btnExercRemover;
                     this.Aguardar();
                     this.UseAutoSalvar = true;
-                    this.ExecSalvar(false, false, false);
+                    this.ExecSalvar(false, false, true);
                 }
             }
             catch (Exception Ex)
@@ -320,7 +320,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
                         this.btnExercClicked = this.btnExercSubir;
                         this.Aguardar();
                         this.UseAutoSalvar = true;
-                        this.ExecSalvar(false, false, false);
+                        this.ExecSalvar(false, false, true);
                     }
                 }
             }
@@ -343,7 +343,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
                         this.btnExercClicked = this.btnExercDescer;
                         this.Aguardar();
                         this.UseAutoSalvar = true;
-                        this.ExecSalvar(false, false, false);
+                        this.ExecSalvar(false, false, true);
                     }
                 }
             }

@@ -25,6 +25,8 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
         public AlunoFichaTreinoEditorFrm()
         {
             InitializeComponent();
+            // A ficha gravada permanece na janela (ShowSavedMessage recarrega a ficha nova).
+            UseManterPreenchimento = true;
 
             // Label especial para Dark Mode
             if (Global.AppTheme == ThemeList.BLACK) 

@@ -359,7 +359,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
                         // disabled, which forces saving.
                         this.Aguardar();
                         this.UseAutoSalvar = true;
-                        base.ExecSalvar(false, false, false);
+                        base.ExecSalvar(false, false, true);
                     }
 
                     //mensagem de informação

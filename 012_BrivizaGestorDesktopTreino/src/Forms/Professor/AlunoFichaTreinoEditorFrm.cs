@@ -438,6 +438,13 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
 					}
 				}
 
+				//Ficha nova: recarrega o aluno com a ficha gravada (Id e exercícios gravados).
+				if (AlunoFichaTreinoEdit != null && AlunoFichaTreinoEdit.Id == 0) {
+					AlunoFichaTreinoEdit = null;
+					AlunoFichaTreinoDetalheId = 0;
+					CarregarAluno(AlunoEdit.Id, true);
+				}
+
 				//Habilita o autosalvar para o usuário decidir.
 				if (AlunoFichaTreinoEdit != null && AlunoFichaTreinoEdit.Id > 0) {
 					FormActionType = FormActionTypeList.Edit;
@@ -473,8 +480,8 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
 		#region Eventos Privados.
 		/// <summary>
 		/// Blocks the calling thread in 100 ms steps until UseAutoSalvar is cleared by
-		/// ShowSavedMessage or ShowErrorMessage. If those handlers need this same thread, the loop
-		/// never ends.
+		/// ShowSavedMessage or ShowErrorMessage. The save runs on the window's thread and calls one
+		/// of them before it returns (the auto-saves pass UseExibirMensagem), so nothing is pending here.
 		/// </summary>
 		private void Aguardar() {
 			//Manter enqunato salva o exercício.
