@@ -297,12 +297,15 @@ BEGIN
 END//
 
 -- FichaTreino (FichaTreinoPst.cs) -------------------------------------------------------------
--- With objetivo_desc (as TreinoObjetivoEnm and the sheet editor's list) and sexo_desc (010 ModeloTreinoFrm).
+-- With objetivo_desc (as TreinoObjetivoEnm and the sheet editor's list), sexo_desc (010 ModeloTreinoFrm) and
+-- divisoes, the splits of its active exercises (RotinaTreinoEditorFrm's column), e.g. 'ABC'.
 CREATE PROCEDURE [stp_ficha_treino_pesquisar]()
 BEGIN
   SELECT 'SELECT A.* FROM (SELECT F.*, ELT(F.[objetivo], ''CONDICIONAMENTO'', ''HIPERTROFIA'', ''EMAGRECIMENTO'', ''FORÇA'', ''CLÍNICO'',
                                       ''ESPORTIVO'', ''LOCALIZADO'', ''ADAPTAÇÃO'', ''MANUTENÇÃO'') AS [objetivo_desc],
-                                  CASE F.[sexo] WHEN ''M'' THEN ''MASCULINO'' WHEN ''F'' THEN ''FEMININO'' END AS [sexo_desc]
+                                  CASE F.[sexo] WHEN ''M'' THEN ''MASCULINO'' WHEN ''F'' THEN ''FEMININO'' END AS [sexo_desc],
+                                  (SELECT GROUP_CONCAT(DISTINCT E.[divisao] ORDER BY E.[divisao] SEPARATOR '''') FROM [fitness].[tbl_exercicio_treino] AS E
+                                    WHERE E.[ficha_treino_id] = F.[id] AND E.[status] = ''AT'') AS [divisoes]
                              FROM [fitness].[tbl_ficha_treino] AS F) AS A
            WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[descricao];' AS [sql_text];
 END//
@@ -988,9 +991,14 @@ BEGIN
   INSERT INTO [fitness].[tbl_rotina_treino_ficha] ([rotina_treino_id], [ficha_treino_id], [ordem]) VALUES (p_rotina_treino_id, p_ficha_treino_id, p_ordem);
 END//
 
+-- With the model's splits and objective as stp_ficha_treino_pesquisar gives them (the editor's columns).
 CREATE PROCEDURE [stp_rotina_treino_obter](IN p_rotina_treino_id INT)
 BEGIN
-  SELECT R.[id], R.[rotina_treino_id], R.[ficha_treino_id], R.[ordem], F.[descricao] AS [ficha_treino_desc]
+  SELECT R.[id], R.[rotina_treino_id], R.[ficha_treino_id], R.[ordem], F.[descricao] AS [ficha_treino_desc],
+         (SELECT GROUP_CONCAT(DISTINCT E.[divisao] ORDER BY E.[divisao] SEPARATOR '') FROM [fitness].[tbl_exercicio_treino] AS E
+           WHERE E.[ficha_treino_id] = F.[id] AND E.[status] = 'AT') AS [divisoes],
+         ELT(F.[objetivo], 'CONDICIONAMENTO', 'HIPERTROFIA', 'EMAGRECIMENTO', 'FORÇA', 'CLÍNICO', 'ESPORTIVO', 'LOCALIZADO',
+             'ADAPTAÇÃO', 'MANUTENÇÃO') AS [objetivo_desc]
     FROM [fitness].[tbl_rotina_treino_ficha] AS R
    INNER JOIN [fitness].[tbl_ficha_treino] AS F ON F.[id] = R.[ficha_treino_id]
    WHERE R.[rotina_treino_id] = p_rotina_treino_id ORDER BY R.[ordem];

@@ -9,9 +9,12 @@ using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Components.Windows.Containers;
 using Briviza.Gestor.Library.Components.Windows.Menus;
+using Briviza.Gestor.Library.Business.Classes.Fitness;
+using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -555,9 +558,30 @@ namespace Briviza.Gestor.Desktop.Treino.Forms
             AbrirJanela(new FichaTreinoFrm(true), "frmFichaTreino");
         }
 
+        /// <summary>
+        /// A rotina escolhida na lista das rotinas da unidade abre para edição; sem escolha, a janela abre para uma nova.
+        /// </summary>
         private void mnuArquivoRot_Click(object sender, EventArgs e)
         {
-            AbrirJanela(new RotinaTreinoEditorFrm() { FormActionType = FormActionTypeList.Edit }, "frmRotinaTreinoEditor");
+            try
+            {
+                AjudaContextoFrm Pesquisa = new AjudaContextoFrm("Rotina de Treino", true)
+                {
+                    DataSource = new RotinaTreinoPst()
+                    {
+                        Filters = new List<BaseMdl.Filter>()
+                        {
+                            new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.Equals, Global.Empresa.Id),
+                            new BaseMdl.Filter("[status] <> 'EX'", BaseMdl.FilterModeEnm.Custom)
+                        }
+                    },
+                    DataFieldCod = "codigo_externo",
+                    DataFieldText = "descricao"
+                };
+                Pesquisa.ShowDialog(this);
+                AbrirJanela(new RotinaTreinoEditorFrm() { ObjectSelectedList = Pesquisa.Selecionou ? Pesquisa.ObjectSelectedList : null, FormActionType = Pesquisa.Selecionou ? FormActionTypeList.Edit : FormActionTypeList.Insert }, "frmRotinaTreinoEditor");
+            }
+            catch (Exception exc) { ExceptHandler(exc); }
         }
 
         private void mnuArquivoResp_Click(object sender, EventArgs e) { NaoDisponivel(mnuConfigTelemResposta); }

@@ -1,3 +1,4 @@
+using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Enums;
 using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
@@ -36,12 +37,15 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
 
         protected override void Carregar(int Index)
         {
+            //Modelo novo (Incluir da lista): ativo, do grupo de empresas da unidade, sem exercícios.
             if (ObjectSelectedList == null || ObjectSelectedList.Count == 0)
             {
-                throw new ExceptionHlp(GlobalMsg.NO_SINGLE_REGISTER_SELECTED);
+                FichaTreinoEdit = new FichaTreinoPst() { Status = "AT", EmpresaGrupo = new EmpresaPst() { Id = Global.Empresa.EmpresaGrupo.Id } };
             }
-
-            FichaTreinoEdit = new FichaTreinoPst(Convert.ToInt32(ObjectSelectedList[Index]));
+            else
+            {
+                FichaTreinoEdit = new FichaTreinoPst(Convert.ToInt32(ObjectSelectedList[Index]));
+            }
             txtDescricao.Text = FichaTreinoEdit.Descricao;
             cmbSexo.Text = FichaTreinoEdit.Sexo;
             nudIdadeInicio.Value = Math.Max(nudIdadeInicio.Minimum, Math.Min(nudIdadeInicio.Maximum, FichaTreinoEdit.IdadeInicio));
@@ -78,11 +82,6 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
 
         protected override DataActionItf Salvar(ref string SavedMessage)
         {
-            if (FichaTreinoEdit == null)
-            {
-                throw new ExceptionHlp(GlobalMsg.NO_SINGLE_REGISTER_SELECTED);
-            }
-
             FichaTreinoEdit.Descricao = txtDescricao.Text.Trim();
             FichaTreinoEdit.Sexo = cmbSexo.Text;
             FichaTreinoEdit.IdadeInicio = Convert.ToInt16(nudIdadeInicio.Value);

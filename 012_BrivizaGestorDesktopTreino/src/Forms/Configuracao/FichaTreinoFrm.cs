@@ -45,7 +45,6 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
             grpOpcoesPesquisa.Controls.Add(txtDescricao);
             Name = "FichaTreinoFrm";
             Text = "Fichas de Treino (Modelos)";
-            UseIncluir = false;
             dtgTabela.DoubleClick += (sender, e) => { if (UseTransferir) { Transferir(""); } };
         }
     }
