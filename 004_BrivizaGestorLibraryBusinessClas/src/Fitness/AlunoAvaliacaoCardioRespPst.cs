@@ -172,7 +172,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
                 Sql.CreateSmallIntParameter("@condicao_do_avaliado", CondicaoDoAvaliado),
                 Sql.CreateFloatParameter("@vo_maximo_previsto", VoMaximoPrevisto),
                 Sql.CreateFloatParameter("@vo_maximo_obtido", VoMaximoObtido),
-                Sql.CreateFloatParameter("@deficit_aerobico_funcional", DeficitAerobicoFuncional),
+                Sql.CreateFloatParameter("@deficit_aerobico_funcional", DeficitAerobicoFuncional, true),
                 Sql.CreateSmallIntParameter("@freq_cardio_katch_mcadler", FreqCardioKatchMcadler),
                 Sql.CreateSmallIntParameter("@altura_banco_balke", AlturaBancoBalke),
                 Sql.CreateSmallIntParameter("@subidas_banco_balke", SubidasBancoBalke),

@@ -1,4 +1,5 @@
 using Briviza.Gestor.Desktop.Treino.Components;
+using Briviza.Gestor.Desktop.Treino.Forms.Professor;
 using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Core.Classes;
@@ -15,7 +16,8 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Avaliacao
     /// Janela da avaliação física do aluno: uma aba por etapa (identificação, PAR-Q, risco
     /// coronariano, perimetria, composição corporal, cardiorrespiratória, neuromotora e postural),
     /// gravadas juntas pela AlunoAvaliacaoPst; ou, com UseBioimpedancia, a avaliação por
-    /// bioimpedância.
+    /// bioimpedância. O menu troca o tipo da nova avaliação, reabre uma avaliação gravada do aluno
+    /// e abre a sua anamnese.
     /// </summary>
     public class AvaliacaoEditorFrm : BaseEditorFrm
     {
@@ -41,6 +43,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Avaliacao
         public bool UseBioimpedancia { get; set; }
 
         private AlunoAvaliacaoPst AlunoAvaliacaoEdit;
+        private ToolStripItem mnuTipo;
 
         private IEnumerable<UserControl> Etapas
         {
@@ -61,6 +64,15 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Avaliacao
 
         protected override void Preencher()
         {
+            //Avaliação gravada: o tipo e o aluno são os dela.
+            if (ObjectSelectedList != null && ObjectSelectedList.Count > Index)
+            {
+                AlunoAvaliacaoPst Avaliacao = new AlunoAvaliacaoPst(Convert.ToInt32(ObjectSelectedList[Index]));
+                UseBioimpedancia = Avaliacao.Tipo == Library.Business.Classes.Enums.TipoAlunoAvaliacaoEnm.BIOIMPEDANCIA;
+                AlunoEdit = new AlunoPst(Avaliacao.Aluno.Id);
+            }
+            mnuTipo.Text = UseBioimpedancia ? "Tradicional" : "Bioimpedância";
+
             tabEtapas.TabPages.Clear();
             if (UseBioimpedancia)
             {
@@ -102,6 +114,18 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Avaliacao
                 AlunoAvaliacaoEdit = new AlunoAvaliacaoPst(Convert.ToInt32(ObjectSelectedList[Index]));
                 UseBioimpedancia = AlunoAvaliacaoEdit.Tipo == Library.Business.Classes.Enums.TipoAlunoAvaliacaoEnm.BIOIMPEDANCIA;
                 AlunoEdit = new AlunoPst(AlunoAvaliacaoEdit.Aluno.Id);
+
+                //Etapas gravadas da avaliação (cada uma pela avaliação a que pertence).
+                if (!UseBioimpedancia)
+                {
+                    AlunoAvaliacaoEdit.AlunoAvaliacaoParq = new AlunoAvaliacaoParqPst(AlunoAvaliacaoEdit);
+                    AlunoAvaliacaoEdit.AlunoAvaliacaoCoronariano = new AlunoAvaliacaoCoronarianoPst(AlunoAvaliacaoEdit);
+                    AlunoAvaliacaoEdit.AlunoAvaliacaoPerimetria = new AlunoAvaliacaoPerimetriaPst(AlunoAvaliacaoEdit);
+                    AlunoAvaliacaoEdit.AlunoAvaliacaoCompCorporal = new AlunoAvaliacaoCompCorporalPst(AlunoAvaliacaoEdit);
+                    AlunoAvaliacaoEdit.AlunoAvaliacaoCardioResp = new AlunoAvaliacaoCardioRespPst(AlunoAvaliacaoEdit);
+                    AlunoAvaliacaoEdit.AlunoAvaliacaoNeuromotora = new AlunoAvaliacaoNeuromotoraPst(AlunoAvaliacaoEdit);
+                    AlunoAvaliacaoEdit.AlunoAvaliacaoPostural = new AlunoAvaliacaoPosturalPst(AlunoAvaliacaoEdit);
+                }
             }
             if (AlunoEdit == null)
             {
@@ -193,7 +217,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Avaliacao
         /// </summary>
         private AlunoPst BuscarAluno()
         {
-            AlunoPesquisaFrm Pesquisa = new AlunoPesquisaFrm(false) { PreFilters = new List<BaseMdl.Filter>() };
+            AlunoPesquisaFrm Pesquisa = new AlunoPesquisaFrm(false) { PreFilters = new List<BaseMdl.Filter>(), UseManterJanela = false };
             Pesquisa.PreFilters.Add(new BaseMdl.Filter("[status] = 'AT'", BaseMdl.FilterModeEnm.Custom));
             Pesquisa.ShowDialog(this);
             if (Pesquisa.Selecionou && Pesquisa.ObjectSelectedList.Count == 1)
@@ -201,6 +225,94 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Avaliacao
                 return new AlunoPst(Convert.ToInt32(Pesquisa.ObjectSelectedList[0]));
             }
             return null;
+        }
+
+        /// <summary>
+        /// Abre na janela a avaliação escolhida (uma lista) ou, sem ela, uma nova do aluno.
+        /// </summary>
+        private void Abrir(List<object> Avaliacoes)
+        {
+            ObjectSelectedList = Avaliacoes;
+            FormActionType = Avaliacoes == null ? FormActionTypeList.Insert : FormActionTypeList.Edit;
+            ClearValues();
+            Preencher();
+            Carregar(Index);
+        }
+
+        /// <summary>
+        /// Nova avaliação do outro tipo (tradicional ou bioimpedância) para o mesmo aluno.
+        /// </summary>
+        private void mnuTipo_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                UseBioimpedancia = !UseBioimpedancia;
+                Abrir(null);
+            }
+            catch (Exception ex)
+            {
+                ExceptHandler(ex);
+            }
+        }
+
+        /// <summary>
+        /// Reabre uma das avaliações gravadas do aluno, escolhida na lista (a mais recente primeiro).
+        /// </summary>
+        private void mnuAbrir_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (AlunoEdit == null)
+                {
+                    throw new ExceptionHlp(DesktopMsg.AVAL_CAMPO_NAO_INF, "Aluno");
+                }
+                AjudaContextoFrm Pesquisa = new AjudaContextoFrm("Avaliação do Aluno", true)
+                {
+                    DataSource = new AlunoAvaliacaoPst()
+                    {
+                        Filters = new List<BaseMdl.Filter>()
+                        {
+                            new BaseMdl.Filter("[aluno_id]", BaseMdl.FilterModeEnm.Equals, AlunoEdit.Id),
+                            new BaseMdl.Filter("[status] <> 'EX'", BaseMdl.FilterModeEnm.Custom)
+                        },
+                        OrderBy = "data_avaliacao DESC"
+                    },
+                    DataFieldCod = "id",
+                    DataFieldCodTitle = "Número",
+                    DataFieldText = "data_avaliacao",
+                    DataFieldTextTitle = "Data da Avaliação",
+                    DataFieldDetail = "data_validade",
+                    DataFieldTextDetail = "Validade"
+                };
+                Pesquisa.ShowDialog(this);
+                if (Pesquisa.Selecionou)
+                {
+                    Abrir(Pesquisa.ObjectSelectedList);
+                }
+            }
+            catch (Exception ex)
+            {
+                ExceptHandler(ex);
+            }
+        }
+
+        /// <summary>
+        /// Anamnese do aluno (objetivo, metas e próxima aferição).
+        /// </summary>
+        private void mnuAnamnese_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (AlunoEdit == null)
+                {
+                    throw new ExceptionHlp(DesktopMsg.AVAL_CAMPO_NAO_INF, "Aluno");
+                }
+                new AlunoAnamneseEditorFrm() { ObjectSelectedList = new List<object>() { AlunoEdit.Id }, FormActionType = FormActionTypeList.Edit, PermissionObject = "frmAlunoAnamneseEditor" }.ShowDialog(this);
+            }
+            catch (Exception ex)
+            {
+                ExceptHandler(ex);
+            }
         }
 
         public AvaliacaoEditorFrm()
@@ -217,6 +329,10 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Avaliacao
             uscPostural = new AvaliacaoPosturalUsc();
             uscBioimpedancia = new AvaliacaoBioimpedanciaUsc();
             pnlFormContainer.Controls.Add(tabEtapas);
+            mnuTipo = mnuJanela.Items.Add("Bioimpedância", null, mnuTipo_Click);
+            mnuTipo.Name = "mnuTipo";
+            mnuJanela.Items.Add("Abrir", null, mnuAbrir_Click).Name = "mnuAbrir";
+            mnuJanela.Items.Add("Anamnese", null, mnuAnamnese_Click).Name = "mnuAnamnese";
 
             Name = "AvaliacaoEditorFrm";
             Text = "Avaliação Física";
