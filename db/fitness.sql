@@ -201,9 +201,15 @@ CREATE VIEW [viw_visitante_questionario] AS
 
 DELIMITER //
 -- AudienciaAula (AudienciaAulaPst.cs) ---------------------------------------------------------
+-- With the class's name, day, start and unit and the operator's name (Treino's participation history).
 CREATE PROCEDURE [stp_audiencia_aula_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM [fitness].[tbl_audiencia_aula] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[id];' AS [sql_text];
+  SELECT 'SELECT A.* FROM (SELECT U.*, H.[nome] AS [horario_aula_nome], H.[dia], DATE_FORMAT(H.[inicio], ''%H:%i'') AS [horario_inicio],
+                                  H.[empresa_id], F.[nome] AS [funcionario_nome]
+                             FROM [fitness].[tbl_audiencia_aula] AS U
+                             LEFT JOIN [fitness].[tbl_horario_aula] AS H ON H.[id] = U.[horario_aula_id]
+                             LEFT JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = U.[funcionario_id]) AS A
+           WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[id];' AS [sql_text];
 END//
 
 CREATE PROCEDURE [stp_audiencia_aula_incluir](OUT p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255), IN p_horario_aula_id INT,

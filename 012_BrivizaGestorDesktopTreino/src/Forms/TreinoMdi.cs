@@ -482,9 +482,15 @@ namespace Briviza.Gestor.Desktop.Treino.Forms
 
         private void mnuAulaAgenda_Click(object sender, EventArgs e) { mnuAulaCad_Click(sender, e); }
 
-        private void mnuAulaAudienciaReg_Click(object sender, EventArgs e) { NaoDisponivel(mnuAulaAudienciaReg); }
+        private void mnuAulaAudienciaReg_Click(object sender, EventArgs e)
+        {
+            AbrirJanela(new AudienciaAulaFrm(false), "frmAudienciaAulaReg");
+        }
 
-        private void mnuAulaAudienciaHis_Click(object sender, EventArgs e) { NaoDisponivel(mnuAulaAudienciaHis); }
+        private void mnuAulaAudienciaHis_Click(object sender, EventArgs e)
+        {
+            AbrirJanela(new AudienciaAulaFrm(true), "frmAudienciaAulaHis");
+        }
 
         private void mnuAulaRel_Click(object sender, EventArgs e) { NaoDisponivel(mnuAulaRel); }
 

@@ -1,0 +1,47 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Briviza.Gestor.Desktop.Treino.Forms;
+using Briviza.Gestor.Desktop.Treino.Forms.Atividade;
+using Xunit;
+using static Treino.Tests.TreinoTests;
+using static Treino.Tests.ModeloRotinaTests;
+
+namespace Treino.Tests
+{
+    /// <summary>
+    /// D4: class attendance registered and listed from Treino's main window.
+    /// </summary>
+    public class AudienciaAulaTests
+    {
+        // Registrar Participação lists today's class of the unit and records its attendance by the
+        // operator; Histórico de Participação lists it with the class's name and the operator.
+        [Fact]
+        public void ClassAttendanceIsRegisteredAndListed()
+        {
+            Sessao();
+            string Nome = Marca("AULA TESTE");
+            int Aula = Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_horario_aula] ([status], [empresa_id], [nome], [duracao], [inicio], [dia]) VALUES ('AT', 1, @p0, 50, '07:00', DAYOFWEEK(CURDATE())); SELECT SCOPE_IDENTITY()", Nome));
+            var Mdi = (TreinoMdi)Program("get_MdiInstance");
+            Mdi.Show();
+            try
+            {
+                var Registro = Aberta<AudienciaAulaFrm>(Mdi, "mnuAulaAudienciaReg_Click");
+                Registro.Buscar();
+                foreach (DataGridViewRow Linha in Registro.dtgTabela.Rows)
+                    Linha.Selected = Convert.ToInt32(((DataRowView)Linha.DataBoundItem)["id"]) == Aula;
+                Assert.Equal(1, Registro.dtgTabela.SelectedRows.Count);
+                Registro.Registrar("17");
+                Registro.Close();
+
+                var Historico = Aberta<AudienciaAulaFrm>(Mdi, "mnuAulaAudienciaHis_Click");
+                Historico.Buscar();
+                DataRow Linha_ = ((DataTable)Historico.dtgTabela.DataSource).Rows.Cast<DataRow>().Single(R => Convert.ToString(R["horario_aula_nome"]) == Nome);
+                Assert.Equal("17 " + new Briviza.Gestor.Library.Business.Classes.Administracao.FuncionarioPst(1).Nome, Linha_["audiencia"] + " " + Linha_["funcionario_nome"]);
+                Historico.Close();
+            }
+            finally { Mdi.Hide(); }
+        }
+    }
+}
