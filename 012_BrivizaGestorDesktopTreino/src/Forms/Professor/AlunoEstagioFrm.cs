@@ -82,7 +82,28 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
             }
         }
 
-        protected override DataActionItf CriarBusca()
+        /// <summary>
+        /// O histórico de estágios do aluno; o professor da progressão (funcionario_id) é mostrado
+        /// pelo nome do seu cadastro, que a pesquisa do histórico não traz.
+        /// </summary>
+        protected override DataTable ExecutarBusca()
+        {
+            DataTable Tabela = CriarHistorico().Pesquisar();
+            if (!Tabela.Columns.Contains("funcionario_nome"))
+            {
+                Tabela.Columns.Add("funcionario_nome", typeof(string));
+            }
+            foreach (DataRow Linha in Tabela.Rows)
+            {
+                if (Linha["funcionario_nome"] == DBNull.Value && Linha["funcionario_id"] != DBNull.Value)
+                {
+                    Linha["funcionario_nome"] = new FuncionarioPst(Convert.ToInt32(Linha["funcionario_id"])).Nome;
+                }
+            }
+            return Tabela;
+        }
+
+        private AlunoHistoricoPst CriarHistorico()
         {
             var data = new AlunoHistoricoPst
             {
