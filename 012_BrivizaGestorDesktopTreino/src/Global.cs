@@ -116,8 +116,9 @@ namespace Briviza.Gestor.Desktop.Treino
         }
 
         /// <summary>
-        /// Professores ativos da unidade (lidos uma vez por sessão), já ordenados pelo nome: as telas
-        /// ligam as listas a esta mesma tabela e acrescentam nela o operador e o professor da ficha.
+        /// Professores ativos da unidade (lidos uma vez por sessão), ordenados pelo nome: cada tela
+        /// recebe uma cópia, liga a sua lista a ela e acrescenta nela o operador e o professor da
+        /// ficha (uma lista ligada à tabela de outra tela não selecionava o valor).
         /// </summary>
         public static DataTable Professores
         {
@@ -129,9 +130,10 @@ namespace Briviza.Gestor.Desktop.Treino
                 if (Table == null)
                 {
                     Table = new FuncionarioPst().PesquisarProfessores(Empresa.Id);
-                    Table.DefaultView.Sort = "nome ASC";
                     ContextHlp.SetCache(key, Table);
                 }
+                Table = Table.Copy();
+                Table.DefaultView.Sort = "nome ASC";
                 return Table;
             }
         }

@@ -45,7 +45,9 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
 		public void Incluir(out int NewId)
 		{
 			// The sheet row is inserted before its exercises because each exercise needs the new
-			// id as its parent key.
+			// id as its parent key; a sheet without exercises is refused before its row is written
+			// (RegistrarExercicio throws on an empty list).
+			if (AlunoExercicioList == null || AlunoExercicioList.Count == 0) RegistrarExercicio(0, AlunoExercicioList);
 			base.Incluir("EXEC [fitness].[stp_aluno_ficha_treino_incluir] @id OUTPUT, " + COMMON_ATTRIBUTES_INSERT_UPDATE, Parametrizar(), out NewId);
 			RegistrarExercicio(NewId, AlunoExercicioList);
 		}
@@ -162,8 +164,8 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
 
 		/// <summary>
 		/// The exercises are saved between two Preparar calls, false first and true last; keep that
-		/// order when adding steps. An empty or null list throws, and the sheet row written just
-		/// before stays saved.
+		/// order when adding steps. An empty or null list throws (Incluir checks it before writing
+		/// the sheet row).
 		/// </summary>
 		private void RegistrarExercicio(int AlunoFichaTreinoId, List<AlunoExercicioTreinoPst> AlunoExercicioTreinoList)
 		{
