@@ -456,7 +456,10 @@ namespace Briviza.Gestor.Desktop.Treino.Forms
 
         private void mnuAgendaCalendarioProgAcomp_Click(object sender, EventArgs e) { mnuGymSideProgAcomp_Click(sender, e); }
 
-        private void mnuCarteiraRel_Click(object sender, EventArgs e) { NaoDisponivel(mnuProfessorRelatorio); }
+        private void mnuCarteiraRel_Click(object sender, EventArgs e)
+        {
+            AbrirJanela(new RelatorioFrm(), "frmTreinoRelatorio");
+        }
 
         #endregion
 
@@ -492,7 +495,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms
             AbrirJanela(new AudienciaAulaFrm(true), "frmAudienciaAulaHis");
         }
 
-        private void mnuAulaRel_Click(object sender, EventArgs e) { NaoDisponivel(mnuAulaRel); }
+        private void mnuAulaRel_Click(object sender, EventArgs e) { mnuCarteiraRel_Click(sender, e); }
 
         #endregion
 
