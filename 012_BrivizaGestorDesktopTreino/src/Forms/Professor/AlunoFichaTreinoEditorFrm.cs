@@ -203,14 +203,14 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
 					mnuJanela.Items.Add(mnuItem);
 				}
 
-				//Item de converter o treino montado em treino padrão.
+				//Item de converter o treino montado em treino padrão (modelo): fechado ao estagiário, como a autorização.
 				Text = "Converter";
 				if (!mnuJanela.ItemTextExists(Text)) {
 					mnuItem = new ToolStripMenuItemCmp {
 						Text = Text,
 						Name = "mnuConverter",
 						Image = GetIcon(Global.CurrentResources, "Executar"),
-						Enabled = !UseModoDet & !((GrupoMdl)((FuncionarioMdl)Global.Funcionario).Grupo).Codigo.Equals(GrupoEnm.ADMINISTRADOR)
+						Enabled = !UseModoDet & !((GrupoMdl)((FuncionarioMdl)Global.Funcionario).Grupo).Codigo.Equals(GrupoEnm.ESTAGIARIO_DE_ACADEMIA)
 					};
 					mnuItem.Click += new EventHandler(mnuConverter_Click);
 					mnuJanela.Items.Add(mnuItem);
@@ -438,6 +438,13 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
 					}
 				}
 
+				//Ficha nova: recarrega o aluno com a ficha gravada (Id e exercícios gravados).
+				if (AlunoFichaTreinoEdit != null && AlunoFichaTreinoEdit.Id == 0) {
+					AlunoFichaTreinoEdit = null;
+					AlunoFichaTreinoDetalheId = 0;
+					CarregarAluno(AlunoEdit.Id, true);
+				}
+
 				//Habilita o autosalvar para o usuário decidir.
 				if (AlunoFichaTreinoEdit != null && AlunoFichaTreinoEdit.Id > 0) {
 					FormActionType = FormActionTypeList.Edit;
@@ -473,8 +480,8 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
 		#region Eventos Privados.
 		/// <summary>
 		/// Blocks the calling thread in 100 ms steps until UseAutoSalvar is cleared by
-		/// ShowSavedMessage or ShowErrorMessage. If those handlers need this same thread, the loop
-		/// never ends.
+		/// ShowSavedMessage or ShowErrorMessage. The save runs on the window's thread and calls one
+		/// of them before it returns (the auto-saves pass UseExibirMensagem), so nothing is pending here.
 		/// </summary>
 		private void Aguardar() {
 			//Manter enqunato salva o exercício.
