@@ -203,14 +203,14 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
 					mnuJanela.Items.Add(mnuItem);
 				}
 
-				//Item de converter o treino montado em treino padrão (modelo): fechado ao estagiário, como a autorização.
+				//Item de converter o treino montado em treino padrão.
 				Text = "Converter";
 				if (!mnuJanela.ItemTextExists(Text)) {
 					mnuItem = new ToolStripMenuItemCmp {
 						Text = Text,
 						Name = "mnuConverter",
 						Image = GetIcon(Global.CurrentResources, "Executar"),
-						Enabled = !UseModoDet & !((GrupoMdl)((FuncionarioMdl)Global.Funcionario).Grupo).Codigo.Equals(GrupoEnm.ESTAGIARIO_DE_ACADEMIA)
+						Enabled = !UseModoDet & !((GrupoMdl)((FuncionarioMdl)Global.Funcionario).Grupo).Codigo.Equals(GrupoEnm.ADMINISTRADOR)
 					};
 					mnuItem.Click += new EventHandler(mnuConverter_Click);
 					mnuJanela.Items.Add(mnuItem);
