@@ -1216,9 +1216,12 @@ CREATE VIEW [viw_plano_link] AS
     FROM [comercial].[tbl_plano] AS P
    INNER JOIN [comercial].[tbl_plano_link] AS L ON L.[plano_id] = P.[id];
 
+-- resumo: the contract as a line of a list (AlunoHistoricoFinanceiroFrm's contract combo).
 CREATE VIEW [viw_contrato] AS
   SELECT C.*, P.[descricao] AS [plano_descricao], P.[forma] AS [plano_forma], P.[cobranca] AS [plano_cobranca],
-         P.[escopo] AS [plano_escopo]
+         P.[escopo] AS [plano_escopo],
+         CONCAT(C.[id], ' - ', IFNULL(P.[descricao], ''), ' (', IFNULL(DATE_FORMAT(C.[data_vigencia_inicio], '%d/%m/%Y'), ''), ' a ',
+                IFNULL(DATE_FORMAT(C.[data_vigencia_final], '%d/%m/%Y'), ''), ')') AS [resumo]
     FROM [comercial].[tbl_contrato] AS C
     LEFT JOIN [comercial].[tbl_plano] AS P ON P.[id] = C.[plano_id];
 

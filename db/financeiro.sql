@@ -1270,13 +1270,18 @@ SELECT V.[nome], V.[valor], 1 FROM (
  WHERE NOT EXISTS (SELECT 1 FROM [administracao].[tbl_parametro] AS P WHERE P.[nome] = V.[nome]);
 INSERT INTO [tbl_bandeira_cartao] ([nome]) VALUES ('Visa'), ('Mastercard'), ('Elo'), ('American Express'), ('Hipercard');
 
+-- With what the student's collection screens read: prefixo, the contract's status, the unit the
+-- movement is related to (relacao_empresa_id: its contract's, else its own) and use_boleto (the
+-- instalment has a bank slip to open).
 CREATE VIEW [viw_movimento] AS
   SELECT M.*, O.[nome] AS [operacao_nome], F.[prefixo] AS [especie_prefixo], F.[descritivo] AS [especie_descritivo],
-         U.[nome] AS [funcionario_nome]
+         U.[nome] AS [funcionario_nome], F.[prefixo], C.[status] AS [contrato_status],
+         IFNULL(C.[empresa_id], M.[empresa_id]) AS [relacao_empresa_id], IF(M.[bol_url_pdf] IS NULL, '', 'VISUALIZAR') AS [use_boleto]
     FROM [financeiro].[tbl_movimento] AS M
     LEFT JOIN [financeiro].[tbl_operacao] AS O ON O.[id] = M.[operacao_id]
     LEFT JOIN [financeiro].[tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id]
-    LEFT JOIN [administracao].[tbl_funcionario] AS U ON U.[id] = M.[funcionario_id];
+    LEFT JOIN [administracao].[tbl_funcionario] AS U ON U.[id] = M.[funcionario_id]
+    LEFT JOIN [comercial].[tbl_contrato] AS C ON C.[id] = M.[contrato_id];
 
 CREATE VIEW [viw_movimento_detalhe] AS
   SELECT M.*, O.[nome] AS [operacao_nome], F.[prefixo] AS [especie_prefixo], F.[descritivo] AS [especie_descritivo],
@@ -1593,18 +1598,27 @@ BEGIN
   UPDATE [tbl_movimento] SET [saldo] = GREATEST(0, [valor] - v_pago), [auditoria] = p_auditoria WHERE [id] = p_movimento_id;
 END//
 
--- Receives a movement's balance: a movement of operation p_tipo pays it, and its balance ends.
+-- Receives a movement: the payments entered for it (MovimentoPst.Receber inserts them first, with
+-- their own value, form of payment and operation) take the operator, the date and the movement's
+-- contract, consultant and personal where they lack them; its balance is what they leave, and a
+-- recurring or carnet receipt (p_tipo > 0) ends it, what is left being the discount p_observacao
+-- tells of.
 CREATE PROCEDURE [stp_movimento_receber](IN p_operador_id INT, IN p_movimento_id INT, IN p_auditoria VARCHAR(255), IN p_tipo INT, IN p_observacao VARCHAR(255))
 BEGIN
+  DECLARE v_pago DOUBLE;
   IF NOT EXISTS (SELECT 1 FROM [tbl_movimento] WHERE [id] = p_movimento_id AND [status] = 'AT' AND [saldo] > 0) THEN
     SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'O movimento não tem saldo a receber.';
   END IF;
-  INSERT INTO [tbl_movimento] ([status], [auditoria], [empresa_id], [funcionario_id], [aluno_id], [movimento_id], [especie_id], [operacao_id],
-                               [data_movimento], [valor], [saldo], [observacao], [contrato_id], [consultor_id], [personal_id])
-  SELECT 'AT', p_auditoria, [empresa_id], p_operador_id, [aluno_id], [id], [especie_id], p_tipo, NOW(), [saldo], 0, p_observacao,
-         [contrato_id], [consultor_id], [personal_id]
-    FROM [tbl_movimento] WHERE [id] = p_movimento_id;
-  UPDATE [tbl_movimento] SET [saldo] = 0, [auditoria] = p_auditoria WHERE [id] = p_movimento_id;
+  UPDATE [tbl_movimento] AS P
+   INNER JOIN [tbl_movimento] AS M ON M.[id] = P.[movimento_id]
+     SET P.[funcionario_id] = IFNULL(P.[funcionario_id], p_operador_id), P.[data_movimento] = IFNULL(P.[data_movimento], NOW()),
+         P.[saldo] = IFNULL(P.[saldo], 0), P.[contrato_id] = IFNULL(P.[contrato_id], M.[contrato_id]),
+         P.[consultor_id] = IFNULL(P.[consultor_id], M.[consultor_id]), P.[personal_id] = IFNULL(P.[personal_id], M.[personal_id])
+   WHERE P.[movimento_id] = p_movimento_id AND P.[status] = 'AT';
+  SELECT IFNULL(SUM([valor]), 0) INTO v_pago FROM [tbl_movimento] WHERE [movimento_id] = p_movimento_id AND [status] = 'AT';
+  UPDATE [tbl_movimento] SET [saldo] = IF(p_tipo > 0, 0, GREATEST(0, [valor] - v_pago)),
+                             [observacao] = IFNULL(NULLIF(LEFT(p_observacao, 255), ''), [observacao]), [auditoria] = p_auditoria
+   WHERE [id] = p_movimento_id;
 END//
 
 -- Grants the balance left on a movement as a discount.

@@ -1518,9 +1518,16 @@ BEGIN
 END//
 
 -- AlunoGrupo (AlunoGrupoPst.cs) ---------------------------------------------------------------
+-- With the holder's code, name and access state (viw_aluno's situacao, as SituacaoPessoaEnm) and the
+-- member count, read by AlunoGrupoFrm's list.
 CREATE PROCEDURE [stp_aluno_grupo_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM [fitness].[tbl_aluno_grupo] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[nome];' AS [sql_text];
+  SELECT 'SELECT A.* FROM (SELECT G.*, T.[codigo] AS [titular_codigo], T.[nome] AS [titular_nome],
+                                  ELT(T.[situacao] + 1, ''LIBERADO'', ''VENCIDO'', ''BLOQUEADO'', ''CANCELADO'') AS [titular_situacao],
+                                  (SELECT COUNT(*) FROM [fitness].[tbl_aluno_grupo_membro] AS M WHERE M.[aluno_grupo_id] = G.[id]) AS [qtd_membros]
+                             FROM [fitness].[tbl_aluno_grupo] AS G
+                             LEFT JOIN [fitness].[viw_aluno] AS T ON T.[id] = G.[titular_id]) AS A
+           WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[nome];' AS [sql_text];
 END//
 
 CREATE PROCEDURE [stp_aluno_grupo_incluir](OUT p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255), IN p_nome VARCHAR(255), IN p_titular_id INT,
@@ -1545,9 +1552,19 @@ BEGIN
 END//
 
 -- AlunoHistorico (AlunoHistoricoPst.cs) -------------------------------------------------------
+-- With the operator's name and the type and origin texts (as stp_aluno_historico_obter_tipo/_origem),
+-- read by the history grids (Academia's and Treino's) and the operation slip.
 CREATE PROCEDURE [stp_aluno_historico_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM [fitness].[tbl_aluno_historico] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[id];' AS [sql_text];
+  SELECT 'SELECT A.* FROM (SELECT H.*, F.[nome] AS [funcionario_nome],
+                                  ELT(H.[tipo] + 1, ''GERAL'', ''CONCESSÃO DE CRÉDITO'', ''TRANSFERÊNCIA DE UNIDADE'', ''AQUISIÇÃO DE CLUBE'',
+                                      ''SUSPENSÃO DE ACESSO'', ''RECEBIMENTO'', ''MATRÍCULA/RENOVAÇÃO'', ''BLOQUEIO DE VALE'',
+                                      ''CANCELAMENTO DE CONTRATO'', ''RECEBIMENTO DE COBRANÇA'', ''BLOQUEIO DE ACESSO'', ''ESTÁGIO DE TREINO'') AS [tipo_desc],
+                                  ELT(H.[origem] + 1, ''SINCRONISMO'', ''ACADEMIA'', ''WEBSITE'', ''IMPORTAÇÃO'', ''WEBAPP'', ''FINANCEIRO'',
+                                      ''TOTEM'', ''SAC'') AS [origem_desc]
+                             FROM [fitness].[tbl_aluno_historico] AS H
+                             LEFT JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = H.[funcionario_id]) AS A
+           WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[id];' AS [sql_text];
 END//
 
 CREATE PROCEDURE [stp_aluno_historico_incluir](OUT p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255), IN p_aluno_id INT, IN p_funcionario_id INT,

@@ -8,13 +8,14 @@ using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Components.Desktop.Containers;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Core.Classes;
+using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 
 namespace Briviza.Gestor.Desktop.Academia.Components.Caixa
 {
     /// <summary>
     /// Formas de pagamento de um recebimento: cada pagamento inserido vira um movimento (MovimentoPst) do valor
-    /// informado; Salvar devolve os movimentos e confere falta, sobra e valor zerado conforme as críticas ligadas.
+    /// e da forma de pagamento informados, com a operação do recebimento; Salvar devolve os movimentos e confere falta, sobra e valor zerado conforme as críticas ligadas.
     /// </summary>
     public partial class CaixaFormaPagamentoUsc : UserControlCmp
     {
@@ -43,6 +44,13 @@ namespace Briviza.Gestor.Desktop.Academia.Components.Caixa
         {
             MovimentoList.Clear();
             ValorPago = 0;
+            // As formas gerais de pagamento, menos as que o recebimento não aceita (FormaPagtoInvalidaList).
+            FormaPagamentoPst Formas = new FormaPagamentoPst { Filters = new List<BaseMdl.Filter> { new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.EQUAL, "AT"), new BaseMdl.Filter("[opcao]", BaseMdl.FilterModeEnm.EQUAL, 0) } };
+            if (FormaPagtoInvalidaList != null && FormaPagtoInvalidaList.Count > 0)
+            {
+                Formas.Filters.Add(new BaseMdl.Filter("[prefixo]", FormaPagtoInvalidaList, true));
+            }
+            cmbEspecie.LoadDataSource("descritivo", "id", Formas.Pesquisar(), true, true);
             txtValor.Text = FormatterHlp.FormatCurrencyToString(SaldoPagar);
             lblSaldo.Text = "Saldo: " + FormatterHlp.FormatCurrencyToString(SaldoPagar);
         }
@@ -56,8 +64,11 @@ namespace Briviza.Gestor.Desktop.Academia.Components.Caixa
             {
                 float Valor = FormatterHlp.FormatStringToCurrency(txtValor.Text, "de valor do pagamento");
                 if (Valor <= 0) { throw new ExceptionHlp(DesktopMsg.SEM_MOVIMENTO); }
+                if (!cmbEspecie.IsSelected) { throw new ExceptionHlp("Informe a forma de pagamento."); }
 
-                MovimentoList.Add(new MovimentoPst { Empresa = EmpresaEdit, Aluno = AlunoEdit, Valor = Valor, DataMovimento = DataMovimSugerida });
+                MovimentoList.Add(new MovimentoPst { Empresa = EmpresaEdit, Aluno = AlunoEdit, Valor = Valor, DataMovimento = DataMovimSugerida,
+                                                     Especie = new FormaPagamentoPst(Convert.ToInt32(cmbEspecie.SelectedValue), BaseMdl.FillModeEnm.NONE),
+                                                     Operacao = new OperacaoPst { Id = Convert.ToInt32(Operacao) } });
                 ValorPago += Valor;
                 SaldoPagar = ValorPagar - ValorPago;
                 txtValor.Text = FormatterHlp.FormatCurrencyToString(Math.Max(SaldoPagar, 0));

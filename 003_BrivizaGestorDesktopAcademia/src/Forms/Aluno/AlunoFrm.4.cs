@@ -409,8 +409,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
             try
             {
                 // The detail load runs after the selection event, on the window's thread (it fills
-                // controls and redraws the grid).
-                BeginInvoke(new Action(ExibirDetalheAluno));
+                // controls and redraws the grid); a window closing (its grid emptied) loads none.
+                if (IsHandleCreated) BeginInvoke(new Action(ExibirDetalheAluno));
             }
             catch (Exception ex)
             {

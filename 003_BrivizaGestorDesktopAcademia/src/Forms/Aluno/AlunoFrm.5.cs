@@ -36,11 +36,12 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
         }
 
         /// <summary>
-        /// Abre a tela para o aluno selecionado e, ao fechar, recarrega o detalhe exibido.
+        /// Abre a tela para o aluno selecionado e, ao fechar, recarrega o detalhe exibido. Com
+        /// UseSelecao, um editor sem registros recebe os alunos selecionados como seus registros.
         /// </summary>
-        private void AbrirTela(Form Janela)
+        private void AbrirTela(Form Janela, bool UseSelecao = true)
         {
-            if (Janela is BaseEditorFrm Editor && (Editor.ObjectSelectedList == null || Editor.ObjectSelectedList.Count == 0))
+            if (UseSelecao && Janela is BaseEditorFrm Editor && (Editor.ObjectSelectedList == null || Editor.ObjectSelectedList.Count == 0))
                 Editor.ObjectSelectedList = ObjectSelectedList;
             Janela.ShowDialog(this);
             UltDetAlunoId = -1;
@@ -109,8 +110,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
         private void mnuHistOperac_Click(object sender, EventArgs e) { Executar(() => AbrirTela(new AlunoHistoricoOperacionalFrm { AlunoEdit = AlunoSelecionado(false) })); }
         private void mnuHistCobranca_Click(object sender, EventArgs e) { Executar(() => AbrirTela(new AlunoHistoricoOperacionalFrm { AlunoEdit = AlunoSelecionado(false), UseCobranca = true })); }
         private void mnuHistComunicacao_Click(object sender, EventArgs e) { Executar(() => { AlunoSelecionado(false); AbrirTela(new AlunoContatoFrm()); }); }
-        private void mnuHistDocumento_Click(object sender, EventArgs e) { Executar(() => AbrirTela(new AlunoArquivoEditorFrm { AlunoEdit = AlunoSelecionado(false), AlunoArquivoTipo = AlunoArquivoTipoEnm.Documento })); }
-        private void mnuHistAvaliacao_Click(object sender, EventArgs e) { Executar(() => AbrirTela(new AlunoArquivoEditorFrm { AlunoEdit = AlunoSelecionado(false), AlunoArquivoTipo = AlunoArquivoTipoEnm.Avaliacao })); }
+        private void mnuHistDocumento_Click(object sender, EventArgs e) { Executar(() => AbrirTela(new AlunoArquivoEditorFrm { AlunoEdit = AlunoSelecionado(false), AlunoArquivoTipo = AlunoArquivoTipoEnm.Documento }, false)); }
+        private void mnuHistAvaliacao_Click(object sender, EventArgs e) { Executar(() => AbrirTela(new AlunoArquivoEditorFrm { AlunoEdit = AlunoSelecionado(false), AlunoArquivoTipo = AlunoArquivoTipoEnm.Avaliacao }, false)); }
 
         #endregion
 

@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Briviza.Gestor.Desktop.Academia.Forms.Aluno;
+using Briviza.Gestor.Library.Business.Classes.Fitness;
+using Briviza.Gestor.Library.Business.Classes.Financeiro;
+using Briviza.Gestor.Library.Components.Desktop.Forms;
+using Xunit;
+using static Academia.Screens.Tests.Sessao;
+
+namespace Academia.Screens.Tests
+{
+    /// <summary>
+    /// The student screen's own menu (Recebimento, Histórico, Impressão) on a student of the test's own
+    /// with a carnet contract, as a user reaches it: the student searched by code and selected.
+    /// </summary>
+    public class AlunoAcoesTests
+    {
+        /// <summary>
+        /// Answers the windows the student screen opens as dialogs: a message box with Yes (its text
+        /// kept), any other window with Responder once it has started.
+        /// </summary>
+        private sealed class Modais : IDisposable
+        {
+            public readonly List<string> Textos = new List<string>();
+            private readonly HashSet<Form> Vistas = new HashSet<Form>();
+            private readonly Timer Relogio = new Timer { Interval = 50 };
+
+            public Modais(Action<Form> Responder)
+            {
+                Relogio.Tick += (s, e) =>
+                {
+                    foreach (Form Janela in Application.OpenForms.Cast<Form>().Where(F => F.Modal && F.Visible && F.IsHandleCreated).ToList())
+                    {
+                        FieldInfo Texto = Janela.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        if (Texto != null)
+                        {
+                            if (Vistas.Add(Janela)) { Textos.Add(Convert.ToString(Texto.GetValue(Janela))); Janela.DialogResult = DialogResult.Yes; }
+                        }
+                        else if ((!(Janela is BaseFrm Base) || Base.IsShowed) && Vistas.Add(Janela))
+                        {
+                            Janela.BeginInvoke((Action)(() =>
+                            {
+                                try { Responder(Janela); }
+                                catch (Exception Ex) { Textos.Add(Ex.ToString()); }
+                                finally { if (!Janela.IsDisposed) Janela.Close(); }
+                            }));
+                        }
+                    }
+                };
+                Relogio.Start();
+            }
+
+            public void Dispose() { Relogio.Dispose(); }
+        }
+
+        /// <summary>
+        /// A student with a carnet contract and its two open instalments; returns the student's code.
+        /// </summary>
+        private static string NovoAluno(string Nome, out int AlunoId, out int ContratoId)
+        {
+            string Codigo = Convert.ToString(DateTime.Now.Ticks % 1000000000);
+            AlunoId = Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [codigo], [nome], [data_limite_acesso]) VALUES ('AT', 1, @p0, @p1, CURDATE() + INTERVAL 30 DAY); SELECT SCOPE_IDENTITY()", Codigo, Nome));
+            int Plano = Convert.ToInt32(Escalar("INSERT INTO [comercial].[tbl_plano] ([status], [empresa_id], [descricao], [cobranca]) VALUES ('AT', 1, @p0, 2); SELECT SCOPE_IDENTITY()", Nome));
+            ContratoId = Convert.ToInt32(Escalar("INSERT INTO [comercial].[tbl_contrato] ([status], [empresa_id], [aluno_id], [plano_id], [data_vigencia_inicio], [data_vigencia_final], [data_cadastro]) VALUES ('AT', 1, @p0, @p1, CURDATE(), CURDATE() + INTERVAL 1 YEAR, NOW()); SELECT SCOPE_IDENTITY()", AlunoId, Plano));
+            Escalar("UPDATE [fitness].[tbl_aluno] SET [ult_contrato_id] = @p0 WHERE [id] = @p1", ContratoId, AlunoId);
+            for (int Parcela = 1; Parcela <= 2; Parcela++)
+            {
+                Escalar("INSERT INTO [financeiro].[tbl_movimento] ([status], [empresa_id], [aluno_id], [contrato_id], [especie_id], [operacao_id], [data_movimento], [valor], [saldo], [parcela], [parcelas], [parcela_vencimento]) " +
+                        "SELECT 'AT', 1, @p0, @p1, F.[id], 2, NOW(), 100, 100, @p2, 2, CURDATE() + INTERVAL @p2 MONTH FROM [financeiro].[tbl_forma_pagamento] AS F WHERE F.[prefixo] = 'CAR'", AlunoId, ContratoId, Parcela);
+            }
+            return Codigo;
+        }
+
+        /// <summary>
+        /// The student list with the student found by code and selected, then the menu item clicked.
+        /// </summary>
+        private static void Clicar(string Codigo, string Item, Action<Form> Responder, Action<Modais> Conferir)
+        {
+            using (var Lista = new AlunoFrm { Name = "frmAluno", PermissionObject = "frmAluno", PreFiltro = Codigo })
+            {
+                Mostrar(Lista);
+                Lista.Buscar();
+                Assert.Equal(1, Lista.DataGrid.Rows.Count);
+                Lista.DataGrid.SelectAll();
+                using (var Caixas = new Modais(Responder))
+                {
+                    Chamar(Lista, Item + "_Click", null, EventArgs.Empty);
+                    Conferir(Caixas);
+                }
+            }
+        }
+
+        // A1: Recebimento › Carnet opens the collection window with its note beside the carnet's two open
+        // instalments.
+        [Fact]
+        public void CarnetCollectionOpensWithItsNoteAndOpenInstalments()
+        {
+            Abrir();
+            string Codigo = NovoAluno(Marca("CARNET TESTE"), out int AlunoId, out int ContratoId);
+            string Nota = null;
+            int Parcelas = -1;
+            Clicar(Codigo, "mnuRecebCarnet", Janela =>
+            {
+                Nota = Campo<Control>(Janela, "lblInfoCar").Text;
+                Parcelas = Campo<DataGridView>(Janela, "dtgParcelas").Rows.Count;
+            }, Caixas => Assert.Empty(Caixas.Textos));
+            Assert.False(string.IsNullOrEmpty(Nota));
+            Assert.Equal(2, Parcelas);
+        }
+
+        // A1: Histórico › Financeiro lists the student's contract in its contract list by its summary.
+        [Fact]
+        public void FinancialHistoryListsTheStudentsContract()
+        {
+            Abrir();
+            string Codigo = NovoAluno(Marca("HISTFIN TESTE"), out int AlunoId, out int ContratoId);
+            List<string> Contratos = null;
+            Clicar(Codigo, "mnuHistFinanc", Janela =>
+                Contratos = ((DataTable)Campo<ComboBox>(Janela, "cmbContrato").DataSource).Rows.Cast<DataRow>().Select(Row => Convert.ToString(Row["resumo"])).ToList(),
+                Caixas => Assert.Empty(Caixas.Textos));
+            Assert.Contains(Contratos, Resumo => Resumo.StartsWith(ContratoId + " - HISTFIN TESTE"));
+        }
+
+        // A1: Impressão › Comprovante de Operação lists the history with its operator, type and origin
+        // and prints the entry chosen.
+        [Fact]
+        public void OperationSlipShowsOperatorTypeAndOriginAndPrints()
+        {
+            Abrir();
+            string Codigo = NovoAluno(Marca("OPERACAO TESTE"), out int AlunoId, out int ContratoId);
+            Escalar("INSERT INTO [fitness].[tbl_aluno_historico] ([status], [aluno_id], [funcionario_id], [tipo], [origem], [data_evento], [titulo], [detalhe]) VALUES ('AT', @p0, 1, 6, 1, NOW(), 'MATRICULA', 'TESTE')", AlunoId);
+            string[] Linha = null;
+            Clicar(Codigo, "mnuImpOper", Janela =>
+            {
+                var Grade = ((BasePesquisaFrm)Janela).DataGrid;
+                var Row = (DataRowView)Grade.Rows[0].DataBoundItem;
+                Linha = new[] { Convert.ToString(Row["funcionario_nome"]), Convert.ToString(Row["tipo_desc"]), Convert.ToString(Row["origem_desc"]) };
+                Grade.SelectAll();
+                ((BasePesquisaFrm)Janela).mnuTransferir.PerformClick();
+            }, Caixas => Assert.Equal(new[] { "Imprimir o comprovante de operação conforme os registros selecionados?" }, Caixas.Textos));
+            Assert.Equal(new[] { "Administrador", "MATRÍCULA/RENOVAÇÃO", "ACADEMIA" }, Linha);
+        }
+
+        // A1: Histórico › Documento opens the student's file register for the selected student.
+        [Fact]
+        public void DocumentRegisterOpensForTheSelectedStudent()
+        {
+            Abrir();
+            string Codigo = NovoAluno(Marca("DOCUMENTO TESTE"), out int AlunoId, out int ContratoId);
+            string Matricula = null;
+            Clicar(Codigo, "mnuHistDocumento", Janela => Matricula = Campo<Control>(Janela, "txtMatricula").Text, Caixas => Assert.Empty(Caixas.Textos));
+            Assert.Equal(Codigo, Matricula);
+        }
+
+        private class ValeEditor : AlunoValeEditorFrm
+        {
+            public List<string> Erros = new List<string>();
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+        }
+
+        // A4: a Vale of 100,00 paid with 60,00 in cash keeps 40,00 open; the payment is recorded as
+        // entered: cash, the Vale's payment operation, the operator.
+        [Fact]
+        public void PartialCashPaymentOfAValeIsRecordedAsEntered()
+        {
+            Abrir();
+            NovoAluno(Marca("VALE TESTE"), out int AlunoId, out int ContratoId);
+            int Vale = Convert.ToInt32(Escalar("INSERT INTO [financeiro].[tbl_movimento] ([status], [empresa_id], [aluno_id], [contrato_id], [especie_id], [operacao_id], [data_movimento], [valor], [saldo]) " +
+                "SELECT 'AT', 1, @p0, @p1, F.[id], 2, NOW(), 100, 100 FROM [financeiro].[tbl_forma_pagamento] AS F WHERE F.[prefixo] = 'VAL'; SELECT SCOPE_IDENTITY()", AlunoId, ContratoId));
+            using (var Editor = new ValeEditor { FormActionType = FormActionTypeList.Alter, AlunoEdit = new AlunoPst(AlunoId), MovimentoEdit = new MovimentoPst { Id = Vale } })
+            {
+                Mostrar(Editor);
+                var Forma = Campo<Control>(Editor, "uscFormaPagamento");
+                Campo<Control>(Forma, "txtValor").Text = "60,00";
+                var Especie = Campo<ComboBox>(Forma, "cmbEspecie");
+                Especie.SelectedIndex = Especie.FindStringExact("Dinheiro");
+                Chamar(Forma, "btnInserirPagto_Click", null, EventArgs.Empty);
+                Editor.ExecSalvar(true, false, false);
+                Assert.Empty(Editor.Erros);
+            }
+            Assert.Equal(40, Convert.ToDouble(Escalar("SELECT [saldo] FROM [financeiro].[tbl_movimento] WHERE [id] = @p0", Vale)), 2);
+            Assert.Equal("DIN 4 60 1", Convert.ToString(Escalar("SELECT CONCAT(F.[prefixo], ' ', M.[operacao_id], ' ', ROUND(M.[valor]), ' ', M.[funcionario_id]) FROM [financeiro].[tbl_movimento] AS M JOIN [financeiro].[tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id] WHERE M.[movimento_id] = @p0 AND M.[status] = 'AT' AND CAST(M.[data_movimento] AS DATE) = CURDATE()", Vale)));
+        }
+    }
+}
