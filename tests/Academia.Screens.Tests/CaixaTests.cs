@@ -58,6 +58,7 @@ namespace Academia.Screens.Tests
                 Lista.DataGrid.SelectAll();
                 Lista.Resumir();
                 Assert.Contains("Dinheiro", Lista.TextoNotificacao);
+                Assert.Equal(Lista.TextoNotificacao, Campo<Control>(Lista, "lblNotify").Text);
                 Lista.Fechar();
                 Assert.Equal(0, Lista.DataGrid.Rows.Count);
             }

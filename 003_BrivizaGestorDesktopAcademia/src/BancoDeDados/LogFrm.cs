@@ -23,7 +23,8 @@ namespace Briviza.Gestor.Desktop.Academia.BancoDeDados
         {
             BANCO_DADOS,
             FUNCIONARIO,
-            ALUNO
+            ALUNO,
+            TRANSFERENCIA_CARTEIRA
         };
         #endregion
         #region Variáveis
@@ -70,6 +71,18 @@ namespace Briviza.Gestor.Desktop.Academia.BancoDeDados
                 this.lblDetalhe.Text = "Nome do Funcionário";
                 this.detalhe.HeaderText = "Funcionário";
             }
+            // LOG DE TRANSFERÊNCIA DE CARTEIRA: o log de funcionário que a transferência de carteira grava
+            else if (this.TipoLog == TipoLogEnm.TRANSFERENCIA_CARTEIRA)
+            {
+                this.Title = "LOG de Transferência de Carteira";
+
+                this.dtpInicio.Value = dataHoje.AddDays(-30);
+                this.dtpFinal.Value = dataHoje;
+                this.txtLog.Text = "TRANSFERENCIA DE CARTEIRA";
+
+                this.lblDetalhe.Text = "Nome do Funcionário";
+                this.detalhe.HeaderText = "Funcionário";
+            }
             // LOG DE ALUNO
             else if (this.TipoLog == TipoLogEnm.ALUNO)
             {
@@ -106,7 +119,7 @@ namespace Briviza.Gestor.Desktop.Academia.BancoDeDados
         protected override DataTable ExecutarBusca()
         {
             // Se for log de funcionário
-            if (this.TipoLog == TipoLogEnm.FUNCIONARIO)
+            if (this.TipoLog == TipoLogEnm.FUNCIONARIO || this.TipoLog == TipoLogEnm.TRANSFERENCIA_CARTEIRA)
             {
                 return new FuncionarioPst().ObterLOG(Global.Empresa.Id,
                                                      this.dtpInicio.Value, this.dtpFinal.Value,

@@ -834,7 +834,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms {
 
         private void mnuLogFuncTransfCarteira_Click(object sender, EventArgs e) {
             var frmName = "frmLogTransfCarteira";
-            var mdiChield = new LogFrm { Name = frmName, PermissionObject = frmName, TipoLog = LogFrm.TipoLogEnm.ALUNO };
+            var mdiChield = new LogFrm { Name = frmName, PermissionObject = frmName, TipoLog = LogFrm.TipoLogEnm.TRANSFERENCIA_CARTEIRA };
 
             ShowChieldForm(mdiChield);
         }

@@ -82,7 +82,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Caixa
         }
 
         /// <summary>
-        /// Totaliza por forma de pagamento os movimentos da sessão selecionada.
+        /// Totaliza por forma de pagamento os movimentos da sessão selecionada e mostra o resumo no rodapé.
         /// </summary>
         public void Resumir()
         {
@@ -103,6 +103,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Caixa
                     FormatterHlp.FormatCurrencyToString(Sql.IsNull<float>(Row["valor"], 0));
             }
             TextoNotificacao = Texto.Length > 0 ? Texto : "Nenhum movimento no caixa.";
+            ShowNotify(TextoNotificacao);
         }
 
         private void mnuFechar_Click(object sender, EventArgs e)

@@ -71,8 +71,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Caixa
                 case AcaoEnm.MUDAR_DATA_MOVIMENTO: return "Mudar Data do Caixa";
                 case AcaoEnm.MUDAR_DATA_VENCIMENTO: return "Mudar Vencimento";
                 case AcaoEnm.MUDAR_DATA_COMPENSACAO: return "Mudar Compensação";
-                case AcaoEnm.CONVERTER_CARNET: return "Converter em Carnê";
-                case AcaoEnm.CONVERTER_RECORRENTE: return "Converter em Recorrente";
+                case AcaoEnm.CONVERTER_CARNET: return "Converter Carnet em Vale";
+                case AcaoEnm.CONVERTER_RECORRENTE: return "Converter Recorrente em Vale";
                 default: return "Executar";
             }
         }
@@ -102,6 +102,11 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Caixa
             else if (Acao == AcaoEnm.ALTERAR_PARCELA || Acao == AcaoEnm.EXCLUIR_PARCELA || Acao == AcaoEnm.CONVERTER_CARNET || Acao == AcaoEnm.CONVERTER_RECORRENTE)
             {
                 Filtros.Add(new BaseMdl.Filter("[saldo]", BaseMdl.FilterModeEnm.GREATER, 0));
+            }
+            if (Acao == AcaoEnm.CONVERTER_CARNET || Acao == AcaoEnm.CONVERTER_RECORRENTE)
+            {
+                // A conversão em vale oferece só as parcelas do carnê ou da cobrança recorrente.
+                Filtros.Add(new BaseMdl.Filter("[especie_prefixo]", BaseMdl.FilterModeEnm.EQUAL, Acao == AcaoEnm.CONVERTER_CARNET ? "CAR" : "TPS"));
             }
             return new MovimentoPst { Filters = Filtros };
         }
@@ -161,7 +166,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Caixa
                             break;
                         case AcaoEnm.CONVERTER_CARNET:
                         case AcaoEnm.CONVERTER_RECORRENTE:
-                            Movimento.Especie = new FormaPagamentoPst(Acao == AcaoEnm.CONVERTER_CARNET ? "BAN" : "TPS");
+                            Movimento.Especie = new FormaPagamentoPst("VAL");
                             Movimento.Alterar();
                             new CaixaPst().MovimentoConverter(Auditoria, Movimento.Id, TextoAcao() + (txtObservacao.IsFilled ? " - " + txtObservacao.Text : ""), Global.Funcionario.Id);
                             break;

@@ -12,6 +12,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
         private ComboBoxCmp cmbTipo;
         private LabelCmp lblDataAgenda;
         private DateTimePickerCmp dtpDataAgenda;
+        private TextBoxCmp txtHora;
         private LabelCmp lblColaborador;
         private ComboBoxCmp cmbColaborador;
         private LabelCmp lblObservacao;
@@ -26,6 +27,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
             this.cmbTipo = new ComboBoxCmp();
             this.lblDataAgenda = new LabelCmp();
             this.dtpDataAgenda = new DateTimePickerCmp();
+            this.txtHora = new TextBoxCmp();
             this.lblColaborador = new LabelCmp();
             this.cmbColaborador = new ComboBoxCmp();
             this.lblObservacao = new LabelCmp();
@@ -33,7 +35,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
             this.grpCadastro.SuspendLayout();
             this.SuspendLayout();
             this.grpCadastro.Controls.AddRange(new System.Windows.Forms.Control[] {
-                this.lblAluno, this.txtAluno, this.lblTipo, this.cmbTipo, this.lblDataAgenda, this.dtpDataAgenda,
+                this.lblAluno, this.txtAluno, this.lblTipo, this.cmbTipo, this.lblDataAgenda, this.dtpDataAgenda, this.txtHora,
                 this.lblColaborador, this.cmbColaborador, this.lblObservacao, this.txtObservacao });
             this.grpCadastro.Location = new System.Drawing.Point(12, 60);
             this.grpCadastro.Name = "grpCadastro";
@@ -54,11 +56,15 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
             this.lblDataAgenda.Location = new System.Drawing.Point(12, 98);
             this.lblDataAgenda.Size = new System.Drawing.Size(120, 20);
             this.lblDataAgenda.Text = "Data e hora";
-            this.dtpDataAgenda.CustomFormat = "dd/MM/yyyy HH:mm";
-            this.dtpDataAgenda.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dtpDataAgenda.Location = new System.Drawing.Point(140, 95);
             this.dtpDataAgenda.Name = "dtpDataAgenda";
-            this.dtpDataAgenda.Size = new System.Drawing.Size(170, 25);
+            this.dtpDataAgenda.Size = new System.Drawing.Size(130, 25);
+            this.txtHora.Location = new System.Drawing.Point(276, 95);
+            this.txtHora.MaxLength = 5;
+            this.txtHora.Name = "txtHora";
+            this.txtHora.Size = new System.Drawing.Size(59, 25);
+            this.txtHora.TextBoxType = TextBoxTypeList.Hora;
+            this.ttpBase.SetToolTip(this.txtHora, "Hora do agendamento no formato HH:mm");
             this.lblColaborador.Location = new System.Drawing.Point(12, 133);
             this.lblColaborador.Size = new System.Drawing.Size(120, 20);
             this.lblColaborador.Text = "Responsável";

@@ -50,7 +50,9 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
 
         protected override void Preencher()
         {
-            dtpDataAgenda.Value = Sql.GetDate();
+            DateTime Agora = Sql.GetDate();
+            dtpDataAgenda.Value = Agora;
+            txtHora.Text = FormatterHlp.ConvertTimeSpanToText(new TimeSpan(Agora.Hour, Agora.Minute, 0));
             if (UsaAvaliacaoAgendada)
             {
                 cmbTipo.SelectedValue = "AV";
@@ -69,6 +71,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
             txtAluno.Text = AgendaEdit.Aluno == null ? "" : new AlunoPst(AgendaEdit.Aluno.Id).Codigo;
             cmbTipo.SelectedValue = AgendaEdit.Tipo;
             dtpDataAgenda.Value = AgendaEdit.DataAgenda;
+            txtHora.Text = FormatterHlp.ConvertTimeSpanToText(AgendaEdit.DataAgenda.TimeOfDay);
             if (AgendaEdit.Colaborador != null)
             {
                 cmbColaborador.SelectedValue = AgendaEdit.Colaborador.Id;
@@ -108,7 +111,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
             Agenda.Aluno = new AlunoPst { Id = Convert.ToInt32(Alunos.Rows[0]["id"]) };
             Agenda.Tipo = Convert.ToString(cmbTipo.SelectedValue);
             Agenda.Descricao = cmbTipo.Text;
-            Agenda.DataAgenda = dtpDataAgenda.Value;
+            // O seletor guarda só a data; a hora vem do campo ao lado, como nos demais cadastros com horário.
+            Agenda.DataAgenda = dtpDataAgenda.Value.Date + FormatterHlp.ConvertTextToTimeSpan(txtHora.Text, "do agendamento");
             Agenda.Colaborador = new FuncionarioPst { Id = Convert.ToInt32(cmbColaborador.SelectedValue) };
             Agenda.Operador = new FuncionarioPst { Id = Global.Funcionario.Id };
             Agenda.Observacao = txtObservacao.Text;

@@ -65,7 +65,11 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
             Contato.Observacao = txtObservacao.Text;
             Contato.Motivo = cmbMotivo.IsSelected ? new VisitanteContatoMotivoPst { Id = Convert.ToInt32(cmbMotivo.SelectedValue) } : null;
             Contato.Validar();
-            return Contato;
+            // Gravado aqui, e não pela janela base, para que o contato passe a ser o último contato do
+            // visitante (tbl_visitante.visitante_contato_id), que o relatório de visitantes lê.
+            if (Contato.Id > 0) Contato.Alterar(); else Contato.Incluir();
+            Contato.Visitante.RegistrarUltimoContato(VisitanteId);
+            return null;
         }
     }
 }
