@@ -136,6 +136,32 @@ namespace Academia.Screens.Tests
             Assert.Equal("1 11977776666", Convert.ToString(Escalar("SELECT CONCAT(COUNT(*), ' ', MAX([tel_celular])) FROM [fitness].[tbl_visitante] WHERE [nome] = @p0", Nome)));
         }
 
+        private class ContatoEditor : VisitanteContatoEditorFrm
+        {
+            public List<string> Erros = new List<string>();
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+        }
+
+        // A3: a contact saved for a new visitor becomes the visitor's last contact, which the visitor
+        // report's filter and column read.
+        [Fact]
+        public void VisitorContactBecomesTheLastContact()
+        {
+            Abrir();
+            string Nome = Marca("VISITANTE CONTATO");
+            int Visitante = Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_visitante] ([status], [empresa_id], [nome], [data_cadastro]) VALUES ('AT', 1, @p0, NOW()); SELECT SCOPE_IDENTITY()", Nome));
+            using (var Editor = new ContatoEditor())
+            {
+                Mostrar(Editor);
+                Campo<Control>(Editor, "txtVisitante").Text = Convert.ToString(Visitante);
+                Campo<ComboBox>(Editor, "cmbMotivo").SelectedIndex = 0;
+                Campo<Control>(Editor, "txtObservacao").Text = Nome;
+                Editor.ExecSalvar(true, false, false);
+                Assert.Empty(Editor.Erros);
+            }
+            Assert.Equal(Nome, Convert.ToString(Escalar("SELECT C.[observacao] FROM [fitness].[tbl_visitante] AS V JOIN [fitness].[tbl_visitante_contato] AS C ON C.[id] = V.[visitante_contato_id] WHERE V.[id] = @p0", Visitante)));
+        }
+
         // A1: Ações › Grupo de Aluno lists a group with its holder's code, name and access and the
         // number of its members.
         [Fact]

@@ -37,8 +37,6 @@ namespace Academia.Screens.Tests
                 }
             }
             Assert.Equal(2, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [fitness].[tbl_visitante_contato] WHERE [observacao] = @p0 AND [motivo_id] IS NOT NULL AND [visitante_id] = @p1 AND [operador_id] = 1", Nota, Convert.ToInt32(VisitanteId))));
-            // The last contact saved is the visitor's last contact, which the visitor report reads.
-            Assert.Equal(Nota, Convert.ToString(Escalar("SELECT C.[observacao] FROM [fitness].[tbl_visitante] AS V JOIN [fitness].[tbl_visitante_contato] AS C ON C.[id] = V.[visitante_contato_id] WHERE V.[id] = @p0", Convert.ToInt32(VisitanteId))));
 
             using (var Lista = new VisitanteContatoFrm { UseDivulgar = true })
             {
