@@ -47,10 +47,10 @@ namespace Briviza.Gestor.Desktop.Academia.Components.Caixa
             // 
             // CaixaFormaPagamentoUsc
             // 
-            this.Controls.Add(this.cmbEspecie);
-            this.Controls.Add(this.txtValor);
-            this.Controls.Add(this.btnInserirPagto);
-            this.Controls.Add(this.lblSaldo);
+            this.pnlContainerControl.Controls.Add(this.cmbEspecie);
+            this.pnlContainerControl.Controls.Add(this.txtValor);
+            this.pnlContainerControl.Controls.Add(this.btnInserirPagto);
+            this.pnlContainerControl.Controls.Add(this.lblSaldo);
             this.Name = "CaixaFormaPagamentoUsc";
             this.Size = new System.Drawing.Size(440, 70);
             this.ResumeLayout(false);
