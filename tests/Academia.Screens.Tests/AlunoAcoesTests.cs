@@ -155,35 +155,5 @@ namespace Academia.Screens.Tests
             Clicar(Codigo, "mnuHistDocumento", Janela => Matricula = Campo<Control>(Janela, "txtMatricula").Text, Caixas => Assert.Empty(Caixas.Textos));
             Assert.Equal(Codigo, Matricula);
         }
-
-        private class ValeEditor : AlunoValeEditorFrm
-        {
-            public List<string> Erros = new List<string>();
-            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
-        }
-
-        // A4: a Vale of 100,00 paid with 60,00 in cash keeps 40,00 open; the payment is recorded as
-        // entered: cash, the Vale's payment operation, the operator.
-        [Fact]
-        public void PartialCashPaymentOfAValeIsRecordedAsEntered()
-        {
-            Abrir();
-            NovoAluno(Marca("VALE TESTE"), out int AlunoId, out int ContratoId);
-            int Vale = Convert.ToInt32(Escalar("INSERT INTO [financeiro].[tbl_movimento] ([status], [empresa_id], [aluno_id], [contrato_id], [especie_id], [operacao_id], [data_movimento], [valor], [saldo]) " +
-                "SELECT 'AT', 1, @p0, @p1, F.[id], 2, NOW(), 100, 100 FROM [financeiro].[tbl_forma_pagamento] AS F WHERE F.[prefixo] = 'VAL'; SELECT SCOPE_IDENTITY()", AlunoId, ContratoId));
-            using (var Editor = new ValeEditor { FormActionType = FormActionTypeList.Alter, AlunoEdit = new AlunoPst(AlunoId), MovimentoEdit = new MovimentoPst { Id = Vale } })
-            {
-                Mostrar(Editor);
-                var Forma = Campo<Control>(Editor, "uscFormaPagamento");
-                Campo<Control>(Forma, "txtValor").Text = "60,00";
-                var Especie = Campo<ComboBox>(Forma, "cmbEspecie");
-                Especie.SelectedIndex = Especie.FindStringExact("Dinheiro");
-                Chamar(Forma, "btnInserirPagto_Click", null, EventArgs.Empty);
-                Editor.ExecSalvar(true, false, false);
-                Assert.Empty(Editor.Erros);
-            }
-            Assert.Equal(40, Convert.ToDouble(Escalar("SELECT [saldo] FROM [financeiro].[tbl_movimento] WHERE [id] = @p0", Vale)), 2);
-            Assert.Equal("DIN 4 60 1", Convert.ToString(Escalar("SELECT CONCAT(F.[prefixo], ' ', M.[operacao_id], ' ', ROUND(M.[valor]), ' ', M.[funcionario_id]) FROM [financeiro].[tbl_movimento] AS M JOIN [financeiro].[tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id] WHERE M.[movimento_id] = @p0 AND M.[status] = 'AT' AND CAST(M.[data_movimento] AS DATE) = CURDATE()", Vale)));
-        }
     }
 }

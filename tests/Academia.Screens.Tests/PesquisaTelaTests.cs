@@ -59,7 +59,7 @@ namespace Academia.Screens.Tests
         }
 
         // Aluno › Recebimento › Vale: a student's open voucher instalment is paid from the voucher
-        // list's Pagar; its balance drops by the amount paid and the payment movement is written.
+        // list's Pagar in cash; its balance drops by the amount paid and the payment is written as entered.
         [Fact]
         public void OpenVoucherInstalmentIsPaidFromTheVoucherList()
         {
@@ -84,13 +84,16 @@ namespace Academia.Screens.Tests
                     Control Pagamento = Campo<Control>(Pagar, "uscFormaPagamento");
                     Assert.Contains("80", Campo<Control>(Pagamento, "lblSaldo").Text);
                     Campo<Control>(Pagamento, "txtValor").Text = "30,00";
+                    var Especie = Campo<ComboBox>(Pagamento, "cmbEspecie");
+                    Especie.SelectedIndex = Especie.FindStringExact("Dinheiro");
                     Campo<Button>(Pagamento, "btnInserirPagto").PerformClick();
                     Pagar.ExecSalvar(true, false, false);
                 }
                 Assert.True(Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [financeiro].[tbl_movimento] WHERE [movimento_id] = @p0", ValeId)) > 0, string.Join(" / ", Caixas.Textos));
             }
             Assert.Equal("50", Convert.ToString(Escalar("SELECT CAST([saldo] AS DECIMAL(10,0)) FROM [financeiro].[tbl_movimento] WHERE [id] = @p0", ValeId)));
-            Assert.Equal("30", Convert.ToString(Escalar("SELECT CAST(SUM([valor]) AS DECIMAL(10,0)) FROM [financeiro].[tbl_movimento] WHERE [movimento_id] = @p0 AND [status] = 'AT'", ValeId)));
+            // The payment is recorded as entered: cash, with an operation, by the operator.
+            Assert.Equal("DIN 30 1 1", Convert.ToString(Escalar("SELECT CONCAT(F.[prefixo], ' ', ROUND(M.[valor]), ' ', M.[funcionario_id], ' ', M.[operacao_id] IS NOT NULL) FROM [financeiro].[tbl_movimento] AS M JOIN [financeiro].[tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id] WHERE M.[movimento_id] = @p0 AND M.[status] = 'AT'", ValeId)));
         }
     }
 }

@@ -842,7 +842,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms {
 
         private void mnuMensagem_Click(object sender, EventArgs e) {
             var frmName = "frmBroadcast";
-            var mdiChield = new BroadcastFrm { Name = frmName, PermissionObject = frmName };
+            var mdiChield = new BroadcastFrm { Name = frmName, PermissionObject = frmName, Busca = () => new BroadcastPst { Filters = new List<BaseMdl.Filter> {
+                new BaseMdl.Filter("[funcionario_id]", BaseMdl.FilterModeEnm.Equal, Global.Funcionario.Id), new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT") } } };
 
             ShowChieldForm(mdiChield);
         }

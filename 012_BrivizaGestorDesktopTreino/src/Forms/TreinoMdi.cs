@@ -9,6 +9,7 @@ using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Components.Windows.Containers;
 using Briviza.Gestor.Library.Components.Windows.Menus;
+using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes;
@@ -542,7 +543,8 @@ namespace Briviza.Gestor.Desktop.Treino.Forms
 
         private void mnuMensagem_Click(object sender, EventArgs e)
         {
-            AbrirJanela(new BroadcastFrm(), "frmBroadcast");
+            AbrirJanela(new BroadcastFrm { Busca = () => new BroadcastPst { Filters = new List<BaseMdl.Filter> {
+                new BaseMdl.Filter("[funcionario_id]", BaseMdl.FilterModeEnm.Equal, Global.Funcionario.Id), new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT") } } }, "frmBroadcast");
         }
 
         #endregion
