@@ -192,8 +192,7 @@ namespace GatewayWsv
         {
             MySqlCommand Busca = Comando(Cn, "", "@grupo", Grupo);
             Busca.CommandText = "SELECT A.[id], A.[nfse_status], A.[nfse_resumo], A.[nfse_data_rps], A.[nfse_data_emissao], A.[nfse_config_nome] FROM (" +
-                MOVIMENTOS + ") AS A WHERE A.[empresa_grupo_id] = @grupo AND A.[id] IN (" + string.Join(", ", Ids.Select(Id => Convert.ToString(Id))) + ") ORDER BY A.[id]";
-            if (Ids.Count == 0) { Busca.CommandText = Busca.CommandText.Replace("IN ()", "IN (NULL)"); }
+                MOVIMENTOS + ") AS A WHERE A.[empresa_grupo_id] = @grupo AND A.[id] IN (" + (Ids.Count == 0 ? "NULL" : string.Join(", ", Ids)) + ") ORDER BY A.[id]";
             return Pacote(Busca);
         }
 
@@ -242,7 +241,8 @@ namespace GatewayWsv
             switch (((string)Valor.Attribute(Xsi + "type") ?? "").Split(':').Last())
             {
                 case "int": case "short": case "long": case "byte": case "unsignedByte": return long.Parse(Valor.Value, CultureInfo.InvariantCulture);
-                case "float": case "double": case "decimal": return double.Parse(Valor.Value, CultureInfo.InvariantCulture);
+                case "float": case "double": return double.Parse(Valor.Value, CultureInfo.InvariantCulture);
+                case "decimal": return decimal.Parse(Valor.Value, CultureInfo.InvariantCulture);
                 case "dateTime": return XmlConvert.ToDateTime(Valor.Value, XmlDateTimeSerializationMode.Unspecified);
                 case "boolean": return XmlConvert.ToBoolean(Valor.Value);
                 default: return Valor.Value;
