@@ -1157,8 +1157,9 @@ SELECT V.[nome], V.[valor], 1 FROM (
   SELECT 'SMS_TEXTO_RECORRENCIA_CONFIRM', '' UNION ALL SELECT 'SMS_TEXTO_RECORRENCIA_ERRO', '' UNION ALL SELECT 'SMS_TEXTO_RECORRENCIA_CANC', ''
 ) AS V
  WHERE NOT EXISTS (SELECT 1 FROM [tbl_parametro] AS P WHERE P.[nome] = V.[nome]);
--- The seeded employees get the external code the employee save gives (their id): the WhatsApp
--- broadcast finds its operator by it (JobHlp.PrepareWhaNotify).
+-- The seeded administrator (the seed's one login; the employees fitness.sql and sinc.sql seed later have
+-- none) gets the external code the employee save gives (its id): the WhatsApp broadcast finds its
+-- operator by it (JobHlp.PrepareWhaNotify).
 UPDATE [tbl_funcionario] SET [codigo_externo] = CAST([id] AS CHAR) WHERE [codigo_externo] IS NULL;
 UPDATE [tbl_empresa] SET [swha] = 'eZUfzlo3fCvT1PlRi+yR/1GBpZPOzCdUzyUUklEGdp45zxGlHXOak6n710SEFLL3k9zgxb+obMsny/Py9ljsUQ==' WHERE [id] = 1 AND [swha] IS NULL;
 
