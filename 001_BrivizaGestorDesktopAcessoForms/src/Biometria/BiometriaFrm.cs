@@ -140,7 +140,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
             {
                 // An employee without a group is no personal trainer ([grupo_id] <> n leaves NULL out).
                 if (Entidade == BiometriaEditorFrm.EntidadeEnm.FUNCIONARIO)
-                    fltLista.Add(new BaseMdl.Filter("ISNULL([grupo_id], 0) <> " + Convert.ToString(Convert.ToInt32(GrupoEnm.Personal)), BaseMdl.FilterModeEnm.Custom));
+                    fltLista.Add(new BaseMdl.Filter("ISNULL([grupo_id], 0)", BaseMdl.FilterModeEnm.NotEqual, Convert.ToInt32(GrupoEnm.Personal)));
                 else
                     fltLista.Add(new BaseMdl.Filter("[grupo_id]", BaseMdl.FilterModeEnm.Equal, Convert.ToInt32(GrupoEnm.Personal)));
 
