@@ -107,11 +107,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
         {
             try
             {
-                DataTable Alunos = ((DataTable)DataGrid.DataSource)?.Clone();
-                foreach (DataGridViewRow Row in DataGrid.SelectedRows)
-                {
-                    Alunos.ImportRow(((DataRowView)Row.DataBoundItem).Row);
-                }
+                DataTable Alunos = DataGrid.GetSelectedRows();
                 if (Alunos == null || Alunos.Rows.Count == 0)
                 {
                     throw new ExceptionHlp("Selecione os alunos que receberão a mensagem.");

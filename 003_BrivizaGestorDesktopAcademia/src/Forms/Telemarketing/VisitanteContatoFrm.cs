@@ -44,11 +44,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
         {
             try
             {
-                DataTable Visitantes = ((DataTable)DataGrid.DataSource)?.Clone();
-                foreach (DataGridViewRow Row in DataGrid.SelectedRows)
-                {
-                    Visitantes.ImportRow(((DataRowView)Row.DataBoundItem).Row);
-                }
+                DataTable Visitantes = DataGrid.GetSelectedRows();
                 if (Visitantes == null || Visitantes.Rows.Count == 0)
                 {
                     throw new ExceptionHlp("Selecione os visitantes que receberão a mensagem.");
