@@ -55,9 +55,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms
 
         public AlunoPesquisaFrm(bool IsMdiChield) : base(IsMdiChield)
         {
-            // A grade da janela: a da base fica oculta.
-            DataGrid = new Briviza.Gestor.Library.Components.Windows.Data.DataGridViewCmp() { Name = "dtgAluno", Location = new Point(7, 127), Size = new Size(pnlFormContainer.ClientSize.Width - 14, pnlFormContainer.ClientSize.Height - 163), Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right, BackgroundColor = Color.FromArgb(234, 234, 234), Font = new Font("Segoe UI", 10F), RowHeadersWidth = 25 };
-            pnlFormContainer.Controls.Add(DataGrid);
+            CriarGrade("dtgAluno");
             lblNome = new LabelCmp() { Text = "Nome", Location = new Point(10, 22), AutoSize = true };
             txtNome = new TextBoxCmp() { Name = "txtNome", Location = new Point(60, 18), Width = 300 };
             grpOpcoesPesquisa.Controls.Add(lblNome);

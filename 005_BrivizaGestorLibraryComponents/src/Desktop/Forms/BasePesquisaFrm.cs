@@ -351,6 +351,16 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
             set { dtgTabela = value; }
         }
 
+        /// <summary>
+        /// Grade própria da janela montada em código (a da base fica oculta): sob as opções de
+        /// pesquisa, ancorada ao quadro, no lugar de DataGrid.
+        /// </summary>
+        protected void CriarGrade(string Nome)
+        {
+            DataGrid = new DataGridViewCmp() { Name = Nome, Location = new System.Drawing.Point(7, 127), Size = new System.Drawing.Size(pnlFormContainer.ClientSize.Width - 14, pnlFormContainer.ClientSize.Height - 163), Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right, BackgroundColor = System.Drawing.Color.FromArgb(234, 234, 234), Font = new System.Drawing.Font("Segoe UI", 10F), RowHeadersWidth = 25 };
+            pnlFormContainer.Controls.Add(DataGrid);
+        }
+
         [Browsable(true)]
         [Category(FORM_BEHAVIOR)]
         [Description("Indica se apenas um registro pode ser selecionado por vez.")]

@@ -1,7 +1,6 @@
 using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Components;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
-using Briviza.Gestor.Library.Components.Windows.Data;
 using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Core.Interfaces;
@@ -94,9 +93,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Atividade
         public AudienciaAulaFrm(bool UseHistorico) : base(true)
         {
             this.UseHistorico = UseHistorico;
-            // A grade da janela: a da base fica oculta.
-            DataGrid = new DataGridViewCmp() { Name = "dtgAudiencia", Location = new Point(7, 127), Size = new Size(pnlFormContainer.ClientSize.Width - 14, pnlFormContainer.ClientSize.Height - 163), Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right, BackgroundColor = Color.FromArgb(234, 234, 234), Font = new Font("Segoe UI", 10F), RowHeadersWidth = 25 };
-            pnlFormContainer.Controls.Add(DataGrid);
+            CriarGrade("dtgAudiencia");
             UseIncluir = false;
             UseAlterar = false;
             UseExcluir = false;

@@ -41,9 +41,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
 
         public FichaTreinoFrm(bool IsMdiChield) : base(IsMdiChield)
         {
-            // A grade da janela: a da base fica oculta.
-            DataGrid = new Briviza.Gestor.Library.Components.Windows.Data.DataGridViewCmp() { Name = "dtgFicha", Location = new Point(7, 127), Size = new Size(pnlFormContainer.ClientSize.Width - 14, pnlFormContainer.ClientSize.Height - 163), Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right, BackgroundColor = Color.FromArgb(234, 234, 234), Font = new Font("Segoe UI", 10F), RowHeadersWidth = 25 };
-            pnlFormContainer.Controls.Add(DataGrid);
+            CriarGrade("dtgFicha");
             txtDescricao = new TextBoxCmp() { Name = "txtDescricao", Location = new Point(10, 20), Width = 300 };
             grpOpcoesPesquisa.Controls.Add(txtDescricao);
             Name = "FichaTreinoFrm";

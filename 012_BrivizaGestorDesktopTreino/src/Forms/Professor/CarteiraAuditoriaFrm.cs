@@ -31,9 +31,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
 
         public CarteiraAuditoriaFrm() : base(false)
         {
-            // A grade da janela: a da base fica oculta.
-            DataGrid = new Briviza.Gestor.Library.Components.Windows.Data.DataGridViewCmp() { Name = "dtgCarteira", Location = new Point(7, 127), Size = new Size(pnlFormContainer.ClientSize.Width - 14, pnlFormContainer.ClientSize.Height - 163), Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right, BackgroundColor = Color.FromArgb(234, 234, 234), Font = new Font("Segoe UI", 10F), RowHeadersWidth = 25 };
-            pnlFormContainer.Controls.Add(DataGrid);
+            CriarGrade("dtgCarteira");
             dtpInicio = new DateTimePicker() { Name = "dtpInicio", Format = DateTimePickerFormat.Short, Location = new Point(10, 20), Width = 120, Value = DateTime.Today.AddDays(-30) };
             dtpFinal = new DateTimePicker() { Name = "dtpFinal", Format = DateTimePickerFormat.Short, Location = new Point(140, 20), Width = 120, Value = DateTime.Today };
             txtNome = new TextBoxCmp() { Name = "txtNome", Location = new Point(270, 20), Width = 250 };
