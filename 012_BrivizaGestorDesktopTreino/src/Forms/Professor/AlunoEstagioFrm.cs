@@ -82,28 +82,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
             }
         }
 
-        /// <summary>
-        /// O histórico de estágios do aluno; o professor da progressão (funcionario_id) é mostrado
-        /// pelo nome do seu cadastro, que a pesquisa do histórico não traz.
-        /// </summary>
-        protected override DataTable ExecutarBusca()
-        {
-            DataTable Tabela = CriarHistorico().Pesquisar();
-            if (!Tabela.Columns.Contains("funcionario_nome"))
-            {
-                Tabela.Columns.Add("funcionario_nome", typeof(string));
-            }
-            foreach (DataRow Linha in Tabela.Rows)
-            {
-                if (Linha["funcionario_nome"] == DBNull.Value && Linha["funcionario_id"] != DBNull.Value)
-                {
-                    Linha["funcionario_nome"] = new FuncionarioPst(Convert.ToInt32(Linha["funcionario_id"])).Nome;
-                }
-            }
-            return Tabela;
-        }
-
-        private AlunoHistoricoPst CriarHistorico()
+        protected override DataActionItf CriarBusca()
         {
             var data = new AlunoHistoricoPst
             {
