@@ -43,7 +43,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Administracao
                 txtNome.Focus();
                 throw new ExceptionHlp("Informe o nome do parâmetro.");
             }
-            // AddValor não inclui um nome que já exista (da unidade ou geral).
+            // Um nome já listado (da unidade ou geral) é recusado: AddValor não grava o que a unidade já tem.
             if (NomeEdit == null && new ParametroPst(Global.Empresa.Id, false).Pesquisar().Select("nome = '" + txtNome.Text.Trim().ToUpperInvariant().Replace("'", "''") + "'").Length > 0)
             {
                 txtNome.Focus();
