@@ -179,18 +179,20 @@ CREATE PROCEDURE [stp_grupo_listar](IN p_grupo_id INT, IN p_item_id INT, IN p_pe
                                     IN p_funcionario_id INT, IN p_empresa_id INT, IN p_escopo SMALLINT)
 BEGIN
   SELECT I.[id], 0 AS [tipo], I.[grupo_id], NULL AS [funcionario_id], I.[permissao_id], P.[nome] AS [permissao_nome],
-         P.[objeto] AS [permissao_objeto], P.[permissao_pai_id], I.[tag], I.[empresa_id]
+         P.[objeto] AS [permissao_objeto], P.[permissao_pai_id], I.[tag], I.[empresa_id], 'GRUPO' AS [tipo_desc], G.[nome] AS [grupo_nome]
     FROM [administracao].[tbl_grupo_item] AS I
    INNER JOIN [administracao].[tbl_permissao] AS P ON P.[id] = I.[permissao_id]
+   INNER JOIN [administracao].[tbl_grupo] AS G ON G.[id] = I.[grupo_id]
    WHERE (p_grupo_id IS NULL OR I.[grupo_id] = p_grupo_id)
      AND (p_item_id IS NULL OR I.[id] = p_item_id)
      AND (p_permissao_id IS NULL OR I.[permissao_id] = p_permissao_id)
      AND (p_tag IS NULL OR I.[tag] = p_tag)
      AND (I.[empresa_id] IS NULL OR I.[empresa_id] = p_empresa_id)
   UNION ALL
-  SELECT I.[id], 1, NULL, I.[funcionario_id], I.[permissao_id], P.[nome], P.[objeto], P.[permissao_pai_id], I.[tag], NULL
+  SELECT I.[id], 1, NULL, I.[funcionario_id], I.[permissao_id], P.[nome], P.[objeto], P.[permissao_pai_id], I.[tag], NULL, 'FUNCIONÁRIO', F.[nome]
     FROM [administracao].[tbl_funcionario_item] AS I
    INNER JOIN [administracao].[tbl_permissao] AS P ON P.[id] = I.[permissao_id]
+   INNER JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = I.[funcionario_id]
    WHERE p_funcionario_id IS NOT NULL AND I.[funcionario_id] = p_funcionario_id
      AND (p_permissao_id IS NULL OR I.[permissao_id] = p_permissao_id);
 END//

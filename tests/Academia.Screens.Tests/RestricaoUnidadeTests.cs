@@ -68,6 +68,8 @@ namespace Academia.Screens.Tests
                         Editor.ExecSalvar(true, false, false);
                         Assert.True(Editor.Salvou, string.Join(" / ", Caixas.Textos));
                     }
+                    // The restrictions list shows the group's name (Grupo / Funcionário).
+                    Assert.Equal(Nome, Convert.ToString(new GrupoPst().Listar(Grupo, -1, Permissao, "", 1).Rows[0]["grupo_nome"]));
 
                     Operador = new FuncionarioPst(OperadorId);
                     Operador.Grupo.Carregar();
