@@ -89,6 +89,8 @@ namespace Treino.Tests
                 {
                     var Editor = (FichaTreinoEditorFrm)Janela;
                     Editor.Descricao = Nome;
+                    // Saved first with no exercises: refused, and no model row stays behind.
+                    Editor.ExecSalvar(true, true, false);
                     DataTable Grade = (DataTable)Campo<DataGridView>(Editor, "dtgExercicio").DataSource;
                     foreach (string[] Item in new[] { new[] { "A", "SUPINO RETO" }, new[] { "B", "LEG PRESS" } })
                     {
@@ -100,11 +102,12 @@ namespace Treino.Tests
                 }))
                 {
                     Lista.Incluir();
-                    Assert.Empty(Caixas.Textos);
+                    Assert.All(Caixas.Textos, Texto => Assert.Contains("não contém exercícios", Texto));
                 }
                 Lista.Close();
             }
             finally { Mdi.Hide(); }
+            Assert.Equal(1, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [fitness].[tbl_ficha_treino] WHERE [descricao] = @p0", Nome)));
             int Modelo = Convert.ToInt32(Escalar("SELECT [id] FROM [fitness].[tbl_ficha_treino] WHERE [descricao] = @p0 AND [status] = 'AT' AND [empresa_grupo_id] = 1", Nome));
             Assert.Equal("A,B", Convert.ToString(Escalar("SELECT GROUP_CONCAT([divisao] ORDER BY [divisao]) FROM [fitness].[tbl_exercicio_treino] WHERE [ficha_treino_id] = @p0 AND [status] = 'AT'", Modelo)));
         }

@@ -40,11 +40,12 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
 
         /// <summary>
         /// The exercises are written after the template so they can reference NewId; an empty list
-        /// throws after the template row is already inserted.
+        /// is refused before the template row is written.
         /// </summary>
         public void Incluir(out int NewId)
         {
             const string sql = "EXEC [fitness].[stp_ficha_treino_incluir] @id OUTPUT, " + COMMON_ATTRIBUTES_INSERT_UPDATE;
+            if (ExercicioList == null || ExercicioList.Count == 0) RegistrarExercicio(0, ExercicioList);
 
             Incluir(sql, Parametrizar(), out NewId, false);
 
