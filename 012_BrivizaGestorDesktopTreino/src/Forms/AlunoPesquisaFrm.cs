@@ -23,12 +23,12 @@ namespace Briviza.Gestor.Desktop.Treino.Forms
         public List<BaseMdl.Filter> PreFilters { get; set; }
 
         /// <summary>
-        /// Nome (ou início do nome) já informado ao abrir a pesquisa.
+        /// Nome (ou início do nome) já informado ao abrir a pesquisa, que já busca por ele.
         /// </summary>
         public string PreFiltro
         {
             get { return txtNome.Text; }
-            set { txtNome.Text = value; }
+            set { txtNome.Text = value; UseRecarregar = !string.IsNullOrEmpty(value); }
         }
 
         protected override DataActionItf CriarBusca()
