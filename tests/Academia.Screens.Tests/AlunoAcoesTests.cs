@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Briviza.Gestor.Desktop.Academia.Forms.Aluno;
 using Briviza.Gestor.Library.Business.Classes.Fitness;
@@ -20,50 +19,11 @@ namespace Academia.Screens.Tests
     public class AlunoAcoesTests
     {
         /// <summary>
-        /// Answers the windows the student screen opens as dialogs: a message box with Yes (its text
-        /// kept), any other window with Responder once it has started.
-        /// </summary>
-        private sealed class Modais : IDisposable
-        {
-            public readonly List<string> Textos = new List<string>();
-            private readonly HashSet<Form> Vistas = new HashSet<Form>();
-            private readonly Timer Relogio = new Timer { Interval = 50 };
-
-            public Modais(Action<Form> Responder)
-            {
-                Relogio.Tick += (s, e) =>
-                {
-                    foreach (Form Janela in Application.OpenForms.Cast<Form>().Where(F => F.Modal && F.Visible && F.IsHandleCreated).ToList())
-                    {
-                        FieldInfo Texto = Janela.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                        if (Texto != null)
-                        {
-                            if (Vistas.Add(Janela)) { Textos.Add(Convert.ToString(Texto.GetValue(Janela))); Janela.DialogResult = DialogResult.Yes; }
-                        }
-                        else if ((!(Janela is BaseFrm Base) || Base.IsShowed) && Vistas.Add(Janela))
-                        {
-                            Janela.BeginInvoke((Action)(() =>
-                            {
-                                try { Responder(Janela); }
-                                catch (Exception Ex) { Textos.Add(Ex.ToString()); }
-                                finally { if (!Janela.IsDisposed) Janela.Close(); }
-                            }));
-                        }
-                    }
-                };
-                Relogio.Start();
-            }
-
-            public void Dispose() { Relogio.Dispose(); }
-        }
-
-        /// <summary>
         /// A student with a carnet contract and its two open instalments; returns the student's code.
         /// </summary>
-        private static string NovoAluno(string Nome, out int AlunoId, out int ContratoId)
+        private static string AlunoComCarnet(string Nome, out int AlunoId, out int ContratoId)
         {
-            string Codigo = Convert.ToString(DateTime.Now.Ticks % 1000000000);
-            AlunoId = Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [codigo], [nome], [data_limite_acesso]) VALUES ('AT', 1, @p0, @p1, CURDATE() + INTERVAL 30 DAY); SELECT SCOPE_IDENTITY()", Codigo, Nome));
+            AlunoId = NovoAluno(Nome, out string Codigo);
             int Plano = Convert.ToInt32(Escalar("INSERT INTO [comercial].[tbl_plano] ([status], [empresa_id], [descricao], [cobranca]) VALUES ('AT', 1, @p0, 2); SELECT SCOPE_IDENTITY()", Nome));
             ContratoId = Convert.ToInt32(Escalar("INSERT INTO [comercial].[tbl_contrato] ([status], [empresa_id], [aluno_id], [plano_id], [data_vigencia_inicio], [data_vigencia_final], [data_cadastro]) VALUES ('AT', 1, @p0, @p1, CURDATE(), CURDATE() + INTERVAL 1 YEAR, NOW()); SELECT SCOPE_IDENTITY()", AlunoId, Plano));
             Escalar("UPDATE [fitness].[tbl_aluno] SET [ult_contrato_id] = @p0 WHERE [id] = @p1", ContratoId, AlunoId);
@@ -78,7 +38,7 @@ namespace Academia.Screens.Tests
         /// <summary>
         /// The student list with the student found by code and selected, then the menu item clicked.
         /// </summary>
-        private static void Clicar(string Codigo, string Item, Action<Form> Responder, Action<Modais> Conferir)
+        private static void Clicar(string Codigo, string Item, Action<Form> Responder, Action<FerramentasTests.Respostas> Conferir)
         {
             using (var Lista = new AlunoFrm { Name = "frmAluno", PermissionObject = "frmAluno", PreFiltro = Codigo })
             {
@@ -86,7 +46,7 @@ namespace Academia.Screens.Tests
                 Lista.Buscar();
                 Assert.Equal(1, Lista.DataGrid.Rows.Count);
                 Lista.DataGrid.SelectAll();
-                using (var Caixas = new Modais(Responder))
+                using (var Caixas = new FerramentasTests.Respostas(Responder))
                 {
                     Chamar(Lista, Item + "_Click", null, EventArgs.Empty);
                     Conferir(Caixas);
@@ -100,7 +60,7 @@ namespace Academia.Screens.Tests
         public void CarnetCollectionOpensWithItsNoteAndOpenInstalments()
         {
             Abrir();
-            string Codigo = NovoAluno(Marca("CARNET TESTE"), out int AlunoId, out int ContratoId);
+            string Codigo = AlunoComCarnet(Marca("CARNET TESTE"), out int AlunoId, out int ContratoId);
             string Nota = null;
             int Parcelas = -1;
             Clicar(Codigo, "mnuRecebCarnet", Janela =>
@@ -117,7 +77,7 @@ namespace Academia.Screens.Tests
         public void FinancialHistoryListsTheStudentsContract()
         {
             Abrir();
-            string Codigo = NovoAluno(Marca("HISTFIN TESTE"), out int AlunoId, out int ContratoId);
+            string Codigo = AlunoComCarnet(Marca("HISTFIN TESTE"), out int AlunoId, out int ContratoId);
             List<string> Contratos = null;
             Clicar(Codigo, "mnuHistFinanc", Janela =>
                 Contratos = ((DataTable)Campo<ComboBox>(Janela, "cmbContrato").DataSource).Rows.Cast<DataRow>().Select(Row => Convert.ToString(Row["resumo"])).ToList(),
@@ -131,7 +91,7 @@ namespace Academia.Screens.Tests
         public void OperationSlipShowsOperatorTypeAndOriginAndPrints()
         {
             Abrir();
-            string Codigo = NovoAluno(Marca("OPERACAO TESTE"), out int AlunoId, out int ContratoId);
+            string Codigo = AlunoComCarnet(Marca("OPERACAO TESTE"), out int AlunoId, out int ContratoId);
             Escalar("INSERT INTO [fitness].[tbl_aluno_historico] ([status], [aluno_id], [funcionario_id], [tipo], [origem], [data_evento], [titulo], [detalhe]) VALUES ('AT', @p0, 1, 6, 1, NOW(), 'MATRICULA', 'TESTE')", AlunoId);
             string[] Linha = null;
             Clicar(Codigo, "mnuImpOper", Janela =>
@@ -150,7 +110,7 @@ namespace Academia.Screens.Tests
         public void DocumentRegisterOpensForTheSelectedStudent()
         {
             Abrir();
-            string Codigo = NovoAluno(Marca("DOCUMENTO TESTE"), out int AlunoId, out int ContratoId);
+            string Codigo = AlunoComCarnet(Marca("DOCUMENTO TESTE"), out int AlunoId, out int ContratoId);
             string Matricula = null;
             Clicar(Codigo, "mnuHistDocumento", Janela => Matricula = Campo<Control>(Janela, "txtMatricula").Text, Caixas => Assert.Empty(Caixas.Textos));
             Assert.Equal(Codigo, Matricula);

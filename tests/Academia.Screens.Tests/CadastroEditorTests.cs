@@ -63,7 +63,6 @@ namespace Academia.Screens.Tests
 
         private static string Texto(object Tela, string Nome) { return Campo<Control>(Tela, Nome).Text; }
         private static void Digitar(object Tela, string Nome, string Valor) { Campo<Control>(Tela, Nome).Text = Valor; }
-        private static void Escolher(object Tela, string Nome, object Item) { Campo<ComboBox>(Tela, Nome).SelectedItem = Item; }
 
         [Fact]
         public void EmployeeIsAddedWithHisLoginAndAltered()
@@ -152,7 +151,7 @@ namespace Academia.Screens.Tests
 
                 Editor = C.Editor("descricao", Nome);
                 Assert.Equal(35.5F, Campo<Briviza.Gestor.Library.Components.Windows.Common.TextBoxCmp>(Editor, "txtValor").GetSingleText());
-                Escolher(Editor, "cmbTipo", Briviza.Gestor.Library.Business.Classes.Enums.TaxaTipoEnm.CLUBE);
+                Campo<ComboBox>(Editor, "cmbTipo").SelectedItem = Briviza.Gestor.Library.Business.Classes.Enums.TaxaTipoEnm.CLUBE;
                 C.Salvar(Editor);
             }
             Assert.Equal("35.50 3 1", Convert.ToString(Escalar("SELECT CONCAT([valor], ' ', [tipo], ' ', [empresa_id]) FROM [financeiro].[tbl_taxa] WHERE [descricao] = @p0", Nome)));

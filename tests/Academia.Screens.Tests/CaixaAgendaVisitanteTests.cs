@@ -7,7 +7,6 @@ using Briviza.Gestor.Desktop.Academia.BancoDeDados;
 using Briviza.Gestor.Desktop.Academia.Forms;
 using Briviza.Gestor.Desktop.Academia.Forms.Aluno;
 using Briviza.Gestor.Desktop.Academia.Forms.Caixa;
-using Briviza.Gestor.Desktop.Academia.Forms.Telemarketing;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Xunit;
 using static Academia.Screens.Tests.Sessao;
@@ -25,18 +24,6 @@ namespace Academia.Screens.Tests
             public List<string> Erros = new List<string>();
             public Recalcular() : base(true) { }
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
-        }
-
-        private class AgendaEditor : AlunoAgendaEditorFrm
-        {
-            public List<string> Erros = new List<string>();
-            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
-        }
-
-        private static int NovoAluno(string Nome, out string Codigo)
-        {
-            Codigo = Convert.ToString(DateTime.Now.Ticks % 1000000000);
-            return Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [codigo], [nome], [data_limite_acesso]) VALUES ('AT', 1, @p0, @p1, CURDATE() + INTERVAL 30 DAY); SELECT SCOPE_IDENTITY()", Codigo, Nome));
         }
 
         // A4: Ações › Recalcular os Recebíveis opens with its note and, for today and the unit, sets a
@@ -70,7 +57,7 @@ namespace Academia.Screens.Tests
             Abrir();
             string Nota = Marca("AGENDA HORA");
             int Aluno = NovoAluno(Nota, out string Codigo);
-            using (var Editor = new AgendaEditor())
+            using (var Editor = new TelemarketingAgendaTests.AgendaEditor())
             {
                 Mostrar(Editor);
                 Campo<Control>(Editor, "txtAluno").Text = Codigo;
@@ -84,7 +71,7 @@ namespace Academia.Screens.Tests
             }
             int Agenda = Convert.ToInt32(Escalar("SELECT MAX([id]) FROM [fitness].[tbl_aluno_agenda] WHERE [aluno_id] = @p0", Aluno));
             Assert.Equal(DateTime.Today.AddDays(1).AddHours(14).AddMinutes(30), Convert.ToDateTime(Escalar("SELECT [data_agenda] FROM [fitness].[tbl_aluno_agenda] WHERE [id] = @p0", Agenda)));
-            using (var Editor = new AgendaEditor { FormActionType = Briviza.Gestor.Library.Components.Desktop.Forms.FormActionTypeList.ALTERAR, ObjectSelectedList = new List<object> { Agenda } })
+            using (var Editor = new TelemarketingAgendaTests.AgendaEditor { FormActionType = Briviza.Gestor.Library.Components.Desktop.Forms.FormActionTypeList.ALTERAR, ObjectSelectedList = new List<object> { Agenda } })
             {
                 Mostrar(Editor);
                 Assert.Equal("14:30", Campo<Control>(Editor, "txtHora").Text);
@@ -134,32 +121,6 @@ namespace Academia.Screens.Tests
                 Campo<Button>(Tela, "btnIncluir").PerformClick();
             }
             Assert.Equal("1 11977776666", Convert.ToString(Escalar("SELECT CONCAT(COUNT(*), ' ', MAX([tel_celular])) FROM [fitness].[tbl_visitante] WHERE [nome] = @p0", Nome)));
-        }
-
-        private class ContatoEditor : VisitanteContatoEditorFrm
-        {
-            public List<string> Erros = new List<string>();
-            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
-        }
-
-        // A3: a contact saved for a new visitor becomes the visitor's last contact, which the visitor
-        // report's filter and column read.
-        [Fact]
-        public void VisitorContactBecomesTheLastContact()
-        {
-            Abrir();
-            string Nome = Marca("VISITANTE CONTATO");
-            int Visitante = Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_visitante] ([status], [empresa_id], [nome], [data_cadastro]) VALUES ('AT', 1, @p0, NOW()); SELECT SCOPE_IDENTITY()", Nome));
-            using (var Editor = new ContatoEditor())
-            {
-                Mostrar(Editor);
-                Campo<Control>(Editor, "txtVisitante").Text = Convert.ToString(Visitante);
-                Campo<ComboBox>(Editor, "cmbMotivo").SelectedIndex = 0;
-                Campo<Control>(Editor, "txtObservacao").Text = Nome;
-                Editor.ExecSalvar(true, false, false);
-                Assert.Empty(Editor.Erros);
-            }
-            Assert.Equal(Nome, Convert.ToString(Escalar("SELECT C.[observacao] FROM [fitness].[tbl_visitante] AS V JOIN [fitness].[tbl_visitante_contato] AS C ON C.[id] = V.[visitante_contato_id] WHERE V.[id] = @p0", Visitante)));
         }
 
         // A1: Ações › Grupo de Aluno lists a group with its holder's code, name and access and the

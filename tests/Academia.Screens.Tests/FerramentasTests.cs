@@ -37,8 +37,9 @@ namespace Academia.Screens.Tests
         }
 
         /// <summary>
-        /// Answers the modal windows: a message box with Yes (its text kept), an input box with the
-        /// next text given (its shown text kept) and OK.
+        /// Answers the modal windows: a message box with Yes (its text kept); with Responder, any other
+        /// window by Responder once it has started (then closed); else an input box with the next text
+        /// given (its shown text kept) and OK.
         /// </summary>
         internal sealed class Respostas : IDisposable
         {
@@ -47,16 +48,25 @@ namespace Academia.Screens.Tests
             private readonly HashSet<Form> Vistas = new HashSet<Form>();
             private readonly System.Windows.Forms.Timer Relogio = new System.Windows.Forms.Timer { Interval = 50 };
 
-            public Respostas()
+            public Respostas(Action<Form> Responder = null)
             {
                 Relogio.Tick += (s, e) =>
                 {
                     foreach (Form Caixa in Application.OpenForms.Cast<Form>().Where(F => F.Modal).ToList())
                     {
-                        if (!Caixa.Visible || !Vistas.Add(Caixa)) continue;
                         FieldInfo Texto = Caixa.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                        if (!Caixa.Visible || (Responder != null && Caixa is Briviza.Gestor.Library.Components.Desktop.Forms.BaseFrm Base && !Base.IsShowed) || !Vistas.Add(Caixa)) continue;
                         TextBox Valor = Caixa.Controls.OfType<TextBox>().FirstOrDefault();
                         if (Texto != null) { Textos.Add((string)Texto.GetValue(Caixa)); Caixa.DialogResult = DialogResult.Yes; }
+                        else if (Responder != null)
+                        {
+                            Caixa.BeginInvoke((Action)(() =>
+                            {
+                                try { Responder(Caixa); }
+                                catch (Exception Ex) { Textos.Add(Ex.ToString()); }
+                                finally { if (!Caixa.IsDisposed) Caixa.Close(); }
+                            }));
+                        }
                         else if (Valor != null)
                         {
                             Textos.Add(Valor.Text);

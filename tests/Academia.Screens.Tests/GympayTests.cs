@@ -86,12 +86,14 @@ namespace Academia.Screens.Tests
             }
         }
 
-        // A7 carnet: an empty amount is refused; 4 instalments give 3 monthly carnet movements.
+        // A7 carnet: an empty amount is refused; 4 instalments give 3 monthly carnet movements, which
+        // the GymPay report lists; generating again for the same contract is refused and adds nothing.
         [Fact]
-        public void CarnetGeneratesMonthlyInstalmentsAndAnEmptyAmountIsRefused()
+        public void CarnetGeneratesMonthlyInstalmentsReportedAndRefusesAnEmptyAmountOrASecondRun()
         {
             Abrir();
-            int Id = Contrato(2, Marca("GYMPAY CAR"));
+            string Nome = Marca("GYMPAY CAR");
+            int Id = Contrato(2, Nome);
             using (var Tela = new Carnet())
             {
                 Mostrar(Tela);
@@ -112,6 +114,16 @@ namespace Academia.Screens.Tests
                     Assert.Equal(Primeiro.AddMonths(i + 1), Convert.ToDateTime(Parcela["parcela_vencimento"]).Date);
                     Assert.Equal(80.0, Convert.ToDouble(Parcela["valor"]), 2);
                 }
+                Assert.StartsWith("O contrato já tem parcelas", Assert.ThrowsAny<Exception>(() => Tela.Gerar()).Message);
+            }
+            Assert.Equal(3, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [financeiro].[tbl_movimento] WHERE [status] = 'AT' AND [contrato_id] = " + Id)));
+
+            using (var Tela = new Briviza.Gestor.Desktop.Academia.Forms.Caixa.CaixaRelatorioFrm { UseOnLine = true })
+            {
+                Mostrar(Tela);
+                Campo<DateTimePicker>(Tela, "dtpFinal").Value = DateTime.Today.AddMonths(4);
+                Tela.Buscar();
+                Assert.Equal(3, Tela.DataGrid.Rows.Cast<DataGridViewRow>().Count(R => Convert.ToString(((DataRowView)R.DataBoundItem)["aluno_nome"]) == Nome));
             }
         }
 

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Briviza.Gestor.Desktop.Academia.Forms.Aluno;
+using Briviza.Gestor.Desktop.Academia.Forms.Integracao;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Enums;
 using Briviza.Gestor.Library.Business.Classes.Financeiro;
@@ -18,7 +20,8 @@ namespace Academia.Screens.Tests
     {
         // The search screens opened from the main menu (the staff list holds seed rows) can be used at
         // once: search fields, Buscar and the menu bar enabled; their rows are in a visible grid of
-        // their own, not in the base form's hidden one; each closes without an error.
+        // their own, not in the base form's hidden one; each closes without an error. The NFS-e screen
+        // (A7) opens with the unit's providers from the web service and lists the receipts pending an NFS-e.
         [Fact]
         public void SearchScreensOpenFromTheMenuEnabledAndListInAVisibleGrid()
         {
@@ -51,6 +54,8 @@ namespace Academia.Screens.Tests
                     Application.DoEvents();
                     if (!Lista.DataGrid.Visible || Lista.DataGrid.Width < 300 || Lista.DataGrid.Height < 100) Falhas.Add(Item + ": grid not shown");
                     if (Item == "mnuArquivoAdmColab" && Lista.DataGrid.DisplayedRowCount(false) == 0) Falhas.Add(Item + ": no row shown");
+                    if (Lista is NFSeFrm Nfse && (!Nfse.TableCim.Rows.Cast<DataRow>().Any(Row => Convert.ToInt32(Row["empresa_id"]) == 1)
+                        || ((DataTable)Nfse.DataGrid.DataSource).Rows.Cast<DataRow>().Any(Row => Convert.ToString(Row["nfse_status"]) != "PD"))) Falhas.Add(Item + ": no provider of the unit or a row not pending");
                     Lista.Close();
                 }
                 // Closing a screen (the student search's grid clears its selection) shows no error.

@@ -96,6 +96,15 @@ namespace Academia.Screens.Tests
 
         internal static string Marca(string Prefixo) { return Prefixo + " " + DateTime.Now.Ticks; }
 
+        /// <summary>
+        /// A student of the unit with a code of its own; returns the id.
+        /// </summary>
+        internal static int NovoAluno(string Nome, out string Codigo)
+        {
+            Codigo = Convert.ToString(DateTime.Now.Ticks % 1000000000);
+            return Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [codigo], [nome], [data_limite_acesso]) VALUES ('AT', 1, @p0, @p1, CURDATE() + INTERVAL 30 DAY); SELECT SCOPE_IDENTITY()", Codigo, Nome));
+        }
+
         internal static object Escalar(string Sql, params object[] Valores)
         {
             SqlHlp Hlp = SqlHlp.Instance;

@@ -5,8 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using Briviza.Gestor.Desktop.Academia.Forms.Caixa;
-using Briviza.Gestor.Desktop.Academia.Forms.Integracao;
 using Briviza.Gestor.Desktop.Academia.Forms.Telemarketing;
 using Xunit;
 using static Academia.Screens.Tests.Sessao;
@@ -26,23 +24,6 @@ namespace Academia.Screens.Tests
         {
             public List<string> Erros = new List<string>();
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
-        }
-
-        private class Relatorio : TelemarketingRelatorioFrm
-        {
-            public List<string> Erros = new List<string>();
-            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
-        }
-
-        private class Carnet : CarnetFrm
-        {
-            public List<string> Erros = new List<string>();
-            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
-        }
-
-        private static int NovoAluno(string Nome, string Extra = "")
-        {
-            return Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [codigo], [nome], [data_limite_acesso]) VALUES ('AT', 1, @p0, @p0, CURDATE() + INTERVAL 30 DAY); SELECT SCOPE_IDENTITY()", Nome));
         }
 
         private static List<string> Nomes(DataGridView Grade)
@@ -67,25 +48,18 @@ namespace Academia.Screens.Tests
             string Aniversariante = Marca("ANIVERSARIANTE");
             string Ausente = Marca("AUSENTE");
             int Dias = Convert.ToInt32(Escalar("SELECT [valor] FROM [administracao].[tbl_parametro] WHERE [nome] = 'TMK_DIAS_AUSENCIA'"));
-            Escalar("UPDATE [fitness].[tbl_aluno] SET [data_nascimento] = CURDATE() - INTERVAL 30 YEAR, [data_ultimo_acesso] = NOW() - INTERVAL 1 DAY WHERE [id] = " + NovoAluno(Aniversariante));
-            Escalar("UPDATE [fitness].[tbl_aluno] SET [data_nascimento] = CURDATE() - INTERVAL 30 YEAR + INTERVAL 2 DAY, [data_ultimo_acesso] = NOW() - INTERVAL " + Dias + " DAY WHERE [id] = " + NovoAluno(Ausente));
+            Escalar("UPDATE [fitness].[tbl_aluno] SET [data_nascimento] = CURDATE() - INTERVAL 30 YEAR, [data_ultimo_acesso] = NOW() - INTERVAL 1 DAY WHERE [id] = " + NovoAluno(Aniversariante, out _));
+            Escalar("UPDATE [fitness].[tbl_aluno] SET [data_nascimento] = CURDATE() - INTERVAL 30 YEAR + INTERVAL 2 DAY, [data_ultimo_acesso] = NOW() - INTERVAL " + Dias + " DAY WHERE [id] = " + NovoAluno(Ausente, out _));
 
-            using (var Lista = new ContatoLista(AlunoContatoEditorFrm.TarefaEnm.ANIVERSARIANTE))
-            {
-                Mostrar(Lista);
-                Lista.Buscar();
-                Assert.Empty(Lista.Erros);
-                Assert.Contains(Aniversariante, Nomes(Lista.DataGrid));
-                Assert.DoesNotContain(Ausente, Nomes(Lista.DataGrid));
-            }
-            using (var Lista = new ContatoLista(AlunoContatoEditorFrm.TarefaEnm.AUSENTE))
-            {
-                Mostrar(Lista);
-                Lista.Buscar();
-                Assert.Empty(Lista.Erros);
-                Assert.Contains(Ausente, Nomes(Lista.DataGrid));
-                Assert.DoesNotContain(Aniversariante, Nomes(Lista.DataGrid));
-            }
+            foreach (var Tarefa in new[] { Tuple.Create(AlunoContatoEditorFrm.TarefaEnm.ANIVERSARIANTE, Aniversariante, Ausente), Tuple.Create(AlunoContatoEditorFrm.TarefaEnm.AUSENTE, Ausente, Aniversariante) })
+                using (var Lista = new ContatoLista(Tarefa.Item1))
+                {
+                    Mostrar(Lista);
+                    Lista.Buscar();
+                    Assert.Empty(Lista.Erros);
+                    Assert.Contains(Tarefa.Item2, Nomes(Lista.DataGrid));
+                    Assert.DoesNotContain(Tarefa.Item3, Nomes(Lista.DataGrid));
+                }
         }
 
         // A5 message to students: from the list the menu opens (UseDivulgar), the chosen student's
@@ -96,30 +70,21 @@ namespace Academia.Screens.Tests
             Abrir();
             string Nome = Marca("DIVULGAR");
             string Celular = "119" + (DateTime.Now.Ticks % 100000000).ToString("00000000");
-            int Aluno = NovoAluno(Nome);
+            int Aluno = NovoAluno(Nome, out _);
             Escalar("UPDATE [fitness].[tbl_aluno] SET [tel_celular] = @p0 WHERE [id] = @p1", Celular, Aluno);
             string Texto = Marca("PROMOCAO");
             bool Enviado = false;
 
-            using (var Lista = new AlunoContatoFrm { UseDivulgar = true })
-            using (var Relogio = new System.Windows.Forms.Timer { Interval = 50 })
+            // The sending window, once started, gets the text and sends (its messages answered).
+            using (new FerramentasTests.Respostas(Janela =>
             {
-                Relogio.Tick += (s, e) =>
-                {
-                    foreach (Form Janela in Application.OpenForms.Cast<Form>().Where(F => F.Modal && F.Visible).ToList())
-                    {
-                        if (Janela is WhaDivulgarFrm Envio && Envio.IsShowed && !Enviado)
-                        {
-                            Enviado = true;
-                            Campo<Control>(Envio, "txtMensagem").Text = Texto;
-                            Campo<Control>(Envio, "txtIntervalo").Text = "0";
-                            // Sent after this tick, so the tick that follows answers the message it shows.
-                            Envio.BeginInvoke(new Action(() => { Envio.mnuSalvar.PerformClick(); Envio.Close(); }));
-                        }
-                        else if (!(Janela is WhaDivulgarFrm)) Janela.DialogResult = DialogResult.OK;
-                    }
-                };
-                Relogio.Start();
+                Campo<Control>(Janela, "txtMensagem").Text = Texto;
+                Campo<Control>(Janela, "txtIntervalo").Text = "0";
+                ((WhaDivulgarFrm)Janela).mnuSalvar.PerformClick();
+                Enviado = true;
+            }))
+            using (var Lista = new AlunoContatoFrm { UseDivulgar = true })
+            {
                 Mostrar(Lista);
                 Lista.Buscar();
                 Selecionar(Lista.DataGrid, "id", Aluno);
@@ -139,7 +104,7 @@ namespace Academia.Screens.Tests
         {
             Abrir();
             string Nome = Marca("CARTEIRA");
-            int Aluno = NovoAluno(Nome);
+            int Aluno = NovoAluno(Nome, out _);
             int Consultor = NovoConsultor(Marca("CONSULTOR"));
 
             using (var Editor = new Carteira())
@@ -176,11 +141,11 @@ namespace Academia.Screens.Tests
             Abrir();
             string Nome = Marca("CONSULTOR REL");
             int Consultor = NovoConsultor(Nome);
-            Escalar("INSERT INTO [fitness].[tbl_aluno_contato] ([status], [aluno_id], [operador_id], [data_contato], [observacao], [motivo_id]) VALUES ('AT', @p0, @p1, GETDATE(), 'DETALHE ALUNO', 1)", NovoAluno(Marca("ALUNO REL")), Consultor);
+            Escalar("INSERT INTO [fitness].[tbl_aluno_contato] ([status], [aluno_id], [operador_id], [data_contato], [observacao], [motivo_id]) VALUES ('AT', @p0, @p1, GETDATE(), 'DETALHE ALUNO', 1)", NovoAluno(Marca("ALUNO REL"), out _), Consultor);
             object Visitante = Escalar("INSERT INTO [fitness].[tbl_visitante] ([status], [empresa_id], [nome], [data_cadastro]) VALUES ('AT', 1, @p0, GETDATE()); SELECT SCOPE_IDENTITY()", Marca("VISITANTE REL"));
             Escalar("INSERT INTO [fitness].[tbl_visitante_contato] ([status], [visitante_id], [operador_id], [data_contato], [observacao], [motivo_id]) VALUES ('AT', @p0, @p1, GETDATE(), 'DETALHE VISITANTE', 1)", Convert.ToInt32(Visitante), Consultor);
 
-            using (var Tela = new Relatorio())
+            using (var Tela = new TelemarketingRelatorioTests.Relatorio())
             {
                 Mostrar(Tela);
                 Campo<ComboBox>(Tela, "cmbRelatorio").SelectedItem = TelemarketingRelatorioFrm.RelatorioEnm.DETAL_ATEND_CONSULTOR;
@@ -189,40 +154,6 @@ namespace Academia.Screens.Tests
                 Assert.Empty(Tela.Erros);
                 var Linhas = Tela.DataGrid.Rows.Cast<DataGridViewRow>().Select(R => (DataRowView)R.DataBoundItem).ToList();
                 Assert.Equal(new[] { "DETALHE ALUNO", "DETALHE VISITANTE" }, Linhas.Select(R => Convert.ToString(R["observacao"])).OrderBy(O => O));
-            }
-        }
-
-        // A7 carnet: the generated instalments are in the GymPay report; generating again for the
-        // same contract is refused and adds nothing.
-        [Fact]
-        public void CarnetInstalmentsAreReportedAndASecondGenerationIsRefused()
-        {
-            Abrir();
-            string Nome = Marca("CARNET REL");
-            object Aluno = NovoAluno(Nome);
-            object Plano = Escalar("INSERT INTO [comercial].[tbl_plano] ([status], [empresa_id], [descricao], [cobranca]) VALUES ('AT', 1, @p0, 2); SELECT SCOPE_IDENTITY()", Nome);
-            int Id = Convert.ToInt32(Escalar("INSERT INTO [comercial].[tbl_contrato] ([status], [empresa_id], [aluno_id], [plano_id], [data_vigencia_inicio]) VALUES ('AT', 1, " + Aluno + ", " + Plano + ", GETDATE()); SELECT SCOPE_IDENTITY()"));
-
-            using (var Tela = new Carnet())
-            {
-                Mostrar(Tela);
-                Tela.Buscar();
-                Selecionar(Tela.DataGrid, "id", Id);
-                Campo<Control>(Tela, "txtValor").Text = "99,90";
-                Campo<NumericUpDown>(Tela, "nudParcelas").Value = 4;
-                Tela.Gerar();
-                Assert.Empty(Tela.Erros);
-                Assert.StartsWith("O contrato já tem parcelas", Assert.ThrowsAny<Exception>(() => Tela.Gerar()).Message);
-            }
-            Assert.Equal(3, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [financeiro].[tbl_movimento] WHERE [status] = 'AT' AND [contrato_id] = " + Id)));
-
-            using (var Tela = new CaixaRelatorioFrm { UseOnLine = true })
-            {
-                Mostrar(Tela);
-                Campo<DateTimePicker>(Tela, "dtpFinal").Value = DateTime.Today.AddMonths(4);
-                Tela.Buscar();
-                var Linhas = Tela.DataGrid.Rows.Cast<DataGridViewRow>().Select(R => (DataRowView)R.DataBoundItem).Where(R => Convert.ToString(R["aluno_nome"]) == Nome).ToList();
-                Assert.Equal(3, Linhas.Count);
             }
         }
     }

@@ -10,7 +10,7 @@ namespace Academia.Screens.Tests
 {
     public class TelemarketingAgendaTests
     {
-        private class AgendaEditor : AlunoAgendaEditorFrm
+        internal class AgendaEditor : AlunoAgendaEditorFrm
         {
             public List<string> Erros = new List<string>();
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }

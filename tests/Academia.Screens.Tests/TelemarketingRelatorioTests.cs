@@ -10,7 +10,7 @@ namespace Academia.Screens.Tests
 {
     public class TelemarketingRelatorioTests
     {
-        private class Relatorio : TelemarketingRelatorioFrm
+        internal class Relatorio : TelemarketingRelatorioFrm
         {
             public List<string> Erros = new List<string>();
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }

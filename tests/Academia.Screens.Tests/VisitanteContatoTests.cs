@@ -15,14 +15,15 @@ namespace Academia.Screens.Tests
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
         }
 
-        // A3: two contacts typed for the seeded visitor are stored with their reason and listed by the
-        // visitors' contact screen; one without a reason is refused by the rule.
+        // A3: two contacts typed for a new visitor are stored with their reason and listed by the
+        // visitors' contact screen, and the visitor's last contact (which the visitor report's filter
+        // and column read) is one of them; one without a reason is refused by the rule.
         [Fact]
         public void VisitorContactsAreRegisteredAndListedAndOneWithoutReasonIsRefused()
         {
             Abrir();
             string Nota = Marca("CONTATO VISITANTE");
-            string VisitanteId = Convert.ToString(Escalar("SELECT MIN([id]) FROM [fitness].[tbl_visitante] WHERE [nome] = @p0", "DANIEL PEREIRA"));
+            string VisitanteId = Convert.ToString(Escalar("INSERT INTO [fitness].[tbl_visitante] ([status], [empresa_id], [nome], [data_cadastro]) VALUES ('AT', 1, @p0, NOW()); SELECT SCOPE_IDENTITY()", Nota));
             foreach (bool ComMotivo in new[] { true, true, false })
             {
                 using (var Editor = new VisitanteContatoEditor())
@@ -37,6 +38,7 @@ namespace Academia.Screens.Tests
                 }
             }
             Assert.Equal(2, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [fitness].[tbl_visitante_contato] WHERE [observacao] = @p0 AND [motivo_id] IS NOT NULL AND [visitante_id] = @p1 AND [operador_id] = 1", Nota, Convert.ToInt32(VisitanteId))));
+            Assert.Equal(Nota, Convert.ToString(Escalar("SELECT C.[observacao] FROM [fitness].[tbl_visitante] AS V JOIN [fitness].[tbl_visitante_contato] AS C ON C.[id] = V.[visitante_contato_id] WHERE V.[id] = @p0", Convert.ToInt32(VisitanteId))));
 
             using (var Lista = new VisitanteContatoFrm())
             {

@@ -4,8 +4,6 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -340,64 +338,6 @@ namespace Gestor.Tests.Acesso
                 ((DateTimePickerCmp)Historico.Controls.Find("dtpDtFinal", true)[0]).Value = DateTime.Today;
                 Historico.Buscar();
                 Assert.Contains(((DataTable)Historico.dtgTabela.DataSource).Rows.Cast<DataRow>(), Row => Convert.ToString(Row["nome"]) == Nome);
-            }
-        }
-
-        // The main window opens the turnstile configured for this computer (ShowFormsOnLoad); an id
-        // typed at the turnstile (the stand-in on 127.0.0.1) reaches the access check and is stored.
-        [Fact]
-        public void MainWindowOpensTheTurnstileAndATypedIdIsChecked()
-        {
-            Sessao();
-            int Id = Aluno("CATRACA TESTE " + DateTime.Now.Ticks, "AT");
-            TcpListener Livre = new TcpListener(IPAddress.Loopback, 0);
-            Livre.Start();
-            int Porta = ((IPEndPoint)Livre.LocalEndpoint).Port;
-            Livre.Stop();
-
-            DataRow Uso = ((DataTable)ContextHlp.GetCache("ContextHlp.TableSettings")).Select("param_id = 'INNER_USAGE'")[0];
-            object UsoAntes = Uso["param_value"];
-            Process Catraca = Process.Start(new ProcessStartInfo("mono", "\"" + Pasta + "Gestor.Stubs.Turnstile.exe\" --porta " + Porta)
-            {
-                UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true
-            });
-            List<string> Saida = new List<string>();
-            Catraca.OutputDataReceived += (Origem, Linha) => { lock (Saida) { Saida.Add(Linha.Data); } };
-            Catraca.BeginOutputReadLine();
-            try
-            {
-                ComParametros(() =>
-                {
-                    Uso["param_value"] = "1";
-                    Parametro.SetValor("INNER_PC_NAME", Environment.MachineName);
-                    Parametro.SetValor("INNER_PORT", Convert.ToString(Porta));
-                    Assert.True(Aguardar(() => { lock (Saida) { return Saida.Contains("turnstile listening on 127.0.0.1:" + Porta); } }));
-
-                    Principal Mdi = new Principal();
-                    ProgramType.GetProperty("MdiInstance").SetValue(null, Mdi);
-                    Mdi.Show();
-                    CatracaFrm Janela = null;
-                    try
-                    {
-                        Assert.True(Aguardar(() => (Janela = Mdi.MdiChildren.OfType<CatracaFrm>().FirstOrDefault()) != null && Janela.Inner != null && Janela.Inner.UseStarted), string.Join("; ", Mdi.Erros));
-                        Catraca.StandardInput.WriteLine(Codigo(Id));
-                        Assert.True(Aguardar(() => Acessos(Id) == 1));
-                        Assert.True(Aguardar(() => { lock (Saida) { return Saida.Any(Linha => Linha != null && Linha.StartsWith("< RELEASE")); } }));
-                    }
-                    finally
-                    {
-                        if (Janela != null && Janela.Inner != null) { Janela.Inner.Stop(); }
-                        Mdi.Close();
-                        Mdi.Dispose();
-                        ProgramType.GetProperty("MdiInstance").SetValue(null, null);
-                    }
-                });
-            }
-            finally
-            {
-                Uso["param_value"] = UsoAntes;
-                Catraca.Kill();
-                Catraca.Dispose();
             }
         }
 

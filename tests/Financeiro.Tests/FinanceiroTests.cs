@@ -29,7 +29,7 @@ namespace Gestor.Tests.Financeiro
     {
         // The session as the login leaves it: settings of bin/Settings.xml, company 1 loaded by
         // Program.CarregarEmpresa and the admin user handed to Program.CreateUserSession.
-        private static void Sessao()
+        internal static void Sessao()
         {
             DataTable Settings = new DataTable();
             Settings.ReadXml(Path.Combine(Path.GetDirectoryName(typeof(SqlHlp).Assembly.Location), "Settings.xml"));
@@ -80,7 +80,7 @@ namespace Gestor.Tests.Financeiro
         /// Answers each message box the screen opens with Yes (OK), as the operator confirming, and
         /// keeps its text.
         /// </summary>
-        private sealed class Caixas : IDisposable
+        internal sealed class Caixas : IDisposable
         {
             public readonly List<string> Textos = new List<string>();
             private readonly HashSet<Form> Vistas = new HashSet<Form>();
@@ -116,7 +116,7 @@ namespace Gestor.Tests.Financeiro
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
         }
 
-        private class RecebimentoEditor : RecebimentoEditorFrm
+        internal class RecebimentoEditor : RecebimentoEditorFrm
         {
             public List<string> Erros = new List<string>();
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }

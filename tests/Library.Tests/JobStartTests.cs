@@ -6,6 +6,7 @@ using System.Threading;
 using Briviza.Gestor.Library.Automation.Classes.Helpers;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Xunit;
+using static Library.Tests.JobTests;
 
 namespace Library.Tests
 {
@@ -23,8 +24,6 @@ namespace Library.Tests
             Settings.ReadXml(Path.Combine(Bin, "Settings.xml"));
             ContextHlp.SetCache("ContextHlp.TableSettings", Settings);
         }
-
-        private static void Param(string Nome, string Valor) => new SincHlp().DefinirParametro(Nome, Valor, 0, "", 0);
 
         private static int Contar(string Comando) => Convert.ToInt32(SqlHlp.Instance.ExecuteScalar(Comando));
 

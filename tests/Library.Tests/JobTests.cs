@@ -49,7 +49,7 @@ namespace Library.Tests
 
         private string SmtpTexto() => "Gestor|gestor@127.0.0.1|gestor|senha|127.0.0.1|false|" + Smtp.Porta;
 
-        private static void Param(string Nome, string Valor) => new SincHlp().DefinirParametro(Nome, Valor, 0, "", 0);
+        internal static void Param(string Nome, string Valor) => new SincHlp().DefinirParametro(Nome, Valor, 0, "", 0);
 
         // SINC_PIVOT is a parameter of the unit.
         private static void Pivot(string Valor) => new SincHlp().DefinirParametro("SINC_PIVOT", Valor, 1, "", 0);

@@ -11,7 +11,8 @@ using static Treino.Tests.TreinoTests;
 namespace Treino.Tests
 {
     /// <summary>
-    /// D1: a new student's sheet built exercise by exercise, each Aplicar saving it.
+    /// D1: new students' sheets: built exercise by exercise, each Aplicar saving it; opened one after
+    /// another in a session.
     /// </summary>
     public class FichaAutoSalvarTests
     {
@@ -55,6 +56,33 @@ namespace Treino.Tests
             }
             Assert.Equal(1, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [fitness].[tbl_aluno_ficha_treino] WHERE [aluno_id] = @p0 AND [descricao] = 'TREINO AUTOSALVAR'", Aluno)));
             Assert.Equal(2, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [fitness].[tbl_aluno_exercicio_treino] E JOIN [fitness].[tbl_aluno_ficha_treino] F ON F.[id] = E.[aluno_ficha_treino_id] WHERE F.[aluno_id] = @p0 AND E.[status] = 'AT'", Aluno)));
+        }
+
+        // Each new sheet opened in the session starts with the operator as prescriber; a sheet
+        // saved without exercises is refused and leaves no sheet behind, so the student opens again.
+        [Fact]
+        public void EverySheetOfTheSessionHasItsPrescriberAndAnEmptySheetLeavesNoRow()
+        {
+            Sessao();
+            for (int i = 0; i < 2; i++)
+            {
+                int Aluno = Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [nome], [professor_id]) VALUES ('AT', 1, @p0, 2); SELECT SCOPE_IDENTITY()", Marca("PRESCRITOR TESTE")));
+                using (var Editor = new AlunoFichaTreinoEditor { ObjectSelectedList = new List<object> { Aluno }, FormActionType = FormActionTypeList.Edit })
+                {
+                    Editor.Show();
+                    Assert.Equal("1", Convert.ToString(Campo<ComboBox>(Editor, "cmbFichaProfessor").SelectedValue));
+                    Campo<Control>(Editor, "txtFichaDescricao").Text = "TREINO VAZIO";
+                    Campo<Control>(Editor, "txtFichaSessoes").Text = "12";
+                    Editor.ExecSalvar(true, false, true);
+                    Assert.Equal("A ficha não contém exercícios.", Assert.Single(Editor.Erros).Split('\n')[0].Trim());
+                }
+                Assert.Equal(0, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [fitness].[tbl_aluno_ficha_treino] WHERE [aluno_id] = @p0", Aluno)));
+                using (var Editor = new AlunoFichaTreinoEditor { ObjectSelectedList = new List<object> { Aluno }, FormActionType = FormActionTypeList.Edit })
+                {
+                    Editor.Show();
+                    Assert.Empty(Editor.Erros);
+                }
+            }
         }
     }
 }

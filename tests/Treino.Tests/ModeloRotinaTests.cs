@@ -18,7 +18,7 @@ namespace Treino.Tests
     public class ModeloRotinaTests
     {
         /// <summary>
-        /// Answers the modal windows as they show: a message box with OK (its text kept), another
+        /// Answers the modal windows as they show: a message box with Resposta (its text kept), another
         /// window, once loaded, by the given action, run from the window's own message queue.
         /// </summary>
         internal sealed class Modais : IDisposable
@@ -27,7 +27,7 @@ namespace Treino.Tests
             private readonly HashSet<Form> Vistas = new HashSet<Form>();
             private readonly Timer Relogio = new Timer { Interval = 50 };
 
-            public Modais(Action<Form> Responder)
+            public Modais(Action<Form> Responder, DialogResult Resposta = DialogResult.OK)
             {
                 Relogio.Tick += (s, e) =>
                 {
@@ -36,7 +36,7 @@ namespace Treino.Tests
                         FieldInfo Texto = Janela.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                         if (Texto != null)
                         {
-                            if (Vistas.Add(Janela)) { Textos.Add(Convert.ToString(Texto.GetValue(Janela))); Janela.DialogResult = DialogResult.OK; }
+                            if (Vistas.Add(Janela)) { Textos.Add(Convert.ToString(Texto.GetValue(Janela))); Janela.DialogResult = Resposta; }
                         }
                         else if ((!(Janela is BaseFrm Base) || Base.IsShowed) && Vistas.Add(Janela))
                         {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Briviza.Gestor.Desktop.Treino.Components;
 using Briviza.Gestor.Desktop.Treino.Forms;
@@ -12,6 +11,7 @@ using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Xunit;
 using static Treino.Tests.TreinoTests;
+using static Treino.Tests.ModeloRotinaTests;
 
 namespace Treino.Tests
 {
@@ -21,43 +21,6 @@ namespace Treino.Tests
     /// </summary>
     public class ProfessorTests
     {
-        /// <summary>
-        /// Answers the modal windows as they show: a message box with Yes (its text kept), another
-        /// window, once ready, by the given action (run from the window's own message queue).
-        /// </summary>
-        private sealed class Modais : IDisposable
-        {
-            public readonly List<string> Textos = new List<string>();
-            private readonly HashSet<Form> Vistas = new HashSet<Form>();
-            private readonly Timer Relogio = new Timer { Interval = 50 };
-
-            public Modais(Action<Form> Responder)
-            {
-                Relogio.Tick += (s, e) =>
-                {
-                    foreach (Form Janela in Application.OpenForms.Cast<Form>().Where(F => F.Modal && F.Visible && F.IsHandleCreated).ToList())
-                    {
-                        FieldInfo Texto = Janela.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                        if (Texto != null)
-                        {
-                            if (Vistas.Add(Janela)) { Textos.Add(Convert.ToString(Texto.GetValue(Janela))); Janela.DialogResult = DialogResult.Yes; }
-                        }
-                        else if ((!(Janela is BaseFrm Base) || Base.IsShowed) && Vistas.Add(Janela))
-                        {
-                            Janela.BeginInvoke((Action)(() =>
-                            {
-                                try { Responder(Janela); }
-                                catch (Exception Ex) { Textos.Add(Ex.ToString()); Janela.Close(); }
-                            }));
-                        }
-                    }
-                };
-                Relogio.Start();
-            }
-
-            public void Dispose() { Relogio.Dispose(); }
-        }
-
         private static int NovoAluno(string Nome)
         {
             return Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [nome], [professor_id], [data_limite_acesso]) VALUES ('AT', 1, @p0, 2, CURDATE() + INTERVAL 30 DAY); SELECT SCOPE_IDENTITY()", Nome));
@@ -104,7 +67,7 @@ namespace Treino.Tests
                     Historico = (DataTable)Lista.DataGrid.DataSource;
                     Lista.Close();
                 }
-            }))
+            }, DialogResult.Yes))
             {
                 Chamar(Resumo, "lnkIdentificacao_LinkClicked", null, null);
                 Chamar(Resumo, "lnkAbrir_LinkClicked", null, null);
@@ -137,7 +100,7 @@ namespace Treino.Tests
                 Pesquisa.Buscar();
                 Pesquisa.dtgTabela.Rows[0].Selected = true;
                 Pesquisa.Transferir();
-            }))
+            }, DialogResult.Yes))
             {
                 foreach (object[] Item in Itens)
                 {
@@ -192,7 +155,7 @@ namespace Treino.Tests
                 Agenda.DataAgenda = Data.AddHours(Colaborador);
                 Agenda.mnuSalvar.PerformClick();
                 if (!Agenda.Salvou) Agenda.Close();
-            }))
+            }, DialogResult.Yes))
             {
                 Editor.Show();
                 var Usc = Campo<ProgAcompAlunoFaseUsc>(Editor, "uscProgAcompAlunoFase");
