@@ -1004,6 +1004,9 @@ BEGIN
   INSERT INTO [tbl_pagamento] ([auditoria], [codigo_externo], [status], [empresa_id], [operador_id], [data_emissao], [data_baixa], [data_vencimento], [tipo_documento_id], [parcela], [parcelas], [valor], [observacao], [movimento_id], [fornecedor_id], [conta_financeira_id], [centro_id], [conta_bancaria_id], [extrato_id])
   VALUES (p_auditoria, p_codigo_externo, IFNULL(p_status, 'AT'), p_empresa_id, p_operador_id, p_data_emissao, p_data_baixa, p_data_vencimento, p_tipo_documento_id, p_parcela, p_parcelas, p_valor, p_observacao, p_movimento_id, p_fornecedor_id, p_conta_financeira_id, p_centro_id, p_conta_bancaria_id, p_extrato_id);
   SET p_id = LAST_INSERT_ID();
+  -- As for receivables: an entry without Código (read-only on screen) takes its id, which stp_pagamento_parcelar
+  -- hands on to its other instalments.
+  UPDATE [tbl_pagamento] SET [codigo_externo] = CAST([id] AS CHAR) WHERE [id] = p_id AND IFNULL([codigo_externo], '') = '';
 END//
 
 CREATE PROCEDURE [stp_pagamento_alterar](IN p_id INT,

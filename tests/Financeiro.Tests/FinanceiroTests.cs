@@ -72,7 +72,7 @@ namespace Gestor.Tests.Financeiro
 
         private static DataTable Linhas(string Tabela, string Observacao)
         {
-            return SqlHlp.Instance.ExecuteReader("SELECT [id], [status], [valor], [parcela], [data_vencimento], [data_baixa], [extrato_id], [tipo_documento_id] FROM [financeiro].[" + Tabela + "] WHERE [observacao] = @obs ORDER BY [parcela]",
+            return SqlHlp.Instance.ExecuteReader("SELECT [id], [status], [valor], [parcela], [data_vencimento], [data_baixa], [extrato_id], [tipo_documento_id], [codigo_externo] FROM [financeiro].[" + Tabela + "] WHERE [observacao] = @obs ORDER BY [parcela]",
                 new[] { SqlHlp.Instance.CreateVarcharParameter("@obs", 255, Observacao) });
         }
 
@@ -303,6 +303,10 @@ namespace Gestor.Tests.Financeiro
 
                 DataTable Parcelas = Linhas("tbl_pagamento", Observacao);
                 Assert.Equal(2, Parcelas.Rows.Count);
+                // The confirmation is asked once; both instalments share the Código the system gives.
+                Assert.Single(Caixas.Textos, "Confirma a inclusão de 2 parcelas?");
+                Assert.NotEqual("", Convert.ToString(Parcelas.Rows[0]["codigo_externo"]));
+                Assert.Single(Parcelas.Rows.Cast<DataRow>().Select(Row => Convert.ToString(Row["codigo_externo"])).Distinct());
                 Assert.All(Parcelas.Rows.Cast<DataRow>(), Row => Assert.Equal(80.0, Convert.ToDouble(Row["valor"])));
 
                 using (Pagamentos Lista = new Pagamentos { Acao = PagamentoFrm.AcaoEnm.BAIXAR })

@@ -225,12 +225,18 @@ namespace Briviza.Gestor.Desktop.Financeiro.Pagamento
         protected override bool Validar()
         {
             // Validar builds the entity through Salvar, so everything Salvar does also happens
-            // here. The instalment confirmation can appear and throw, and the audit text, status
-            // and keep-window flags are set before the duplicate check runs.
+            // here: the audit text, status and keep-window flags are set before the duplicate
+            // check runs. The save builds it again.
             string wMsg = "";
+            PagamentoPst wPag = Salvar(ref wMsg) as PagamentoPst;
+
+            // confirma múltiplos registros, uma vez
+            if (wPag.Id <= 0 && wPag.Parcelas > 1)
+                if (this.ShowDialogQuestion("Confirma a inclusão de " + Convert.ToString(wPag.Parcelas) + " parcelas?") == DialogResult.No)
+                    throw new ExceptionHlp("Operação interrompida pelo operador.");
 
             // verifica se não existem lançamentos do mesmo valor, vencimento, fornecedor ...
-            bool wExiste = (Salvar(ref wMsg) as PagamentoPst).Verificar() > 0;
+            bool wExiste = wPag.Verificar() > 0;
             if (wExiste)
                 wExiste = this.ShowDialogQuestion("Já existe conta a pagar cadastrada com os mesmos dados de vencimento, valor, fornecedor, tipo de documento, conta financeira e conta bancária." + ContextHlp.NEW_LINE + ContextHlp.NEW_LINE + "Deseja prosseguir mesmo assim?") == DialogResult.Yes;
             else
@@ -245,8 +251,8 @@ namespace Briviza.Gestor.Desktop.Financeiro.Pagamento
             // guardar valores de controle
             short wParcela = Convert.ToInt16(this.txtParcela.GetIntegerText(true));
             // txtParcelas allows at most 3 digits, so values up to 999 fit a short. On a new entry
-            // a count above 1 asks for confirmation below, and answering No throws so nothing is
-            // saved.
+            // a count above 1 asks for confirmation in Validar, and answering No throws so nothing
+            // is saved.
             short wParcelas = Convert.ToInt16(this.txtParcelas.GetIntegerText(true));
             // Status is the text before the first '-', e.g. "BX - BAIXADA" gives "BX". With no
             // selection an empty status is saved. The audit line records "BAIXAR" only for BX,
@@ -263,11 +269,6 @@ namespace Briviza.Gestor.Desktop.Financeiro.Pagamento
             // employee as operator, while an edit keeps the stored operator.
             if (wPag == null)
                 wPag = new PagamentoPst() { Operador = new FuncionarioPst() { Id = Global.Funcionario.Id } };
-
-            // confirma múltiplos registros
-            if (wPag.Id <= 0 && wParcelas > 1)
-                if (this.ShowDialogQuestion("Confirma a inclusão de " + Convert.ToString(wParcelas) + " parcelas?") == DialogResult.No)
-                    throw new ExceptionHlp("Operação interrompida pelo operador.");
 
             // tratar status
             wPag.Auditoria = Sql.UserName + " - " + FormatterHlp.FormatDateTimeToString(Sql.GetDate()) + " - " + (wStatus.Equals("BX") ? "BAIXAR" : Convert.ToString(FormActionType));
