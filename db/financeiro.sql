@@ -1289,16 +1289,26 @@ VALUES (1, 1, 'Academia Modelo', 5, 1, 50, 0, 0);
 
 -- With what the student's collection screens read: prefixo, the contract's status, the unit the
 -- movement is related to (relacao_empresa_id: its contract's, else its own) and use_boleto (the
--- instalment has a bank slip to open).
+-- instalment has a bank slip to open); and what the financial history and the payment receipt
+-- read: the codes (else the ids) of the contract and of the movement it relates to (movimento_id,
+-- whose contract is contrato_pai_id), the balance without sign, "parcela/parcelas", the species, the
+-- fee and the unit.
 CREATE VIEW [viw_movimento] AS
   SELECT M.*, O.[nome] AS [operacao_nome], F.[prefixo] AS [especie_prefixo], F.[descritivo] AS [especie_descritivo],
          U.[nome] AS [funcionario_nome], F.[prefixo], C.[status] AS [contrato_status],
-         IFNULL(C.[empresa_id], M.[empresa_id]) AS [relacao_empresa_id], IF(M.[bol_url_pdf] IS NULL, '', 'VISUALIZAR') AS [use_boleto]
+         IFNULL(C.[empresa_id], M.[empresa_id]) AS [relacao_empresa_id], IF(M.[bol_url_pdf] IS NULL, '', 'VISUALIZAR') AS [use_boleto],
+         IFNULL(C.[codigo_externo], C.[id]) AS [contrato_cod], P.[contrato_id] AS [contrato_pai_id], IFNULL(CP.[codigo_externo], CP.[id]) AS [contrato_pai_cod],
+         IFNULL(P.[codigo_externo], P.[id]) AS [movimento_pai_cod], ABS(M.[saldo]) AS [saldo_absoluto], CONCAT(M.[parcela], '/', M.[parcelas]) AS [parcela_desc],
+         F.[prefixo] AS [especie_nome], T.[descricao] AS [taxa_desc], E.[nome] AS [empresa_nome]
     FROM [financeiro].[tbl_movimento] AS M
     LEFT JOIN [financeiro].[tbl_operacao] AS O ON O.[id] = M.[operacao_id]
     LEFT JOIN [financeiro].[tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id]
     LEFT JOIN [administracao].[tbl_funcionario] AS U ON U.[id] = M.[funcionario_id]
-    LEFT JOIN [comercial].[tbl_contrato] AS C ON C.[id] = M.[contrato_id];
+    LEFT JOIN [comercial].[tbl_contrato] AS C ON C.[id] = M.[contrato_id]
+    LEFT JOIN [financeiro].[tbl_movimento] AS P ON P.[id] = M.[movimento_id]
+    LEFT JOIN [comercial].[tbl_contrato] AS CP ON CP.[id] = P.[contrato_id]
+    LEFT JOIN [financeiro].[tbl_taxa] AS T ON T.[id] = M.[taxa_id]
+    LEFT JOIN [administracao].[tbl_empresa] AS E ON E.[id] = M.[empresa_id];
 
 CREATE VIEW [viw_movimento_detalhe] AS
   SELECT M.*, O.[nome] AS [operacao_nome], F.[prefixo] AS [especie_prefixo], F.[descritivo] AS [especie_descritivo],
@@ -1617,9 +1627,9 @@ END//
 
 -- Receives a movement: the payments entered for it (MovimentoPst.Receber inserts them first, with
 -- their own value, form of payment and operation) take the operator, the date and the movement's
--- contract, consultant and personal where they lack them; its balance is what they leave, and a
--- recurring or carnet receipt (p_tipo > 0) ends it, what is left being the discount p_observacao
--- tells of.
+-- due date, contract, consultant and personal where they lack them; its balance is what they
+-- leave, and a recurring or carnet receipt (p_tipo > 0) ends it, what is left being the discount
+-- p_observacao tells of; a movement so ended is settled today (data_baixa, which receipts print).
 CREATE PROCEDURE [stp_movimento_receber](IN p_operador_id INT, IN p_movimento_id INT, IN p_auditoria VARCHAR(255), IN p_tipo INT, IN p_observacao VARCHAR(255))
 BEGIN
   DECLARE v_pago DECIMAL(18,2);
@@ -1629,11 +1639,12 @@ BEGIN
   UPDATE [tbl_movimento] AS P
    INNER JOIN [tbl_movimento] AS M ON M.[id] = P.[movimento_id]
      SET P.[funcionario_id] = IFNULL(P.[funcionario_id], p_operador_id), P.[data_movimento] = IFNULL(P.[data_movimento], NOW()),
-         P.[saldo] = IFNULL(P.[saldo], 0), P.[contrato_id] = IFNULL(P.[contrato_id], M.[contrato_id]),
+         P.[saldo] = IFNULL(P.[saldo], 0), P.[contrato_id] = IFNULL(P.[contrato_id], M.[contrato_id]), P.[parcela_vencimento] = IFNULL(P.[parcela_vencimento], M.[parcela_vencimento]),
          P.[consultor_id] = IFNULL(P.[consultor_id], M.[consultor_id]), P.[personal_id] = IFNULL(P.[personal_id], M.[personal_id])
    WHERE P.[movimento_id] = p_movimento_id AND P.[status] = 'AT';
   SELECT IFNULL(SUM([valor]), 0) INTO v_pago FROM [tbl_movimento] WHERE [movimento_id] = p_movimento_id AND [status] = 'AT';
   UPDATE [tbl_movimento] SET [saldo] = IF(p_tipo > 0, 0, GREATEST(0, [valor] - v_pago)),
+                             [data_baixa] = IF(p_tipo > 0 OR [valor] <= v_pago, IFNULL([data_baixa], CURDATE()), [data_baixa]),
                              [observacao] = IFNULL(NULLIF(LEFT(p_observacao, 255), ''), [observacao]), [auditoria] = p_auditoria
    WHERE [id] = p_movimento_id;
 END//
