@@ -1969,11 +1969,12 @@ BEGIN
 END//
 
 -- AlunoPst.Creditar: p_dias more days of access (counted from today when the limit has passed),
--- recorded in the student's history. Refuses a credit of no days.
+-- recorded in the student's history with the desktop's origin (1, ACADEMIA). A negative count
+-- debits days. Refuses a count of 0.
 CREATE PROCEDURE [stp_aluno_creditar](IN p_auditoria VARCHAR(255), IN p_aluno_id INT, IN p_funcionario_id INT, IN p_dias SMALLINT, IN p_observacao VARCHAR(1024))
 BEGIN
   DECLARE v_ant DATE;
-  IF IFNULL(p_dias, 0) <= 0 THEN
+  IF IFNULL(p_dias, 0) = 0 THEN
     SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Informe a quantidade de dias a creditar.';
   END IF;
   SELECT [data_limite_acesso] INTO v_ant FROM [fitness].[tbl_aluno] WHERE [id] = p_aluno_id;
@@ -1982,7 +1983,7 @@ BEGIN
          [data_limite_acesso] = DATE_ADD(GREATEST(IFNULL(v_ant, CURDATE()), CURDATE() - INTERVAL 1 DAY), INTERVAL p_dias DAY)
    WHERE [id] = p_aluno_id;
   INSERT INTO [fitness].[tbl_aluno_historico] ([status], [auditoria], [aluno_id], [funcionario_id], [tipo], [origem], [data_evento], [titulo], [detalhe])
-  VALUES ('AT', p_auditoria, p_aluno_id, p_funcionario_id, 1, 0, NOW(), CONCAT('Crédito de ', p_dias, ' dia(s)'), p_observacao);
+  VALUES ('AT', p_auditoria, p_aluno_id, p_funcionario_id, 1, 1, NOW(), CONCAT('Crédito de ', p_dias, ' dia(s)'), p_observacao);
 END//
 
 -- The days of access left to the debited student go to the credited one.
