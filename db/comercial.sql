@@ -32,6 +32,10 @@ CREATE TABLE [tbl_termo_adesao] (
   [opcao_assinatura] SMALLINT NULL,
   [codigo_externo] VARCHAR(25) NULL
 );
+-- The seed unit's term, for its plans: the contract that Impressão › Contrato A4 fills in
+-- (contrato.docx, from Academia's src/Templates, which scripts/services.sh puts in the storage's
+-- templates folder).
+INSERT INTO [tbl_termo_adesao] ([status], [empresa_id], [empresa_grupo_id], [descricao], [arquivo]) VALUES ('AT', 1, 1, 'CONTRATO PADRÃO', 'contrato.docx');
 
 CREATE TABLE [tbl_plano] (
   [id] INT AUTO_INCREMENT PRIMARY KEY,

@@ -8,7 +8,8 @@
 #          (stubs/Printer: a CUPS queue writing each job to /tmp/gestor-services/impressao), and the
 #          turnstile stand-in (stubs/Turnstile) on 127.0.0.1:3000, where the seed's INNER_* parameters
 #          point Acesso: a line written to /tmp/gestor-services/catraca.in is typed at the turnstile,
-#          and what Acesso sends it (RELEASE, DENY) is logged in /tmp/gestor-services/catraca.log.
+#          and what Acesso sends it (RELEASE, DENY) is logged in /tmp/gestor-services/catraca.log;
+#          and Academia's contract template (src/Templates) in the storage's templates folder.
 #   stop:  the stand-ins and the MariaDB this script started.
 # Idempotent; needs no input. Logs in /tmp/gestor-services/.
 set -euo pipefail
@@ -87,6 +88,8 @@ case "${1:-}" in
     start_catraca
     bash stubs/Printer/printer.sh
     mono bin/Gestor.Stubs.SqlServer.exe --settings bin/Settings.xml
+    mkdir -p "${TMPDIR:-/tmp}/gestor/storage/templates"
+    cp -u 003_BrivizaGestorDesktopAcademia/src/Templates/*.docx "${TMPDIR:-/tmp}/gestor/storage/templates/"
     ;;
   stop)
     for s in tds gatewaywsv catraca; do
