@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Briviza.Gestor.Desktop.Academia.Forms.Aluno;
@@ -83,6 +84,58 @@ namespace Academia.Screens.Tests
                 Contratos = ((DataTable)Campo<ComboBox>(Janela, "cmbContrato").DataSource).Rows.Cast<DataRow>().Select(Row => Convert.ToString(Row["resumo"])).ToList(),
                 Caixas => Assert.Empty(Caixas.Textos));
             Assert.Contains(Contratos, Resumo => Resumo.StartsWith(ContratoId + " - HISTFIN TESTE"));
+        }
+
+        // A1: Histórico › Financeiro with the contract chosen lists its instalments and the payment of one
+        // (matched through the instalment it settles), with the codes, instalment, balance and species.
+        [Fact]
+        public void FinancialHistoryListsTheChosenContractsMovements()
+        {
+            Abrir();
+            string Codigo = AlunoComCarnet(Marca("HISTCONTRATO TESTE"), out int AlunoId, out int ContratoId);
+            int Parcela = Convert.ToInt32(Escalar("SELECT MIN([id]) FROM [financeiro].[tbl_movimento] WHERE [contrato_id] = @p0", ContratoId));
+            Escalar("INSERT INTO [financeiro].[tbl_movimento] ([status], [empresa_id], [aluno_id], [movimento_id], [especie_id], [operacao_id], [data_movimento], [valor], [saldo]) VALUES ('AT', 1, @p0, @p1, 8, 8, NOW(), 100, 0)", AlunoId, Parcela);
+            List<string> Linhas = null;
+            Clicar(Codigo, "mnuHistFinanc", Janela =>
+            {
+                Campo<ComboBox>(Janela, "cmbContrato").SelectedValue = ContratoId;
+                ((BasePesquisaFrm)Janela).Buscar();
+                Linhas = ((BasePesquisaFrm)Janela).DataGrid.Rows.Cast<DataGridViewRow>().Select(Row => (DataRowView)Row.DataBoundItem).Select(Row => string.Join("|",
+                    new[] { "contrato_cod", "contrato_pai_cod", "movimento_pai_cod", "parcela_desc", "saldo_absoluto", "especie_nome" }.Select(Coluna => Convert.ToString(Row[Coluna])))).ToList();
+            }, Caixas => Assert.Empty(Caixas.Textos));
+            Assert.Equal(new[] { "|" + ContratoId + "|" + Parcela + "||0,00|DIN", ContratoId + "|||1/2|100,00|CAR", ContratoId + "|||2/2|100,00|CAR" }, Linhas);
+        }
+
+        // A1: Impressão › Comprovante de Pagamento prints the instalments chosen in the history it opens.
+        [Fact]
+        public void PaymentSlipPrintsTheChosenInstalments()
+        {
+            Abrir();
+            string Codigo = AlunoComCarnet(Marca("COMPROVANTE TESTE"), out int AlunoId, out int ContratoId);
+            string Pasta = Directory.CreateDirectory("/tmp/gestor-services/impressao").FullName;
+            int Impressos = Directory.GetFiles(Pasta).Length;
+            Clicar(Codigo, "mnuImpParc", Janela =>
+            {
+                ((BasePesquisaFrm)Janela).DataGrid.SelectAll();
+                ((BasePesquisaFrm)Janela).mnuTransferir.PerformClick();
+            }, Caixas => Assert.Equal(new[] { "Imprimir o comprovante de pagamento conforme os registros selecionados?" }, Caixas.Textos));
+            for (int I = 0; I < 100 && Directory.GetFiles(Pasta).Length == Impressos; I++) System.Threading.Thread.Sleep(100);
+            Assert.Equal(Impressos + 1, Directory.GetFiles(Pasta).Length);
+        }
+
+        // A1: Creditar/Debitar Dias with -2 moves the access limit two days back, recorded with the
+        // desktop's origin (ACADEMIA).
+        [Fact]
+        public void NegativeCreditDebitsDaysWithTheDesktopsOrigin()
+        {
+            Abrir();
+            int AlunoId = NovoAluno(Marca("DEBITO TESTE"), out string Codigo);
+            Clicar(Codigo, "mnuCreditar", Janela =>
+            {
+                Campo<Control>(Janela, "txtDias").Text = "-2";
+                ((BaseEditorFrm)Janela).ExecSalvar(true, false, false);
+            }, Caixas => Assert.Empty(Caixas.Textos));
+            Assert.Equal("28|1", Escalar("SELECT CONCAT(DATEDIFF(A.[data_limite_acesso], CURDATE()), '|', H.[origem]) FROM [fitness].[tbl_aluno] AS A INNER JOIN [fitness].[tbl_aluno_historico] AS H ON H.[aluno_id] = A.[id] WHERE A.[id] = @p0", AlunoId));
         }
 
         // A1: Impressão › Comprovante de Operação lists the history with its operator, type and origin
