@@ -1523,7 +1523,9 @@ BEGIN
 END//
 
 -- The session's movements (company, day, operator): p_visao 0 lists them, 1 totals them
--- by payment form; p_operacao_id and p_detalhe (a list of movement ids) narrow them when given.
+-- by payment form, counting what the till received as the cash report does (an instalment still
+-- open, as a Vale nobody paid, or one whose payments are rows of their own, is not); p_operacao_id
+-- and p_detalhe (a list of movement ids) narrow them when given.
 -- Receipts without cash (operation 10) stay out of the cash session.
 CREATE PROCEDURE [stp_caixa_movimento_buscar](IN p_visao SMALLINT, IN p_empresa_id INT, IN p_data_lancto DATE, IN p_hora_lancto INT,
     IN p_operador_id INT, IN p_operacao_id INT, IN p_detalhe TEXT)
@@ -1537,6 +1539,7 @@ BEGIN
        AND CAST(M.[data_movimento] AS DATE) = p_data_lancto
        AND IFNULL(M.[operacao_id], 0) <> 10 AND (IFNULL(p_operacao_id, 0) = 0 OR M.[operacao_id] = p_operacao_id)
        AND (IFNULL(p_detalhe, '') = '' OR FIND_IN_SET(M.[id], p_detalhe) > 0)
+       AND IFNULL(M.[saldo], 0) = 0 AND NOT EXISTS (SELECT 1 FROM [tbl_movimento] AS P WHERE P.[movimento_id] = M.[id] AND P.[status] = 'AT')
      GROUP BY F.[id], F.[prefixo], F.[descritivo];
   ELSE
     SELECT M.*, O.[nome] AS [operacao_nome], F.[prefixo] AS [especie_prefixo], F.[descritivo] AS [especie_descritivo]
