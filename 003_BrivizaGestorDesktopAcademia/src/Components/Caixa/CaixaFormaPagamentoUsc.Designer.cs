@@ -6,6 +6,9 @@ namespace Briviza.Gestor.Desktop.Academia.Components.Caixa
         private System.Windows.Forms.TextBox txtValor;
         private System.Windows.Forms.Label lblSaldo;
         private Briviza.Gestor.Library.Components.Windows.Common.ComboBoxCmp cmbEspecie;
+        private Briviza.Gestor.Library.Components.Windows.Common.ComboBoxCmp cmbOperadora;
+        private Briviza.Gestor.Library.Components.Windows.Common.ComboBoxCmp cmbBandeira;
+        private System.Windows.Forms.NumericUpDown nudParcelas;
 
         private void InitializeComponent()
         {
@@ -13,6 +16,9 @@ namespace Briviza.Gestor.Desktop.Academia.Components.Caixa
             this.txtValor = new System.Windows.Forms.TextBox();
             this.lblSaldo = new System.Windows.Forms.Label();
             this.cmbEspecie = new Briviza.Gestor.Library.Components.Windows.Common.ComboBoxCmp();
+            this.cmbOperadora = new Briviza.Gestor.Library.Components.Windows.Common.ComboBoxCmp();
+            this.cmbBandeira = new Briviza.Gestor.Library.Components.Windows.Common.ComboBoxCmp();
+            this.nudParcelas = new System.Windows.Forms.NumericUpDown();
             this.SuspendLayout();
             // 
             // cmbEspecie
@@ -22,6 +28,28 @@ namespace Briviza.Gestor.Desktop.Academia.Components.Caixa
             this.cmbEspecie.Name = "cmbEspecie";
             this.cmbEspecie.Size = new System.Drawing.Size(160, 23);
             this.cmbEspecie.TabIndex = 0;
+            this.cmbEspecie.SelectedIndexChanged += new System.EventHandler(this.cmbEspecie_SelectedIndexChanged);
+            // 
+            // cmbOperadora, cmbBandeira, nudParcelas: the card's operator, brand and instalments
+            // 
+            this.cmbOperadora.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbOperadora.Location = new System.Drawing.Point(8, 66);
+            this.cmbOperadora.Name = "cmbOperadora";
+            this.cmbOperadora.Size = new System.Drawing.Size(160, 23);
+            this.cmbOperadora.TabIndex = 3;
+            this.cmbOperadora.Visible = false;
+            this.cmbBandeira.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbBandeira.Location = new System.Drawing.Point(176, 66);
+            this.cmbBandeira.Name = "cmbBandeira";
+            this.cmbBandeira.Size = new System.Drawing.Size(120, 23);
+            this.cmbBandeira.TabIndex = 4;
+            this.cmbBandeira.Visible = false;
+            this.nudParcelas.Location = new System.Drawing.Point(304, 66);
+            this.nudParcelas.Minimum = 1;
+            this.nudParcelas.Name = "nudParcelas";
+            this.nudParcelas.Size = new System.Drawing.Size(60, 23);
+            this.nudParcelas.TabIndex = 5;
+            this.nudParcelas.Visible = false;
             // 
             // txtValor
             // 
@@ -51,8 +79,11 @@ namespace Briviza.Gestor.Desktop.Academia.Components.Caixa
             this.pnlContainerControl.Controls.Add(this.txtValor);
             this.pnlContainerControl.Controls.Add(this.btnInserirPagto);
             this.pnlContainerControl.Controls.Add(this.lblSaldo);
+            this.pnlContainerControl.Controls.Add(this.cmbOperadora);
+            this.pnlContainerControl.Controls.Add(this.cmbBandeira);
+            this.pnlContainerControl.Controls.Add(this.nudParcelas);
             this.Name = "CaixaFormaPagamentoUsc";
-            this.Size = new System.Drawing.Size(440, 70);
+            this.Size = new System.Drawing.Size(440, 96);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

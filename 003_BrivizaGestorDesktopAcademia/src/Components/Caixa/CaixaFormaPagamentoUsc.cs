@@ -15,7 +15,8 @@ namespace Briviza.Gestor.Desktop.Academia.Components.Caixa
 {
     /// <summary>
     /// Formas de pagamento de um recebimento: cada pagamento inserido vira um movimento (MovimentoPst) do valor
-    /// e da forma de pagamento informados, com a operação do recebimento; Salvar devolve os movimentos e confere falta, sobra e valor zerado conforme as críticas ligadas.
+    /// e da forma de pagamento informados, com a operação do recebimento (o de cartão, com a operadora da unidade, a bandeira,
+    /// as parcelas e o dia da compensação pelos dias da operadora); Salvar devolve os movimentos e confere falta, sobra e valor zerado conforme as críticas ligadas.
     /// </summary>
     public partial class CaixaFormaPagamentoUsc : UserControlCmp
     {
@@ -51,6 +52,10 @@ namespace Briviza.Gestor.Desktop.Academia.Components.Caixa
                 Formas.Filters.Add(new BaseMdl.Filter("[prefixo]", FormaPagtoInvalidaList, true));
             }
             cmbEspecie.LoadDataSource("descritivo", "id", Formas.Pesquisar(), true, true);
+            cmbOperadora.LoadDataSource("nome", "id", new OperadoraCartaoPst { EmpresaId = EmpresaEdit != null ? EmpresaEdit.Id : 0,
+                Filters = new List<BaseMdl.Filter> { new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.EQUAL, "AT") } }.Pesquisar(), true, true);
+            cmbBandeira.LoadDataSource("nome", "id", new BandeiraCartaoPst().Pesquisar(), true, true);
+            nudParcelas.Value = Math.Max(ParcelasSugerida, 1);
             txtValor.Text = FormatterHlp.FormatCurrencyToString(SaldoPagar);
             lblSaldo.Text = "Saldo: " + FormatterHlp.FormatCurrencyToString(SaldoPagar);
         }
@@ -65,10 +70,26 @@ namespace Briviza.Gestor.Desktop.Academia.Components.Caixa
                 float Valor = FormatterHlp.FormatStringToCurrency(txtValor.Text, "de valor do pagamento");
                 if (Valor <= 0) { throw new ExceptionHlp(DesktopMsg.SEM_MOVIMENTO); }
                 if (!cmbEspecie.IsSelected) { throw new ExceptionHlp("Informe a forma de pagamento."); }
+                string Prefixo = Convert.ToString(cmbEspecie.GetRowValue("prefixo"));
+                bool Cartao = Prefixo == "CTC" || Prefixo == "CTD";
+                if (Cartao && !cmbOperadora.IsSelected) { throw new ExceptionHlp("Informe a operadora do cartão."); }
+                if (Cartao && !cmbBandeira.IsSelected) { throw new ExceptionHlp("Informe a bandeira do cartão."); }
 
-                MovimentoList.Add(new MovimentoPst { Empresa = EmpresaEdit, Aluno = AlunoEdit, Valor = Valor, DataMovimento = DataMovimSugerida,
+                MovimentoPst Pagamento = new MovimentoPst { Empresa = EmpresaEdit, Aluno = AlunoEdit, Valor = Valor, DataMovimento = DataMovimSugerida,
                                                      Especie = new FormaPagamentoPst(Convert.ToInt32(cmbEspecie.SelectedValue), BaseMdl.FillModeEnm.NONE),
-                                                     Operacao = new OperacaoPst { Id = Convert.ToInt32(Operacao) } });
+                                                     Operacao = new OperacaoPst { Id = Convert.ToInt32(Operacao) } };
+                if (Cartao)
+                {
+                    // O crédito é a parcela 1 das informadas e o débito, parcela única (assim o Recalcular os distingue);
+                    // a compensação vem pelos dias da operadora na unidade.
+                    Pagamento.CartaoOperadora = new OperadoraCartaoPst { Id = Convert.ToInt32(cmbOperadora.SelectedValue) };
+                    Pagamento.CartaoBandeira = new BandeiraCartaoPst(Convert.ToInt32(cmbBandeira.SelectedValue), BaseMdl.FillModeEnm.NONE);
+                    Pagamento.Parcela = (short)(Prefixo == "CTC" ? 1 : 0);
+                    Pagamento.Parcelas = (short)(Prefixo == "CTC" ? nudParcelas.Value : 1);
+                    Pagamento.ParcelaCompensacao = (DataMovimSugerida > DateTime.MinValue ? DataMovimSugerida : Sql.GetDate()).Date
+                        .AddDays(Sql.IsNull<short>(cmbOperadora.GetRowValue(Prefixo == "CTC" ? "dias_compensacao_credito" : "dias_compensacao_debito"), 0));
+                }
+                MovimentoList.Add(Pagamento);
                 ValorPago += Valor;
                 SaldoPagar = ValorPagar - ValorPago;
                 txtValor.Text = FormatterHlp.FormatCurrencyToString(Math.Max(SaldoPagar, 0));
@@ -78,6 +99,13 @@ namespace Briviza.Gestor.Desktop.Academia.Components.Caixa
             {
                 ExceptHandler(ex);
             }
+        }
+
+        private void cmbEspecie_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            string Prefixo = Convert.ToString(cmbEspecie.GetRowValue("prefixo"));
+            cmbOperadora.Visible = cmbBandeira.Visible = Prefixo == "CTC" || Prefixo == "CTD";
+            nudParcelas.Visible = Prefixo == "CTC";
         }
 
         /// <summary>
