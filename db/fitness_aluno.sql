@@ -682,7 +682,8 @@ CREATE TABLE [tbl_aluno_avaliacao_base] (
 -- its extra columns are the ones AlunoFrm's grid, 010 TreinoFrm and AutenticarAcesso read
 -- (situacao: 0 liberado, 1 vencido, 3 cancelado, as AlunoPst.ObterSituacaoDic), and the printed
 -- sheet of FitnessRelatorioStc: the teacher's council (professor_conselho) and the plan's due date
--- (data_vencto_plano: the access limit, as the recepcao reports).
+-- (data_vencto_plano: the access limit, as the recepcao reports), and the last contact (the one
+-- aluno_contato_id points at) AlunoFrm's and AlunoPesquisaFrm's grids show.
 -- ---------------------------------------------------------------------------------------------
 CREATE VIEW [viw_aluno] AS
   SELECT A.*, P.[nome] AS [professor_nome], P.[grupo_id] AS [professor_grupo_id], P.[conselho] AS [professor_conselho],
@@ -690,12 +691,17 @@ CREATE VIEW [viw_aluno] AS
          TIMESTAMPDIFF(YEAR, A.[data_nascimento], CURDATE()) AS [idade],
          DATEDIFF(CURDATE(), A.[data_ultimo_acesso]) AS [dias_ultimo_acesso], REGEXP_REPLACE(A.[tel_celular], '[^0-9]', '') AS [tel_celular_formatado],
          F.[data_validade] AS [data_ult_validade_treino],
-         CASE WHEN A.[status] = 'CA' THEN 3 WHEN IFNULL(A.[data_limite_acesso], '1900-01-01') < CURDATE() THEN 1 ELSE 0 END AS [situacao]
+         CASE WHEN A.[status] = 'CA' THEN 3 WHEN IFNULL(A.[data_limite_acesso], '1900-01-01') < CURDATE() THEN 1 ELSE 0 END AS [situacao],
+         UC.[data_contato] AS [data_ult_contato], UC.[data_prox_contato] AS [data_ult_prox_contato], UC.[observacao] AS [observacao_ult_contato],
+         UM.[descricao] AS [motivo_ult_contato_desc], UO.[nome] AS [operador_ult_contato_nome]
     FROM [fitness].[tbl_aluno] AS A
     LEFT JOIN [administracao].[tbl_funcionario] AS P ON P.[id] = A.[professor_id]
     LEFT JOIN [administracao].[tbl_funcionario] AS C ON C.[id] = A.[consultor_id]
     LEFT JOIN [administracao].[tbl_empresa] AS E ON E.[id] = A.[empresa_id]
-    LEFT JOIN [fitness].[tbl_aluno_ficha_treino] AS F ON F.[id] = A.[ult_ficha_treino_id];
+    LEFT JOIN [fitness].[tbl_aluno_ficha_treino] AS F ON F.[id] = A.[ult_ficha_treino_id]
+    LEFT JOIN [fitness].[tbl_aluno_contato] AS UC ON UC.[id] = A.[aluno_contato_id]
+    LEFT JOIN [fitness].[tbl_aluno_contato_motivo] AS UM ON UM.[id] = UC.[motivo_id]
+    LEFT JOIN [administracao].[tbl_funcionario] AS UO ON UO.[id] = UC.[operador_id];
 
 -- ViewList.AVL_TREINO: with the state of the last assessment (010 TreinoFrm reads "VIGENTE").
 CREATE VIEW [viw_aluno_avl_treino] AS
@@ -707,14 +713,8 @@ CREATE VIEW [viw_aluno_avl_treino] AS
               ELSE 'VENCIDA' END AS [avaliacao_vigencia_desc]
     FROM [fitness].[viw_aluno] AS V;
 
--- ViewList.TMK_TREINO: with the last contact.
-CREATE VIEW [viw_aluno_tmk_treino] AS
-  SELECT V.*, C.[data_contato] AS [data_ult_contato], C.[data_prox_contato] AS [data_ult_prox_contato],
-         C.[observacao] AS [observacao_ult_contato], M.[descricao] AS [motivo_ult_contato_desc], O.[nome] AS [operador_ult_contato_nome]
-    FROM [fitness].[viw_aluno] AS V
-    LEFT JOIN [fitness].[tbl_aluno_contato] AS C ON C.[id] = V.[aluno_contato_id]
-    LEFT JOIN [fitness].[tbl_aluno_contato_motivo] AS M ON M.[id] = C.[motivo_id]
-    LEFT JOIN [administracao].[tbl_funcionario] AS O ON O.[id] = C.[operador_id];
+-- ViewList.TMK_TREINO: with the last contact (viw_aluno's).
+CREATE VIEW [viw_aluno_tmk_treino] AS SELECT V.* FROM [fitness].[viw_aluno] AS V;
 
 -- ViewList.REL_GERAL, ECM_CARTAO and EST_TREINO: the student as viw_aluno shows them.
 CREATE VIEW [viw_aluno_rel_geral] AS SELECT V.* FROM [fitness].[viw_aluno] AS V;
@@ -1417,6 +1417,7 @@ BEGIN
   VALUES (IFNULL(p_status, 'AT'), p_auditoria, p_codigo_externo, p_aluno_id, p_operador_id, p_data_contato,
   p_data_prox_contato, p_observacao, p_motivo_id);
   SET p_id = LAST_INSERT_ID();
+  CALL [fitness].[stp_aluno_contato_registrar_ultimo](p_aluno_id);
 END//
 
 CREATE PROCEDURE [stp_aluno_contato_alterar](IN p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255), IN p_codigo_externo VARCHAR(25),
@@ -1427,6 +1428,17 @@ BEGIN
   [aluno_id] = p_aluno_id, [operador_id] = p_operador_id, [data_contato] = p_data_contato,
   [data_prox_contato] = p_data_prox_contato, [observacao] = p_observacao, [motivo_id] = p_motivo_id
    WHERE [id] = p_id;
+  CALL [fitness].[stp_aluno_contato_registrar_ultimo](p_aluno_id);
+END//
+
+-- The student's last contact (what the student search and task lists show) is the one their row
+-- points at, as a visitor's (stp_visitante_contato_registrar_ultimo).
+CREATE PROCEDURE [stp_aluno_contato_registrar_ultimo](IN p_aluno_id INT)
+BEGIN
+  UPDATE [fitness].[tbl_aluno]
+     SET [aluno_contato_id] = (SELECT C.[id] FROM [fitness].[tbl_aluno_contato] AS C WHERE C.[aluno_id] = p_aluno_id AND C.[status] <> 'EX'
+                                ORDER BY C.[data_contato] DESC, C.[id] DESC LIMIT 1)
+   WHERE [id] = p_aluno_id;
 END//
 
 CREATE PROCEDURE [stp_aluno_contato_excluir](IN p_id INT, IN p_auditoria VARCHAR(255))

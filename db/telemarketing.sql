@@ -254,14 +254,20 @@ BEGIN
   SELECT v_total AS [quantidade];
 END//
 
--- The consultant's pending items (levels in hierarquias), from item_lista_id on, top rows (0: all).
+-- The consultant's pending items (levels in hierarquias), from item_lista_id on, top rows (0: all), with the
+-- student's or visitor's last contact.
 CREATE PROCEDURE [stp_contato_lista_obter](IN p_empresa_id INT, IN p_consultor_id INT, IN p_hierarquias VARCHAR(255), IN p_top SMALLINT, IN p_item_lista_id INT)
 BEGIN
   DECLARE v_top INT DEFAULT IF(IFNULL(p_top, 0) > 0, p_top, 2147483647);
   SELECT L.[id] AS [item_lista_id], L.[ordem], L.[hierarquia], [telemarketing].[stf_contato_lista_hierarquia_desc](L.[hierarquia]) AS [hierarquia_desc],
          L.[visitante_id], L.[aluno_id], L.[nome], L.[forma_contato], L.[detalhe], L.[data_referencia],
-         NULL AS [data_ult_contato], NULL AS [observacao_ult_contato], NULL AS [data_agendamento]
+         IFNULL(AC.[data_contato], VC.[data_contato]) AS [data_ult_contato], IFNULL(AC.[observacao], VC.[observacao]) AS [observacao_ult_contato],
+         IFNULL(AC.[data_prox_contato], VC.[data_prox_contato]) AS [data_agendamento]
     FROM [telemarketing].[tbl_contato_lista] AS L
+    LEFT JOIN [fitness].[tbl_aluno] AS A ON A.[id] = L.[aluno_id]
+    LEFT JOIN [fitness].[tbl_aluno_contato] AS AC ON AC.[id] = A.[aluno_contato_id]
+    LEFT JOIN [fitness].[tbl_visitante] AS V ON V.[id] = L.[visitante_id]
+    LEFT JOIN [fitness].[tbl_visitante_contato] AS VC ON VC.[id] = V.[visitante_contato_id]
    WHERE L.[empresa_id] = p_empresa_id AND L.[status] = 'AT'
      AND (IFNULL(p_consultor_id, 0) = 0 OR L.[consultor_id] = p_consultor_id)
      AND (IFNULL(p_hierarquias, '') = '' OR FIND_IN_SET(L.[hierarquia], REPLACE(p_hierarquias, ' ', '')) > 0)

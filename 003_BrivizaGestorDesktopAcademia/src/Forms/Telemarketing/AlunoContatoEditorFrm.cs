@@ -44,7 +44,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
         {
             cmbMotivo.LoadDataSource("descricao", "id", new AlunoContatoMotivoPst { Filters = new List<BaseMdl.Filter> { new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.EQUAL, "AT") } }.Pesquisar(), true, false);
             dtpDataContato.Value = Sql.GetDate();
-            dtpProxContato.Checked = false;
+            dtpProxContato.Value = default(DateTime);
             if (AlunoEdit != null)
             {
                 txtAluno.Text = AlunoEdit.Codigo;
@@ -69,11 +69,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
                 cmbMotivo.SelectedValue = ContatoEdit.Motivo.Id;
             }
             dtpDataContato.Value = ContatoEdit.DataContato;
-            dtpProxContato.Checked = ContatoEdit.DataProxContato != default(DateTime);
-            if (dtpProxContato.Checked)
-            {
-                dtpProxContato.Value = ContatoEdit.DataProxContato;
-            }
+            dtpProxContato.Value = ContatoEdit.DataProxContato;
             txtObservacao.Text = ContatoEdit.Observacao;
         }
 
@@ -105,7 +101,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
             Contato.Aluno = new AlunoPst(ObterAlunoId(), BaseMdl.FillModeEnm.NONE);
             Contato.Operador = Global.Funcionario;
             Contato.DataContato = dtpDataContato.Value;
-            Contato.DataProxContato = dtpProxContato.Checked ? dtpProxContato.Value.Date : default(DateTime);
+            Contato.DataProxContato = dtpProxContato.IsFilled ? dtpProxContato.Value.Date : default(DateTime);
             Contato.Observacao = txtObservacao.Text;
             Contato.Motivo = cmbMotivo.IsSelected ? new AlunoContatoMotivoPst(Convert.ToInt32(cmbMotivo.SelectedValue), BaseMdl.FillModeEnm.NONE) : null;
             Contato.Validar();

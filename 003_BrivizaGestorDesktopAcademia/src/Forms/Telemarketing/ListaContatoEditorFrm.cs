@@ -73,8 +73,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
             txtDetalhe.Text = ItemAtual == null ? "" : Convert.ToString(ItemAtual["detalhe"]);
             txtObservacao.Text = "";
             chkRetornar.Checked = false;
-            dtpProxContato.Value = Sql.GetDate();
-            dtpProxContato.Checked = false;
+            dtpProxContato.Value = default(DateTime);
             txtScript.Text = "";
             if (ItemAtual == null)
             {
@@ -125,7 +124,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
 
             int ContatoId;
             DateTime Agora = Sql.GetDate();
-            DateTime ProxContato = dtpProxContato.Checked ? dtpProxContato.Value.Date : default(DateTime);
+            DateTime ProxContato = dtpProxContato.IsFilled ? dtpProxContato.Value.Date : default(DateTime);
             try
             {
                 Sql.BeginTransaction();
@@ -152,6 +151,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
                     Contato.Motivo = cmbMotivo.IsSelected ? new VisitanteContatoMotivoPst { Id = Convert.ToInt32(cmbMotivo.SelectedValue) } : null;
                     Contato.Validar();
                     Contato.Incluir(out ContatoId);
+                    Contato.Visitante.RegistrarUltimoContato(Contato.Visitante.Id);
                 }
                 Lista.Atender(ItemId, Global.Empresa.Id, ConsultorId, Auditoria, (short)TipoAtendimentoEnm.CONTATO, ContatoId, 0);
                 Sql.Commit();
