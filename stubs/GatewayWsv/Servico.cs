@@ -70,6 +70,7 @@ namespace GatewayWsv
                     return new DataPackHlp { DataException = RECUSA_LICENCA };
 
                 case "CobrancaCobrar":
+                case "CobrancaAutorizar":
                     // "1|..." would tell the caller the charge went through.
                     return "0|" + RECUSA_PAGAMENTO;
                 case "CobrancaBaixar":

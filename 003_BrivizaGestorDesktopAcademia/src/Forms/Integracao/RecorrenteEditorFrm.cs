@@ -15,8 +15,9 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
     /// Editor da cobrança recorrente do contrato (ObjectSelectedList[0]): grava o cartão do
     /// portador, cifrado, num novo registro de venda on-line pela operadora de cobrança
     /// recorrente da unidade; é desse registro que a rotina de cobrança lê o cartão. Na troca de
-    /// cartão com ValorAut, a parcela MovimentoId é cobrada em seguida (Autorizou diz se a
-    /// operadora aprovou).
+    /// cartão com ValorAut, a parcela MovimentoId é cobrada em seguida; sem ela ("Pagar 1,00 para
+    /// Validar"), o novo cartão é validado com uma autorização de 1,00 do registro (Autorizou diz
+    /// se a operadora aprovou). A janela fecha após gravar.
     /// </summary>
     public partial class RecorrenteEditorFrm : BaseEditorFrm
     {
@@ -28,6 +29,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
         public RecorrenteEditorFrm() : base(true)
         {
             InitializeComponent();
+            UseManterJanela = false;
         }
 
         protected override bool Validar()
@@ -66,20 +68,24 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
                 Operador = Global.Funcionario,
                 Acao = ECommerceAcaoEnm.CONTRATACAO
             };
+            bool UseParcela = UseTrocaCartao && ValorAut > 0 && MovimentoId > 0;
+            float Valor = UseParcela ? ValorAut : UseTrocaCartao ? 1 : 0;
             switch (Venda.UsoGateway)
             {
-                case GatewayEnm.PAGARME: Venda.PgmCartaoToken = Cartao; break;
-                case GatewayEnm.CIELO: Venda.CieCartaoToken = Cartao; break;
-                case GatewayEnm.REDECARD: Venda.ErdCartaoToken = Cartao; break;
+                case GatewayEnm.PAGARME: Venda.PgmCartaoToken = Cartao; Venda.PgmValor = Valor; break;
+                case GatewayEnm.CIELO: Venda.CieCartaoToken = Cartao; Venda.CieValor = Valor; break;
+                case GatewayEnm.REDECARD: Venda.ErdCartaoToken = Cartao; Venda.ErdValor = Valor; break;
                 default: throw new ExceptionHlp("A operadora de cobrança recorrente da unidade não guarda cartão.");
             }
-            Venda.Incluir();
+            int VendaId;
+            Venda.Incluir(out VendaId);
 
-            if (UseTrocaCartao && ValorAut > 0 && MovimentoId > 0)
+            if (UseTrocaCartao)
             {
-                string Retorno = Global.CreateGateway("").CobrancaCobrar(Convert.ToString(MovimentoId)).ToUpperInvariant();
+                string Retorno = (UseParcela ? Global.CreateGateway("").CobrancaCobrar(Convert.ToString(MovimentoId))
+                                             : Global.CreateGateway("").CobrancaAutorizar(VendaId, Cartao)).ToUpperInvariant();
                 Autorizou = Retorno.StartsWith("1|");
-                SavedMessage = "Cartão gravado. Cobrança da parcela: " + (Retorno.Contains("|") ? Retorno.Substring(Retorno.IndexOf('|') + 1) : Retorno);
+                SavedMessage = "Cartão gravado. " + (UseParcela ? "Cobrança da parcela: " : "Validação de 1,00: ") + (Retorno.Contains("|") ? Retorno.Substring(Retorno.IndexOf('|') + 1) : Retorno);
             }
             else
             {
