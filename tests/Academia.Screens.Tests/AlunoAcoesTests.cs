@@ -115,5 +115,36 @@ namespace Academia.Screens.Tests
             Clicar(Codigo, "mnuHistDocumento", Janela => Matricula = Campo<Control>(Janela, "txtMatricula").Text, Caixas => Assert.Empty(Caixas.Textos));
             Assert.Equal(Codigo, Matricula);
         }
+
+        // A7: Recebimento › Recorrente › Trocar with "Pagar 1,00 para Validar": the new card is recorded
+        // with 1,00 and validated by a 1,00 authorisation through GatewayWsv (whose stand-in refuses it,
+        // as other charges), and the card editor closes after Salvar.
+        [Fact]
+        public void CardSwapValidatesTheNewCardWithOneRealAndCloses()
+        {
+            Abrir();
+            string Codigo = AlunoComCarnet(Marca("TROCA TESTE"), out int AlunoId, out int ContratoId);
+            Escalar("UPDATE [financeiro].[tbl_movimento] SET [especie_id] = (SELECT [id] FROM [financeiro].[tbl_forma_pagamento] WHERE [prefixo] = 'TPS') WHERE [contrato_id] = @p0", ContratoId);
+            Escalar("REPLACE INTO [administracao].[tbl_empresa_gateway] ([empresa_id], [id], [nome], [parametros], [cobranca_recorrente]) VALUES (1, 3, 'Rede', 'PV=1|TOKEN=t|API_URL=http://127.0.0.1:9/|USE_CAPTURE=S', 1)");
+            string Fechou = null;
+            try
+            {
+                Clicar(Codigo, "mnuRecebRecorrente", Janela =>
+                {
+                    if (Janela is AlunoCobrancaEditorFrm) { Chamar(Janela, "Trocar"); return; }
+                    if (Janela is Briviza.Gestor.Desktop.Academia.Forms.Integracao.RecorrenteOpcaoFrm) Campo<RadioButton>(Janela, "rbtPagarCadastro").Checked = true;
+                    else foreach (var C in new[] { Tuple.Create("txtNome", "Aluno Troca"), Tuple.Create("txtCartao", "5555666677778884"), Tuple.Create("txtCvv", "321"), Tuple.Create("txtValidade", "08/2030"), Tuple.Create("txtCpf", "12345678909") })
+                        Campo<Control>(Janela, C.Item1).Text = C.Item2;
+                    Chamar(Janela, "mnuSalvar_Click", null, EventArgs.Empty);
+                    Fechou = Janela.GetType().Name + " " + Janela.Visible;
+                }, Caixas => Assert.Contains(Caixas.Textos, Texto => Texto.StartsWith("Cartão gravado. Validação de 1,00: OPERAÇÃO DE PAGAMENTO RECUSADA")));
+                Assert.Equal("RecorrenteEditorFrm False", Fechou);
+                Assert.Equal("1.00", Convert.ToString(Escalar("SELECT GROUP_CONCAT([erd_valor]) FROM [comercial].[tbl_ecommerce] WHERE [contrato_id] = @p0", ContratoId)));
+            }
+            finally
+            {
+                Escalar("DELETE FROM [administracao].[tbl_empresa_gateway] WHERE [empresa_id] = 1 AND [id] = 3");
+            }
+        }
     }
 }

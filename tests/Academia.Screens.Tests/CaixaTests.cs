@@ -94,5 +94,38 @@ namespace Academia.Screens.Tests
             }
             Assert.Equal("120.00|120.00|130.00|130.00", Escalar("SELECT GROUP_CONCAT(CONCAT([valor], '|', [saldo]) ORDER BY [id] SEPARATOR '|') FROM [financeiro].[tbl_movimento] WHERE [id] IN (@p0, @p1)", Parcelas[0], Parcelas[1]));
         }
+
+        // A4 summary: a carnet instalment converted into Vale by the menu's action is still unpaid, so
+        // Fechamento › Resumo counts no Vale for the day (what the till received, as the cash report).
+        [Fact]
+        public void TillSummaryCountsNoUnpaidVale()
+        {
+            Abrir();
+            Escalar("UPDATE [financeiro].[tbl_caixa] SET [data_fechamento] = GETDATE() WHERE [operador_id] = 1 AND [data_fechamento] IS NULL AND [data_lancto] < CURDATE()");
+            Assert.Empty(AbrirCaixa(DateTime.Today, "10,00"));
+            int Carne;
+            new MovimentoPst { Status = "AT", Empresa = new EmpresaPst(1, BaseMdl.FillModeEnm.NONE), Funcionario = new FuncionarioPst(1, BaseMdl.FillModeEnm.NONE), Aluno = new AlunoPst(3, BaseMdl.FillModeEnm.NONE),
+                Especie = new FormaPagamentoPst("CAR"), Operacao = new OperacaoPst(1, BaseMdl.FillModeEnm.NONE), DataMovimento = DateTime.Now, Valor = 252.75f, Saldo = 252.75f,
+                Parcela = 1, Parcelas = 1, ParcelaVencimento = DateTime.Today.AddDays(30) }.Incluir(out Carne);
+            using (var Movimentos = new MovimentoFrm { Acao = MovimentoFrm.AcaoEnm.CONVERTER_CARNET })
+            {
+                Mostrar(Movimentos);
+                Movimentos.Buscar();
+                Selecionar(Movimentos.DataGrid, "id", Carne);
+                Movimentos.Executar();
+            }
+            Assert.Equal("VAL", Escalar("SELECT F.[prefixo] FROM [financeiro].[tbl_movimento] AS M JOIN [financeiro].[tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id] WHERE M.[id] = @p0", Carne));
+            using (var Lista = new CaixaFrm())
+            {
+                Mostrar(Lista);
+                Campo<DateTimePicker>(Lista, "dtpDataLancto").Value = DateTime.Today;
+                Campo<DateTimePicker>(Lista, "dtpDataLancto").Checked = true;
+                Lista.Buscar();
+                Lista.DataGrid.SelectAll();
+                Lista.Resumir();
+                Assert.Contains(Lista.TableResumo.Rows.Cast<DataRow>(), Row => Convert.ToString(Row["especie_prefixo"]) == "DIN");
+                Assert.DoesNotContain(Lista.TableResumo.Rows.Cast<DataRow>(), Row => Convert.ToString(Row["especie_prefixo"]) == "VAL");
+            }
+        }
     }
 }

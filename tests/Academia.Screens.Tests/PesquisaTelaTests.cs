@@ -64,11 +64,14 @@ namespace Academia.Screens.Tests
         }
 
         // Aluno › Recebimento › Vale: a student's open voucher instalment is paid from the voucher
-        // list's Pagar in cash; its balance drops by the amount paid and the payment is written as entered.
+        // list's Pagar in cash and by credit card; its balance drops by the amount paid and the payments
+        // are written as entered, the card's with its operator, brand, instalments and compensation day.
         [Fact]
         public void OpenVoucherInstalmentIsPaidFromTheVoucherList()
         {
             Abrir();
+            string Operadora = Marca("OPERADORA");
+            Escalar("INSERT INTO [financeiro].[tbl_operadora_cartao] ([status], [nome], [dias_compensacao_credito]) VALUES ('AT', @p0, 30)", Operadora);
             int ValeId;
             new MovimentoPst { Status = "AT", Empresa = new EmpresaPst(1, BaseMdl.FillModeEnm.NONE), Funcionario = new FuncionarioPst(1, BaseMdl.FillModeEnm.NONE), Aluno = new AlunoPst(3, BaseMdl.FillModeEnm.NONE),
                 Especie = new FormaPagamentoPst((int)FormaPagamentoEnm.VALE, BaseMdl.FillModeEnm.NONE), Operacao = new OperacaoPst(1, BaseMdl.FillModeEnm.NONE), DataMovimento = DateTime.Today,
@@ -92,13 +95,21 @@ namespace Academia.Screens.Tests
                     var Especie = Campo<ComboBox>(Pagamento, "cmbEspecie");
                     Especie.SelectedIndex = Especie.FindStringExact("Dinheiro");
                     Campo<Button>(Pagamento, "btnInserirPagto").PerformClick();
+                    Campo<Control>(Pagamento, "txtValor").Text = "20,00";
+                    Especie.SelectedIndex = Especie.FindStringExact("Cartão de crédito");
+                    foreach (var Escolha in new[] { Tuple.Create("cmbOperadora", Operadora), Tuple.Create("cmbBandeira", "Visa") })
+                        Campo<ComboBox>(Pagamento, Escolha.Item1).SelectedIndex = Campo<ComboBox>(Pagamento, Escolha.Item1).FindStringExact(Escolha.Item2);
+                    Campo<NumericUpDown>(Pagamento, "nudParcelas").Value = 3;
+                    Campo<Button>(Pagamento, "btnInserirPagto").PerformClick();
                     Pagar.ExecSalvar(true, false, false);
                 }
                 Assert.True(Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [financeiro].[tbl_movimento] WHERE [movimento_id] = @p0", ValeId)) > 0, string.Join(" / ", Caixas.Textos));
             }
-            Assert.Equal("50", Convert.ToString(Escalar("SELECT CAST([saldo] AS DECIMAL(10,0)) FROM [financeiro].[tbl_movimento] WHERE [id] = @p0", ValeId)));
+            Assert.Equal("30", Convert.ToString(Escalar("SELECT CAST([saldo] AS DECIMAL(10,0)) FROM [financeiro].[tbl_movimento] WHERE [id] = @p0", ValeId)));
             // The payment is recorded as entered: cash, with an operation, by the operator.
-            Assert.Equal("DIN 30 1 1", Convert.ToString(Escalar("SELECT CONCAT(F.[prefixo], ' ', ROUND(M.[valor]), ' ', M.[funcionario_id], ' ', M.[operacao_id] IS NOT NULL) FROM [financeiro].[tbl_movimento] AS M JOIN [financeiro].[tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id] WHERE M.[movimento_id] = @p0 AND M.[status] = 'AT'", ValeId)));
+            Assert.Equal("DIN 30 1 1", Convert.ToString(Escalar("SELECT CONCAT(F.[prefixo], ' ', ROUND(M.[valor]), ' ', M.[funcionario_id], ' ', M.[operacao_id] IS NOT NULL) FROM [financeiro].[tbl_movimento] AS M JOIN [financeiro].[tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id] WHERE M.[movimento_id] = @p0 AND M.[status] = 'AT' ORDER BY M.[id]", ValeId)));
+            Assert.Equal(Operadora + " Visa 1/3 30", Convert.ToString(Escalar("SELECT CONCAT(O.[nome], ' ', B.[nome], ' ', M.[parcela], '/', M.[parcelas], ' ', DATEDIFF(M.[parcela_compensacao], CURDATE())) FROM [financeiro].[tbl_movimento] AS M " +
+                "JOIN [financeiro].[tbl_operadora_cartao] AS O ON O.[id] = M.[cartao_operadora_id] JOIN [financeiro].[tbl_bandeira_cartao] AS B ON B.[id] = M.[cartao_bandeira_id] WHERE M.[movimento_id] = @p0", ValeId)));
         }
     }
 }

@@ -16,8 +16,8 @@ namespace Academia.Screens.Tests
         }
 
         // A5 attendance: the consultant's list holds a student and a visitor; each is attended in
-        // turn (the contact is stored and the item marked attended), and one saved without a
-        // reason is refused by the contact rule and stays pending.
+        // turn (the contact is stored, becomes their last contact and the item is marked attended),
+        // and one saved without a reason is refused by the contact rule and stays pending.
         [Fact]
         public void ListItemsAreAttendedInTurnAndOneWithoutReasonIsRefused()
         {
@@ -49,6 +49,9 @@ namespace Academia.Screens.Tests
             Assert.Equal(2, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [telemarketing].[tbl_contato_lista] WHERE [consultor_id] = @p0 AND [status] = 'AN' AND [contato_id] IS NOT NULL", Consultor)));
             Assert.Equal(1, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [fitness].[tbl_aluno_contato] WHERE [observacao] = @p0 AND [aluno_id] = 1", Nota)));
             Assert.Equal(1, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [fitness].[tbl_visitante_contato] WHERE [observacao] = @p0 AND [visitante_id] = 1", Nota)));
+            // Each contact became the student's and the visitor's last contact (the search grids read it).
+            Assert.Equal(Nota + "|" + Nota, Escalar("SELECT CONCAT((SELECT [observacao_ult_contato] FROM [fitness].[viw_aluno] WHERE [id] = 1), '|', (SELECT C.[observacao] FROM [fitness].[tbl_visitante] AS V " +
+                "JOIN [fitness].[tbl_visitante_contato] AS C ON C.[id] = V.[visitante_contato_id] WHERE V.[id] = 1))"));
         }
     }
 }
