@@ -1260,7 +1260,11 @@ END//
 
 CREATE PROCEDURE [stp_plano_horario_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM [comercial].[tbl_plano_horario] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[hora_inicio];' AS [sql_text];
+  -- [dias_semana_desc]: the days of [dias_semana] (codes 1 Domingo ... 7 Sábado) as PlanoEditorFrm shows them.
+  SELECT 'SELECT A.*, CONCAT_WS('','', IF(INSTR(A.[dias_semana], ''1'') > 0, ''DOM'', NULL), IF(INSTR(A.[dias_semana], ''2'') > 0, ''SEG'', NULL),
+                 IF(INSTR(A.[dias_semana], ''3'') > 0, ''TER'', NULL), IF(INSTR(A.[dias_semana], ''4'') > 0, ''QUA'', NULL), IF(INSTR(A.[dias_semana], ''5'') > 0, ''QUI'', NULL),
+                 IF(INSTR(A.[dias_semana], ''6'') > 0, ''SEX'', NULL), IF(INSTR(A.[dias_semana], ''7'') > 0, ''SÁB'', NULL)) AS [dias_semana_desc]
+            FROM [comercial].[tbl_plano_horario] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[hora_inicio];' AS [sql_text];
 END//
 
 CREATE PROCEDURE [stp_plano_horario_aula_pesquisar]()

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Briviza.Gestor.Library.Business.Classes.Comercial;
 using Briviza.Gestor.Library.Business.Classes.Enums;
@@ -48,17 +49,23 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Comercial
             btnAvancarEtapa.Enabled = Etapa < EtapaMaxima;
         }
 
+        /// <summary>
+        /// As siglas dos dias na ordem dos códigos de dias_semana (1 domingo ... 7 sábado).
+        /// </summary>
+        private static readonly string[] DiasSigla = { "DOM", "SEG", "TER", "QUA", "QUI", "SEX", "SÁB" };
+
         public List<PlanoHorarioPst> ObterPlanoHorarioList()
         {
             var Lista = new List<PlanoHorarioPst>();
             foreach (DataGridViewRow Row in dtgHorario.Rows)
             {
                 if (Row.IsNewRow) continue;
+                object Id = Row.Cells[dataGridViewTextBoxColumn1.Name].Value;
                 Lista.Add(new PlanoHorarioPst
                 {
-                    Id = Convert.ToInt32(Row.Cells["id"].Value is DBNull || Row.Cells["id"].Value == null ? 0 : Row.Cells["id"].Value),
+                    Id = Convert.ToInt32(Id is DBNull || Id == null ? 0 : Id),
                     Status = "AT",
-                    DiasSemana = Convert.ToString(Row.Cells["dias_semana_desc"].Value),
+                    DiasSemana = string.Concat(Convert.ToString(Row.Cells["dias_semana_desc"].Value).Split(',').Select(Dia => Array.IndexOf(DiasSigla, Dia) + 1).Where(Codigo => Codigo > 0)),
                     HoraInicio = TimeSpan.Parse(Convert.ToString(Row.Cells["hora_inicio"].Value)),
                     HoraFinal = TimeSpan.Parse(Convert.ToString(Row.Cells["hora_final"].Value)),
                     CodigoExterno = Convert.ToString(Row.Cells["codigo_externo"].Value)
