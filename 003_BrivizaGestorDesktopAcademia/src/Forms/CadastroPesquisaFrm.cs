@@ -31,5 +31,16 @@ namespace Briviza.Gestor.Desktop.Academia.Forms
         {
             return Editor != null ? Editor() : null;
         }
+
+        /// <summary>
+        /// Exclui o registro selecionado pela sua própria classe de persistência (a da busca), pelo id e com a auditoria.
+        /// </summary>
+        protected override DataActionItf CriarExclusao(object SelRow)
+        {
+            DataActionItf Registro = CriarBusca();
+            ((BaseMdl)Registro).Id = Convert.ToInt32(SelRow);
+            Registro.GetType().GetProperty("Auditoria")?.SetValue(Registro, this.Sql.UserName + " - " + FormatterHlp.FormatDateTimeToString(DateTime.Now) + " - EXCLUIR");
+            return Registro;
+        }
     }
 }
