@@ -197,6 +197,32 @@ namespace Academia.Screens.Tests
             }
         }
 
+        // Restrições de Uso › Alterar loads a group's rule with the group's discount limits (one decimal).
+        [Fact]
+        public void RestrictionEditorLoadsAGroupRule()
+        {
+            Abrir();
+            string Nome = Marca("frmTeste");
+            int Permissao = Convert.ToInt32(Escalar("INSERT INTO [administracao].[tbl_permissao] ([nome], [objeto]) VALUES (@p0, @p0); SELECT SCOPE_IDENTITY()", Nome));
+            int Grupo = Convert.ToInt32(Escalar("INSERT INTO [administracao].[tbl_grupo] ([status], [nome], [codigo], [hierarquia], [pct_max_desc_adesao]) VALUES ('AT', @p0, '99', 6, 12.5); SELECT SCOPE_IDENTITY()", Nome));
+            int Item = Convert.ToInt32(Escalar("INSERT INTO [administracao].[tbl_grupo_item] ([grupo_id], [permissao_id], [tag], [empresa_id]) VALUES (@p0, @p1, 'disable=btnExcluir', 1); SELECT SCOPE_IDENTITY()", Grupo, Permissao));
+            try
+            {
+                using (var Editor = new PermissaoEditor { FormActionType = Briviza.Gestor.Library.Components.Desktop.Forms.FormActionTypeList.ALTERAR, ObjectSelectedList = new List<object> { Item } })
+                {
+                    Mostrar(Editor);
+                    Assert.Empty(Editor.Erros);
+                    Assert.Equal("btnExcluir 12,5", Campo<Control>(Editor, "txtDisable").Text + " " + Campo<Control>(Editor, "txtPctAdesao").Text);
+                }
+            }
+            finally
+            {
+                Escalar("DELETE FROM [administracao].[tbl_grupo_item] WHERE [id] = @p0", Item);
+                Escalar("DELETE FROM [administracao].[tbl_permissao] WHERE [id] = @p0", Permissao);
+                Escalar("DELETE FROM [administracao].[tbl_grupo] WHERE [id] = @p0", Grupo);
+            }
+        }
+
         // The restriction tree: a restriction saved for a hierarchy level reaches every group at that
         // level and below it (a new group at the lowest level included) and lists on the restrictions
         // screen, leaves the other grants alone, and one without a level is refused. The restrictions are
