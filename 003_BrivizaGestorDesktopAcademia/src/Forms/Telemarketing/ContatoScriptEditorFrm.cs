@@ -22,7 +22,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
 
         protected override void Preencher()
         {
-            cmbHierarquia.LoadEnum(typeof(ContatoHierarquiaEnm));
+            cmbHierarquia.LoadDataSource("hierarquia_desc", "id", new ContatoListaPst().ObterHierarquia(Global.Empresa.Id), false);
             txtTitulo.Focus();
         }
 
@@ -32,7 +32,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
             if (ObjectSelectedList == null || ObjectSelectedList.Count == 0) return;
 
             ScriptEdit = new ContatoScriptPst(Convert.ToInt32(ObjectSelectedList[Index]));
-            cmbHierarquia.SelectedItem = ScriptEdit.Hierarquia;
+            cmbHierarquia.SelectedValue = (short)ScriptEdit.Hierarquia;
             txtTitulo.Text = ScriptEdit.Titulo;
             txtTexto.Text = ScriptEdit.Texto;
         }
@@ -56,7 +56,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
         {
             ContatoScriptPst Script = ScriptEdit ?? new ContatoScriptPst { Status = "AT", EmpresaGrupo = new EmpresaPst { Id = Global.Empresa.EmpresaGrupo.Id } };
             Script.Auditoria = Sql.UserName + " - " + FormatterHlp.FormatDateTimeToString(Sql.GetDate()) + " - " + Convert.ToString(FormActionType);
-            Script.Hierarquia = (ContatoHierarquiaEnm)cmbHierarquia.SelectedItem;
+            Script.Hierarquia = (ContatoHierarquiaEnm)Convert.ToInt16(cmbHierarquia.SelectedValue);
             Script.Titulo = txtTitulo.Text.Trim();
             Script.Texto = txtTexto.Text;
             return Script;
