@@ -25,7 +25,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Comercial
         {
             foreach (Briviza.Gestor.Library.Components.Windows.Common.ComboBoxCmp Tipo in cmbTipos)
             {
-                Tipo.LoadEnum(typeof(ComissaoTipoEnm));
+                Tipo.DataSource = new[] { ComissaoTipoEnm.VALOR, ComissaoTipoEnm.PERCENTUAL };
                 Tipo.SelectedItem = ComissaoTipoEnm.PERCENTUAL;
             }
             txtFaixaInicio.Focus();
