@@ -230,7 +230,7 @@ namespace Academia.Screens.Tests
                 Digitar(Editor, "txtDiasCredito", "30");
                 C.Salvar(Editor);
             }
-            Assert.Equal("1.5 6 30", Convert.ToString(Escalar("SELECT CONCAT([taxa_debito], ' ', [credito_parc_faixa1], ' ', [dias_compensacao_credito]) FROM [financeiro].[tbl_operadora_cartao] WHERE [nome] = @p0", Nome)));
+            Assert.Equal("1.5 6 30 1", Convert.ToString(Escalar("SELECT CONCAT([taxa_debito], ' ', [credito_parc_faixa1], ' ', [dias_compensacao_credito], ' ', [empresa_id]) FROM [financeiro].[tbl_operadora_cartao] WHERE [nome] = @p0", Nome)));
         }
 
         [Fact]
