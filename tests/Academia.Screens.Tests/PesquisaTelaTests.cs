@@ -100,5 +100,53 @@ namespace Academia.Screens.Tests
             // The payment is recorded as entered: cash, with an operation, by the operator.
             Assert.Equal("DIN 30 1 1", Convert.ToString(Escalar("SELECT CONCAT(F.[prefixo], ' ', ROUND(M.[valor]), ' ', M.[funcionario_id], ' ', M.[operacao_id] IS NOT NULL) FROM [financeiro].[tbl_movimento] AS M JOIN [financeiro].[tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id] WHERE M.[movimento_id] = @p0 AND M.[status] = 'AT'", ValeId)));
         }
+
+        // Mensagem: Incluir's editor refuses a message without a recipient, then sends an urgent one to two
+        // employees (admin among them) and a student picked through its searches, a row each; admin's list
+        // shows it and the main window's collection alerts on it.
+        [Fact]
+        public void MessageSentFromTheMenuIsListedAndAlertedToTheOperator()
+        {
+            Abrir();
+            string Assunto = Marca("MENSAGEM");
+            int Aluno = NovoAluno(Marca("DESTINATARIO"), out _);
+            var Escolhas = new Queue<int>(new[] { 1, 2, Aluno });
+            using (var Caixas = new FerramentasTests.Respostas(Janela =>
+            {
+                if (Janela is AjudaContextoFrm Busca)
+                {
+                    Selecionar(Busca.DataGrid, "id", Escolhas.Dequeue());
+                    Busca.mnuTransferir.PerformClick();
+                    return;
+                }
+                Campo<Control>(Janela, "txtDescricao").Text = Assunto;
+                Campo<ComboBox>(Janela, "cmbTipo").SelectedIndex = 1;
+                ((BaseEditorFrm)Janela).mnuSalvar.PerformClick();
+                foreach (int Tipo in new[] { 0, 0, 2 })
+                {
+                    Campo<ComboBox>(Janela, "cmbTipoBusca").SelectedIndex = Tipo;
+                    Chamar(Janela, "btnDestAdicionar_Click", null, EventArgs.Empty);
+                }
+                ((BaseEditorFrm)Janela).mnuSalvar.PerformClick();
+            }))
+            using (var Mdi = new FerramentasTests.Janela())
+            {
+                Chamar(Mdi, "Carregar");
+                Mdi.Show();
+                Chamar(Mdi, "mnuMensagem_Click", null, EventArgs.Empty);
+                var Lista = Mdi.MdiChildren.OfType<BroadcastFrm>().Last();
+                Caixas.Esperar(() => Lista.IsShowed);
+                Lista.mnuIncluir.PerformClick();
+
+                Assert.Equal(new[] { "Informe o destinatário da mensagem.", "Mensagem enviada." }, Caixas.Textos);
+                Assert.Equal("1 2 " + Aluno, Convert.ToString(Escalar("SELECT GROUP_CONCAT(COALESCE([funcionario_id], [aluno_id]) ORDER BY [id] SEPARATOR ' ') FROM [administracao].[tbl_broadcast] WHERE [descricao] = @p0", Assunto)));
+                Lista.Buscar();
+                Assert.Contains(Assunto, Lista.DataGrid.Rows.Cast<DataGridViewRow>().Select(Row => Convert.ToString(((DataRowView)Row.DataBoundItem)["descricao"])));
+                Chamar(Mdi, "ColetarMensagem");
+                Caixas.Esperar(() => Application.OpenForms.Cast<Form>().Any(F => F.Text.EndsWith("NOVA MENSAGEM")));
+                Assert.Contains(Application.OpenForms.Cast<Form>(), F => F.Text.EndsWith("NOVA MENSAGEM") && F.Controls[0].Text == Assunto);
+                Assert.True(Campo<Briviza.Gestor.Library.Components.Windows.Menus.ToolStripMenuItemCmp>(Mdi, "mnuMensagem").UseBackgroundImageAnimation);
+            }
+        }
     }
 }

@@ -20,6 +20,7 @@ using Briviza.Gestor.Desktop.Academia.Forms.Ferramentas;
 using Briviza.Gestor.Library.Automation.Classes.Helpers;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Comercial;
+using Briviza.Gestor.Library.Business.Classes.Enums;
 using Briviza.Gestor.Library.Business.Classes.Financeiro;
 using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Business.Classes.Recepcao;
@@ -843,7 +844,10 @@ namespace Briviza.Gestor.Desktop.Academia.Forms {
         private void mnuMensagem_Click(object sender, EventArgs e) {
             var frmName = "frmBroadcast";
             var mdiChield = new BroadcastFrm { Name = frmName, PermissionObject = frmName, Busca = () => new BroadcastPst { Filters = new List<BaseMdl.Filter> {
-                new BaseMdl.Filter("[funcionario_id]", BaseMdl.FilterModeEnm.Equal, Global.Funcionario.Id), new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT") } } };
+                new BaseMdl.Filter("[funcionario_id]", BaseMdl.FilterModeEnm.Equal, Global.Funcionario.Id), new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT") } },
+                Editor = () => new BroadcastEnvioEditorFrm { Busca = Tipo => BroadcastPst.BuscarDestinatario((int)Tipo, Global.Empresa.Id), Envio = (Auditoria, Tipo, Assunto, Texto, Funcionarios, Alunos) => new BroadcastPst {
+                    Auditoria = Auditoria, Empresa = Global.Empresa, Tipo = (BroadcastTipoEnm)Tipo, Descricao = Assunto, Detalhe = Texto, RemetenteFuncionario = Global.Funcionario,
+                    DestinatarioFuncionarioList = Funcionarios.ConvertAll(Id => new FuncionarioPst { Id = Id }), DestinatarioAlunoList = Alunos.ConvertAll(Id => new AlunoPst { Id = Id }) } } };
 
             ShowChieldForm(mdiChield);
         }

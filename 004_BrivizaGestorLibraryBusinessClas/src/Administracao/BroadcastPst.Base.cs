@@ -220,6 +220,22 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
         }
         #endregion
 
+        /// <summary>
+        /// Busca dos destinatários de uma mensagem pela opção do editor de envio (0 funcionário, 1 personal,
+        /// 2 aluno): os ativos da unidade; funcionários e personais separados pelo grupo Personal, como na
+        /// biometria.
+        /// </summary>
+        public static DataActionItf BuscarDestinatario(int Opcao, int EmpresaId)
+        {
+            List<Filter> Filtros = new List<Filter> { new Filter("[empresa_id]", FilterModeEnm.Equal, EmpresaId), new Filter("[status] = 'AT'", FilterModeEnm.Custom) };
+            if (Opcao == 2)
+                return new AlunoPst { View = AlunoPst.ViewList.LISTA, Filters = Filtros };
+
+            Filtros.Add(Opcao == 1 ? new Filter("[grupo_id]", FilterModeEnm.Equal, Convert.ToInt32(GrupoEnm.Personal))
+                : new Filter("ISNULL([grupo_id], 0)", FilterModeEnm.NotEqual, Convert.ToInt32(GrupoEnm.Personal)));
+            return new FuncionarioPst { UseLista = true, Filters = Filtros };
+        }
+
         #region Constructors
 
         public BroadcastPst()

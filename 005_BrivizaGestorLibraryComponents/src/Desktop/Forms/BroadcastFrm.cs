@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using Briviza.Gestor.Library.Core.Interfaces;
 
 namespace Briviza.Gestor.Library.Components.Desktop.Forms
@@ -29,6 +30,29 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
         protected override DataActionItf CriarBusca()
         {
             return Busca?.Invoke();
+        }
+
+        /// <summary>
+        /// O editor de envio, dado por quem abre a janela com as buscas dos destinatários e o envio.
+        /// </summary>
+        public Func<BroadcastEnvioEditorFrm> Editor { get; set; }
+
+        /// <summary>
+        /// Incluir abre o editor para escrever uma mensagem; Detalhar (e o duplo clique) mostra nele a
+        /// mensagem marcada.
+        /// </summary>
+        protected override BaseEditorFrm CriarEditor()
+        {
+            BroadcastEnvioEditorFrm Janela = Editor?.Invoke();
+            if (Janela != null) Janela.Mensagens = DataGrid.DataSource as DataTable;
+            return Janela;
+        }
+
+        protected override void Inicializar()
+        {
+            Title = "Mensagens";
+            UseAlterar = false;
+            UseTransferir = false;
         }
     }
 }
