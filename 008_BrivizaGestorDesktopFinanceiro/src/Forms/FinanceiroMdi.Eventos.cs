@@ -8,8 +8,12 @@ using Briviza.Gestor.Desktop.Financeiro.Forms.Configuracao;
 using Briviza.Gestor.Desktop.Financeiro.Forms.Integracao;
 using Briviza.Gestor.Desktop.Financeiro.Pagamento;
 using Briviza.Gestor.Desktop.Financeiro.Recebimento;
+using Briviza.Gestor.Library.Business.Classes.Administracao;
+using Briviza.Gestor.Library.Business.Classes.Enums;
+using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Core.Classes;
+using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 
 namespace Briviza.Gestor.Desktop.Financeiro.Forms
@@ -407,12 +411,21 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms
       ShowChieldForm(new FornecedorEditorFrm { Name = frmName, PermissionObject = frmName, FormActionType = FormActionTypeList.Novo, UseDevedor = true });
     }
 
+    private void mnuMensagem_Click(object sender, EventArgs e)
+    {
+      string frmName = "frmBroadcast";
+      ShowChieldForm(new BroadcastFrm { Name = frmName, PermissionObject = frmName, Busca = () => new BroadcastPst { Filters = new List<BaseMdl.Filter> {
+          new BaseMdl.Filter("[funcionario_id]", BaseMdl.FilterModeEnm.Equal, Global.Funcionario.Id), new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT") } },
+        Editor = () => new BroadcastEnvioEditorFrm { Busca = Tipo => BroadcastPst.BuscarDestinatario((int)Tipo, Global.Empresa.Id), Envio = (Auditoria, Tipo, Assunto, Texto, Funcionarios, Alunos) => new BroadcastPst {
+          Auditoria = Auditoria, Empresa = Global.Empresa, Tipo = (BroadcastTipoEnm)Tipo, Descricao = Assunto, Detalhe = Texto, RemetenteFuncionario = Global.Funcionario,
+          DestinatarioFuncionarioList = Funcionarios.ConvertAll(Id => new FuncionarioPst { Id = Id }), DestinatarioAlunoList = Alunos.ConvertAll(Id => new AlunoPst { Id = Id }) } } });
+    }
+
     // Telas que este módulo não tem.
     private void mnuRecebRel_Click(object sender, EventArgs e) { Indisponivel(); }
     private void mnuPagamRelatorio_Click(object sender, EventArgs e) { Indisponivel(); }
     private void mnuGerencialDashboard_Click(object sender, EventArgs e) { Indisponivel(); }
     private void mnuGerencialRelatorio_Click(object sender, EventArgs e) { Indisponivel(); }
-    private void mnuMensagem_Click(object sender, EventArgs e) { Indisponivel(); }
     private void mnuParam_Click(object sender, EventArgs e) { Indisponivel(); }
     private void mnuGympayWellhub_Click(object sender, EventArgs e) { Indisponivel(); }
     private void mnuGympayTotalpass_Click(object sender, EventArgs e) { Indisponivel(); }
