@@ -10,6 +10,7 @@ using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Components.Windows.Containers;
 using Briviza.Gestor.Library.Components.Windows.Menus;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
+using Briviza.Gestor.Library.Business.Classes.Enums;
 using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes;
@@ -175,6 +176,41 @@ namespace Briviza.Gestor.Desktop.Treino.Forms
             SetSecurityRules(Controls);
 
             SetFormState(FormStateList.MAXIMIZED);
+
+            // Broadcast de mensagens no intervalo configurado, como na Academia.
+            int Segundos = Convert.ToInt32(Global.Parametro.GetValor("SEGUNDOS_NOTIFICAR_MENSAGEM", true, "0"));
+            if (Segundos > 0)
+            {
+                tmrBroadcast = new Timer { Interval = Segundos * 1000, Enabled = true };
+                tmrBroadcast.Tick += (s, e) => ContextHlp.ExecuteAsync(ColetarMensagem, System.Threading.ApartmentState.MTA);
+            }
+        }
+
+        private Timer tmrBroadcast;
+        private bool UseAvisoBroadcast;
+
+        /// <summary>
+        /// Coleta as mensagens do operador (fora da linha da interface): uma urgente anima o menu Mensagem e
+        /// é avisada uma vez.
+        /// </summary>
+        private void ColetarMensagem()
+        {
+            try
+            {
+                if (IsDisposed || Sql.IsTransactionActive) return;
+                System.Data.DataRow[] Urgentes = new FuncionarioPst { Id = Global.Funcionario.Id, SqlCustom = SqlHlp.InstanceNotify }.Notificar(true, Global.Empresa.Id).Select("tipo = 1");
+                if (IsHandleCreated && !IsDisposed) BeginInvoke((Action)(() =>
+                {
+                    mnuMensagem.UseBackgroundImageAnimation = Urgentes.Length > 0;
+                    if (Urgentes.Length > 0 && !UseAvisoBroadcast) ComponentsHlp.ShowPopupNotify(ContextHlp.APP_NAME + ": NOVA MENSAGEM", Convert.ToString(Urgentes[0]["notificacao"]));
+                    UseAvisoBroadcast = Urgentes.Length > 0;
+                }));
+            }
+            catch (Exception ex)
+            {
+                tmrBroadcast.Enabled = false;
+                if (ContextHlp.UseShowStackTrace) ExceptHandler(ex);
+            }
         }
 
         private void AbrirJanela(BaseFrm Janela, string Nome)
@@ -544,7 +580,10 @@ namespace Briviza.Gestor.Desktop.Treino.Forms
         private void mnuMensagem_Click(object sender, EventArgs e)
         {
             AbrirJanela(new BroadcastFrm { Busca = () => new BroadcastPst { Filters = new List<BaseMdl.Filter> {
-                new BaseMdl.Filter("[funcionario_id]", BaseMdl.FilterModeEnm.Equal, Global.Funcionario.Id), new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT") } } }, "frmBroadcast");
+                new BaseMdl.Filter("[funcionario_id]", BaseMdl.FilterModeEnm.Equal, Global.Funcionario.Id), new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT") } },
+                Editor = () => new BroadcastEnvioEditorFrm { Busca = Tipo => BroadcastPst.BuscarDestinatario((int)Tipo, Global.Empresa.Id), Envio = (Auditoria, Tipo, Assunto, Texto, Funcionarios, Alunos) => new BroadcastPst {
+                    Auditoria = Auditoria, Empresa = Global.Empresa, Tipo = (BroadcastTipoEnm)Tipo, Descricao = Assunto, Detalhe = Texto, RemetenteFuncionario = Global.Funcionario,
+                    DestinatarioFuncionarioList = Funcionarios.ConvertAll(Id => new FuncionarioPst { Id = Id }), DestinatarioAlunoList = Alunos.ConvertAll(Id => new AlunoPst { Id = Id }) } } }, "frmBroadcast");
         }
 
         #endregion
