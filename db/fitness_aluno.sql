@@ -809,7 +809,12 @@ END//
 -- AlunoAnamnese (AlunoAnamnesePst.cs) ---------------------------------------------------------
 CREATE PROCEDURE [stp_aluno_anamnese_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM [fitness].[tbl_aluno_anamnese] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[data_cadastro];' AS [sql_text];
+  SELECT 'SELECT A.* FROM (SELECT N.*, (SELECT DATE_ADD(MAX(M.[data_medida]), INTERVAL IFNULL((SELECT MAX(CAST(PA.[valor] AS INT)) FROM [administracao].[tbl_parametro] AS PA
+                                                                                         WHERE PA.[nome] = ''DIAS_AFERICAO'' AND PA.[empresa_id] = L.[empresa_id]), 0) DAY)
+                                      FROM [fitness].[tbl_aluno_medida] AS M WHERE M.[aluno_id] = N.[aluno_id] AND M.[status] = ''AT'') AS [data_prox_medida]
+                             FROM [fitness].[tbl_aluno_anamnese] AS N
+                             LEFT JOIN [fitness].[tbl_aluno] AS L ON L.[id] = N.[aluno_id]) AS A
+           WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[data_cadastro];' AS [sql_text];
 END//
 
 CREATE PROCEDURE [stp_aluno_anamnese_incluir](OUT p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255), IN p_aluno_id INT,

@@ -19,9 +19,10 @@ namespace Treino.Tests
     {
         // The student search closes on its pick; an assessment (a fit student's negative cardio
         // deficit among its values) is saved and reopened from the student's list; a bioimpedance
-        // assessment is made and reopened on its step; the student's anamnesis opens and is saved.
+        // assessment is made and reopened on its step; the student's anamnesis opens and is saved,
+        // and reopened shows its goal and saves over it.
         [Fact]
-        public void AssessmentIsSavedAndReopenedWithItsBioimpedanceStepAndTheAnamnesisIsReached()
+        public void AssessmentIsSavedAndReopenedWithItsBioimpedanceStepAndTheAnamnesisIsReopened()
         {
             Sessao();
             string Nome = Marca("AVALIACAO TESTE");
@@ -31,6 +32,7 @@ namespace Treino.Tests
             try
             {
                 object Escolha = null;
+                var Metas = new List<string>();
                 using (var Caixas = new Modais(Janela =>
                 {
                     if (Janela is AlunoPesquisaFrm Pesquisa)
@@ -41,8 +43,9 @@ namespace Treino.Tests
                     }
                     else if (Janela is AlunoAnamneseEditorFrm Anamnese)
                     {
+                        Metas.Add(Campo<Control>(Anamnese, "txtPesoMeta").Text);
                         Campo<ComboBox>(Anamnese, "cmbObjetivo").SelectedIndex = 3;
-                        Campo<Control>(Anamnese, "txtPesoMeta").Text = "65";
+                        Campo<Control>(Anamnese, "txtPesoMeta").Text = "6" + Metas.Count;
                         Anamnese.ExecSalvar(true, true, false);
                     }
                     else
@@ -86,13 +89,15 @@ namespace Treino.Tests
                     Assert.Equal("Bioimpedância 71", string.Join(",", Campo<TabControl>(Editor, "tabEtapas").TabPages.Cast<TabPage>().Select(P => P.Text)) + " " + Campo<Control>(Editor.uscBioimpedancia, "txtPeso").Text);
 
                     Chamar(Editor, "mnuAnamnese_Click", null, EventArgs.Empty);
+                    Chamar(Editor, "mnuAnamnese_Click", null, EventArgs.Empty);
+                    Assert.Equal(new[] { "", "61" }, Metas);
                     Editor.Close();
                     Assert.Empty(Caixas.Textos);
                 }
             }
             finally { Mdi.Hide(); }
             Assert.Equal(1, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [fitness].[tbl_aluno_avaliacao] A JOIN [fitness].[tbl_aluno_avaliacao_cardioresp] C ON C.[aluno_avaliacao_id] = A.[id] WHERE A.[aluno_id] = @p0 AND C.[deficit_aerobico_funcional] < 0", Aluno)));
-            Assert.Equal(1, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [fitness].[tbl_aluno_anamnese] WHERE [aluno_id] = @p0 AND [peso_meta] = 65", Aluno)));
+            Assert.Equal("62", Convert.ToString(Escalar("SELECT GROUP_CONCAT([peso_meta]) FROM [fitness].[tbl_aluno_anamnese] WHERE [aluno_id] = @p0", Aluno)));
         }
     }
 }
