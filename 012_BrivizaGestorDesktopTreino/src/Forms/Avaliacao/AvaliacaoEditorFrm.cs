@@ -73,6 +73,8 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Avaliacao
             }
             mnuTipo.Text = UseBioimpedancia ? "Tradicional" : "Bioimpedância";
 
+            //Nenhuma aba aberta ao refazê-las: removida a aba aberta, o Mono ainda a redesenhava (erro na tela).
+            tabEtapas.SelectedIndex = -1;
             tabEtapas.TabPages.Clear();
             if (UseBioimpedancia)
             {
@@ -329,6 +331,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Avaliacao
             uscPostural = new AvaliacaoPosturalUsc();
             uscBioimpedancia = new AvaliacaoBioimpedanciaUsc();
             pnlFormContainer.Controls.Add(tabEtapas);
+            tabEtapas.BringToFront();
             mnuTipo = mnuJanela.Items.Add("Bioimpedância", null, mnuTipo_Click);
             mnuTipo.Name = "mnuTipo";
             mnuJanela.Items.Add("Abrir", null, mnuAbrir_Click).Name = "mnuAbrir";
