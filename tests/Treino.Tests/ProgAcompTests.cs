@@ -5,14 +5,17 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Briviza.Gestor.Desktop.Treino.Components;
+using Briviza.Gestor.Desktop.Treino.Forms;
 using Briviza.Gestor.Desktop.Treino.Forms.Configuracao;
 using Briviza.Gestor.Desktop.Treino.Forms.GymSide;
+using Briviza.Gestor.Desktop.Treino.Forms.Professor;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Xunit;
 using static Treino.Tests.TreinoTests;
+using static Treino.Tests.ModeloRotinaTests;
 
 namespace Treino.Tests
 {
@@ -121,6 +124,50 @@ namespace Treino.Tests
 
             Assert.Empty(Atender(AlunoId, Convert.ToInt32(Fases.Rows[1]["id"]), DateTime.Today));
             Assert.Equal("CO", Convert.ToString(Escalar("SELECT [status] FROM [fitness].[tbl_prog_acomp_aluno] WHERE [aluno_id] = @p0", AlunoId)));
+        }
+
+        // GymSide › Atendimento lists the phases and its Alterar opens the picked one for editing:
+        // Agendar books it with teacher 2 and Salvar concludes it.
+        [Fact]
+        public void PhaseIsBookedAndConcludedFromTheAttendanceMenu()
+        {
+            Sessao();
+            string Nome = Marca("ATENDIMENTO TESTE");
+            int AlunoId = Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [nome]) VALUES ('AT', 1, @p0); SELECT SCOPE_IDENTITY()", Nome));
+            int Programa = Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_prog_acomp] ([descricao], [empresa_id]) VALUES (@p0, 1); SELECT SCOPE_IDENTITY()", Nome));
+            int Fase = Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_prog_acomp_fase] ([descricao], [prog_acomp_id], [ordem]) VALUES ('INICIO', @p0, 1); SELECT SCOPE_IDENTITY()", Programa));
+            int Ingresso = Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_prog_acomp_aluno] ([status], [aluno_id], [prog_acomp_id], [data_ingresso]) VALUES ('AT', @p0, @p1, CURDATE()); SELECT SCOPE_IDENTITY()", AlunoId, Programa));
+            int AlunoFase = Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_prog_acomp_aluno_fase] ([status], [prog_acomp_aluno_id], [prog_acomp_fase_id]) VALUES ('AB', @p0, @p1); SELECT SCOPE_IDENTITY()", Ingresso, Fase));
+            var Mdi = (TreinoMdi)Program("get_MdiInstance");
+            Mdi.Show();
+            try
+            {
+                var Lista = Aberta<ProgAcompAlunoFaseFrm>(Mdi, "mnuGymSideAtendimento_Click");
+                using (var Caixas = new Modais(Janela =>
+                {
+                    if (Janela is AlunoAgendaEditorFrm Agenda)
+                    {
+                        Agenda.ColaboradorId = 2;
+                        Agenda.DataAgenda = DateTime.Today.AddDays(1).AddHours(9);
+                        Agenda.mnuSalvar.PerformClick();
+                        return;
+                    }
+                    var Usc = Campo<ProgAcompAlunoFaseUsc>(Janela, "uscProgAcompAlunoFase");
+                    Chamar(Usc, "btnAgendar_Click", null, EventArgs.Empty);
+                    Campo<DateTimePickerCmp>(Usc, "dtpDtConclusao").Value = DateTime.Today;
+                    ((BaseEditorFrm)Janela).mnuSalvar.PerformClick();
+                }))
+                {
+                    Lista.Buscar();
+                    DataGridViewRow Linha = Lista.dtgTabela.Rows.Cast<DataGridViewRow>().Single(L => Convert.ToInt32(((DataRowView)L.DataBoundItem)["id"]) == AlunoFase);
+                    Lista.dtgTabela.CurrentCell = Linha.Cells.Cast<DataGridViewCell>().First(C => C.Visible);
+                    Linha.Selected = true;
+                    Lista.mnuAlterar.PerformClick();
+                }
+                Lista.Close();
+            }
+            finally { Mdi.Hide(); }
+            Assert.Equal("AT 2", Convert.ToString(Escalar("SELECT CONCAT(F.[status], ' ', G.[colaborador_id]) FROM [fitness].[tbl_prog_acomp_aluno_fase] F JOIN [fitness].[tbl_aluno_agenda] G ON G.[id] = F.[aluno_agenda_id] WHERE F.[id] = @p0", AlunoFase)));
         }
     }
 }

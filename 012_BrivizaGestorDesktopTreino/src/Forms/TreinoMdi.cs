@@ -522,7 +522,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms
 
         private void mnuGymSideAtendimento_Click(object sender, EventArgs e)
         {
-            AbrirJanela(new ProgAcompAlunoFaseFrm(), "frmProgAcompAlunoFase");
+            AbrirJanela(new ProgAcompAlunoFaseFrm() { UseAlterar = true }, "frmProgAcompAlunoFase");
         }
 
         private void mnuGymSideCalendario_Click(object sender, EventArgs e) { mnuAgendaCadastro_Click(sender, e); }
