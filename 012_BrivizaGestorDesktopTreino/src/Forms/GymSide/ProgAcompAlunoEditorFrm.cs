@@ -141,7 +141,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.GymSide
                 // Assigned before anything else so the out value is null on every path that
                 // returns normally.
                 Row = null;
-                AlunoPesquisaFrm Pesquisa = new AlunoPesquisaFrm(false) {PreFilters = new List<BaseMdl.Filter>()};
+                AlunoPesquisaFrm Pesquisa = new AlunoPesquisaFrm(false) {PreFilters = new List<BaseMdl.Filter>(), UseManterJanela = false};
                 Pesquisa.PreFilters.Add(new BaseMdl.Filter("[status] = 'AT'", BaseMdl.FilterModeEnm.AND));
                 Pesquisa.PreFilters.Add(new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.Equals, Global.Empresa.Id));
                 Pesquisa.ShowDialog(this);

@@ -530,7 +530,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
 				Row = null;
 
 				//Pesquisa aluno com status ativo.
-				AlunoPesquisaFrm Frm = new AlunoPesquisaFrm(false);
+				AlunoPesquisaFrm Frm = new AlunoPesquisaFrm(false) { UseManterJanela = false };
 				Frm.PreFilters = new List<BaseMdl.Filter>();
 				Frm.PreFilters.Add(new BaseMdl.Filter("[status] = 'AT'", BaseMdl.FilterModeEnm.Raw));
 				Frm.PreFilters.Add(new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.Equals, Global.Empresa.Id));
