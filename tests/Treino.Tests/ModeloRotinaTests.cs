@@ -112,6 +112,39 @@ namespace Treino.Tests
             Assert.Equal("A,B", Convert.ToString(Escalar("SELECT GROUP_CONCAT([divisao] ORDER BY [divisao]) FROM [fitness].[tbl_exercicio_treino] WHERE [ficha_treino_id] = @p0 AND [status] = 'AT'", Modelo)));
         }
 
+        // An exercise typed in the new-row line of the model editor's grid, as a user does, is the
+        // model's only exercise: no blank exercise row is stored with it.
+        [Fact]
+        public void ModelSheetTypedInItsGridHasNoBlankExercise()
+        {
+            Sessao();
+            string Nome = Marca("MODELO DIGITADO");
+            var Mdi = (TreinoMdi)Program("get_MdiInstance");
+            Mdi.Show();
+            try
+            {
+                var Lista = Aberta<FichaTreinoFrm>(Mdi, "mnuArquivoFic_Click");
+                using (var Caixas = new Modais(Janela =>
+                {
+                    var Editor = (FichaTreinoEditorFrm)Janela;
+                    Editor.Descricao = Nome;
+                    var Grade = Campo<DataGridView>(Editor, "dtgExercicio");
+                    foreach (string[] Celula in new[] { new[] { "descricao", "REMADA CURVADA" }, new[] { "divisao", "A" } })
+                    {
+                        Grade.CurrentCell = Grade.Rows[Grade.CurrentRow == null ? Grade.NewRowIndex : Grade.CurrentRow.Index].Cells[Celula[0]];
+                        Grade.BeginEdit(false);
+                        Grade.EditingControl.Text = Celula[1];
+                        Grade.NotifyCurrentCellDirty(true);
+                    }
+                    Editor.mnuSalvar.PerformClick();
+                }))
+                    Lista.Incluir();
+                Lista.Close();
+            }
+            finally { Mdi.Hide(); }
+            Assert.Equal("REMADA CURVADA A", Convert.ToString(Escalar("SELECT GROUP_CONCAT(CONCAT(IFNULL(E.[descricao], ''), ' ', IFNULL(E.[divisao], ''))) FROM [fitness].[tbl_exercicio_treino] E JOIN [fitness].[tbl_ficha_treino] F ON F.[id] = E.[ficha_treino_id] WHERE F.[descricao] = @p0", Nome)));
+        }
+
         // A new routine (nothing picked in the routine list) takes a model with its splits and is
         // saved; picked in the list, it opens again with that model.
         [Fact]

@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
@@ -93,10 +94,13 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
 
 
             //Exercícios da grade: os já gravados são alterados, os novos incluídos e os removidos ficam excluídos (EX).
+            //A linha em digitação é confirmada antes; uma linha toda em branco (a da linha nova da grade) não é exercício.
+            dtgExercicio.EndEdit();
+            dtgExercicio.BindingContext[dtgExercicio.DataSource].EndCurrentEdit();
             FichaTreinoEdit.ExercicioList = new List<ExercicioTreinoPst>();
             foreach (DataRow Row in ((DataTable)dtgExercicio.DataSource).Rows)
             {
-                if (Row.RowState == DataRowState.Deleted) continue;
+                if (Row.RowState == DataRowState.Deleted || Row.ItemArray.All(Valor => string.IsNullOrWhiteSpace(Convert.ToString(Valor)))) continue;
                 if (Row["id"] == DBNull.Value) Row["id"] = 0;
                 var Exercicio = new ExercicioTreinoPst();
                 Exercicio.Preencher(Row);
