@@ -597,7 +597,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms
 
         private void mnuArquivoResp_Click(object sender, EventArgs e) { NaoDisponivel(mnuConfigTelemResposta); }
 
-        private void mnuArquivoAvaliacaoLayout_Click(object sender, EventArgs e) { NaoDisponivel(mnuArquivoAvaliacaoLayout); }
+        private void mnuArquivoAvaliacaoLayout_Click(object sender, EventArgs e) { NaoDisponivel((ToolStripItem)sender); }
 
         private void mnuParam_Click(object sender, EventArgs e) { NaoDisponivel(mnuParam); }
 

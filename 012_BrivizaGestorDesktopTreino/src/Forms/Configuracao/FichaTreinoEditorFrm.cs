@@ -114,23 +114,24 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
 
         public FichaTreinoEditorFrm()
         {
-            txtDescricao = new TextBoxCmp() { Name = "txtDescricao", Location = new Point(110, 10), Width = 380 };
-            cmbSexo = new ComboBox() { Name = "cmbSexo", Location = new Point(110, 40), Width = 60, DropDownStyle = ComboBoxStyle.DropDownList };
+            txtDescricao = new TextBoxCmp() { Name = "txtDescricao", Location = new Point(110, 55), Width = 380 };
+            cmbSexo = new ComboBox() { Name = "cmbSexo", Location = new Point(110, 85), Width = 60, DropDownStyle = ComboBoxStyle.DropDownList };
             cmbSexo.Items.AddRange(new object[] { "", "M", "F" });
-            nudIdadeInicio = new NumericUpDown() { Name = "nudIdadeInicio", Location = new Point(250, 40), Width = 60, Maximum = 120 };
-            nudIdadeFinal = new NumericUpDown() { Name = "nudIdadeFinal", Location = new Point(330, 40), Width = 60, Maximum = 120 };
-            cmbObjetivo = new ComboBox() { Name = "cmbObjetivo", Location = new Point(110, 70), Width = 200, DropDownStyle = ComboBoxStyle.DropDownList };
+            nudIdadeInicio = new NumericUpDown() { Name = "nudIdadeInicio", Location = new Point(250, 85), Width = 60, Maximum = 120 };
+            nudIdadeFinal = new NumericUpDown() { Name = "nudIdadeFinal", Location = new Point(330, 85), Width = 60, Maximum = 120 };
+            cmbObjetivo = new ComboBox() { Name = "cmbObjetivo", Location = new Point(110, 115), Width = 200, DropDownStyle = ComboBoxStyle.DropDownList };
             cmbObjetivo.Items.AddRange(Enum.GetNames(typeof(TreinoObjetivoEnm)));
+            cmbObjetivo.Items[0] = "";
             cmbObjetivo.SelectedIndex = 0;
-            cmbStatus = new ComboBox() { Name = "cmbStatus", Location = new Point(380, 70), Width = 60, DropDownStyle = ComboBoxStyle.DropDownList };
+            cmbStatus = new ComboBox() { Name = "cmbStatus", Location = new Point(380, 115), Width = 60, DropDownStyle = ComboBoxStyle.DropDownList };
             cmbStatus.Items.AddRange(new object[] { "AT", "EN" });
-            txtObservacao = new TextBoxCmp() { Name = "txtObservacao", Location = new Point(110, 100), Width = 380, Height = 80, Multiline = true };
-            dtgExercicio = new DataGridView() { Name = "dtgExercicio", Location = new Point(10, 190), Size = new Size(480, 200), AllowUserToAddRows = true, AllowUserToDeleteRows = true };
+            txtObservacao = new TextBoxCmp() { Name = "txtObservacao", Location = new Point(110, 145), Width = 380, Height = 80, Multiline = true };
+            dtgExercicio = new DataGridView() { Name = "dtgExercicio", Location = new Point(10, 235), Size = new Size(480, 140), AllowUserToAddRows = true, AllowUserToDeleteRows = true };
 
-            pnlFormContainer.Controls.Add(new LabelCmp() { Text = "Descrição", Location = new Point(10, 13), AutoSize = true });
-            pnlFormContainer.Controls.Add(new LabelCmp() { Text = "Sexo / Idade", Location = new Point(10, 43), AutoSize = true });
-            pnlFormContainer.Controls.Add(new LabelCmp() { Text = "Objetivo", Location = new Point(10, 73), AutoSize = true });
-            pnlFormContainer.Controls.Add(new LabelCmp() { Text = "Observação", Location = new Point(10, 103), AutoSize = true });
+            pnlFormContainer.Controls.Add(new LabelCmp() { Text = "Descrição", Location = new Point(10, 58), AutoSize = true });
+            pnlFormContainer.Controls.Add(new LabelCmp() { Text = "Sexo / Idade", Location = new Point(10, 88), AutoSize = true });
+            pnlFormContainer.Controls.Add(new LabelCmp() { Text = "Objetivo", Location = new Point(10, 118), AutoSize = true });
+            pnlFormContainer.Controls.Add(new LabelCmp() { Text = "Observação", Location = new Point(10, 148), AutoSize = true });
             pnlFormContainer.Controls.AddRange(new Control[] { txtDescricao, cmbSexo, nudIdadeInicio, nudIdadeFinal, cmbObjetivo, cmbStatus, txtObservacao, dtgExercicio });
 
             Name = "FichaTreinoEditorFrm";

@@ -46,6 +46,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
             grpOpcoesPesquisa.Controls.Add(txtDescricao);
             Name = "FichaTreinoFrm";
             Text = "Fichas de Treino (Modelos)";
+            UseRecarregar = true;
             dtgTabela.DoubleClick += (sender, e) => { if (UseTransferir) { Transferir(""); } };
         }
     }

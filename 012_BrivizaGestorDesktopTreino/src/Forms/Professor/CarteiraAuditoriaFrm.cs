@@ -34,9 +34,10 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
             CriarGrade("dtgCarteira");
             dtpInicio = new DateTimePicker() { Name = "dtpInicio", Format = DateTimePickerFormat.Short, Location = new Point(10, 20), Width = 120, Value = DateTime.Today.AddDays(-30) };
             dtpFinal = new DateTimePicker() { Name = "dtpFinal", Format = DateTimePickerFormat.Short, Location = new Point(140, 20), Width = 120, Value = DateTime.Today };
-            txtNome = new TextBoxCmp() { Name = "txtNome", Location = new Point(270, 20), Width = 250 };
+            txtNome = new TextBoxCmp() { Name = "txtNome", Location = new Point(315, 20), Width = 205 };
             grpOpcoesPesquisa.Controls.Add(dtpInicio);
             grpOpcoesPesquisa.Controls.Add(dtpFinal);
+            grpOpcoesPesquisa.Controls.Add(new LabelCmp() { Text = "Nome", Location = new Point(270, 23), AutoSize = true });
             grpOpcoesPesquisa.Controls.Add(txtNome);
 
             Name = "CarteiraAuditoriaFrm";
