@@ -558,7 +558,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms
 
         private void mnuGymSideAtendimento_Click(object sender, EventArgs e)
         {
-            AbrirJanela(new ProgAcompAlunoFaseFrm(), "frmProgAcompAlunoFase");
+            AbrirJanela(new ProgAcompAlunoFaseFrm() { UseAlterar = true }, "frmProgAcompAlunoFase");
         }
 
         private void mnuGymSideCalendario_Click(object sender, EventArgs e) { mnuAgendaCadastro_Click(sender, e); }
@@ -636,7 +636,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms
 
         private void mnuArquivoResp_Click(object sender, EventArgs e) { NaoDisponivel(mnuConfigTelemResposta); }
 
-        private void mnuArquivoAvaliacaoLayout_Click(object sender, EventArgs e) { NaoDisponivel(mnuArquivoAvaliacaoLayout); }
+        private void mnuArquivoAvaliacaoLayout_Click(object sender, EventArgs e) { NaoDisponivel((ToolStripItem)sender); }
 
         private void mnuParam_Click(object sender, EventArgs e) { NaoDisponivel(mnuParam); }
 
