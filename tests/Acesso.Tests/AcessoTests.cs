@@ -266,6 +266,31 @@ namespace Gestor.Tests.Acesso
             });
         }
 
+        // Biometria › Funcionário › Cadastrar: once the enrolment editor is closed, the list, the
+        // turnstile and the main window are usable again (the editor is kept hidden for reuse).
+        [Fact]
+        public void EnrolmentEditorClosedLeavesTheListUsable()
+        {
+            Sessao();
+            NaCatraca(Janela =>
+            {
+                Principal Mdi = (Principal)Janela.MdiParent;
+                Chamar(Mdi, "mnuBiometriaFuncionario_Click", null, EventArgs.Empty);
+                BiometriaFrm Lista = Mdi.MdiChildren.OfType<BiometriaFrm>().Single();
+                Lista.Buscar();
+                using (System.Windows.Forms.Timer Relogio = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    Relogio.Tick += (Origem, Args) =>
+                    {
+                        foreach (BiometriaEditorFrm Editor in Application.OpenForms.OfType<BiometriaEditorFrm>().Where(F => F.Visible && F.Modal).ToList()) { Relogio.Stop(); Editor.Close(); }
+                    };
+                    Relogio.Start();
+                    Lista.Alterar();
+                }
+                Assert.True(Lista.Enabled && Janela.Enabled && Mdi.Enabled);
+            });
+        }
+
         // B3: a time-clock entry by access code, and a manual one after a supervisor's approval.
         [Fact]
         public void TimeClockEntriesAreStored()

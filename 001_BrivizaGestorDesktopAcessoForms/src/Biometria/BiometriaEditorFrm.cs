@@ -539,9 +539,10 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
                 {
                     this.frmCatraca.UseWaitExternal = false;
                 }
-                // Closing is always cancelled and the form is hidden, so the same instance is
-                // reused on the next open.
-                e.Cancel = true;
+                // The form is hidden, not disposed, so the same instance is reused on the next
+                // open. A dialog's closing is not cancelled: closing only hides a dialog, and
+                // Mono enables the windows its ShowDialog disabled only once it has closed.
+                e.Cancel = !this.Modal;
                 base.Hide();
             }
         }
