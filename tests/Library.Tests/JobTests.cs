@@ -80,6 +80,29 @@ namespace Library.Tests
             Assert.NotEqual("", new SincHlp().ObterParametro("DB_BACKUP_LAST_RUNAT", 1));
         }
 
+        // Start, as a window's harness starts the unit's tasks (the program's start runs it behind
+        // the licence check), runs them at once and arms the timer: the backup's hour is set only
+        // after Start, so the backup is the timer's run, one JOB_INTERVAL (the least, 59 s) later.
+        [Fact]
+        public void StartRunsTheTasksOnTheTimer()
+        {
+            Param("JOB_TASKS", "UseBackup");
+            Param("JOB_INTERVAL", "1");
+            int Backups = Manutencoes("BACKUP");
+
+            var Job = JobHlp.New(1);
+            try
+            {
+                Job.Start();
+                Assert.Equal(Backups, Manutencoes("BACKUP"));
+                Param("DB_BACKUP_DAY_RUNAT", Convert.ToString(DateTime.Now.Hour));
+                Param("DB_BACKUP_NIGHT_RUNAT", Convert.ToString((DateTime.Now.Hour + 1) % 24));
+                for (int i = 0; i < 90 && Manutencoes("BACKUP") == Backups; i++) Thread.Sleep(1000);
+                Assert.Equal(Backups + 1, Manutencoes("BACKUP"));
+            }
+            finally { Job.Stop(); }
+        }
+
         // A task that fails is logged as a mistake and mailed to JOB_NOTIFY_MAIL_BCC.
         [Fact]
         public void ExecuteMailsTheFailureNotice()

@@ -12,14 +12,26 @@ namespace Briviza.Gestor.Library.Automation
 {
     /// <summary>
     /// Start of the unit's automatic tasks (JobHlp): reads the local settings and the unit of their
-    /// token as the apps' start does, then runs JOB_TASKS at once and every JOB_INTERVAL minutes
+    /// token as the apps' start does, validates the unit's licence as their login does (ending with
+    /// its message when refused), then runs JOB_TASKS at once and every JOB_INTERVAL minutes
     /// until the process is stopped.
     /// </summary>
     public static class Program
     {
         public static void Main(string[] Args)
         {
-            JobHlp Job = Iniciar();
+            JobHlp Job;
+            try
+            {
+                Job = Iniciar();
+            }
+            catch (ExceptionHlp Except)
+            {
+                //Encerra com a mensagem da recusa (a licença, como no login)
+                Console.WriteLine(Except.Message);
+                Environment.Exit(1);
+                return;
+            }
             Console.WriteLine(Job.AppInf + ": tarefas automáticas iniciadas.");
             Thread.Sleep(Timeout.Infinite);
         }
@@ -57,6 +69,17 @@ namespace Briviza.Gestor.Library.Automation
             Empresa.Filters = new List<BaseMdl.Filter>();
             Empresa.Filters.Add(new BaseMdl.Filter("[id]", BaseMdl.FilterModeEnm.Equal, Convert.ToInt32(EmpresaCod.Substring(3))));
             Empresa.Carregar(BaseMdl.FillModeEnm.IdentityFields, GlobalMsg.TOKEN_INVALIDO);
+
+            //Valida a licença da empresa como o login, pelo operador das tarefas (SISTEMA)
+            FuncionarioPst Operador = new FuncionarioPst();
+            Operador.Filters = new List<BaseMdl.Filter>();
+            Operador.Filters.Add(new BaseMdl.Filter("[codigo] = 'SISTEMA'", BaseMdl.FilterModeEnm.SQL));
+            Operador.Filters.Add(new BaseMdl.Filter("[status] = 'AT'", BaseMdl.FilterModeEnm.SQL));
+            Operador.Filters.Add(new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.Equal, Empresa.Id));
+            Operador.Carregar();
+            Operador.Grupo.Carregar();
+            Operador.ValidarLicenca(out string Advertencia, AppsList.ACADEMIA, Empresa.Id);
+            Console.Write(Advertencia);
 
             //Inicia as tarefas da empresa
             JobHlp Job = JobHlp.New(Empresa.Id);
