@@ -1644,11 +1644,12 @@ BEGIN
   UPDATE [tbl_movimento] SET [saldo] = 0, [auditoria] = p_auditoria WHERE [id] = p_movimento_id;
 END//
 
--- Absorbs (writes off) the balances of a company's movements of operation p_tipo in a period.
+-- Absorbs (writes off) the balances of a company's movements of operation p_tipo in a period;
+-- p_tipo -1 (the payables' menu) stands for the Pagamento operation (9).
 CREATE PROCEDURE [stp_movimento_absorver](IN p_empresa_id INT, IN p_tipo INT, IN p_data_inicio DATE, IN p_data_final DATE)
 BEGIN
   UPDATE [tbl_movimento] SET [saldo] = 0
-   WHERE [empresa_id] = p_empresa_id AND [operacao_id] = p_tipo AND [status] = 'AT' AND [saldo] > 0
+   WHERE [empresa_id] = p_empresa_id AND [operacao_id] = IF(p_tipo = -1, 9, p_tipo) AND [status] = 'AT' AND [saldo] > 0
      AND CAST([data_movimento] AS DATE) BETWEEN p_data_inicio AND p_data_final;
 END//
 

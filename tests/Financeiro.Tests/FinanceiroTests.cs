@@ -439,6 +439,45 @@ namespace Gestor.Tests.Financeiro
         }
 
         /// <summary>
+        /// Pagamento › Ações › Absorver, answered with today and the unit marked, writes off the
+        /// balance of the unit's payments (operation Pagamento) of the day, as Recebimento's does
+        /// for its receipts.
+        /// </summary>
+        [Fact]
+        public void PayablesAbsorverWritesOffTheDaysPayments()
+        {
+            Sessao();
+            string Observacao = Marca("ABSORVER");
+            new MovimentoPst { Status = "AT", Auditoria = "teste", Empresa = Global.Empresa, Operacao = new OperacaoPst { Id = 9 }, Especie = new FormaPagamentoPst { Id = 8 },
+                               DataMovimento = DateTime.Now, Valor = 45, Saldo = 45, Parcelas = 1, Observacao = Observacao }.Incluir();
+            Func<float> Saldo = () => Convert.ToSingle(SqlHlp.Instance.ExecuteScalar("SELECT [saldo] FROM [financeiro].[tbl_movimento] WHERE [observacao] = @obs",
+                SqlHlp.Instance.CreateVarcharParameter("@obs", 255, Observacao)));
+            Assert.Equal(45f, Saldo());
+
+            using (Caixas Caixas = new Caixas())
+            using (FinanceiroMdi Mdi = new FinanceiroMdi())
+            using (var Relogio = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                Mdi.Show();
+                Relogio.Tick += (Origem, Args) =>
+                {
+                    foreach (RelatorioParametroEditorFrm Periodo in Application.OpenForms.OfType<RelatorioParametroEditorFrm>().Where(F => F.Modal).ToList())
+                    {
+                        Relogio.Stop();
+                        CheckedListBox Unidades = Campo<CheckedListBox>(Periodo, "lstOpcao");
+                        for (int i = 0; i < Unidades.Items.Count; i++) Unidades.SetItemChecked(i, true);
+                        Periodo.ExecSalvar(true, true, false);
+                    }
+                };
+                Relogio.Start();
+                Mdi.GetType().GetMethod("mnuPagamImportar_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Mdi, new object[] { null, EventArgs.Empty });
+                for (Stopwatch Tempo = Stopwatch.StartNew(); !Caixas.Textos.Any() && Tempo.Elapsed.TotalSeconds < 30; Thread.Sleep(10)) Application.DoEvents();
+                Assert.Equal(new[] { "Operação realizada com sucesso." }, Caixas.Textos);
+            }
+            Assert.Equal(0f, Saldo());
+        }
+
+        /// <summary>
         /// The NFS-e screen opens with the unit's providers from the web service and lists the
         /// receipts pending an NFS-e through it.
         /// </summary>

@@ -642,7 +642,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Financeiro
             base.Sql.ExecuteNonQuery("EXEC [financeiro].[stp_movimento_absorver] @empresa_id, @tipo, @data_inicio, @data_final",
             new List<SqlParameter>() {
                 base.Sql.CreateNumericParameter("@empresa_id", EmpresaId),
-                base.Sql.CreateSmallIntParameter("@tipo", Tipo),
+                base.Sql.CreateSmallIntParameter("@tipo", Tipo, true),
                 base.Sql.CreateDateParameter("@data_inicio", DataInicio),
                 base.Sql.CreateDateParameter("@data_final", DataFinal)
             });
