@@ -439,6 +439,32 @@ namespace Gestor.Tests.Financeiro
         }
 
         /// <summary>
+        /// Extrato Bancário › Cadastro: lines entered one after another (the form is cleared after
+        /// each save) are all of the session's unit.
+        /// </summary>
+        [Fact]
+        public void StatementLinesEnteredInARowKeepTheUnit()
+        {
+            Sessao();
+            string Descricao = Marca("LINHA");
+            using (ExtratoEditorFrm Editor = new ExtratoEditorFrm { Name = "frmExtratoEditor", PermissionObject = "frmExtratoEditor", FormActionType = FormActionTypeList.Novo })
+            {
+                Abrir(Editor);
+                for (int i = 0; i < 2; i++)
+                {
+                    Campo<DateTimePicker>(Editor, "dtpLancamento").Value = DateTime.Today;
+                    Campo<TextBox>(Editor, "txtDescricao").Text = Descricao;
+                    Campo<TextBox>(Editor, "txtValor").Text = "10,00";
+                    Editor.ExecSalvar(true, false, false);
+                    Assert.True(Editor.Salvou);
+                }
+            }
+            DataTable Linhas = SqlHlp.Instance.ExecuteReader("SELECT [empresa_id] FROM [financeiro].[tbl_extrato] WHERE [descricao] = @desc",
+                new[] { SqlHlp.Instance.CreateVarcharParameter("@desc", 255, Descricao) });
+            Assert.Equal(new[] { "1", "1" }, Linhas.Rows.Cast<DataRow>().Select(Row => Convert.ToString(Row["empresa_id"])));
+        }
+
+        /// <summary>
         /// Pagamento › Ações › Absorver, answered with today and the unit marked, writes off the
         /// balance of the unit's payments (operation Pagamento) of the day, as Recebimento's does
         /// for its receipts.

@@ -119,6 +119,8 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms.Integracao
             }
             else
             {
+                // The form is cleared after each save: the next line is of the session's unit too.
+                this.cmbEmpresa.SelectedValue = Global.Empresa.Id;
                 this.dtpLancamento.Focus();
             }
         }
