@@ -60,9 +60,13 @@ start_tds() {
   echo "services.sh: the SQL Server stand-in did not start (see $RUN/tds.log)" >&2; exit 1
 }
 
+# --versao: the version of the suite built in bin/ (its Core's, which the apps report), so the
+# update check (Ferramentas › Atualização) has the published version to compare with.
 start_wsv() {
   wsv_up && return 0
-  setsid mono bin/GatewayWsv.exe --porta 8085 --dados "$RUN/gatewaywsv" </dev/null >"$RUN/gatewaywsv.log" 2>&1 &
+  local versao
+  versao=$(ikdasm bin/Gestor.Library.Core.dll | awk '/^\.assembly Gestor/ {a=1} a && /\.ver/ && !v {v=$2; gsub(":", ".", v)} END {print v}')
+  setsid mono bin/GatewayWsv.exe --porta 8085 --dados "$RUN/gatewaywsv" --versao "$versao" </dev/null >"$RUN/gatewaywsv.log" 2>&1 &
   echo $! >"$RUN/gatewaywsv.pid"
   for _ in $(seq 60); do wsv_up && return 0; sleep 0.5; done
   echo "services.sh: the GatewayWsv stand-in did not start (see $RUN/gatewaywsv.log)" >&2; exit 1

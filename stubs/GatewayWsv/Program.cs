@@ -30,6 +30,9 @@ namespace GatewayWsv
 
         public static int Main(string[] Args)
         {
+            // Its log (the faults it answers, accented) in UTF-8: under LANG=pt_BR.UTF-8 with no such
+            // locale installed Mono's console would write ASCII ("Vers?o").
+            Console.OutputEncoding = new UTF8Encoding(false);
             int Porta = 8085;
             string PastaDados = Path.Combine(Path.GetTempPath(), "gatewaywsv");
             string Versao = null;
