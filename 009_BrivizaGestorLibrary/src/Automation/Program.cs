@@ -20,6 +20,9 @@ namespace Briviza.Gestor.Library.Automation
     {
         public static void Main(string[] Args)
         {
+            // Its messages in UTF-8, as the GatewayWsv stand-in's: under LANG=pt_BR.UTF-8 with no such
+            // locale installed Mono's console would write ASCII ("Par?metro").
+            Console.OutputEncoding = new System.Text.UTF8Encoding(false);
             JobHlp Job;
             try
             {
