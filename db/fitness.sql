@@ -763,7 +763,12 @@ END//
 -- VisitanteContato (VisitanteContatoPst.cs) ---------------------------------------------------
 CREATE PROCEDURE [stp_visitante_contato_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM [fitness].[tbl_visitante_contato] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[id];' AS [sql_text];
+  SELECT 'SELECT A.* FROM (SELECT C.*, V.[nome] AS [visitante_nome], M.[descricao] AS [motivo_desc], F.[nome] AS [operador_nome]
+                             FROM [fitness].[tbl_visitante_contato] AS C
+                             LEFT JOIN [fitness].[tbl_visitante] AS V ON V.[id] = C.[visitante_id]
+                             LEFT JOIN [fitness].[tbl_visitante_contato_motivo] AS M ON M.[id] = C.[motivo_id]
+                             LEFT JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = C.[operador_id]) AS A
+           WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[id];' AS [sql_text];
 END//
 
 CREATE PROCEDURE [stp_visitante_contato_incluir](OUT p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255), IN p_codigo_externo VARCHAR(25),

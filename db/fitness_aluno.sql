@@ -1755,7 +1755,11 @@ END//
 -- AlunoPersonal (AlunoPersonalPst.cs) ---------------------------------------------------------
 CREATE PROCEDURE [stp_aluno_personal_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM [fitness].[tbl_aluno_personal] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[id];' AS [sql_text];
+  SELECT 'SELECT A.* FROM (SELECT P.*, F.[nome] AS [personal_nome], L.[codigo] AS [aluno_codigo], L.[nome] AS [aluno_nome]
+                             FROM [fitness].[tbl_aluno_personal] AS P
+                             LEFT JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = P.[personal_id]
+                             LEFT JOIN [fitness].[tbl_aluno] AS L ON L.[id] = P.[aluno_id]) AS A
+           WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[id];' AS [sql_text];
 END//
 
 CREATE PROCEDURE [stp_aluno_personal_incluir](OUT p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255), IN p_codigo_externo VARCHAR(25),

@@ -740,20 +740,20 @@ namespace Briviza.Gestor.Desktop.Academia.Forms {
 
         /// <summary>
         /// Abre uma lista simples (BasePesquisaFrm) sobre a classe de persistência da entidade, para os cadastros
-        /// que não têm janela própria.
+        /// que não têm janela própria, com as colunas informadas (pares de campo e cabeçalho).
         /// </summary>
-        private void AbrirCadastro(string frmName, string titulo, Func<DataActionItf> busca, Func<BaseEditorFrm> editor = null) {
-            var mdiChield = new CadastroPesquisaFrm { Name = frmName, PermissionObject = frmName, Title = titulo, Busca = busca, Editor = editor };
+        private void AbrirCadastro(string frmName, string titulo, Func<DataActionItf> busca, Func<BaseEditorFrm> editor = null, params string[] colunas) {
+            var mdiChield = new CadastroPesquisaFrm { Name = frmName, PermissionObject = frmName, Title = titulo, Busca = busca, Editor = editor, Colunas = colunas };
 
             ShowChieldForm(mdiChield);
         }
 
         private void mnuArquivoAdmColab_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmFuncionario", "Funcionário", () => new FuncionarioPst { UseLista = true, Filters = new List<BaseMdl.Filter> { new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.Id) } }, () => new FuncionarioEditorFrm());
+            AbrirCadastro("frmFuncionario", "Funcionário", () => new FuncionarioPst { UseLista = true, Filters = new List<BaseMdl.Filter> { new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.Id) } }, () => new FuncionarioEditorFrm(), "codigo", "Código", "nome", "Nome", "grupo_nome", "Grupo", "cargo_nome", "Cargo", "email", "E-Mail", "tel_celular", "Tel Celular", "empresa_desc", "Unidade");
         }
 
         private void mnuArquivoAdmPers_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmPersonal", "Personal", () => new AlunoPersonalPst(), () => new AlunoPersonalEditorFrm());
+            AbrirCadastro("frmPersonal", "Personal", () => new AlunoPersonalPst(), () => new AlunoPersonalEditorFrm(), "personal_nome", "Personal", "aluno_codigo", "Matrícula", "aluno_nome", "Nome");
         }
 
         private void mnuAdmUnidade_Click(object sender, EventArgs e) {
@@ -765,51 +765,51 @@ namespace Briviza.Gestor.Desktop.Academia.Forms {
         }
 
         private void mnuComPlano_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmPlano", "Plano", () => new PlanoPst(), () => new PlanoEditorFrm());
+            AbrirCadastro("frmPlano", "Plano", () => new PlanoPst(), () => new PlanoEditorFrm(), "descricao", "Descrição", "termo_adesao_descricao", "Termo de Adesão", "data_vigencia_inicio", "Início", "data_vigencia_final", "Final");
         }
 
         private void mnuComArqTaxa_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmTaxa", "Taxa (Produto ou Serviço)", () => new TaxaPst(), () => new TaxaEditorFrm());
+            AbrirCadastro("frmTaxa", "Taxa (Produto ou Serviço)", () => new TaxaPst(), () => new TaxaEditorFrm(), "descricao", "Descrição", "valor", "Valor", "qtd_disp", "Qtde");
         }
 
         private void mnuComArqTermo_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmTermoAdesao", "Termo de Adesão (Contrato)", () => new TermoAdesaoPst(), () => new TermoAdesaoEditorFrm());
+            AbrirCadastro("frmTermoAdesao", "Termo de Adesão (Contrato)", () => new TermoAdesaoPst(), () => new TermoAdesaoEditorFrm(), "descricao", "Descrição", "arquivo", "Layout para Impressão");
         }
 
         private void mnuComArqBanco_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmBanco", "Banco", () => new BancoPst(), () => new CadastroNomeEditorFrm(CadastroNomeEditorFrm.CadastroEnm.BANCO));
+            AbrirCadastro("frmBanco", "Banco", () => new BancoPst(), () => new CadastroNomeEditorFrm(CadastroNomeEditorFrm.CadastroEnm.BANCO), "banco", "Código", "nome", "Nome");
         }
 
         private void mnuComComissao_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmComissao", "Comissão", () => new ComissaoPst(), () => new ComissaoEditorFrm());
+            AbrirCadastro("frmComissao", "Comissão", () => new ComissaoPst(), () => new ComissaoEditorFrm(), "valor_faixa_inicio", "De", "valor_faixa_final", "Até", "mensal_comum_comissao", "Mensalidade", "mensal_recor_comissao", "Recorrente", "mensal_carnet_comissao", "Carnet", "mensal_taxa_comissao", "Taxa", "mensal_gympass_comissao", "Gympass");
         }
 
         private void mnuArqAdmOperCartao_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmOperadoraCartao", "Operadora de Cartão", () => new OperadoraCartaoPst(), () => new OperadoraCartaoEditorFrm());
+            AbrirCadastro("frmOperadoraCartao", "Operadora de Cartão", () => new OperadoraCartaoPst(), () => new OperadoraCartaoEditorFrm(), "nome", "Operadora", "taxa_debito", "Taxa Débito (%)", "taxa_credito_vista", "Taxa Crédito à Vista (%)", "dias_compensacao_debito", "Compensação Débito (dias)", "dias_compensacao_credito", "Compensação Crédito (dias)");
         }
 
         private void mnuMotSuspensao_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmAcessoBloqueioMotivo", "Motivo de Bloqueio/Suspensão", () => new AcessoBloqueioMotivoPst(), () => new CadastroNomeEditorFrm(CadastroNomeEditorFrm.CadastroEnm.MOTIVO_BLOQUEIO));
+            AbrirCadastro("frmAcessoBloqueioMotivo", "Motivo de Bloqueio/Suspensão", () => new AcessoBloqueioMotivoPst(), () => new CadastroNomeEditorFrm(CadastroNomeEditorFrm.CadastroEnm.MOTIVO_BLOQUEIO), "nome", "Nome");
         }
 
         private void mnuCargo_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmCargo", "Cargo", () => new CargoPst(), () => new CadastroNomeEditorFrm(CadastroNomeEditorFrm.CadastroEnm.CARGO));
+            AbrirCadastro("frmCargo", "Cargo", () => new CargoPst(), () => new CadastroNomeEditorFrm(CadastroNomeEditorFrm.CadastroEnm.CARGO), "nome", "Nome");
         }
 
         private void mnuArqTmkScript_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmContatoScript", "Script para Contato", () => new ContatoScriptPst(), () => new ContatoScriptEditorFrm());
+            AbrirCadastro("frmContatoScript", "Script para Contato", () => new ContatoScriptPst(), () => new ContatoScriptEditorFrm(), "titulo", "Título", "texto", "Texto");
         }
 
         private void mnuArqTelemarkMotivContAlu_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmAlunoContatoMotivo", "Resposta do Aluno", () => new AlunoContatoMotivoPst(), () => new ContatoMotivoEditorFrm(false));
+            AbrirCadastro("frmAlunoContatoMotivo", "Resposta do Aluno", () => new AlunoContatoMotivoPst(), () => new ContatoMotivoEditorFrm(false), "descricao", "Descrição", "dias", "Dias");
         }
 
         private void mnuArqTelemarkMotivContVis_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmVisitanteContatoMotivo", "Resposta do Visitante", () => new VisitanteContatoMotivoPst(), () => new ContatoMotivoEditorFrm(true));
+            AbrirCadastro("frmVisitanteContatoMotivo", "Resposta do Visitante", () => new VisitanteContatoMotivoPst(), () => new ContatoMotivoEditorFrm(true), "descricao", "Descrição", "dias", "Dias");
         }
 
         private void mnuArqAdmParam_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmParametro", "Parâmetros", () => new ParametroPst(Global.Empresa.Id, false), () => new ParametroEditorFrm());
+            AbrirCadastro("frmParametro", "Parâmetros", () => new ParametroPst(Global.Empresa.Id, false), () => new ParametroEditorFrm(), "nome", "Nome", "valor", "Valor", "detalhe", "Detalhe");
         }
 
         private void mnuArqAdmPermRest_Click(object sender, EventArgs e) {
@@ -860,7 +860,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms {
         }
 
         private void mnuAgendaCadastroAtiv_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmHorarioAula", "Cadastro de Atividade", () => new HorarioAulaPst(), () => new HorarioAulaEditorFrm());
+            AbrirCadastro("frmHorarioAula", "Cadastro de Atividade", () => new HorarioAulaPst(), () => new HorarioAulaEditorFrm(), "horario_inicio", "Hora", "nome", "Atividade", "duracao", "Duração", "funcionario_nome", "Realizador", "local", "Local", "publico", "Observação");
         }
 
         private void mnuAgendaCalendarioAgend_Click(object sender, EventArgs e) {
@@ -885,7 +885,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms {
         }
 
         private void mnuAgendaParticipacaoAtiv_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmAudienciaAula", "Histórico de Participação", () => new AudienciaAulaPst());
+            AbrirCadastro("frmAudienciaAula", "Histórico de Participação", () => new AudienciaAulaPst(), null, "data_registro", "Data", "horario_aula_nome", "Atividade", "horario_inicio", "Hora", "audiencia", "Participação", "funcionario_nome", "Operador", "observacao", "Observação");
         }
 
         private void mnuTarefasAudienciaAula_Click(object sender, EventArgs e) {

@@ -16,10 +16,19 @@ namespace Briviza.Gestor.Desktop.Academia.Forms
     {
         public Func<DataActionItf> Busca { get; set; }
         public Func<BaseEditorFrm> Editor { get; set; }
+        /// <summary>
+        /// Colunas da lista, em pares de campo e cabeçalho (DefinirColunas).
+        /// </summary>
+        public string[] Colunas { get; set; }
 
         public CadastroPesquisaFrm() : base(true)
         {
             InitializeComponent();
+        }
+
+        protected override void Inicializar()
+        {
+            DefinirColunas(Colunas);
         }
 
         protected override DataActionItf CriarBusca()

@@ -58,6 +58,9 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
 
         protected override DataTable ExecutarBusca()
         {
+            DefinirColunas(ParcelasContratoId > 0
+                ? new[] { "parcela", "Parcela", "parcela_vencimento", "Dt Vencto", "valor", "Valor", "especie_descritivo", "Detalhe", "data_baixa", "Dt Baixa" }
+                : new[] { "resumo", "Contrato", "data_cadastro", "Cadastro", "observacao", "Observação" });
             if (ParcelasContratoId > 0)
             {
                 MovimentoPst Parcelas = new MovimentoPst { Filters = new List<BaseMdl.Filter>() };

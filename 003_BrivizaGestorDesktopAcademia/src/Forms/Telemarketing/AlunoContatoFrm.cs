@@ -40,6 +40,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
         {
             if (ListaAlunos)
             {
+                DefinirColunas("codigo", "Matrícula", "nome", "Nome", "tel_celular_formatado", "Tel Celular", "email", "E-Mail", "data_nascimento", "Aniversário", "data_ultimo_acesso", "Últ Acesso", "data_ult_contato", "Últ Atendimento", "motivo_ult_contato_desc", "Últ Resposta do Atendimento");
                 UseAlterar = false;
                 UseExcluir = false;
                 if (UseDivulgar && mnuMais.DropDownItems.Find("mnuEnviarMensagem", false).Length == 0)

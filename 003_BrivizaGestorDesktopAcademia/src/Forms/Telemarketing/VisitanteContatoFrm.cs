@@ -29,6 +29,9 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
         /// </summary>
         protected override void Inicializar()
         {
+            DefinirColunas(UseDivulgar
+                ? new[] { "nome", "Nome", "tel_celular_formatado", "Tel Celular", "email", "E-Mail", "consultor_nome", "Consultor", "data_cadastro", "Cadastro" }
+                : new[] { "visitante_nome", "Nome", "data_contato", "Dt Atendimento", "motivo_desc", "Resposta", "operador_nome", "Operador", "data_prox_contato", "Dt Retornar", "observacao", "Observação" });
             if (UseDivulgar)
             {
                 UseAlterar = false;

@@ -353,12 +353,28 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
 
         /// <summary>
         /// Grade própria da janela montada em código (a da base fica oculta): sob as opções de
-        /// pesquisa, ancorada ao quadro, no lugar de DataGrid.
+        /// pesquisa, ancorada ao quadro, no lugar de DataGrid; com as colunas informadas (DefinirColunas).
         /// </summary>
-        protected void CriarGrade(string Nome)
+        protected void CriarGrade(string Nome, params string[] Colunas)
         {
             DataGrid = new DataGridViewCmp() { Name = Nome, Location = new System.Drawing.Point(7, 127), Size = new System.Drawing.Size(pnlFormContainer.ClientSize.Width - 14, pnlFormContainer.ClientSize.Height - 163), Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right, BackgroundColor = System.Drawing.Color.FromArgb(234, 234, 234), Font = new System.Drawing.Font("Segoe UI", 10F), RowHeadersWidth = 25 };
             pnlFormContainer.Controls.Add(DataGrid);
+            DefinirColunas(Colunas);
+        }
+
+        /// <summary>
+        /// Colunas da grade, em pares de campo da busca e cabeçalho: a grade mostra só estas (sem
+        /// pares, gera uma coluna por campo). Os valores das linhas seguem lidos de todos os campos.
+        /// </summary>
+        protected void DefinirColunas(params string[] Colunas)
+        {
+            if (Colunas == null || Colunas.Length == 0) { return; }
+            DataGrid.AutoGenerateColumns = false;
+            DataGrid.Columns.Clear();
+            for (int i = 0; i + 1 < Colunas.Length; i += 2)
+            {
+                DataGrid.Columns.Add(new DataGridViewTextBoxColumn() { Name = Colunas[i], DataPropertyName = Colunas[i], HeaderText = Colunas[i + 1] });
+            }
         }
 
         [Browsable(true)]
