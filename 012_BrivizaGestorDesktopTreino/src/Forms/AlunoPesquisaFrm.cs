@@ -55,7 +55,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms
 
         public AlunoPesquisaFrm(bool IsMdiChield) : base(IsMdiChield)
         {
-            CriarGrade("dtgAluno");
+            CriarGrade("dtgAluno", "codigo", "Matrícula", "nome", "Nome", "tel_celular_formatado", "Tel Celular", "email", "E-Mail", "professor_nome", "Professor", "data_vencto_plano", "Final Contrato", "data_ult_validade_treino", "Validade Treino", "data_ultimo_acesso", "Últ Acesso");
             lblNome = new LabelCmp() { Text = "Nome", Location = new Point(10, 22), AutoSize = true };
             txtNome = new TextBoxCmp() { Name = "txtNome", Location = new Point(60, 18), Width = 300 };
             grpOpcoesPesquisa.Controls.Add(lblNome);

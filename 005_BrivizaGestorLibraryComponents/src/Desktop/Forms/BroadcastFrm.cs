@@ -18,7 +18,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
 
         public BroadcastFrm()
         {
-            CriarGrade("dtgBroadcast");
+            CriarGrade("dtgBroadcast", "data_envio", "Data", "remetente_nome", "Remetente", "descricao", "Assunto", "detalhe", "Mensagem");
         }
 
         /// <summary>

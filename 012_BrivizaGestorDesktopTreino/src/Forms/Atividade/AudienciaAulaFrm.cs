@@ -93,7 +93,9 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Atividade
         public AudienciaAulaFrm(bool UseHistorico) : base(true)
         {
             this.UseHistorico = UseHistorico;
-            CriarGrade("dtgAudiencia");
+            CriarGrade("dtgAudiencia", UseHistorico
+                ? new[] { "data_registro", "Data", "horario_aula_nome", "Atividade", "horario_inicio", "Hora", "audiencia", "Participação", "funcionario_nome", "Operador", "observacao", "Observação" }
+                : new[] { "horario_inicio", "Hora", "nome", "Atividade", "duracao", "Duração", "funcionario_nome", "Realizador", "local", "Local", "publico", "Observação" });
             UseIncluir = false;
             UseAlterar = false;
             UseExcluir = false;

@@ -41,7 +41,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
 
         public FichaTreinoFrm(bool IsMdiChield) : base(IsMdiChield)
         {
-            CriarGrade("dtgFicha");
+            CriarGrade("dtgFicha", "descricao", "Descrição", "objetivo_desc", "Objetivo", "sexo_desc", "Sexo", "divisoes", "Divisões");
             txtDescricao = new TextBoxCmp() { Name = "txtDescricao", Location = new Point(10, 20), Width = 300 };
             grpOpcoesPesquisa.Controls.Add(txtDescricao);
             Name = "FichaTreinoFrm";
