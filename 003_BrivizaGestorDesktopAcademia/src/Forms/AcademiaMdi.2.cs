@@ -20,7 +20,6 @@ using Briviza.Gestor.Desktop.Academia.Forms.Ferramentas;
 using Briviza.Gestor.Library.Automation.Classes.Helpers;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Comercial;
-using Briviza.Gestor.Library.Business.Classes.Enums;
 using Briviza.Gestor.Library.Business.Classes.Financeiro;
 using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Business.Classes.Recepcao;
@@ -845,9 +844,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms {
             var frmName = "frmBroadcast";
             var mdiChield = new BroadcastFrm { Name = frmName, PermissionObject = frmName, Busca = () => new BroadcastPst { Filters = new List<BaseMdl.Filter> {
                 new BaseMdl.Filter("[funcionario_id]", BaseMdl.FilterModeEnm.Equal, Global.Funcionario.Id), new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT") } },
-                Editor = () => new BroadcastEnvioEditorFrm { Busca = Tipo => BroadcastPst.BuscarDestinatario((int)Tipo, Global.Empresa.Id), Envio = (Auditoria, Tipo, Assunto, Texto, Funcionarios, Alunos) => new BroadcastPst {
-                    Auditoria = Auditoria, Empresa = Global.Empresa, Tipo = (BroadcastTipoEnm)Tipo, Descricao = Assunto, Detalhe = Texto, RemetenteFuncionario = Global.Funcionario,
-                    DestinatarioFuncionarioList = Funcionarios.ConvertAll(Id => new FuncionarioPst { Id = Id }), DestinatarioAlunoList = Alunos.ConvertAll(Id => new AlunoPst { Id = Id }) } } };
+                Editor = () => new BroadcastEnvioEditorFrm { Busca = Tipo => BroadcastPst.BuscarDestinatario((int)Tipo, Global.Empresa.Id), Envio = BroadcastPst.Enviar(Global.Empresa, Global.Funcionario) } };
 
             ShowChieldForm(mdiChield);
         }

@@ -236,6 +236,17 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
             return new FuncionarioPst { UseLista = true, Filters = Filtros };
         }
 
+        /// <summary>
+        /// O envio do editor de mensagens: a mensagem da unidade e do remetente para os funcionários e
+        /// alunos escolhidos (uma linha por destinatário ao incluir).
+        /// </summary>
+        public static Func<string, short, string, string, List<int>, List<int>, DataActionItf> Enviar(EmpresaPst Empresa, FuncionarioPst Remetente)
+        {
+            return (Auditoria, Tipo, Assunto, Texto, Funcionarios, Alunos) => new BroadcastPst {
+                Auditoria = Auditoria, Empresa = Empresa, Tipo = (BroadcastTipoEnm)Tipo, Descricao = Assunto, Detalhe = Texto, RemetenteFuncionario = Remetente,
+                DestinatarioFuncionarioList = Funcionarios.ConvertAll(Id => new FuncionarioPst { Id = Id }), DestinatarioAlunoList = Alunos.ConvertAll(Id => new AlunoPst { Id = Id }) };
+        }
+
         #region Constructors
 
         public BroadcastPst()

@@ -9,8 +9,6 @@ using Briviza.Gestor.Desktop.Financeiro.Forms.Integracao;
 using Briviza.Gestor.Desktop.Financeiro.Pagamento;
 using Briviza.Gestor.Desktop.Financeiro.Recebimento;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
-using Briviza.Gestor.Library.Business.Classes.Enums;
-using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Base;
@@ -416,9 +414,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms
       string frmName = "frmBroadcast";
       ShowChieldForm(new BroadcastFrm { Name = frmName, PermissionObject = frmName, Busca = () => new BroadcastPst { Filters = new List<BaseMdl.Filter> {
           new BaseMdl.Filter("[funcionario_id]", BaseMdl.FilterModeEnm.Equal, Global.Funcionario.Id), new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT") } },
-        Editor = () => new BroadcastEnvioEditorFrm { Busca = Tipo => BroadcastPst.BuscarDestinatario((int)Tipo, Global.Empresa.Id), Envio = (Auditoria, Tipo, Assunto, Texto, Funcionarios, Alunos) => new BroadcastPst {
-          Auditoria = Auditoria, Empresa = Global.Empresa, Tipo = (BroadcastTipoEnm)Tipo, Descricao = Assunto, Detalhe = Texto, RemetenteFuncionario = Global.Funcionario,
-          DestinatarioFuncionarioList = Funcionarios.ConvertAll(Id => new FuncionarioPst { Id = Id }), DestinatarioAlunoList = Alunos.ConvertAll(Id => new AlunoPst { Id = Id }) } } });
+        Editor = () => new BroadcastEnvioEditorFrm { Busca = Tipo => BroadcastPst.BuscarDestinatario((int)Tipo, Global.Empresa.Id), Envio = BroadcastPst.Enviar(Global.Empresa, Global.Funcionario) } });
     }
 
     // Telas que este módulo não tem.
