@@ -112,10 +112,10 @@ namespace Treino.Tests
             Assert.Equal("A,B", Convert.ToString(Escalar("SELECT GROUP_CONCAT([divisao] ORDER BY [divisao]) FROM [fitness].[tbl_exercicio_treino] WHERE [ficha_treino_id] = @p0 AND [status] = 'AT'", Modelo)));
         }
 
-        // An exercise typed in the new-row line of the model editor's grid, as a user does, is the
-        // model's only exercise: no blank exercise row is stored with it.
+        // Exercises typed one after another in the model editor's grid, each in the blank row at its
+        // end, as a user does, are the model's exercises: none lost, no blank exercise stored with them.
         [Fact]
-        public void ModelSheetTypedInItsGridHasNoBlankExercise()
+        public void ModelSheetTypedInItsGridKeepsEachExerciseAndNoBlankOne()
         {
             Sessao();
             string Nome = Marca("MODELO DIGITADO");
@@ -129,12 +129,18 @@ namespace Treino.Tests
                     var Editor = (FichaTreinoEditorFrm)Janela;
                     Editor.Descricao = Nome;
                     var Grade = Campo<DataGridView>(Editor, "dtgExercicio");
-                    foreach (string[] Celula in new[] { new[] { "descricao", "REMADA CURVADA" }, new[] { "divisao", "A" } })
+                    foreach (string[] Exercicio in new[] { new[] { "REMADA CURVADA", "A" }, new[] { "SUPINO", "B" } })
                     {
-                        Grade.CurrentCell = Grade.Rows[Grade.CurrentRow == null ? Grade.NewRowIndex : Grade.CurrentRow.Index].Cells[Celula[0]];
-                        Grade.BeginEdit(false);
-                        Grade.EditingControl.Text = Celula[1];
-                        Grade.NotifyCurrentCellDirty(true);
+                        int Linha = Grade.Rows.Count - 1;
+                        for (int i = 0; i < 2; i++)
+                        {
+                            Grade.CurrentCell = Grade.Rows[Linha].Cells[i == 0 ? "descricao" : "divisao"];
+                            Grade.BeginEdit(false);
+                            Grade.EditingControl.Text = Exercicio[i];
+                            Grade.NotifyCurrentCellDirty(true);
+                        }
+                        Grade.EndEdit();
+                        Application.DoEvents();
                     }
                     Editor.mnuSalvar.PerformClick();
                 }))
@@ -142,7 +148,7 @@ namespace Treino.Tests
                 Lista.Close();
             }
             finally { Mdi.Hide(); }
-            Assert.Equal("REMADA CURVADA A", Convert.ToString(Escalar("SELECT GROUP_CONCAT(CONCAT(IFNULL(E.[descricao], ''), ' ', IFNULL(E.[divisao], ''))) FROM [fitness].[tbl_exercicio_treino] E JOIN [fitness].[tbl_ficha_treino] F ON F.[id] = E.[ficha_treino_id] WHERE F.[descricao] = @p0", Nome)));
+            Assert.Equal("REMADA CURVADA A,SUPINO B", Convert.ToString(Escalar("SELECT GROUP_CONCAT(CONCAT(IFNULL(E.[descricao], ''), ' ', IFNULL(E.[divisao], '')) ORDER BY E.[id]) FROM [fitness].[tbl_exercicio_treino] E JOIN [fitness].[tbl_ficha_treino] F ON F.[id] = E.[ficha_treino_id] WHERE F.[descricao] = @p0", Nome)));
         }
 
         // A new routine (nothing picked in the routine list) takes a model with its splits and is

@@ -61,6 +61,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
             Exercicio.Filters.Add(new BaseMdl.Filter("[status] = 'AT'", BaseMdl.FilterModeEnm.Raw));
             DataTable Tabela = Exercicio.Pesquisar();
             foreach (DataColumn Coluna in Tabela.Columns) { Coluna.ReadOnly = false; Coluna.AllowDBNull = true; }
+            Tabela.Rows.Add();
             dtgExercicio.DataSource = Tabela;
             foreach (DataGridViewColumn Coluna in dtgExercicio.Columns)
             {
@@ -94,7 +95,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
 
 
             //Exercícios da grade: os já gravados são alterados, os novos incluídos e os removidos ficam excluídos (EX).
-            //A linha em digitação é confirmada antes; uma linha toda em branco (a da linha nova da grade) não é exercício.
+            //A linha em digitação é confirmada antes; uma linha toda em branco (a do fim da grade) não é exercício.
             dtgExercicio.EndEdit();
             dtgExercicio.BindingContext[dtgExercicio.DataSource].EndCurrentEdit();
             FichaTreinoEdit.ExercicioList = new List<ExercicioTreinoPst>();
@@ -126,7 +127,10 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
             cmbStatus = new ComboBox() { Name = "cmbStatus", Location = new Point(380, 115), Width = 60, DropDownStyle = ComboBoxStyle.DropDownList };
             cmbStatus.Items.AddRange(new object[] { "AT", "EN" });
             txtObservacao = new TextBoxCmp() { Name = "txtObservacao", Location = new Point(110, 145), Width = 380, Height = 80, Multiline = true };
-            dtgExercicio = new DataGridView() { Name = "dtgExercicio", Location = new Point(10, 235), Size = new Size(480, 140), AllowUserToAddRows = true, AllowUserToDeleteRows = true };
+            dtgExercicio = new DataGridView() { Name = "dtgExercicio", Location = new Point(10, 235), Size = new Size(480, 140), AllowUserToAddRows = false, AllowUserToDeleteRows = true };
+            //Sob o Mono, digitar na linha nova de uma grade ligada a uma tabela perde linhas: a tabela tem sempre uma
+            //linha em branco ao fim, e outra é posta quando um valor é digitado nela.
+            dtgExercicio.CellValueChanged += (sender, e) => { if (e.RowIndex == dtgExercicio.Rows.Count - 1) BeginInvoke((Action)(() => ((DataTable)dtgExercicio.DataSource).Rows.Add())); };
 
             pnlFormContainer.Controls.Add(new LabelCmp() { Text = "Descrição", Location = new Point(10, 58), AutoSize = true });
             pnlFormContainer.Controls.Add(new LabelCmp() { Text = "Sexo / Idade", Location = new Point(10, 88), AutoSize = true });
