@@ -171,7 +171,7 @@ namespace Academia.Screens.Tests
 
         // A7: Recebimento › Recorrente › Trocar with "Pagar 1,00 para Validar": the new card is recorded
         // with 1,00 and validated by a 1,00 authorisation through GatewayWsv (whose stand-in refuses it,
-        // as other charges), and the card editor closes after Salvar.
+        // as other charges), and the card editor, its card fields on view, closes after Salvar.
         [Fact]
         public void CardSwapValidatesTheNewCardWithOneRealAndCloses()
         {
@@ -187,7 +187,11 @@ namespace Academia.Screens.Tests
                     if (Janela is AlunoCobrancaEditorFrm) { Chamar(Janela, "Trocar"); return; }
                     if (Janela is Briviza.Gestor.Desktop.Academia.Forms.Integracao.RecorrenteOpcaoFrm) Campo<RadioButton>(Janela, "rbtPagarCadastro").Checked = true;
                     else foreach (var C in new[] { Tuple.Create("txtNome", "Aluno Troca"), Tuple.Create("txtCartao", "5555666677778884"), Tuple.Create("txtCvv", "321"), Tuple.Create("txtValidade", "08/2030"), Tuple.Create("txtCpf", "12345678909") })
-                        Campo<Control>(Janela, C.Item1).Text = C.Item2;
+                    {
+                        Control Caixa = Campo<Control>(Janela, C.Item1);
+                        Assert.Equal("pnlFormContainer", Caixa.Parent.Name); // shown in the editor, not behind its container
+                        Caixa.Text = C.Item2;
+                    }
                     Chamar(Janela, "mnuSalvar_Click", null, EventArgs.Empty);
                     Fechou = Janela.GetType().Name + " " + Janela.Visible;
                 }, Caixas => Assert.Contains(Caixas.Textos, Texto => Texto.StartsWith("Cartão gravado. Validação de 1,00: OPERAÇÃO DE PAGAMENTO RECUSADA")));

@@ -32,8 +32,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
                 Par.Item1.Text = Par.Item3;
                 Par.Item2.Location = new System.Drawing.Point(165, Y);
                 Par.Item2.Size = new System.Drawing.Size(260, 25);
-                this.Controls.Add(Par.Item1);
-                this.Controls.Add(Par.Item2);
+                this.pnlFormContainer.Controls.Add(Par.Item1);
+                this.pnlFormContainer.Controls.Add(Par.Item2);
                 Y += 32;
             }
             this.txtNome.Name = "txtNome";
@@ -46,7 +46,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(460, 260);
+            this.ClientSize = new System.Drawing.Size(460, 300);
             this.Name = "RecorrenteEditorFrm";
             this.Text = "Recorrente";
             this.Title = "Recorrente";
