@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -126,8 +127,15 @@ namespace Treino.Tests
             Assert.Equal("CO", Convert.ToString(Escalar("SELECT [status] FROM [fitness].[tbl_prog_acomp_aluno] WHERE [aluno_id] = @p0", AlunoId)));
         }
 
+        // The box lies inside its window, below the window's menu bar.
+        private static void AVista(BaseEditorFrm Janela, Control Caixa)
+        {
+            Rectangle Area = Caixa.RectangleToScreen(Caixa.ClientRectangle);
+            Assert.True(Janela.RectangleToScreen(Janela.ClientRectangle).Contains(Area) && !Janela.mnuJanela.RectangleToScreen(Janela.mnuJanela.ClientRectangle).IntersectsWith(Area), Caixa.Name + " fora de vista");
+        }
+
         // GymSide › Atendimento lists the phases and its Alterar opens the picked one for editing:
-        // Agendar books it with teacher 2 and Salvar concludes it.
+        // Agendar books it with teacher 2 and Salvar concludes it, each box used in view.
         [Fact]
         public void PhaseIsBookedAndConcludedFromTheAttendanceMenu()
         {
@@ -147,12 +155,15 @@ namespace Treino.Tests
                 {
                     if (Janela is AlunoAgendaEditorFrm Agenda)
                     {
+                        AVista(Agenda, Campo<Control>(Agenda, "dtpDataAgenda"));
                         Agenda.ColaboradorId = 2;
                         Agenda.DataAgenda = DateTime.Today.AddDays(1).AddHours(9);
                         Agenda.mnuSalvar.PerformClick();
                         return;
                     }
                     var Usc = Campo<ProgAcompAlunoFaseUsc>(Janela, "uscProgAcompAlunoFase");
+                    foreach (string Nome in new[] { "btnAgendar", "dtpDtConclusao", "txtFeedback" })
+                        AVista((BaseEditorFrm)Janela, Campo<Control>(Usc, Nome));
                     Chamar(Usc, "btnAgendar_Click", null, EventArgs.Empty);
                     Campo<DateTimePickerCmp>(Usc, "dtpDtConclusao").Value = DateTime.Today;
                     ((BaseEditorFrm)Janela).mnuSalvar.PerformClick();

@@ -47,6 +47,9 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.GymSide
         {
             uscProgAcompAlunoFase = new ProgAcompAlunoFaseUsc() { Dock = DockStyle.Fill };
             pnlFormContainer.Controls.Add(uscProgAcompAlunoFase);
+            // Abaixo da barra de menus e do tamanho da etapa (Agendar, conclusão e feedback à vista).
+            uscProgAcompAlunoFase.BringToFront();
+            ClientSize = new System.Drawing.Size(760, 580);
             Name = "ProgAcompAtendimentoEditorFrm";
             Text = "Atendimento do Programa de Acompanhamento";
             FormActionType = FormActionTypeList.Edit;

@@ -93,12 +93,12 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
 
         public AlunoAgendaEditorFrm()
         {
-            dtpDataAgenda = new DateTimePicker() { Name = "dtpDataAgenda", Format = DateTimePickerFormat.Custom, CustomFormat = "dd/MM/yyyy HH:mm", Location = new Point(110, 10), Width = 160 };
-            cmbColaborador = new ComboBoxCmp() { Name = "cmbColaborador", Location = new Point(110, 40), Width = 260 };
-            txtObservacao = new TextBoxCmp() { Name = "txtObservacao", Location = new Point(110, 70), Width = 360, Height = 60, Multiline = true };
-            pnlFormContainer.Controls.Add(new LabelCmp() { Text = "Data", Location = new Point(10, 13), AutoSize = true });
-            pnlFormContainer.Controls.Add(new LabelCmp() { Text = "Responsável", Location = new Point(10, 43), AutoSize = true });
-            pnlFormContainer.Controls.Add(new LabelCmp() { Text = "Observação", Location = new Point(10, 73), AutoSize = true });
+            dtpDataAgenda = new DateTimePicker() { Name = "dtpDataAgenda", Format = DateTimePickerFormat.Custom, CustomFormat = "dd/MM/yyyy HH:mm", Location = new Point(110, 55), Width = 160 };
+            cmbColaborador = new ComboBoxCmp() { Name = "cmbColaborador", Location = new Point(110, 85), Width = 260 };
+            txtObservacao = new TextBoxCmp() { Name = "txtObservacao", Location = new Point(110, 115), Width = 360, Height = 60, Multiline = true };
+            pnlFormContainer.Controls.Add(new LabelCmp() { Text = "Data", Location = new Point(10, 58), AutoSize = true });
+            pnlFormContainer.Controls.Add(new LabelCmp() { Text = "Responsável", Location = new Point(10, 88), AutoSize = true });
+            pnlFormContainer.Controls.Add(new LabelCmp() { Text = "Observação", Location = new Point(10, 118), AutoSize = true });
             pnlFormContainer.Controls.AddRange(new Control[] { dtpDataAgenda, cmbColaborador, txtObservacao });
             Name = "AlunoAgendaEditorFrm";
             Text = "Agendamento do Aluno";
