@@ -1211,7 +1211,6 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
             // 
             this.dtgRecebimento.AllowUserToAddRows = false;
             this.dtgRecebimento.AllowUserToDeleteRows = false;
-            this.dtgRecebimento.AutoGenerateColumns = false;
             this.dtgRecebimento.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));

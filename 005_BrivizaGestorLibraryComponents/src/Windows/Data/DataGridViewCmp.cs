@@ -205,14 +205,20 @@ namespace Briviza.Gestor.Library.Components.Windows.Data
             return base.ProcessDialogKey(KeyData);
         }
 
+        private bool IsLigada;
+
         /// <summary>
-        /// Origem de dados da grade; com MaintainSelection, a linha atual é mantida na troca.
+        /// Origem de dados da grade; com MaintainSelection, a linha atual é mantida na troca. Uma grade que já
+        /// tem colunas desenhadas quando é ligada pela primeira vez mostra só essas: nenhuma é gerada para os
+        /// outros campos da origem.
         /// </summary>
         public new object DataSource
         {
             get { return base.DataSource; }
             set
             {
+                if (!IsLigada && Columns.Count > 0) { AutoGenerateColumns = false; }
+                IsLigada = true;
                 int Index = CurrentRow?.Index ?? -1;
                 base.DataSource = value;
                 if (MaintainSelection && Index >= 0 && Index < Rows.Count && Columns.Count > 0)
