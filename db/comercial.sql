@@ -1273,7 +1273,10 @@ END//
 
 CREATE PROCEDURE [stp_plano_horario_aula_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM [comercial].[tbl_plano_horario_aula] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[id];' AS [sql_text];
+  -- [horario_aula_nome]: the class's name, which PlanoEditorFrm's grid shows.
+  SELECT 'SELECT A.* FROM (SELECT U.*, H.[nome] AS [horario_aula_nome] FROM [comercial].[tbl_plano_horario_aula] AS U
+                             LEFT JOIN [fitness].[tbl_horario_aula] AS H ON H.[id] = U.[horario_aula_id]) AS A
+           WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[id];' AS [sql_text];
 END//
 
 CREATE PROCEDURE [stp_comissao_pesquisar]()

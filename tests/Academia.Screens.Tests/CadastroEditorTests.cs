@@ -114,23 +114,27 @@ namespace Academia.Screens.Tests
             Assert.Equal(1, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [financeiro].[tbl_banco] WHERE [nome] LIKE 'NOME TESTE%' AND [banco] = '077' AND [id] = (SELECT MAX([id]) FROM [financeiro].[tbl_banco])")));
         }
 
-        // Plano › Alterar loads a stored plan with its schedules (their days named and sorted by name) and
-        // saves them back as the days' codes.
+        // Plano › Alterar loads a stored plan with its billing, its schedules (their days named and sorted by
+        // name) and its classes (named), and saves them back: the days as their codes, the classes by their ids.
         [Fact]
         public void PlanIsAlteredWithItsSchedules()
         {
             string Nome = Marca("PLANO TESTE");
-            int Id = Convert.ToInt32(Escalar("INSERT INTO [comercial].[tbl_plano] ([empresa_id], [empresa_grupo_id], [descricao], [forma], [cobranca], [escopo], [empresas]) VALUES (1, 1, @p0, 5, 0, 1, '1'); SELECT SCOPE_IDENTITY()", Nome));
+            int Id = Convert.ToInt32(Escalar("INSERT INTO [comercial].[tbl_plano] ([empresa_id], [empresa_grupo_id], [descricao], [forma], [cobranca], [escopo], [empresas]) VALUES (1, 1, @p0, 5, 1, 1, '1'); SELECT SCOPE_IDENTITY()", Nome));
             Escalar("INSERT INTO [comercial].[tbl_plano_horario] ([status], [plano_id], [hora_inicio], [hora_final], [dias_semana]) VALUES ('AT', @p0, '06:00', '12:00', '23456'), ('AT', @p0, '08:00', '12:00', '17'); " +
+                "INSERT INTO [comercial].[tbl_plano_horario_aula] ([status], [plano_id], [horario_aula_id]) VALUES ('AT', @p0, 3); " +
                 "INSERT INTO [comercial].[tbl_plano_item] ([status], [plano_id], [descricao], [valor], [fator], [parcelas], [classe], [parcela]) VALUES ('AT', @p0, 'MENSALIDADE', 99.9, 1, 1, 2, 1)", Id);
             using (var C = new Cadastro("mnuComPlano"))
             {
                 var Editor = C.Editor("id", Id);
                 Assert.Empty(C.Caixas.Textos);
+                Assert.Equal("RECORRENTE", Texto(Editor, "cmbCobranca"));
                 Assert.Equal(new[] { "DOM,SÁB", "SEG,TER,QUA,QUI,SEX" }, Campo<DataGridView>(Editor, "dtgHorario").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["dias_semana_desc"].Value)));
+                Assert.Equal("SPINNING", Convert.ToString(Campo<DataGridView>(Editor, "dtgHorarioAula").Rows[0].Cells[0].Value));
                 C.Salvar(Editor);
             }
             Assert.Equal("17 23456", Convert.ToString(Escalar("SELECT GROUP_CONCAT([dias_semana] ORDER BY [dias_semana] SEPARATOR ' ') FROM [comercial].[tbl_plano_horario] WHERE [plano_id] = @p0 AND [status] = 'AT'", Id)));
+            Assert.Equal("1 3", Convert.ToString(Escalar("SELECT CONCAT(P.[cobranca], ' ', GROUP_CONCAT(A.[horario_aula_id])) FROM [comercial].[tbl_plano] AS P JOIN [comercial].[tbl_plano_horario_aula] AS A ON A.[plano_id] = P.[id] AND A.[status] = 'AT' WHERE P.[id] = @p0 GROUP BY P.[cobranca]", Id)));
         }
 
         // Excluir in a register's list removes the selected record through its own class.

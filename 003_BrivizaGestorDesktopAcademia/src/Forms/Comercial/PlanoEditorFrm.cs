@@ -298,7 +298,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Comercial
                     this.cmbTermoAdesao.SelectedValue = plano.TermoAdesao.Id;
                 }
 
-                this.cmbCobranca.SelectedValue = Convert.ToInt16(plano.Cobranca);
+                this.cmbCobranca.SelectedValue = Convert.ToInt32(plano.Cobranca);
                 this.cmbForma.SelectedItem = plano.Forma;
                 this.cmbEscopo.SelectedItem = plano.Escopo;
 
@@ -370,7 +370,10 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Comercial
                 };
                 horarioAula.Filters.Add(new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT"));
                 horarioAula.Filters.Add(new BaseMdl.Filter("[plano_id]", BaseMdl.FilterModeEnm.Equal, plano.Id));
-                this.dtgHorarioAula.DataSource = horarioAula.Pesquisar();
+                // The rows go in as Inserir adds them (name, class id, external code), which is how ObterPlanoHorarioAulaList reads them.
+                this.dtgHorarioAula.Rows.Clear();
+                foreach (System.Data.DataRow aula in horarioAula.Pesquisar().Rows)
+                    this.dtgHorarioAula.Rows.Add(aula["horario_aula_nome"], aula["horario_aula_id"], aula["codigo_externo"]);
 
                 // The account is selected only for a positive id, which mirrors the term
                 // selection.
