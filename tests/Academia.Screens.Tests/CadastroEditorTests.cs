@@ -137,18 +137,22 @@ namespace Academia.Screens.Tests
             Assert.Equal("1 3", Convert.ToString(Escalar("SELECT CONCAT(P.[cobranca], ' ', GROUP_CONCAT(A.[horario_aula_id])) FROM [comercial].[tbl_plano] AS P JOIN [comercial].[tbl_plano_horario_aula] AS A ON A.[plano_id] = P.[id] AND A.[status] = 'AT' WHERE P.[id] = @p0 GROUP BY P.[cobranca]", Id)));
         }
 
-        // Excluir in a register's list removes the selected record through its own class.
+        // Excluir in a register's list removes the selected record through its own class: a bank is deleted,
+        // a job title (whose exclusion marks it EX) is no longer listed.
         [Fact]
         public void RegisterRowIsDeletedFromItsList()
         {
             string Nome = Marca("BANCO TESTE");
-            Escalar("INSERT INTO [financeiro].[tbl_banco] ([status], [nome]) VALUES ('AT', @p0)", Nome);
-            using (var C = new Cadastro("mnuComArqBanco"))
-            {
-                C.Lista.Buscar();
-                Selecionar(C.Lista.DataGrid, "nome", Nome);
-                C.Lista.Excluir();
-            }
+            Escalar("INSERT INTO [financeiro].[tbl_banco] ([status], [nome]) VALUES ('AT', @p0); INSERT INTO [administracao].[tbl_cargo] ([status], [nome], [empresa_id]) VALUES ('AT', @p0, 1)", Nome);
+            foreach (string Menu in new[] { "mnuComArqBanco", "mnuCargo" })
+                using (var C = new Cadastro(Menu))
+                {
+                    C.Lista.Buscar();
+                    Selecionar(C.Lista.DataGrid, "nome", Nome);
+                    C.Lista.Excluir();
+                    C.Lista.Buscar();
+                    Assert.DoesNotContain(Nome, C.Lista.DataGrid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["nome"].Value)));
+                }
             Assert.Equal(0, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [financeiro].[tbl_banco] WHERE [nome] = @p0", Nome)));
         }
 

@@ -748,12 +748,19 @@ namespace Briviza.Gestor.Desktop.Academia.Forms {
             ShowChieldForm(mdiChield);
         }
 
+        /// <summary>
+        /// Só os registros ativos: a exclusão desses cadastros marca o registro EX em vez de apagá-lo.
+        /// </summary>
+        private static List<BaseMdl.Filter> Ativos() {
+            return new List<BaseMdl.Filter> { new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT") };
+        }
+
         private void mnuArquivoAdmColab_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmFuncionario", "Funcionário", () => new FuncionarioPst { UseLista = true, Filters = new List<BaseMdl.Filter> { new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.Id) } }, () => new FuncionarioEditorFrm(), "codigo", "Código", "nome", "Nome", "grupo_nome", "Grupo", "cargo_nome", "Cargo", "email", "E-Mail", "tel_celular", "Tel Celular", "empresa_desc", "Unidade");
+            AbrirCadastro("frmFuncionario", "Funcionário", () => new FuncionarioPst { UseLista = true, Filters = new List<BaseMdl.Filter>(Ativos()) { new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.Id) } }, () => new FuncionarioEditorFrm(), "codigo", "Código", "nome", "Nome", "grupo_nome", "Grupo", "cargo_nome", "Cargo", "email", "E-Mail", "tel_celular", "Tel Celular", "empresa_desc", "Unidade");
         }
 
         private void mnuArquivoAdmPers_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmPersonal", "Personal", () => new AlunoPersonalPst(), () => new AlunoPersonalEditorFrm(), "personal_nome", "Personal", "aluno_codigo", "Matrícula", "aluno_nome", "Nome");
+            AbrirCadastro("frmPersonal", "Personal", () => new AlunoPersonalPst { Filters = Ativos() }, () => new AlunoPersonalEditorFrm(), "personal_nome", "Personal", "aluno_codigo", "Matrícula", "aluno_nome", "Nome");
         }
 
         private void mnuAdmUnidade_Click(object sender, EventArgs e) {
@@ -789,23 +796,23 @@ namespace Briviza.Gestor.Desktop.Academia.Forms {
         }
 
         private void mnuMotSuspensao_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmAcessoBloqueioMotivo", "Motivo de Bloqueio/Suspensão", () => new AcessoBloqueioMotivoPst(), () => new CadastroNomeEditorFrm(CadastroNomeEditorFrm.CadastroEnm.MOTIVO_BLOQUEIO), "nome", "Nome");
+            AbrirCadastro("frmAcessoBloqueioMotivo", "Motivo de Bloqueio/Suspensão", () => new AcessoBloqueioMotivoPst { Filters = Ativos() }, () => new CadastroNomeEditorFrm(CadastroNomeEditorFrm.CadastroEnm.MOTIVO_BLOQUEIO), "nome", "Nome");
         }
 
         private void mnuCargo_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmCargo", "Cargo", () => new CargoPst(), () => new CadastroNomeEditorFrm(CadastroNomeEditorFrm.CadastroEnm.CARGO), "nome", "Nome");
+            AbrirCadastro("frmCargo", "Cargo", () => new CargoPst { Filters = Ativos() }, () => new CadastroNomeEditorFrm(CadastroNomeEditorFrm.CadastroEnm.CARGO), "nome", "Nome");
         }
 
         private void mnuArqTmkScript_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmContatoScript", "Script para Contato", () => new ContatoScriptPst(), () => new ContatoScriptEditorFrm(), "titulo", "Título", "texto", "Texto");
+            AbrirCadastro("frmContatoScript", "Script para Contato", () => new ContatoScriptPst { Filters = Ativos() }, () => new ContatoScriptEditorFrm(), "titulo", "Título", "texto", "Texto");
         }
 
         private void mnuArqTelemarkMotivContAlu_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmAlunoContatoMotivo", "Resposta do Aluno", () => new AlunoContatoMotivoPst(), () => new ContatoMotivoEditorFrm(false), "descricao", "Descrição", "dias", "Dias");
+            AbrirCadastro("frmAlunoContatoMotivo", "Resposta do Aluno", () => new AlunoContatoMotivoPst { Filters = Ativos() }, () => new ContatoMotivoEditorFrm(false), "descricao", "Descrição", "dias", "Dias");
         }
 
         private void mnuArqTelemarkMotivContVis_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmVisitanteContatoMotivo", "Resposta do Visitante", () => new VisitanteContatoMotivoPst(), () => new ContatoMotivoEditorFrm(true), "descricao", "Descrição", "dias", "Dias");
+            AbrirCadastro("frmVisitanteContatoMotivo", "Resposta do Visitante", () => new VisitanteContatoMotivoPst { Filters = Ativos() }, () => new ContatoMotivoEditorFrm(true), "descricao", "Descrição", "dias", "Dias");
         }
 
         private void mnuArqAdmParam_Click(object sender, EventArgs e) {
@@ -861,7 +868,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms {
         }
 
         private void mnuAgendaCadastroAtiv_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmHorarioAula", "Cadastro de Atividade", () => new HorarioAulaPst(), () => new HorarioAulaEditorFrm(), "horario_inicio", "Hora", "nome", "Atividade", "duracao", "Duração", "funcionario_nome", "Realizador", "local", "Local", "publico", "Observação");
+            AbrirCadastro("frmHorarioAula", "Cadastro de Atividade", () => new HorarioAulaPst { Filters = Ativos() }, () => new HorarioAulaEditorFrm(), "horario_inicio", "Hora", "nome", "Atividade", "duracao", "Duração", "funcionario_nome", "Realizador", "local", "Local", "publico", "Observação");
         }
 
         private void mnuAgendaCalendarioAgend_Click(object sender, EventArgs e) {
@@ -886,7 +893,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms {
         }
 
         private void mnuAgendaParticipacaoAtiv_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmAudienciaAula", "Histórico de Participação", () => new AudienciaAulaPst(), null, "data_registro", "Data", "horario_aula_nome", "Atividade", "horario_inicio", "Hora", "audiencia", "Participação", "funcionario_nome", "Operador", "observacao", "Observação");
+            AbrirCadastro("frmAudienciaAula", "Histórico de Participação", () => new AudienciaAulaPst { Filters = Ativos() }, null, "data_registro", "Data", "horario_aula_nome", "Atividade", "horario_inicio", "Hora", "audiencia", "Participação", "funcionario_nome", "Operador", "observacao", "Observação");
         }
 
         private void mnuTarefasAudienciaAula_Click(object sender, EventArgs e) {

@@ -23,6 +23,14 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Agenda
             mnuJanela.Items.Add("Registrar Participação", null, new EventHandler(mnuRegistrar_Click)).Name = "mnuRegistrar";
         }
 
+        /// <summary>
+        /// As colunas da lista dos horários (as da lista de atividades do Totem).
+        /// </summary>
+        protected override void Inicializar()
+        {
+            DefinirColunas("horario_inicio", "Hora", "nome", "Atividade", "duracao", "Duração", "funcionario_nome", "Realizador", "local", "Local", "publico", "Observação");
+        }
+
         protected override DataActionItf CriarBusca()
         {
             // O dia do horário segue o cadastro: 1 é DOMINGO até 7, SABADO.
