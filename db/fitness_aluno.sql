@@ -1410,7 +1410,12 @@ END//
 -- AlunoContato (AlunoContatoPst.cs) -----------------------------------------------------------
 CREATE PROCEDURE [stp_aluno_contato_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM [fitness].[tbl_aluno_contato] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[id];' AS [sql_text];
+  SELECT 'SELECT A.* FROM (SELECT C.*, L.[codigo] AS [aluno_codigo], L.[nome] AS [aluno_nome], M.[descricao] AS [motivo_desc], F.[nome] AS [operador_nome]
+                             FROM [fitness].[tbl_aluno_contato] AS C
+                             LEFT JOIN [fitness].[tbl_aluno] AS L ON L.[id] = C.[aluno_id]
+                             LEFT JOIN [fitness].[tbl_aluno_contato_motivo] AS M ON M.[id] = C.[motivo_id]
+                             LEFT JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = C.[operador_id]) AS A
+           WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[id];' AS [sql_text];
 END//
 
 CREATE PROCEDURE [stp_aluno_contato_incluir](OUT p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255), IN p_codigo_externo VARCHAR(25),

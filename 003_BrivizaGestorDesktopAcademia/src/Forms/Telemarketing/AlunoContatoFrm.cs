@@ -48,6 +48,10 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
                     mnuMais.DropDownItems.Add("Enviar mensagem", null, (s, e) => BeginInvoke(new Action(EnviarMensagem))).Name = "mnuEnviarMensagem";
                 }
             }
+            else
+            {
+                DefinirColunas("aluno_codigo", "Matrícula", "aluno_nome", "Nome", "data_contato", "Dt Atendimento", "motivo_desc", "Resposta", "operador_nome", "Operador", "data_prox_contato", "Dt Retornar", "observacao", "Observação");
+            }
         }
 
         protected override DataActionItf CriarBusca()
