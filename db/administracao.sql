@@ -871,10 +871,12 @@ END//
 
 CREATE PROCEDURE [stp_funcionario_obter_transferencia_carteira_log](IN p_empresa_id INT, IN p_nome VARCHAR(255), IN p_data_inicio DATE, IN p_data_final DATE, IN p_tipo VARCHAR(25))
 BEGIN
-  SELECT T.[id], T.[data_hora], T.[tipo], O.[nome] AS [funcionario_origem_nome], D.[nome] AS [funcionario_destino_nome], T.[aluno_id], T.[auditoria]
+  SELECT T.[id], T.[data_hora], T.[tipo], O.[nome] AS [funcionario_origem_nome], D.[nome] AS [funcionario_destino_nome], T.[aluno_id], T.[auditoria],
+         L.[nome] AS [aluno_nome]
     FROM [administracao].[tbl_funcionario_carteira_log] AS T
     LEFT JOIN [administracao].[tbl_funcionario] AS O ON O.[id] = T.[funcionario_origem_id]
     LEFT JOIN [administracao].[tbl_funcionario] AS D ON D.[id] = T.[funcionario_destino_id]
+    LEFT JOIN [fitness].[tbl_aluno] AS L ON L.[id] = T.[aluno_id]
    WHERE T.[empresa_id] = p_empresa_id
      AND (p_data_inicio IS NULL OR T.[data_hora] >= p_data_inicio)
      AND (p_data_final IS NULL OR T.[data_hora] < DATE_ADD(p_data_final, INTERVAL 1 DAY))

@@ -31,7 +31,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
 
         public CarteiraAuditoriaFrm() : base(false)
         {
-            CriarGrade("dtgCarteira", "data_hora", "Data", "funcionario_origem_nome", "Professor de Origem", "funcionario_destino_nome", "Professor de Destino");
+            CriarGrade("dtgCarteira", "data_hora", "Data", "aluno_nome", "Aluno", "funcionario_origem_nome", "Professor de Origem", "funcionario_destino_nome", "Professor de Destino");
             dtpInicio = new DateTimePicker() { Name = "dtpInicio", Format = DateTimePickerFormat.Short, Location = new Point(10, 20), Width = 120, Value = DateTime.Today.AddDays(-30) };
             dtpFinal = new DateTimePicker() { Name = "dtpFinal", Format = DateTimePickerFormat.Short, Location = new Point(140, 20), Width = 120, Value = DateTime.Today };
             txtNome = new TextBoxCmp() { Name = "txtNome", Location = new Point(315, 20), Width = 205 };
