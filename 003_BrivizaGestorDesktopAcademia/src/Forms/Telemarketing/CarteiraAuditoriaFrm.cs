@@ -22,6 +22,14 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
             InitializeComponent();
         }
 
+        /// <summary>
+        /// As colunas da lista (as palavras dos passos da transferência: a origem e o destino).
+        /// </summary>
+        protected override void Inicializar()
+        {
+            DefinirColunas("data_hora", "Data", "tipo", "Tipo", "aluno_nome", "Aluno", "funcionario_origem_nome", "Origem", "funcionario_destino_nome", "Destino");
+        }
+
         protected override DataTable ExecutarBusca()
         {
             DateTime Hoje = Sql.GetDate();
