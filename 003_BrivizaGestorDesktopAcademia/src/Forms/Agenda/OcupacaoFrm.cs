@@ -23,6 +23,11 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Agenda
             mnuJanela.Items.Add("Registrar Participação", null, new EventHandler(mnuRegistrar_Click)).Name = "mnuRegistrar";
         }
 
+        protected override void Inicializar()
+        {
+            DefinirColunas("horario_inicio", "Hora", "nome", "Atividade", "local", "Local", "funcionario_nome", "Realizador", "publico", "Observação");
+        }
+
         protected override DataActionItf CriarBusca()
         {
             // O dia do horário segue o cadastro: 1 é DOMINGO até 7, SABADO.

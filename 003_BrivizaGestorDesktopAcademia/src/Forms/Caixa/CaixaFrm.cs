@@ -29,6 +29,11 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Caixa
             UseTransferir = false;
         }
 
+        protected override void Inicializar()
+        {
+            DefinirColunas("data_lancto", "Dt Lancto", "hora_lancto", "Turno", "data_abertura", "Abertura", "data_fechamento", "Fechamento", "observacao", "Observação", "codigo_externo", "Código");
+        }
+
         protected override DataActionItf CriarBusca()
         {
             List<BaseMdl.Filter> Filtros = new List<BaseMdl.Filter>

@@ -45,6 +45,10 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Caixa
 
         protected override void Preencher()
         {
+            // As colunas do histórico financeiro do aluno; a mudança de compensação mostra também a compensação.
+            List<string> Colunas = new List<string> { "operacao_nome", "Tipo", "data_movimento", "Dt Caixa", "parcela_vencimento", "Dt Vencto", "data_baixa", "Dt Baixa", "parcela_desc", "Parcela", "valor", "Valor", "saldo_absoluto", "Saldo", "especie_nome", "Espécie", "especie_descritivo", "Detalhe", "contrato_cod", "Contrato", "taxa_desc", "Taxa/Produto", "funcionario_nome", "Operador", "observacao", "Observação" };
+            if (Acao == AcaoEnm.MUDAR_DATA_COMPENSACAO) { Colunas.InsertRange(6, new[] { "parcela_compensacao", "Data de Compensação" }); }
+            DefinirColunas(Colunas.ToArray());
             DateTime Hoje = Sql.GetDate().Date;
             dtpInicio.Value = Hoje.AddDays(-30);
             dtpFinal.Value = Hoje.AddDays(Acao == AcaoEnm.CONSULTAR ? 0 : 365);

@@ -55,6 +55,9 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
 
         protected override DataTable ExecutarBusca()
         {
+            DefinirColunas(TentativasContratoId > 0
+                ? new[] { "data_registro", "Data", "status", "Status", "uso_gateway_nome", "Operadora", "critica", "Mensagem", "observacao", "Observação" }
+                : new[] { "resumo", "Contrato", "data_cadastro", "Cadastro", "observacao", "Observação" });
             if (TentativasContratoId > 0)
             {
                 ECommercePst Tentativas = new ECommercePst { Filters = new List<BaseMdl.Filter>() };

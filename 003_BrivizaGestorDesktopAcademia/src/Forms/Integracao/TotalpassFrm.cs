@@ -32,6 +32,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
 
         protected override void Preencher()
         {
+            DefinirColunas("data_registro", "Data", "ttp_status", "Status", "ttp_descricao", "Descrição", "ttp_valor", "Valor", "critica", "Mensagem", "observacao", "Observação");
             if (UseAutoBuscar) Buscar();
         }
 

@@ -61,6 +61,11 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
             }
         }
 
+        protected override void Inicializar()
+        {
+            DefinirColunas("data_agenda", "Dt.Agenda", "descricao", "Descrição", "colaborador_nome", "Responsável", "observacao", "Observação");
+        }
+
         protected override DataActionItf CriarBusca()
         {
             AlunoAgendaPst Busca = new AlunoAgendaPst { Filters = new List<BaseMdl.Filter> {

@@ -39,6 +39,9 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
         protected override void Preencher()
         {
             dtpReferencia.Value = Sql.GetDate().Date;
+            DefinirColunas(MonitorTipo == MonitorTipoEnm.ATIVO
+                ? new[] { "aluno_codigo", "Matrícula", "aluno_nome", "Nome", "plano_descricao", "Plano", "data_vigencia_inicio", "Início", "data_vigencia_final", "Final Contrato", "observacao", "Observação" }
+                : new[] { "aluno_codigo", "Matrícula", "aluno_nome", "Nome", "consultor_nome", "Consultor", "plano_descricao", "Plano", "valor_mensalidade", "Valor Base" });
             Title = MonitorTipo == MonitorTipoEnm.PAGANTE ? "Monitor de Alunos Pagantes"
                   : MonitorTipo == MonitorTipoEnm.GYMPASS ? "Monitor de Alunos Gympass" : "Monitor de Alunos Ativos";
         }
