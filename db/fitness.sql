@@ -32,7 +32,7 @@ DELIMITER //
 -- stp_aluno_pesquisar is in db/fitness_aluno.sql.
 CREATE PROCEDURE IF NOT EXISTS [stp_horario_aula_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM (SELECT H.*, DATE_FORMAT(H.[inicio], ''%H:%i'') AS [horario_inicio], F.[nome] AS [funcionario_nome]
+  SELECT 'SELECT A.* FROM (SELECT H.*, DATE_FORMAT(H.[inicio], ''%H:%i'') AS [horario_inicio], ELT(H.[dia], ''DOMINGO'', ''SEGUNDA'', ''TERÇA'', ''QUARTA'', ''QUINTA'', ''SEXTA'', ''SABADO'') AS [dia_nome], F.[nome] AS [funcionario_nome]
                              FROM [fitness].[tbl_horario_aula] AS H
                              LEFT JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = H.[funcionario_id]) AS A
            WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[inicio];' AS [sql_text];

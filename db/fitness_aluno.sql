@@ -683,7 +683,9 @@ CREATE TABLE [tbl_aluno_avaliacao_base] (
 -- (situacao: 0 liberado, 1 vencido, 3 cancelado, as AlunoPst.ObterSituacaoDic), and the printed
 -- sheet of FitnessRelatorioStc: the teacher's council (professor_conselho) and the plan's due date
 -- (data_vencto_plano: the access limit, as the recepcao reports), and the last contact (the one
--- aluno_contato_id points at) AlunoFrm's and AlunoPesquisaFrm's grids show.
+-- aluno_contato_id points at) AlunoFrm's and AlunoPesquisaFrm's grids show, as their address, the
+-- origin and class of the visitor the student came from (OrigemVisitanteEnm, ClasseVisitanteEnm) and
+-- the club (abrangencia GLOBAL).
 -- ---------------------------------------------------------------------------------------------
 CREATE VIEW [viw_aluno] AS
   SELECT A.*, P.[nome] AS [professor_nome], P.[grupo_id] AS [professor_grupo_id], P.[conselho] AS [professor_conselho],
@@ -693,7 +695,10 @@ CREATE VIEW [viw_aluno] AS
          F.[data_validade] AS [data_ult_validade_treino],
          CASE WHEN A.[status] = 'CA' THEN 3 WHEN IFNULL(A.[data_limite_acesso], '1900-01-01') < CURDATE() THEN 1 ELSE 0 END AS [situacao],
          UC.[data_contato] AS [data_ult_contato], UC.[data_prox_contato] AS [data_ult_prox_contato], UC.[observacao] AS [observacao_ult_contato],
-         UM.[descricao] AS [motivo_ult_contato_desc], UO.[nome] AS [operador_ult_contato_nome]
+         UM.[descricao] AS [motivo_ult_contato_desc], UO.[nome] AS [operador_ult_contato_nome],
+         NULLIF(CONCAT_WS(', ', NULLIF(A.[endereco], ''), NULLIF(A.[bairro], ''), NULLIF(CONCAT_WS(' - ', NULLIF(A.[municipio], ''), NULLIF(A.[uf], '')), '')), '') AS [endereco_comp],
+         ELT(VI.[origem] + 1, 'PRESENCIAL', 'SITE', 'FACEBOOK', 'INSTAGRAM', 'PANFLETAGEM', 'RÁDIO', 'TV', 'INDICAÇÃO', 'OUTDOOR', 'EVENTO', 'TELEFONE') AS [origem_desc],
+         ELT(VI.[classe] + 1, 'ESPONTANEO', 'INDICACAO', 'CAPTACAO') AS [classe_desc], IF(A.[abrangencia] = 1, 'SIM', 'NÃO') AS [abrangencia_desc]
     FROM [fitness].[tbl_aluno] AS A
     LEFT JOIN [administracao].[tbl_funcionario] AS P ON P.[id] = A.[professor_id]
     LEFT JOIN [administracao].[tbl_funcionario] AS C ON C.[id] = A.[consultor_id]
@@ -701,7 +706,8 @@ CREATE VIEW [viw_aluno] AS
     LEFT JOIN [fitness].[tbl_aluno_ficha_treino] AS F ON F.[id] = A.[ult_ficha_treino_id]
     LEFT JOIN [fitness].[tbl_aluno_contato] AS UC ON UC.[id] = A.[aluno_contato_id]
     LEFT JOIN [fitness].[tbl_aluno_contato_motivo] AS UM ON UM.[id] = UC.[motivo_id]
-    LEFT JOIN [administracao].[tbl_funcionario] AS UO ON UO.[id] = UC.[operador_id];
+    LEFT JOIN [administracao].[tbl_funcionario] AS UO ON UO.[id] = UC.[operador_id]
+    LEFT JOIN [fitness].[tbl_visitante] AS VI ON VI.[id] = A.[visitante_id];
 
 -- ViewList.AVL_TREINO: with the state of the last assessment (010 TreinoFrm reads "VIGENTE").
 CREATE VIEW [viw_aluno_avl_treino] AS

@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Briviza.Gestor.Desktop.Academia.Components.Caixa;
 using Briviza.Gestor.Desktop.Academia.Forms;
 using Briviza.Gestor.Desktop.Academia.Forms.Administracao;
+using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Xunit;
 using static Academia.Screens.Tests.Sessao;
@@ -238,7 +240,16 @@ namespace Academia.Screens.Tests
                 Digitar(Editor, "txtDiasCredito", "30");
                 C.Salvar(Editor);
             }
-            Assert.Equal("1.5 6 30 1", Convert.ToString(Escalar("SELECT CONCAT([taxa_debito], ' ', [credito_parc_faixa1], ' ', [dias_compensacao_credito], ' ', [empresa_id]) FROM [financeiro].[tbl_operadora_cartao] WHERE [nome] = @p0", Nome)));
+            Assert.Equal("1.5 6 30 1", Convert.ToString(Escalar("SELECT CONCAT([taxa_debito], ' ', [credito_parc_faixa1], ' ', [dias_compensacao_credito], ' ', [empresa_id] IS NULL) FROM [financeiro].[tbl_operadora_cartao] WHERE [nome] = @p0", Nome)));
+            // One register for every unit: the unit's payment panel offers it.
+            using (var Tela = new Form())
+            {
+                var Painel = new CaixaFormaPagamentoUsc { EmpresaEdit = new EmpresaPst(1) };
+                Tela.Controls.Add(Painel);
+                Tela.Show();
+                Painel.Inicializar();
+                Assert.NotEqual(-1, Campo<ComboBox>(Painel, "cmbOperadora").FindStringExact(Nome));
+            }
         }
 
         [Fact]

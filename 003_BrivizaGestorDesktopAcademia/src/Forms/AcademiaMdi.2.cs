@@ -868,7 +868,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms {
         }
 
         private void mnuAgendaCadastroAtiv_Click(object sender, EventArgs e) {
-            AbrirCadastro("frmHorarioAula", "Cadastro de Atividade", () => new HorarioAulaPst { Filters = Ativos() }, () => new HorarioAulaEditorFrm(), "horario_inicio", "Hora", "nome", "Atividade", "duracao", "Duração", "funcionario_nome", "Realizador", "local", "Local", "publico", "Observação");
+            AbrirCadastro("frmHorarioAula", "Cadastro de Atividade", () => new HorarioAulaPst { Filters = Ativos() }, () => new HorarioAulaEditorFrm(), "dia_nome", "Dia", "horario_inicio", "Hora", "nome", "Atividade", "duracao", "Duração", "funcionario_nome", "Realizador", "local", "Local", "publico", "Observação");
         }
 
         private void mnuAgendaCalendarioAgend_Click(object sender, EventArgs e) {

@@ -8,7 +8,7 @@ using Briviza.Gestor.Library.Business.Classes.Financeiro;
 namespace Briviza.Gestor.Desktop.Academia.Forms.Comercial
 {
     /// <summary>
-    /// Editor da operadora de cartão da unidade: nome, taxas de débito e de
+    /// Editor da operadora de cartão (cadastro geral, sem unidade): nome, taxas de débito e de
     /// crédito à vista, três faixas de parcelas com a sua taxa, dias de compensação e padrão. As
     /// taxas por bandeira são preparadas pela gravação a partir destas.
     /// </summary>
@@ -54,7 +54,6 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Comercial
         protected override DataActionItf Salvar(ref string SavedMessage)
         {
             OperadoraCartaoPst Operadora = OperadoraEdit ?? new OperadoraCartaoPst { Status = "AT" };
-            Operadora.EmpresaId = Global.Empresa.Id;
             Operadora.Auditoria = Sql.UserName + " - " + FormatterHlp.FormatDateTimeToString(Sql.GetDate()) + " - " + Convert.ToString(FormActionType);
             Operadora.Nome = txtNome.Text.Trim();
             Operadora.TaxaDebito = txtTaxaDebito.GetSingleText();

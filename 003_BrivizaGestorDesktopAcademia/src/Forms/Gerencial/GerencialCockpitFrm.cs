@@ -23,6 +23,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Gerencial
             UseExcluir = false;
             UseDetalhar = false;
             UseTransferir = false;
+            DefinirColunas("empresa_nome", "Unidade", "adesoes", "Adesões", "cancelamentos", "Cancelamentos", "faturamento", "Faturamento");
         }
 
         protected override void Preencher()
