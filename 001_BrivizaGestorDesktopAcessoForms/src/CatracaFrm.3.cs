@@ -692,21 +692,22 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                 pctCatraca.Refresh();
                 _Inner = Global.CreateInner(InnerNumber);
 
+                // Also when a window closed before started it: this one takes the device's events (Dispose lets them go)
+                _Inner.OnStart += new InnerHlp.OnStartEvent(Inner_OnStart);
+                _Inner.OnSpin += new InnerHlp.OnSpinEvent(Inner_OnSpin);
+                _Inner.OnDataInput += new InnerHlp.OnDataInputEvent(Inner_OnDataInput);
+                _Inner.OnBiometricAction += new InnerHlp.OnBiometricActionEvent(Inner_OnBiometricAction);
+                _Inner.OnError += new InnerHlp.OnErrorEvent(Inner_OnError);
+                if (ContextHlp.UseShowStackTrace)
+                {
+                    _Inner.OnNotice += new InnerHlp.OnNoticeEvent(Inner_OnNotice);
+                }
+                else
+                {
+                    _Inner.OnNotice += new InnerHlp.OnNoticeEvent(Inner_OnNoticeExternal);
+                }
                 if (!_Inner.UseStarted)
                 {
-                    _Inner.OnStart += new InnerHlp.OnStartEvent(Inner_OnStart);
-                    _Inner.OnSpin += new InnerHlp.OnSpinEvent(Inner_OnSpin);
-                    _Inner.OnDataInput += new InnerHlp.OnDataInputEvent(Inner_OnDataInput);
-                    _Inner.OnBiometricAction += new InnerHlp.OnBiometricActionEvent(Inner_OnBiometricAction);
-                    _Inner.OnError += new InnerHlp.OnErrorEvent(Inner_OnError);
-                    if (ContextHlp.UseShowStackTrace)
-                    {
-                        _Inner.OnNotice += new InnerHlp.OnNoticeEvent(Inner_OnNotice);
-                    }
-                    else
-                    {
-                        _Inner.OnNotice += new InnerHlp.OnNoticeEvent(Inner_OnNoticeExternal);
-                    }
                     _Inner.Start();
 
                     if (_Biometric != null && _Biometric.Templates != null)

@@ -51,6 +51,17 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
             {
                 components.Dispose();
             }
+            // The device stays started (Global keeps it) for the window opened again: this one lets go of its events
+            if (disposing && _Inner != null)
+            {
+                _Inner.OnStart -= Inner_OnStart;
+                _Inner.OnSpin -= Inner_OnSpin;
+                _Inner.OnDataInput -= Inner_OnDataInput;
+                _Inner.OnBiometricAction -= Inner_OnBiometricAction;
+                _Inner.OnError -= Inner_OnError;
+                _Inner.OnNotice -= Inner_OnNotice;
+                _Inner.OnNotice -= Inner_OnNoticeExternal;
+            }
             base.Dispose(disposing);
         }
 
