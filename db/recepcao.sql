@@ -153,7 +153,7 @@ CREATE PROCEDURE [stp_acesso_hora_pesquisar](IN p_empresa_id INT, IN p_referenci
     IN p_hora_final SMALLINT, IN p_data_inicio DATE, IN p_data_final DATE)
 BEGIN
   SELECT * FROM (
-    SELECT a.[data_acesso], IFNULL(a.[aluno_id], a.[funcionario_id]) AS [matricula], IFNULL(al.[nome], f.[nome]) AS [nome],
+    SELECT a.[data_acesso], CAST(COALESCE(al.[codigo], a.[aluno_id], a.[funcionario_id]) AS CHAR(25)) AS [matricula], IFNULL(al.[nome], f.[nome]) AS [nome],
            CASE WHEN a.[aluno_id] IS NOT NULL THEN 'ALUNO' WHEN a.[funcionario_id] IS NOT NULL THEN 'FUNCIONARIO' ELSE 'AVULSO' END AS [referencia_desc]
       FROM [recepcao].[tbl_acesso] a
       LEFT JOIN [fitness].[tbl_aluno] al ON al.[id] = a.[aluno_id]

@@ -1,6 +1,8 @@
 using Briviza.Gestor.Library.Business.Classes.Recepcao;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
+using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Base;
+using Briviza.Gestor.Library.Core.Classes.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -28,6 +30,11 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
         /// </summary>
         protected override DataTable ExecutarBusca()
         {
+            if (!this.dtpDtInicio.IsFilled || !this.dtpDtFinal.IsFilled)
+            {
+                throw new ExceptionHlp(DesktopMsg.CAIXA_LANCAMENTO_PESQ_SEM_FILTRO);
+            }
+
             AcessoPst Acesso = new AcessoPst() { View = AcessoPst.ViewList.ANALITICO };
 
             Acesso.Filters = new List<BaseMdl.Filter>()

@@ -1,5 +1,6 @@
 using Briviza.Gestor.Library.Business.Classes.Recepcao;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
+using Briviza.Gestor.Library.Core.Classes;
 using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using System;
@@ -40,6 +41,11 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
             short horarioFinal = -1;
             DateTime dtInicio = this.dtpDtInicio.Value;
             DateTime dtFim = this.dtpDtFinal.Value;
+
+            if (!this.dtpDtInicio.IsFilled || !this.dtpDtFinal.IsFilled)
+            {
+                throw new ExceptionHlp(DesktopMsg.CAIXA_LANCAMENTO_PESQ_SEM_FILTRO);
+            }
 
             if (!string.IsNullOrEmpty(this.cmbReferencia.Text))
             {
