@@ -124,6 +124,42 @@ namespace Treino.Tests
                 Historico.Rows.Cast<DataRow>().Select(R => R["titulo"] + " " + R["detalhe"] + " " + R["funcionario_id"]));
         }
 
+        // A sheet stored with teacher 2 reopens from the main window's search with teacher 2 as its
+        // prescriber, and the stage screen of its student, whose teacher is 3, shows teacher 3: not
+        // the operator (1).
+        [Fact]
+        public void StoredTeacherIsShownInTheSheetAndTheStage()
+        {
+            Sessao();
+            string Nome = Marca("PRESCRITOR TESTE");
+            int Aluno = NovoAluno(Nome);
+            Escalar("INSERT INTO [fitness].[tbl_aluno_ficha_treino] ([status], [empresa_id], [aluno_id], [professor_id], [ficha_treino_id], [objetivo], [descricao], [frequencia], [data_abertura], [data_validade], [sessao], [sessoes]) " +
+                "VALUES ('AT', 1, @p0, 2, 1, 1, 'ADAPTACAO', 3, CURDATE(), CURDATE() + INTERVAL 30 DAY, 0, 20); UPDATE [fitness].[tbl_aluno] SET [professor_id] = 3, [ult_ficha_treino_id] = SCOPE_IDENTITY() WHERE [id] = @p0", Aluno);
+            var Mdi = (TreinoMdi)Program("get_MdiInstance");
+            Mdi.Show();
+            try
+            {
+                using (var Caixas = new Modais(Janela =>
+                {
+                    var Pesquisa = (AlunoPesquisaFrm)Janela;
+                    Pesquisa.PreFiltro = Nome;
+                    Pesquisa.Buscar();
+                    Pesquisa.dtgTabela.Rows[0].Selected = true;
+                    Pesquisa.Transferir();
+                }))
+                {
+                    Campo<Control>(Mdi, "txtBusca").Text = Nome;
+                    var Ficha = Aberta<AlunoFichaTreinoEditorFrm>(Mdi, "picBusca_Click");
+                    Assert.Equal(2, Campo<ComboBox>(Ficha, "cmbFichaProfessor").SelectedValue);
+                    Ficha.Close();
+                    var Estagio = Aberta<AlunoEstagioFrm>(Mdi, "mnuProfEstagioAluno_Click");
+                    Assert.Equal(3, Campo<ComboBox>(Estagio, "cmbProfessor").SelectedValue);
+                    Estagio.Close();
+                }
+            }
+            finally { Mdi.Hide(); }
+        }
+
         private class AtendimentoEditor : ProgAcompAtendimentoEditorFrm
         {
             public List<string> Erros = new List<string>();

@@ -134,8 +134,9 @@ namespace Treino.Tests
             Assert.True(Janela.RectangleToScreen(Janela.ClientRectangle).Contains(Area) && !Janela.mnuJanela.RectangleToScreen(Janela.mnuJanela.ClientRectangle).IntersectsWith(Area), Caixa.Name + " fora de vista");
         }
 
-        // GymSide › Atendimento lists the phases and its Alterar opens the picked one for editing:
-        // Agendar books it with teacher 2 and Salvar concludes it, each box used in view.
+        // GymSide › Atendimento asks for the student and lists her phases only (not another student's
+        // in the same programme); its Alterar opens the phase for editing: Agendar books it with
+        // teacher 2 and Salvar concludes it, each box used in view.
         [Fact]
         public void PhaseIsBookedAndConcludedFromTheAttendanceMenu()
         {
@@ -146,13 +147,21 @@ namespace Treino.Tests
             int Fase = Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_prog_acomp_fase] ([descricao], [prog_acomp_id], [ordem]) VALUES ('INICIO', @p0, 1); SELECT SCOPE_IDENTITY()", Programa));
             int Ingresso = Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_prog_acomp_aluno] ([status], [aluno_id], [prog_acomp_id], [data_ingresso]) VALUES ('AT', @p0, @p1, CURDATE()); SELECT SCOPE_IDENTITY()", AlunoId, Programa));
             int AlunoFase = Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_prog_acomp_aluno_fase] ([status], [prog_acomp_aluno_id], [prog_acomp_fase_id]) VALUES ('AB', @p0, @p1); SELECT SCOPE_IDENTITY()", Ingresso, Fase));
+            Escalar("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [nome]) VALUES ('AT', 1, 'OUTRO ALUNO'); INSERT INTO [fitness].[tbl_prog_acomp_aluno] ([status], [aluno_id], [prog_acomp_id], [data_ingresso]) VALUES ('AT', SCOPE_IDENTITY(), @p0, CURDATE()); INSERT INTO [fitness].[tbl_prog_acomp_aluno_fase] ([status], [prog_acomp_aluno_id], [prog_acomp_fase_id]) VALUES ('AB', SCOPE_IDENTITY(), @p1)", Programa, Fase);
             var Mdi = (TreinoMdi)Program("get_MdiInstance");
             Mdi.Show();
             try
             {
-                var Lista = Aberta<ProgAcompAlunoFaseFrm>(Mdi, "mnuGymSideAtendimento_Click");
                 using (var Caixas = new Modais(Janela =>
                 {
+                    if (Janela is AlunoPesquisaFrm Pesquisa)
+                    {
+                        Pesquisa.PreFiltro = Nome;
+                        Pesquisa.Buscar();
+                        Pesquisa.dtgTabela.Rows[0].Selected = true;
+                        Pesquisa.Transferir();
+                        return;
+                    }
                     if (Janela is AlunoAgendaEditorFrm Agenda)
                     {
                         AVista(Agenda, Campo<Control>(Agenda, "dtpDataAgenda"));
@@ -169,13 +178,14 @@ namespace Treino.Tests
                     ((BaseEditorFrm)Janela).mnuSalvar.PerformClick();
                 }))
                 {
-                    Lista.Buscar();
-                    DataGridViewRow Linha = Lista.dtgTabela.Rows.Cast<DataGridViewRow>().Single(L => Convert.ToInt32(((DataRowView)L.DataBoundItem)["id"]) == AlunoFase);
+                    var Lista = Aberta<ProgAcompAlunoFaseFrm>(Mdi, "mnuGymSideAtendimento_Click");
+                    DataGridViewRow Linha = Assert.Single(Lista.dtgTabela.Rows.Cast<DataGridViewRow>());
+                    Assert.Equal(AlunoFase, Convert.ToInt32(((DataRowView)Linha.DataBoundItem)["id"]));
                     Lista.dtgTabela.CurrentCell = Linha.Cells.Cast<DataGridViewCell>().First(C => C.Visible);
                     Linha.Selected = true;
                     Lista.mnuAlterar.PerformClick();
+                    Lista.Close();
                 }
-                Lista.Close();
             }
             finally { Mdi.Hide(); }
             Assert.Equal("AT 2", Convert.ToString(Escalar("SELECT CONCAT(F.[status], ' ', G.[colaborador_id]) FROM [fitness].[tbl_prog_acomp_aluno_fase] F JOIN [fitness].[tbl_aluno_agenda] G ON G.[id] = F.[aluno_agenda_id] WHERE F.[id] = @p0", AlunoFase)));

@@ -44,11 +44,11 @@ namespace Briviza.Gestor.Desktop.Treino.Components
             lnkIdentificacao = new LinkLabel() { Name = "lnkIdentificacao", AutoSize = true, Location = new Point(240, 70), Text = "Identificação e contato" };
             lnkIdentificacao.LinkClicked += lnkIdentificacao_LinkClicked;
 
-            Controls.Add(lblAluno);
-            Controls.Add(lblDetalhe);
-            Controls.Add(lblObservacao);
-            Controls.Add(lnkAbrir);
-            Controls.Add(lnkIdentificacao);
+            pnlContainerControl.Controls.Add(lblAluno);
+            pnlContainerControl.Controls.Add(lblDetalhe);
+            pnlContainerControl.Controls.Add(lblObservacao);
+            pnlContainerControl.Controls.Add(lnkAbrir);
+            pnlContainerControl.Controls.Add(lnkIdentificacao);
             Size = new Size(600, 92);
         }
 
@@ -77,6 +77,8 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                 if (Aluno.DataNascimento.Date > Hoje.AddYears(-Idade)) { Idade--; }
                 Detalhe += "   Idade: " + Convert.ToString(Idade);
             }
+            // O aluno traz do professor só o código: o nome vem do cadastro do funcionário.
+            if (Aluno.Professor != null && string.IsNullOrEmpty(Aluno.Professor.Nome)) { Aluno.Professor.Carregar(); }
             if (Aluno.Professor != null && !string.IsNullOrEmpty(Aluno.Professor.Nome))
             {
                 Detalhe += "   Professor: " + Aluno.Professor.Nome;

@@ -470,15 +470,20 @@ namespace Briviza.Gestor.Desktop.Treino.Forms
         {
             try
             {
-                AlunoPesquisaFrm Pesquisa = new AlunoPesquisaFrm(false) { UseManterJanela = false };
-                Pesquisa.ShowDialog(this);
-
-                if (Pesquisa.Selecionou)
-                {
-                    AbrirJanela(new AlunoEstagioFrm(true) { AlunoEdit = new Library.Business.Classes.Fitness.AlunoPst { Id = Convert.ToInt32(Pesquisa.ObjectSelectedList[0]) } }, "frmAlunoEstagio");
-                }
+                Library.Business.Classes.Fitness.AlunoPst Aluno = EscolherAluno();
+                if (Aluno != null) AbrirJanela(new AlunoEstagioFrm(true) { AlunoEdit = Aluno }, "frmAlunoEstagio");
             }
             catch (Exception exc) { ExceptHandler(exc); }
+        }
+
+        /// <summary>
+        /// O aluno escolhido na pesquisa de alunos (nulo quando nenhum é escolhido).
+        /// </summary>
+        private Library.Business.Classes.Fitness.AlunoPst EscolherAluno()
+        {
+            AlunoPesquisaFrm Pesquisa = new AlunoPesquisaFrm(false) { UseManterJanela = false };
+            Pesquisa.ShowDialog(this);
+            return Pesquisa.Selecionou ? new Library.Business.Classes.Fitness.AlunoPst { Id = Convert.ToInt32(Pesquisa.ObjectSelectedList[0]) } : null;
         }
 
         private void mnuAgendaCadastro_Click(object sender, EventArgs e)
@@ -555,9 +560,17 @@ namespace Briviza.Gestor.Desktop.Treino.Forms
 
         #region GymSide
 
+        /// <summary>
+        /// O atendimento é o histórico das fases de um aluno: escolhido na pesquisa de alunos, abre as suas fases.
+        /// </summary>
         private void mnuGymSideAtendimento_Click(object sender, EventArgs e)
         {
-            AbrirJanela(new ProgAcompAlunoFaseFrm() { UseAlterar = true }, "frmProgAcompAlunoFase");
+            try
+            {
+                Library.Business.Classes.Fitness.AlunoPst Aluno = EscolherAluno();
+                if (Aluno != null) AbrirJanela(new ProgAcompAlunoFaseFrm() { UseAlterar = true, AlunoEdit = Aluno }, "frmProgAcompAlunoFase");
+            }
+            catch (Exception exc) { ExceptHandler(exc); }
         }
 
         private void mnuGymSideCalendario_Click(object sender, EventArgs e) { mnuAgendaCadastro_Click(sender, e); }

@@ -69,9 +69,10 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
                     this.cmbEstagio.Items.Add(o);
                 }
                 this.cmbEstagio.SelectedItem = AlunoEstagioDesc;
-                // Reloads the student by Id so Empresa and Professor are filled before the
-                // instructor list is built.
+                // Reloads the student by Id so Empresa is filled, and reads the record of her
+                // professor (the student holds only his id), before the instructor list is built.
                 this.AlunoEdit = new AlunoPst(this.AlunoEdit.Id, FillModeEnm.BasicInfo);
+                if (this.AlunoEdit.Professor != null) this.AlunoEdit.Professor.Carregar();
                 CarregarProfessor(this.AlunoEdit.Empresa.Id, (this.AlunoEdit.Professor != null ? this.AlunoEdit.Professor.Attributes : null));
                 Buscar();
                 this.cmbEstagio.Focus();
@@ -119,7 +120,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
                 }
                 if (ProfessorAttributes != null)
                 {
-                    this.cmbProfessor.SelectedValue = Convert.ToString(Convert.ToInt32(ProfessorAttributes["id"]));
+                    this.cmbProfessor.SelectedValue = Convert.ToInt32(ProfessorAttributes["id"]);
                     // Changing another instructor's student needs a group Hierarquia at or below
                     // the parameter, e.g. limit 2 allows 1 and 2 and locks 3. Otherwise the combo
                     // keeps its enabled state.
@@ -132,7 +133,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
                 else
                 {
                     // A student without a professor defaults to the logged-in staff member.
-                    this.cmbProfessor.SelectedValue = Convert.ToString(Global.Funcionario.Id);
+                    this.cmbProfessor.SelectedValue = Global.Funcionario.Id;
                 }
             }
             finally

@@ -185,8 +185,8 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
                         }
                     }
                 }
-                if (ProfessorAttributes != null) cmbFichaProfessor.SelectedValue = Convert.ToString(Convert.ToInt32(ProfessorAttributes["id"]));
-                else cmbFichaProfessor.SelectedValue = Convert.ToString(Global.Funcionario.Id);
+                if (ProfessorAttributes != null) cmbFichaProfessor.SelectedValue = Convert.ToInt32(ProfessorAttributes["id"]);
+                else cmbFichaProfessor.SelectedValue = Global.Funcionario.Id;
             }
             finally
             {
