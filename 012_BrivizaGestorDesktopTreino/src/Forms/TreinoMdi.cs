@@ -568,7 +568,10 @@ namespace Briviza.Gestor.Desktop.Treino.Forms
             try
             {
                 Library.Business.Classes.Fitness.AlunoPst Aluno = EscolherAluno();
-                if (Aluno != null) AbrirJanela(new ProgAcompAlunoFaseFrm() { UseAlterar = true, AlunoEdit = Aluno }, "frmProgAcompAlunoFase");
+                if (Aluno == null) return;
+                // A history still open is another student's: it gives way to the chosen one's.
+                foreach (Form Aberta in MdiChildren) if (Aberta is ProgAcompAlunoFaseFrm) Aberta.Close();
+                AbrirJanela(new ProgAcompAlunoFaseFrm() { UseAlterar = true, AlunoEdit = Aluno }, "frmProgAcompAlunoFase");
             }
             catch (Exception exc) { ExceptHandler(exc); }
         }
