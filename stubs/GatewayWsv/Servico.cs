@@ -1,7 +1,8 @@
 // Stand-in for the suite's own SOAP web service GatewayWsv: the operations the apps call. Files
 // and documents are stored, links shortened into comercial.tbl_link, messages queued as files.
 // Payment operations are refused (nothing is charged or paid) and licence operations always
-// refuse. Partners can't be reached from here: a collection of pending partner items finds none.
+// refuse. Partners can't be reached from here: a collection of pending partner items finds none;
+// the Gympass check-ins are read from a file (Gympass.cs).
 // The units' synchronisation packs are stored and handed back in Sincronismo.cs; the NFS-e
 // configuration, list and issue (refused by the city's service) are in NFSe.cs.
 using System;
@@ -94,9 +95,12 @@ namespace GatewayWsv
 
                 case "CadastroColetar":
                 case "ClubeColetar":
-                case "GympassColetar":
                     // Pending sign-ups and partner check-ins come from outside; none reach here.
                     return Pacote(new DataTable("Table"));
+                case "GympassColetar":
+                    return new Gympass(PastaDados).Coletar(P);
+                case "GympassValidar":
+                    return new Gympass(PastaDados).Validar(P);
                 case "SmsMarketingBuscar":
                     DataTable Layouts = new DataTable("Table");
                     Layouts.Columns.Add("id", typeof(int));

@@ -169,6 +169,8 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                     if (!string.IsNullOrEmpty(Pack.DataException))
                         throw new ExceptionHlp(Pack.DataException);
                 }
+                Library.Components.ComponentsHlp.ShowDialog(this, "Código Gympass " + txtGympass.Text.Trim() + " validado: o check-in do aluno foi confirmado.",
+                    MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
             {

@@ -30,6 +30,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
 
         protected override void Preencher()
         {
+            DefinirColunas("aluno_cod", "Gympass ID", "aluno_nome", "Aluno", "aluno_codigo_acesso", "Código de Acesso");
             if (UseAutoBuscar) Buscar();
         }
 
