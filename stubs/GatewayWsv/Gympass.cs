@@ -31,22 +31,25 @@ namespace GatewayWsv
         /// <summary>
         /// The unit's check-ins not yet handled, in the columns the turnstile (CatracaFrm.Gympass.cs)
         /// reads: the member's Gympass id as aluno_cod, and the name, access code and fingerprints
-        /// of the member's registration (the turnstile writes them back on it).
+        /// of the member's registration (the turnstile writes them back on it). A check-in of a
+        /// Gympass id no active student has goes to the second table, the turnstile's alerts.
         /// </summary>
         public DataPackHlp Coletar(Pedido P)
         {
             IEnumerable<string> Coletados = P.Corpo.Element(Program.Ns + "AlunoGympassListColetado")?.Elements().Select(E => E.Value) ?? new string[0];
-            DataTable Tabela = new DataTable("Table");
+            DataSet Pacote = new DataSet();
+            DataTable Tabela = Pacote.Tables.Add("Table");
             foreach (string Coluna in new[] { "aluno_cod", "aluno_nome", "aluno_codigo_acesso", "biometria_1", "biometria_2", "aluno_foto", "aluno_foto_ok" })
             {
                 Tabela.Columns.Add(Coluna, typeof(string));
             }
+            DataTable Alertas = Pacote.Tables.Add("Table1");
+            Alertas.Columns.Add("log", typeof(string));
 
             lock (Trava)
             {
                 foreach (string GympassId in CheckIns(P.Chave("Key2")).Except(Coletados))
                 {
-                    DataRow Linha = Tabela.Rows.Add(GympassId);
                     DataTable Aluno = new AlunoPst
                     {
                         Filters = new List<BaseMdl.Filter>
@@ -55,16 +58,16 @@ namespace GatewayWsv
                             new BaseMdl.Filter("[gympass_id]", BaseMdl.FilterModeEnm.EQUAL_TO, GympassId),
                         }
                     }.Pesquisar();
-                    if (Aluno != null && Aluno.Rows.Count > 0)
+                    if (Aluno == null || Aluno.Rows.Count == 0)
                     {
-                        Linha["aluno_nome"] = Aluno.Rows[0]["nome"];
-                        Linha["aluno_codigo_acesso"] = Aluno.Rows[0]["codigo_acesso"];
-                        Linha["biometria_1"] = Aluno.Rows[0]["biometria_1"];
-                        Linha["biometria_2"] = Aluno.Rows[0]["biometria_2"];
+                        Alertas.Rows.Add("GYMPASS: check-in de " + GympassId + " sem aluno ativo com este Gympass ID.");
+                        continue;
                     }
+                    DataRow Linha = Aluno.Rows[0];
+                    Tabela.Rows.Add(GympassId, Linha["nome"], Linha["codigo_acesso"], Linha["biometria_1"], Linha["biometria_2"]);
                 }
             }
-            return new DataPackHlp().SetData(Tabela);
+            return new DataPackHlp().SetData(Pacote);
         }
 
         public DataPackHlp Validar(Pedido P)
