@@ -1200,7 +1200,8 @@ CREATE TABLE [tbl_operadora_cartao_config] (
 -- Service invoices (NFS-e): a company's issuing configuration and its parameters, the invoices
 -- of movements and the batches they are sent in. nome, aliquota_iss and use_priori are the
 -- provider (CIM) as the NFS-e screen lists it (GatewayWsv NFSeConfigPesquisar): its name, its ISS
--- rate and its order among the company's providers.
+-- rate and its order among the company's providers; padrao how the unit's NFS-e job sends its RPS
+-- (NFSeHlp.NFSePadraoEnm: 1 the ABRASF web service of Recife, 2 the NFSeX component).
 CREATE TABLE [tbl_movimento_nfse_config] (
   [id] INT AUTO_INCREMENT PRIMARY KEY,
   [status] VARCHAR(2) NOT NULL DEFAULT 'AT',
@@ -1215,7 +1216,8 @@ CREATE TABLE [tbl_movimento_nfse_config] (
   [cert_digit_senha] VARCHAR(255) NULL,
   [limite_rps_lote] INT NULL,
   [ultimo_lotenum] INT NULL,
-  [ultimo_rpsnum] INT NULL
+  [ultimo_rpsnum] INT NULL,
+  [padrao] INT NULL
 );
 
 CREATE TABLE [tbl_movimento_nfse_config_params] (
@@ -1284,8 +1286,19 @@ SELECT V.[nome], V.[valor], 1 FROM (
  WHERE NOT EXISTS (SELECT 1 FROM [administracao].[tbl_parametro] AS P WHERE P.[nome] = V.[nome]);
 INSERT INTO [tbl_bandeira_cartao] ([nome]) VALUES ('Visa'), ('Mastercard'), ('Elo'), ('American Express'), ('Hipercard');
 -- The seed unit's NFS-e provider, so that its NFS-e screen has one to issue with.
-INSERT INTO [tbl_movimento_nfse_config] ([empresa_grupo_id], [empresa_id], [nome], [aliquota_iss], [use_priori], [limite_rps_lote], [ultimo_lotenum], [ultimo_rpsnum])
-VALUES (1, 1, 'Academia Modelo', 5, 1, 50, 0, 0);
+-- It sends through the web service (padrao 1) with the parameters of its RPS (test data).
+INSERT INTO [tbl_movimento_nfse_config] ([empresa_grupo_id], [empresa_id], [nome], [aliquota_iss], [use_priori], [limite_rps_lote], [ultimo_lotenum], [ultimo_rpsnum], [padrao])
+VALUES (1, 1, 'Academia Modelo', 5, 1, 50, 0, 0, 1);
+INSERT INTO [tbl_movimento_nfse_config_params] ([nfse_config_id], [param_nome], [param_valor])
+SELECT LAST_INSERT_ID(), V.[nome], V.[valor] FROM (
+  SELECT '{URL_WEBSERVICE_NFSE}' AS [nome], 'http://127.0.0.1/nfse_v01' AS [valor] UNION ALL SELECT '{PRESTADOR_CNPJ}', '11222333000181' UNION ALL
+  SELECT '{PRESTADOR_INSC_MUNICIPAL}', '1234567' UNION ALL SELECT '{CODIGO_MUNICIPIO}', '2611606' UNION ALL SELECT '{RPSTIPO}', '1' UNION ALL
+  SELECT '{NATUREZA_OPERACAO}', '1' UNION ALL SELECT '{OPTANTE_SIMPLES_NACIONAL}', '2' UNION ALL SELECT '{INCENTIVADOR_CULTURAL}', '2' UNION ALL
+  SELECT '{STATUS}', '1' UNION ALL SELECT '{ITEM_LISTA_SERVICO}', '6.04' UNION ALL SELECT '{CODIGO_TRIBUTACAO_MUNICIPIO}', '604' UNION ALL
+  SELECT '{ALIQUOTA}', '0.05' UNION ALL SELECT '{VALOR_DEDUCOES}', '0.00' UNION ALL SELECT '{VALOR_PIS}', '0.00' UNION ALL
+  SELECT '{VALOR_COFINS}', '0.00' UNION ALL SELECT '{VALOR_INSS}', '0.00' UNION ALL SELECT '{VALOR_IR}', '0.00' UNION ALL
+  SELECT '{VALOR_CSLL}', '0.00' UNION ALL SELECT '{VALOR_ISS_RETIDO}', '2' UNION ALL SELECT '{VALOR_ISS}', '0.00'
+) AS V;
 
 -- With what the student's collection screens read: prefixo, the contract's status, the unit the
 -- movement is related to (relacao_empresa_id: its contract's, else its own) and use_boleto (the
@@ -1879,12 +1892,16 @@ BEGIN
      AND ([empresa_grupo_id] IS NULL OR [empresa_grupo_id] = p_empresa_grupo_id) ORDER BY [endividamento], [codigo];
 END//
 
--- NFS-e: the configurations of a group / company / id (0 or NULL does not filter) and their parameters.
+-- NFS-e: the configurations of a group / company / id (0 or NULL does not filter), with the
+-- company's address the NFS-e job falls back on (the company record keeps the street only), and their parameters.
 CREATE PROCEDURE [stp_movimento_nfse_config_pesquisar](IN p_empresa_grupo_id INT, IN p_empresa_id INT, IN p_nfse_config_id INT)
 BEGIN
-  SELECT * FROM [tbl_movimento_nfse_config]
-   WHERE [status] = 'AT' AND (IFNULL(p_empresa_grupo_id, 0) = 0 OR [empresa_grupo_id] = p_empresa_grupo_id)
-     AND (IFNULL(p_empresa_id, 0) = 0 OR [empresa_id] = p_empresa_id) AND (IFNULL(p_nfse_config_id, 0) = 0 OR [id] = p_nfse_config_id);
+  SELECT C.*, E.[endereco] AS [empresa_endereco], CAST(NULL AS CHAR) AS [empresa_bairro], CAST(NULL AS CHAR) AS [empresa_municipio],
+         CAST(NULL AS CHAR) AS [empresa_uf], CAST(NULL AS CHAR) AS [empresa_cep]
+    FROM [tbl_movimento_nfse_config] AS C
+    LEFT JOIN [administracao].[tbl_empresa] AS E ON E.[id] = C.[empresa_id]
+   WHERE C.[status] = 'AT' AND (IFNULL(p_empresa_grupo_id, 0) = 0 OR C.[empresa_grupo_id] = p_empresa_grupo_id)
+     AND (IFNULL(p_empresa_id, 0) = 0 OR C.[empresa_id] = p_empresa_id) AND (IFNULL(p_nfse_config_id, 0) = 0 OR C.[id] = p_nfse_config_id);
 END//
 
 CREATE PROCEDURE [stp_movimento_nfse_config_params_pesquisar](IN p_nfse_config_id INT, IN p_aliquota_iss DOUBLE)
@@ -1912,19 +1929,34 @@ BEGIN
          [nfse_serie] = p_nfse_serie, [nfse_situacao] = p_nfse_situacao, [chave_cancel] = p_chave_cancel, [nfse_tipo] = p_nfse_tipo,
          [nfse_motivo] = p_nfse_motivo, [nfse_xml_impressao] = p_nfse_xml_impressao, [rps_num] = p_rps_num, [nfse_lote_id] = p_nfse_lote_id
    WHERE [id] = p_id;
+  -- The RPS number taken counts as the provider's last, so that the next RPS takes a new one.
+  UPDATE [tbl_movimento_nfse_config] SET [ultimo_rpsnum] = GREATEST(IFNULL([ultimo_rpsnum], 0), IFNULL(p_rps_num, 0))
+   WHERE [id] = (SELECT [nfse_config_id] FROM [tbl_movimento_nfse] WHERE [id] = p_id);
 END//
 
--- The number of invoices still waiting to be sent.
+-- The number of invoices the NFS-e job has to send (EM) or cancel (CN) and of batches awaiting the city (AG).
 CREATE PROCEDURE [stp_movimento_nfse_verificar]()
 BEGIN
-  SELECT COUNT(*) FROM [tbl_movimento_nfse] WHERE [status] = 'PD';
+  SELECT (SELECT COUNT(*) FROM [tbl_movimento_nfse] WHERE [status] IN ('EM', 'CN')) + (SELECT COUNT(*) FROM [tbl_movimento_nfse_lote] WHERE [status] = 'AG');
 END//
 
+-- The invoices of a status with what the NFS-e job sends of them: the unit, the taker (the
+-- student), the plan, the due date and the batch.
 CREATE PROCEDURE [stp_movimento_nfse_processar](IN p_nfse_status_real VARCHAR(2))
 BEGIN
-  SELECT N.*, M.[valor], M.[empresa_id], M.[aluno_id], M.[data_movimento]
+  SELECT N.*, N.[id] AS [nfse_id], N.[status] AS [nfse_status], N.[data_rps] AS [nfse_data_rps], N.[data_emissao] AS [nfse_data_emissao],
+         N.[data_cancel] AS [nfse_data_cancel], N.[observacao] AS [nfse_observacao], N.[observacao] AS [nfse_resumo], N.[chave_cancel] AS [nfse_chave_cancel],
+         N.[rps_num] AS [nfse_rps_num], L.[protocolo] AS [nfse_lote_protocolo], L.[numero] AS [nfse_lote_numero],
+         M.[valor], M.[empresa_id], M.[aluno_id], M.[data_movimento], M.[parcela_vencimento], E.[nome] AS [empresa_nome], E.[empresa_grupo_id],
+         A.[nome] AS [aluno_nfse_nome], A.[cpf] AS [aluno_nfse_cpf], A.[endereco] AS [aluno_nfse_endereco], A.[bairro] AS [aluno_nfse_bairro],
+         A.[municipio] AS [aluno_nfse_municipio], A.[uf] AS [aluno_nfse_uf], A.[cep] AS [aluno_nfse_cep], P.[descricao] AS [plano_descricao]
     FROM [tbl_movimento_nfse] AS N
     LEFT JOIN [tbl_movimento] AS M ON M.[id] = N.[movimento_id]
+    LEFT JOIN [administracao].[tbl_empresa] AS E ON E.[id] = M.[empresa_id]
+    LEFT JOIN [fitness].[tbl_aluno] AS A ON A.[id] = M.[aluno_id]
+    LEFT JOIN [comercial].[tbl_contrato] AS C ON C.[id] = M.[contrato_id]
+    LEFT JOIN [comercial].[tbl_plano] AS P ON P.[id] = C.[plano_id]
+    LEFT JOIN [tbl_movimento_nfse_lote] AS L ON L.[id] = N.[nfse_lote_id]
    WHERE N.[status] = p_nfse_status_real
    ORDER BY N.[id];
 END//

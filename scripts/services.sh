@@ -49,6 +49,8 @@ load_db() {
   sum=$(cat db/load.sh db/*.sql 2>/dev/null | sha1sum | cut -d' ' -f1)
   [ -z "${GESTOR_DB_RELOAD:-}" ] && [ -f "$marker" ] && [ "$(cat "$marker")" = "$sum" ] && return 0
   bash db/load.sh "${DB[@]}"
+  # The NFS-e stand-ins' test notes (stubs/NFSeX/Prefeitura.cs) go with the data they were issued for.
+  rm -rf /tmp/gestor-nfse
   echo "$sum" >"$marker"
 }
 

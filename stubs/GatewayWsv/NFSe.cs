@@ -2,11 +2,13 @@
 // (BaseNFSeFrm through 008's and 003's NFSeFrm). The unit (AuthWsv Key2, its code) sees its
 // group's providers (financeiro.tbl_movimento_nfse_config), its students' receipts with the last
 // RPS of each (financeiro.tbl_movimento_nfse) and their summary, all in MariaDB. Issuing reserves
-// the RPS number and sends the RPS to the city's NFS-e service, which can't be reached from here:
-// it refuses each RPS, as the NFSeX stand-in does, and the refusal is recorded against that RPS
-// (back to PD, situation ERRO, the reason in its observation) as the unit's NFS-e job records one.
-// A cancellation is refused the same way (the note stays AT); resetting puts EM back to PD and CN
-// back to AT.
+// the RPS number and takes the RPS to send (EM, the screen's answer) unless it lacks what a note
+// needs (the taker's name or document, a value above zero): that one is refused, back to PD,
+// situation ERRO, the reason in its observation. Then it sends them to the city's NFS-e service,
+// here its test environment (stubs/NFSeX/Prefeitura.cs): each gets a note, the provider's next
+// number and its verification code, recorded as the unit's NFS-e job records one (AT, AUTORIZADA).
+// Cancelling takes the issued notes to cancel (CN) and cancels them with the city (CA, CANCELADA);
+// one the city refuses stays AT with the reason. Resetting puts EM back to PD and CN back to AT.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -17,6 +19,7 @@ using System.Xml;
 using System.Xml.Linq;
 
 using Briviza.Gestor.Library.Core.Classes.Helpers;
+using Gestor.Stubs.NFSe;
 using Gestor.Stubs.SqlServer;
 using MySqlConnector;
 
@@ -24,7 +27,6 @@ namespace GatewayWsv
 {
     public class NFSe
     {
-        private const string RECUSA_PREFEITURA = "Serviço de NFS-e da prefeitura indisponível neste ambiente; RPS não processado.";
         private static readonly XNamespace Xsi = "http://www.w3.org/2001/XMLSchema-instance";
 
         // The students' receipts with their last RPS, under the column names the screen shows and filters on.
@@ -100,12 +102,15 @@ namespace GatewayWsv
                             "@inicio", XmlConvert.ToDateTime(P.Texto("DtInicio"), XmlDateTimeSerializationMode.Unspecified).Date,
                             "@final", XmlConvert.ToDateTime(P.Texto("DtFinal"), XmlDateTimeSerializationMode.Unspecified).Date));
                     case "NFSeGerar":
-                        return Gerar(Cn, Grupo, P);
+                        DataPackHlp Emissao = Gerar(Cn, Grupo, P);
+                        Enviar(Cn, Grupo, Linhas(P));
+                        return Emissao;
                     case "NFSeRedefinir":
                         return Alterar(Cn, Grupo, P, "N.[status] IN ('EM', 'CN')", "IF(N.[status] = 'EM', 'PD', 'AT')", "N.[observacao]", null);
                     case "NFSeCancelar":
-                        return Alterar(Cn, Grupo, P, "N.[status] = 'AT'", "N.[status]",
-                            "CONCAT(IFNULL(CONCAT(N.[observacao], '; '), ''), @motivo)", "Cancelamento recusado: " + RECUSA_PREFEITURA);
+                        DataPackHlp Cancelamento = Alterar(Cn, Grupo, P, "N.[status] = 'AT'", "'CN'", "N.[observacao]", null);
+                        Enviar(Cn, Grupo, Linhas(P));
+                        return Cancelamento;
                 }
                 throw new InvalidOperationException("Operação não disponível neste serviço: " + Op);
             }
@@ -114,7 +119,8 @@ namespace GatewayWsv
         /// <summary>
         /// Issues the RPS of the receipts sent that are pending (PD) or cancelled (CA): each takes
         /// the provider's next RPS number (a refused one keeps its own), its date by the mode
-        /// (0 the date given, 1 the due date, 2 the compensation date), and is refused by the city.
+        /// (0 the date given, 1 the due date, 2 the compensation date), and is taken to send (EM),
+        /// or refused with the reason when it lacks the taker's name or document or a value.
         /// </summary>
         private DataPackHlp Gerar(MySqlConnection Cn, object Grupo, Pedido P)
         {
@@ -136,7 +142,7 @@ namespace GatewayWsv
 
                 foreach (int Id in Ids)
                 {
-                    MySqlCommand Ler = Comando(Cn, "SELECT A.[nfse_status], A.[nfse_rps_num], A.[parcela_vencimento], A.[parcela_compensacao], N.[id] FROM (" + MOVIMENTOS +
+                    MySqlCommand Ler = Comando(Cn, "SELECT A.[nfse_status], A.[nfse_rps_num], A.[parcela_vencimento], A.[parcela_compensacao], N.[id], A.[aluno_nome], A.[aluno_cpf], A.[valor] FROM (" + MOVIMENTOS +
                         ") AS A LEFT JOIN [financeiro].[tbl_movimento_nfse] AS N ON N.[id] = (SELECT MAX(X.[id]) FROM [financeiro].[tbl_movimento_nfse] AS X WHERE X.[movimento_id] = A.[id]) AND N.[status] = 'PD'" +
                         " WHERE A.[id] = @id AND A.[empresa_grupo_id] = @grupo", "@id", Id, "@grupo", Grupo);
                     Ler.Transaction = Tr;
@@ -148,12 +154,12 @@ namespace GatewayWsv
                     object Data = ModoRps == 1 ? Row["parcela_vencimento"] : ModoRps == 2 ? Row["parcela_compensacao"] : DataRps;
                     int Rps = Row[4] != DBNull.Value && Row["nfse_rps_num"] != DBNull.Value ? Convert.ToInt32(Row["nfse_rps_num"]) : ++RpsNum;
 
-                    // The city's service refuses the RPS: it stays pending with the reason.
+                    string Motivo = Prefeitura.Criticar(Convert.ToString(Row["aluno_nome"]), Convert.ToString(Row["aluno_cpf"]), Convert.ToDecimal(Row["valor"]).ToString(CultureInfo.InvariantCulture));
                     MySqlCommand Gravar = Comando(Cn, Row[4] == DBNull.Value
-                        ? "INSERT INTO [financeiro].[tbl_movimento_nfse] ([status], [auditoria], [nfse_config_id], [movimento_id], [operador_id], [data_rps], [rps_num], [nfse_situacao], [observacao]) VALUES ('PD', @auditoria, @config, @movimento, @operador, @data, @rps, 'ERRO', @motivo)"
-                        : "UPDATE [financeiro].[tbl_movimento_nfse] SET [auditoria] = @auditoria, [nfse_config_id] = @config, [operador_id] = @operador, [data_rps] = @data, [rps_num] = @rps, [nfse_situacao] = 'ERRO', [observacao] = @motivo WHERE [id] = @nfse",
-                        "@auditoria", P.Texto("Auditoria"), "@config", PrestadorId, "@movimento", Id, "@operador", OperadorId, "@data", Data == DBNull.Value ? DataRps : Data,
-                        "@rps", Rps, "@motivo", "RPS " + Rps + ": " + RECUSA_PREFEITURA, "@nfse", Row[4]);
+                        ? "INSERT INTO [financeiro].[tbl_movimento_nfse] ([status], [auditoria], [nfse_config_id], [movimento_id], [operador_id], [data_rps], [rps_num], [nfse_situacao], [observacao]) VALUES (@status, @auditoria, @config, @movimento, @operador, @data, @rps, @situacao, @motivo)"
+                        : "UPDATE [financeiro].[tbl_movimento_nfse] SET [status] = @status, [auditoria] = @auditoria, [nfse_config_id] = @config, [operador_id] = @operador, [data_rps] = @data, [rps_num] = @rps, [nfse_situacao] = @situacao, [observacao] = @motivo WHERE [id] = @nfse",
+                        "@status", Motivo == null ? "EM" : "PD", "@auditoria", P.Texto("Auditoria"), "@config", PrestadorId, "@movimento", Id, "@operador", OperadorId, "@data", Data == DBNull.Value ? DataRps : Data,
+                        "@rps", Rps, "@situacao", Motivo == null ? null : "ERRO", "@motivo", "RPS " + Rps + (Motivo == null ? "" : ": " + Motivo), "@nfse", Row[4]);
                     Gravar.Transaction = Tr;
                     Gravar.ExecuteNonQuery();
                 }
@@ -165,6 +171,48 @@ namespace GatewayWsv
                 Tr.Commit();
             }
             return Situacao(Cn, Grupo, Ids);
+        }
+
+        /// <summary>
+        /// Sends the last RPS of the receipts that is to send (EM) or to cancel (CN) to the city's
+        /// service and records its answer: the note issued (AT) or cancelled (CA), or the refusal.
+        /// </summary>
+        private void Enviar(MySqlConnection Cn, object Grupo, List<int> Ids)
+        {
+            foreach (int Id in Ids)
+            {
+                DataTable Rps = new DataTable();
+                using (MySqlDataReader Leitor = Comando(Cn, "SELECT N.[id], N.[status], N.[rps_num], N.[nfse_num], A.[empresa_id], A.[aluno_nome], A.[aluno_cpf], A.[valor]," +
+                    " IFNULL((SELECT MIN(C.[param_valor]) FROM [financeiro].[tbl_movimento_nfse_config_params] AS C WHERE C.[nfse_config_id] = N.[nfse_config_id] AND C.[param_nome] = '{PRESTADOR_CNPJ}'), CONCAT('CIM', N.[nfse_config_id])) AS [cnpj]," +
+                    " IFNULL((SELECT MIN(C.[param_valor]) FROM [financeiro].[tbl_movimento_nfse_config_params] AS C WHERE C.[nfse_config_id] = N.[nfse_config_id] AND C.[param_nome] = '{PRESTADOR_INSC_MUNICIPAL}'), '') AS [im]" +
+                    " FROM (" + MOVIMENTOS + ") AS A INNER JOIN [financeiro].[tbl_movimento_nfse] AS N ON N.[id] = (SELECT MAX(X.[id]) FROM [financeiro].[tbl_movimento_nfse] AS X WHERE X.[movimento_id] = A.[id])" +
+                    " WHERE A.[id] = @id AND A.[empresa_grupo_id] = @grupo AND N.[status] IN ('EM', 'CN')", "@id", Id, "@grupo", Grupo).ExecuteReader()) { Rps.Load(Leitor); }
+                if (Rps.Rows.Count == 0) continue;
+
+                DataRow Row = Rps.Rows[0];
+                bool Emitir = Convert.ToString(Row["status"]) == "EM";
+                string Cnpj = Convert.ToString(Row["cnpj"]), Im = Convert.ToString(Row["im"]), Serie = Convert.ToString(Row["empresa_id"]), RpsNum = Convert.ToString(Row["rps_num"]);
+                string Texto, Obs;
+                Nota N = new Nota();
+                try
+                {
+                    N = Emitir
+                        ? Prefeitura.Emitir(Cnpj, Im, Serie, RpsNum, Convert.ToString(Row["aluno_nome"]), Convert.ToString(Row["aluno_cpf"]), Convert.ToDecimal(Row["valor"]).ToString(CultureInfo.InvariantCulture))
+                        : Prefeitura.Cancelar(Cnpj, Im, Convert.ToString(Row["nfse_num"]));
+                    Texto = Emitir
+                        ? "UPDATE [financeiro].[tbl_movimento_nfse] SET [status] = 'AT', [data_emissao] = NOW(), [nfse_num] = @num, [nfse_codverif] = @cod, [nfse_serie] = @serie, [nfse_situacao] = 'AUTORIZADA', [observacao] = @obs WHERE [id] = @id"
+                        : "UPDATE [financeiro].[tbl_movimento_nfse] SET [status] = 'CA', [data_cancel] = NOW(), [chave_cancel] = @num, [nfse_situacao] = 'CANCELADA', [observacao] = CONCAT(IFNULL(CONCAT([observacao], '; '), ''), @obs) WHERE [id] = @id";
+                    Obs = Emitir ? "RPS: " + RpsNum + "; NUM: " + N.Numero + "; COD: " + N.Codigo : "CHAVE CANCEL: " + N.Numero;
+                }
+                catch (ArgumentException Ex)
+                {
+                    Texto = Emitir
+                        ? "UPDATE [financeiro].[tbl_movimento_nfse] SET [status] = 'PD', [nfse_situacao] = 'ERRO', [observacao] = @obs WHERE [id] = @id"
+                        : "UPDATE [financeiro].[tbl_movimento_nfse] SET [status] = 'AT', [observacao] = CONCAT(IFNULL(CONCAT([observacao], '; '), ''), @obs) WHERE [id] = @id";
+                    Obs = (Emitir ? "RPS " + RpsNum + ": " : "Cancelamento recusado: ") + Ex.Message;
+                }
+                Comando(Cn, Texto, "@num", N.Numero, "@cod", N.Codigo, "@serie", Serie, "@obs", Obs, "@id", Row["id"]).ExecuteNonQuery();
+            }
         }
 
         /// <summary>

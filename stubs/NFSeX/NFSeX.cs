@@ -1,12 +1,15 @@
-// Stand-in for the NFSeX COM component (spdNFSeX) that NFSeHlp's tx2 path drives. The city hall
-// services it talks to cannot be reached from here: Enviar reads the tx2 file it is given and
-// answers each RPS in it as rejected; Consultar and CancelarNota answer one rejected item. The PDF
-// export of the printed note is not rebuilt. NFSeHlp creates this class only where the COM class
-// is not registered. Only the members NFSeHlp calls are present.
+// Stand-in for the NFSeX COM component (spdNFSeX) that NFSeHlp's tx2 path drives, answering as the
+// city's test environment does (Prefeitura.cs: test notes of its own, nothing sent anywhere): Enviar
+// reads the tx2 file it is given and issues each RPS in it (or refuses it with the reason);
+// Consultar answers an RPS's note and CancelarNota (the key is the note number) cancels one, for the
+// provider in CNPJ and InscricaoMunicipal. The PDF export of the printed note is not rebuilt.
+// NFSeHlp creates this class only where the COM class is not registered. Only the members NFSeHlp
+// calls are present.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Security.Cryptography.X509Certificates;
+using Gestor.Stubs.NFSe;
 
 namespace NFSeX
 {
@@ -72,8 +75,6 @@ namespace NFSeX
 
     public class spdNFSeXClass : spdNFSeX
     {
-        const string SEM_SERVICO = "Serviço de NFS-e da prefeitura indisponível neste ambiente; RPS não processado.";
-
         public Ambiente Ambiente { get; set; }
         public string Arquivos { get; set; }
         public string CNPJ { get; set; }
@@ -101,40 +102,65 @@ namespace NFSeX
         public void Enviar(string Tx2Arquivo)
         {
             RetornoWS = new spdNFSeRet();
-            spdNFSeRetItem Item = null;
+            Dictionary<string, string> Rps = null;
             foreach (string Linha in File.ReadAllLines(Tx2Arquivo))
             {
                 string Texto = Linha.Trim();
+                int Igual = Texto.IndexOf('=');
                 if (Texto.Equals("INCLUIRRPS", StringComparison.OrdinalIgnoreCase))
+                    Rps = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                else if (Rps != null && Texto.Equals("SALVARRPS", StringComparison.OrdinalIgnoreCase))
                 {
-                    Item = Rejeitado();
-                    RetornoWS.Add(Item);
+                    RetornoWS.Add(Emitir(Rps));
+                    Rps = null;
                 }
-                else if (Item != null && Texto.StartsWith("NumeroRps=", StringComparison.OrdinalIgnoreCase))
-                    Item.NumeroRps = Texto.Substring(10);
-                else if (Item != null && Texto.StartsWith("SerieRps=", StringComparison.OrdinalIgnoreCase))
-                    Item.SerieRps = Texto.Substring(9);
-                else if (Item != null && Texto.StartsWith("TipoRps=", StringComparison.OrdinalIgnoreCase))
-                    Item.Tipo = Texto.Substring(8);
+                else if (Rps != null && Igual > 0)
+                    Rps[Texto.Substring(0, Igual)] = Texto.Substring(Igual + 1);
             }
+        }
+
+        spdNFSeRetItem Emitir(Dictionary<string, string> Rps)
+        {
+            Func<string, string> Campo = Nome => Rps.TryGetValue(Nome, out string Valor) ? Valor : "";
+            var Item = Retorno(Campo("SerieRps"), Campo("NumeroRps"), Campo("TipoRps"));
+            try
+            {
+                Preencher(Item, Prefeitura.Emitir(CNPJ, InscricaoMunicipal, Item.SerieRps, Item.NumeroRps, Campo("RazaoSocialTomador"), Campo("CpfCnpjTomador"), Campo("ValorServicos")));
+            }
+            catch (ArgumentException Ex)
+            {
+                Item.Status = "ERRO";
+                Item.Motivo = Ex.Message;
+            }
+            return Item;
         }
 
         public void Consultar(string NumeroNFSe, string NumeroRps, string SerieRps, string TipoRps, string Protocolo)
         {
             RetornoWS = new spdNFSeRet();
-            var Item = Rejeitado();
-            Item.NumeroNFSe = NumeroNFSe;
-            Item.NumeroRps = NumeroRps;
-            Item.SerieRps = SerieRps;
-            Item.Tipo = TipoRps;
+            var Item = Retorno(SerieRps, NumeroRps, TipoRps);
             Item.Protocolo = Protocolo;
+            Nota N = Prefeitura.Consultar(CNPJ, InscricaoMunicipal, SerieRps, NumeroRps);
+            if (N != null) Preencher(Item, N);
+            else { Item.Status = "ERRO"; Item.Motivo = "RPS " + NumeroRps + " não encontrado para o prestador."; }
             RetornoWS.Add(Item);
         }
 
         public void CancelarNota(string ChaveCancelamento)
         {
             RetornoWS = new spdNFSeRet();
-            var Item = Rejeitado();
+            var Item = Retorno("", "", "");
+            try
+            {
+                Nota N = Prefeitura.Cancelar(CNPJ, InscricaoMunicipal, ChaveCancelamento);
+                Preencher(Item, N);
+                Item.DataCancelamento = DateTime.Now.ToString("s");
+            }
+            catch (ArgumentException Ex)
+            {
+                Item.Status = "ERRO";
+                Item.Motivo = Ex.Message;
+            }
             Item.ChaveCancelamento = ChaveCancelamento;
             RetornoWS.Add(Item);
         }
@@ -148,9 +174,22 @@ namespace NFSeX
         {
         }
 
-        spdNFSeRetItem Rejeitado()
+        spdNFSeRetItem Retorno(string Serie, string Numero, string Tipo)
         {
-            return new spdNFSeRetItem { Status = "ERRO", CNPJ = CNPJ, InscricaoMunicipal = InscricaoMunicipal, Motivo = SEM_SERVICO };
+            return new spdNFSeRetItem { CNPJ = CNPJ, InscricaoMunicipal = InscricaoMunicipal, SerieRps = Serie, NumeroRps = Numero, Tipo = Tipo };
+        }
+
+        static void Preencher(spdNFSeRetItem Item, Nota N)
+        {
+            Item.Status = "SUCESSO";
+            Item.SerieRps = N.Serie;
+            Item.NumeroRps = N.Rps;
+            Item.NumeroNFSe = N.Numero;
+            Item.CodVerificacao = N.Codigo;
+            Item.ChaveCancelamento = N.Numero;
+            Item.Situacao = N.Situacao;
+            Item.DataEmissaoNFSe = Item.DataAutorizacao = DateTime.Now.ToString("s");
+            Item.Motivo = N.Situacao == "CANCELADA" ? "CANCELAMENTO" : "EMISSAO NORMAL";
         }
     }
 }

@@ -521,5 +521,58 @@ namespace Gestor.Tests.Financeiro
                 Assert.All(((DataTable)Tela.DataGrid.DataSource).Rows.Cast<DataRow>(), Row => Assert.Equal("PD", Row["nfse_status"]));
             }
         }
+
+        /// <summary>
+        /// Emitir issues the selected receipts through the web service: each gets its own note
+        /// number and code and is listed as issued (AT), the one whose student has no CPF is
+        /// refused with the reason; Cancelar cancels an issued note (CA).
+        /// </summary>
+        [Fact]
+        public void NFSeScreenIssuesAndCancelsNotes()
+        {
+            Sessao();
+            string Nome = Marca("ALUNO NFSE");
+            Func<string, object> Id = Comando => SqlHlp.Instance.ExecuteScalar(Comando + "; SELECT SCOPE_IDENTITY()");
+            object ComCpf = Id("INSERT INTO [fitness].[tbl_aluno] ([empresa_id], [codigo], [nome], [cpf]) VALUES (1, 'NF" + DateTime.Now.Ticks % 100000000 + "', '" + Nome + "', '12345678909')");
+            object SemCpf = Id("INSERT INTO [fitness].[tbl_aluno] ([empresa_id], [codigo], [nome]) VALUES (1, 'NS" + DateTime.Now.Ticks % 100000000 + "', '" + Nome + "')");
+            foreach (object Aluno in new[] { ComCpf, ComCpf, SemCpf })
+                Id("INSERT INTO [financeiro].[tbl_movimento] ([empresa_id], [aluno_id], [especie_id], [operacao_id], [data_movimento], [valor], [parcela_vencimento]) VALUES (1, " + Aluno + ", 8, 1, GETDATE(), 120, CURDATE())");
+
+            using (Caixas Caixas = new Caixas())
+            using (System.Windows.Forms.Timer Parametros = new System.Windows.Forms.Timer { Interval = 50 })
+            using (NFSe Tela = new NFSe())
+            {
+                // The issue's parameters (mode, date, provider) are applied as they open.
+                Parametros.Tick += (s, e) => { foreach (BaseNFSeParamFrm Param in Application.OpenForms.OfType<BaseNFSeParamFrm>().Where(F => F.Visible).ToList()) Param.Controls.Find("mnuJanela", true).OfType<MenuStrip>().First().Items["mnuAplicar"].PerformClick(); };
+                Parametros.Start();
+                Abrir(Tela);
+                Campo<TextBox>(Tela, "txtNome").Text = Nome;
+                // Runs the menu's action on the first count rows listed in the situation (0 PD, 3 AT),
+                // confirming it, and gives the answer and the notes then listed as issued.
+                Func<int, string, int, List<DataRow>> Acao = (Situacao, Menu, Quantas) =>
+                {
+                    Campo<ComboBox>(Tela, "cmbSituacaoNota").SelectedIndex = Situacao;
+                    Tela.Buscar();
+                    Tela.DataGrid.ClearSelection();
+                    foreach (DataGridViewRow Row in Tela.DataGrid.Rows.Cast<DataGridViewRow>().Take(Quantas)) Row.Selected = true;
+                    Caixas.Textos.Clear();
+                    Campo<MenuStrip>(Tela, "mnuJanela").Items[Menu].PerformClick();
+                    for (Stopwatch Tempo = Stopwatch.StartNew(); Caixas.Textos.Count < 2 && Tempo.Elapsed.TotalSeconds < 30; Thread.Sleep(10)) Application.DoEvents();
+                    Campo<ComboBox>(Tela, "cmbSituacaoNota").SelectedIndex = 3;
+                    Tela.Buscar();
+                    return ((DataTable)Tela.DataGrid.DataSource).Rows.Cast<DataRow>().ToList();
+                };
+
+                List<DataRow> Emitidas = Acao(0, "mnuGerarNota", 3);
+                Assert.Contains("Algumas parcelas tiveram críticas", Caixas.Textos.Last());
+                Assert.Equal(2, Emitidas.Select(Row => Convert.ToString(Row["nfse_num"])).Distinct().Count());
+                Assert.All(Emitidas, Row => Assert.Matches(@"^RPS: \d+; NUM: " + Row["nfse_num"] + "; COD: " + Row["nfse_codverif"] + "$", Convert.ToString(Row["nfse_resumo"])));
+                Assert.Matches(@"^RPS \d+: CPF/CNPJ do tomador não informado\.$", Convert.ToString(SqlHlp.Instance.ExecuteScalar("SELECT MAX(N.[observacao]) FROM [financeiro].[tbl_movimento_nfse] AS N INNER JOIN [financeiro].[tbl_movimento] AS M ON M.[id] = N.[movimento_id] WHERE M.[aluno_id] = " + SemCpf + " AND N.[status] = 'PD'")));
+
+                Assert.Single(Acao(3, "mnuCancelarNota", 1));
+                Assert.Contains("Todas as parcelas selecionadas foram enviadas para cancelamento", Caixas.Textos.Last());
+                Assert.Equal(1, Convert.ToInt32(SqlHlp.Instance.ExecuteScalar("SELECT COUNT(*) FROM [financeiro].[tbl_movimento_nfse] AS N INNER JOIN [financeiro].[tbl_movimento] AS M ON M.[id] = N.[movimento_id] WHERE M.[aluno_id] = " + ComCpf + " AND N.[status] = 'CA' AND N.[nfse_situacao] = 'CANCELADA'")));
+            }
+        }
     }
 }

@@ -27,7 +27,8 @@ namespace GatewayWsv.Tests
 
         /// <summary>
         /// The seed unit (code 000001) sees its provider and a student's receipt pending; issuing
-        /// it takes an RPS number, which the city's service refuses, and the refusal stays on it.
+        /// it takes an RPS number, which the city's service refuses for want of the taker's
+        /// document, and the refusal stays on it.
         /// </summary>
         [Fact]
         public void NFSeListsTheUnitsReceiptAndRecordsTheRefusedRps()
@@ -68,7 +69,7 @@ namespace GatewayWsv.Tests
                 new DataPackHlp { DataXML = Selecao.DataXML, SchemaXML = Selecao.SchemaXML }));
             DataRow Emitida = Assert.Single(Emitidas.Rows.Cast<DataRow>());
             Assert.Equal("PD", Emitida["nfse_status"]);
-            Assert.Matches(@"^RPS \d+: Serviço de NFS-e da prefeitura indisponível", Convert.ToString(Emitida["nfse_resumo"]));
+            Assert.Matches(@"^RPS \d+: CPF/CNPJ do tomador não informado\.$", Convert.ToString(Emitida["nfse_resumo"]));
             // The screen writes each column of the answer over its row.
             Assert.All(Emitidas.Columns.Cast<DataColumn>(), Coluna => Assert.Contains(Coluna.ColumnName, Lista.Columns.Cast<DataColumn>().Select(C => C.ColumnName)));
 

@@ -948,7 +948,7 @@ namespace Briviza.Gestor.Library.Gateway
 
 			#region "Dados do certificado e Web service"
 
-			private X509Certificate[] ClientCertificates;
+			private X509Certificate[] ClientCertificates = new X509Certificate[0];
 			#endregion
 
 			public string Titulo { get; private set; }
