@@ -15,11 +15,6 @@ namespace Briviza.Gestor.Library.Gateway.NFSeRecifeService
     [WebServiceBinding(Name = "Nfse_v01Soap", Namespace = "http://tempuri.org/")]
     public class Nfse_v01 : SoapHttpClientProtocol
     {
-        public Nfse_v01()
-        {
-            Url = "http://127.0.0.1/nfse_v01";
-        }
-
         public string GerarNfse(string inputXML)
         {
             return Responder("GerarNfseResposta", inputXML, Envio => Prefeitura.Emitir(Valor(Envio, "Prestador", "Cnpj"), Valor(Envio, "Prestador", "InscricaoMunicipal"),
