@@ -293,19 +293,30 @@ BEGIN
   UPDATE [recepcao].[tbl_acesso] SET [status] = 'EX', [auditoria] = p_auditoria WHERE [id] = p_id;
 END//
 
--- The fingerprints the turnstile loads: the unit's active students and staff, or one person
--- (user_id with its leading type digit, as the turnstile sends it).
+-- The fingerprints and faces the turnstiles and readers load (the columns of IdentifierTemplateHlp, with
+-- aluno_id/funcionario_id): the unit's active students and staff with a fingerprint or a face, or one
+-- person. [id] is the person's id after its type digit (1 student, 2 employee), as the devices send it;
+-- [user_face_id] the latest enrolment (stp_acesso_ultima_biometria_incluir) of a person with a photo.
 CREATE PROCEDURE [stp_acesso_preparar](IN p_empresa_id INT, IN p_user_id INT)
 BEGIN
-  SELECT CAST(CONCAT('1', A.[id]) AS SIGNED) AS [id], A.[nome], A.[id] AS [aluno_id], NULL AS [funcionario_id], A.[biometria_1], A.[biometria_2]
+  SELECT CAST(CONCAT('1', A.[id]) AS SIGNED) AS [id], A.[biometria_1] AS [fir], A.[biometria_2] AS [fir_2], 0 AS [user_type], A.[nome] AS [user_name],
+         Q.[nome_relativo] AS [user_photo], IFNULL(Q.[status] <> 'IN', 0) AS [user_photo_face], A.[codigo_acesso] AS [user_access_code],
+         IF(Q.[id] IS NULL, NULL, (SELECT MAX(U.[id]) FROM [recepcao].[tbl_ultima_biometria] AS U WHERE U.[aluno_id] = A.[id])) AS [user_face_id],
+         IF(A.[data_limite_acesso] < CURDATE(), 0, 1) AS [user_face_release], A.[id] AS [aluno_id], NULL AS [funcionario_id]
     FROM [fitness].[tbl_aluno] AS A
-   WHERE A.[empresa_id] = p_empresa_id AND A.[status] = 'AT' AND A.[biometria_1] IS NOT NULL
+    LEFT JOIN [administracao].[tbl_arquivo] AS Q ON Q.[id] = A.[foto_id]
+   WHERE A.[empresa_id] = p_empresa_id AND A.[status] = 'AT'
      AND (IFNULL(p_user_id, 0) = 0 OR CONCAT('1', A.[id]) = CAST(p_user_id AS CHAR))
+  HAVING IFNULL([fir], '') <> '' OR [user_face_id] IS NOT NULL
   UNION ALL
-  SELECT CAST(CONCAT('1', F.[id]) AS SIGNED), F.[nome], NULL, F.[id], F.[biometria_1], F.[biometria_2]
+  SELECT CAST(CONCAT('2', F.[id]) AS SIGNED), F.[biometria_1], F.[biometria_2], 1, F.[nome], Q.[nome_relativo], IFNULL(Q.[status] <> 'IN', 0), F.[codigo_acesso],
+         IF(Q.[id] IS NULL, NULL, (SELECT MAX(U.[id]) FROM [recepcao].[tbl_ultima_biometria] AS U WHERE U.[funcionario_id] = F.[id])) AS [user_face_id],
+         1, NULL, F.[id]
     FROM [administracao].[tbl_funcionario] AS F
-   WHERE F.[empresa_id] = p_empresa_id AND F.[status] = 'AT' AND F.[biometria_1] IS NOT NULL
-     AND (IFNULL(p_user_id, 0) = 0 OR CONCAT('1', F.[id]) = CAST(p_user_id AS CHAR));
+    LEFT JOIN [administracao].[tbl_arquivo] AS Q ON Q.[id] = F.[foto_id]
+   WHERE F.[empresa_id] = p_empresa_id AND F.[status] = 'AT'
+     AND (IFNULL(p_user_id, 0) = 0 OR CONCAT('2', F.[id]) = CAST(p_user_id AS CHAR))
+  HAVING IFNULL([biometria_1], '') <> '' OR [user_face_id] IS NOT NULL;
 END//
 
 -- The people the manual release (RegistroAcessoEditorFrm) searches, as its grid and filters read them:
@@ -358,14 +369,16 @@ BEGIN
   SELECT LAST_INSERT_ID() AS [id];
 END//
 
+-- The fingerprints enrolled after p_ult_bio_id, newest first (the turnstile keeps the first row's id as the last
+-- one read); an enrolment of a face alone brings none.
 CREATE PROCEDURE [stp_acesso_ultima_biometria_obter](IN p_empresa_id INT, IN p_ult_bio_id INT)
 BEGIN
   SELECT U.[id], IFNULL(A.[nome], F.[nome]) AS [nome], U.[aluno_id], U.[funcionario_id], U.[biometria_1], U.[biometria_2]
     FROM [recepcao].[tbl_ultima_biometria] AS U
     LEFT JOIN [fitness].[tbl_aluno] AS A ON A.[id] = U.[aluno_id]
     LEFT JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = U.[funcionario_id]
-   WHERE U.[empresa_id] = p_empresa_id AND U.[id] > IFNULL(p_ult_bio_id, 0)
-   ORDER BY U.[id];
+   WHERE U.[empresa_id] = p_empresa_id AND U.[id] > IFNULL(p_ult_bio_id, 0) AND CONCAT(IFNULL(U.[biometria_1], ''), IFNULL(U.[biometria_2], '')) <> ''
+   ORDER BY U.[id] DESC;
 END//
 
 -- Bloqueio ---------------------------------------------------------------------------------------

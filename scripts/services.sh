@@ -9,6 +9,8 @@
 #          turnstile stand-in (stubs/Turnstile) on 127.0.0.1:3000, where the seed's INNER_* parameters
 #          point Acesso: a line written to /tmp/gestor-services/catraca.in is typed at the turnstile,
 #          and what Acesso sends it (RELEASE, DENY) is logged in /tmp/gestor-services/catraca.log;
+#          the same stand-in as the face reader (--face) on 127.0.0.1:3001, a line written to
+#          /tmp/gestor-services/facial.in being a recognised face id, its log in facial.log;
 #          and Academia's contract template (src/Templates) in the storage's templates folder.
 #   stop:  the stand-ins and the MariaDB this script started.
 # Idempotent; needs no input. Logs in /tmp/gestor-services/.
@@ -28,7 +30,7 @@ DB=(--socket="$SOCK" -uroot)
 mariadb_up() { mariadb-admin "${DB[@]}" --connect-timeout=2 ping >/dev/null 2>&1; }
 tds_up() { (exec 3<>"/dev/tcp/127.0.0.1/$TDS_PORT") 2>/dev/null; }
 wsv_up() { (exec 3<>"/dev/tcp/127.0.0.1/8085") 2>/dev/null; }
-catraca_up() { (exec 3<>"/dev/tcp/127.0.0.1/3000") 2>/dev/null; }
+catraca_up() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
 
 start_mariadb() {
   mariadb_up && return 0
@@ -74,13 +76,14 @@ start_wsv() {
 }
 
 # Its input is a fifo held open for reading and writing, so each writer's end is no end of input.
+# start_catraca NAME PORT [--face]: the turnstile (catraca, 3000) or the face reader (facial, 3001).
 start_catraca() {
-  catraca_up && return 0
-  [ -p "$RUN/catraca.in" ] || { rm -f "$RUN/catraca.in"; mkfifo "$RUN/catraca.in"; }
-  setsid mono bin/Gestor.Stubs.Turnstile.exe --porta 3000 <>"$RUN/catraca.in" >"$RUN/catraca.log" 2>&1 &
-  echo $! >"$RUN/catraca.pid"
-  for _ in $(seq 60); do catraca_up && return 0; sleep 0.5; done
-  echo "services.sh: the turnstile stand-in did not start (see $RUN/catraca.log)" >&2; exit 1
+  catraca_up "$2" && return 0
+  [ -p "$RUN/$1.in" ] || { rm -f "$RUN/$1.in"; mkfifo "$RUN/$1.in"; }
+  setsid mono bin/Gestor.Stubs.Turnstile.exe --porta "$2" ${3:-} <>"$RUN/$1.in" >"$RUN/$1.log" 2>&1 &
+  echo $! >"$RUN/$1.pid"
+  for _ in $(seq 60); do catraca_up "$2" && return 0; sleep 0.5; done
+  echo "services.sh: the $1 stand-in did not start (see $RUN/$1.log)" >&2; exit 1
 }
 
 case "${1:-}" in
@@ -89,14 +92,15 @@ case "${1:-}" in
     load_db
     start_tds
     start_wsv
-    start_catraca
+    start_catraca catraca 3000
+    start_catraca facial 3001 --face
     bash stubs/Printer/printer.sh
     mono bin/Gestor.Stubs.SqlServer.exe --settings bin/Settings.xml
     mkdir -p "${TMPDIR:-/tmp}/gestor/storage/templates"
     cp -u 003_BrivizaGestorDesktopAcademia/src/Templates/*.docx "${TMPDIR:-/tmp}/gestor/storage/templates/"
     ;;
   stop)
-    for s in tds gatewaywsv catraca; do
+    for s in tds gatewaywsv catraca facial; do
       if [ -f "$RUN/$s.pid" ]; then kill "$(cat "$RUN/$s.pid")" 2>/dev/null || true; rm -f "$RUN/$s.pid"; fi
     done
     if [ -f "$RUN/mariadb.started" ]; then mariadb-admin "${DB[@]}" shutdown 2>/dev/null || true; rm -f "$RUN/mariadb.started"; fi

@@ -753,7 +753,8 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                             TipoPessoa = (AcessoTipoUsuarioEnm)Convert.ToInt32(DataRows[0]["user_type"]);
                         }
                     }
-                    else
+                    // A code that is no face id is the person's code, as without a face reader.
+                    if (IdPessoa == 0)
                     {
                         Table = AcessoBusca.Localizar(Global.Empresa.Id, Digitacao);
                         if (Table != null)

@@ -20,7 +20,7 @@ namespace Gestor.Stubs.Turnstile
     public static class Program
     {
         // A blank 8x8 PNG: what a reader with no camera image hands back for an enrolment photo.
-        private const string BLANK_PHOTO = "iVBORw0KGgoAAAANSUhEUgAAAAgAAAAIAQMAAAD+wSzIAAAAA1BMVEX///+nxBvIAAAAC0lEQVQI12NgwAUAABgAAbIApN4AAAAASUVORK5CYII=";
+        private const string BLANK_PHOTO = "iVBORw0KGgoAAAANSUhEUgAAAAgAAAAICAIAAABLbSncAAAAD0lEQVR42mP4jwMwDC0JALoev0GJ6La7AAAAAElFTkSuQmCC";
 
         private static readonly List<StreamWriter> Clients = new List<StreamWriter>();
         private static bool FaceMode;

@@ -185,7 +185,7 @@ namespace Briviza.Gestor.Desktop.Acesso
                 }
                 else if (Comando == "BIO")
                 {
-                    if (OnBiometricAction != null) { OnBiometricAction(Argumento.Split(' ')); }
+                    if (OnBiometricAction != null) { OnBiometricAction(Argumento.Split(new[] { ' ' }, 3)); }
                 }
             }
             catch (Exception Ex)
