@@ -202,6 +202,10 @@ DELIMITER ;
 -- licence check; one administrators' group and one employee user (admin / admin).
 INSERT INTO [tbl_empresa] ([id], [status], [nome], [codigo_externo], [empresa_grupo_id], [razao_social], [classe], [use_grupo])
 VALUES (1, 'AT', 'Academia Modelo', '000001', 1, 'Academia Modelo Ltda', 0, 0);
+-- A second unit of the same group (no licence, no login of its own): the group's club members and
+-- registrations (GatewayWsv's ClubeColetar, CadastroColetar) come from it.
+INSERT INTO [tbl_empresa] ([id], [status], [nome], [codigo_externo], [empresa_grupo_id], [razao_social], [classe], [use_grupo])
+VALUES (2, 'AT', 'Academia Modelo Centro', '000002', 1, 'Academia Modelo Ltda', 0, 0);
 INSERT INTO [tbl_grupo] ([id], [status], [nome], [codigo], [hierarquia]) VALUES (1, 'AT', 'Administradores', '2', 1);
 INSERT INTO [tbl_funcionario] ([id], [status], [empresa_id], [nome], [usuario], [senha], [email], [codigo], [grupo_id], [recebe_avaliacao], [abrangencia])
 VALUES (1, 'AT', 1, 'Administrador', 'admin', 'admin', 'admin@127.0.0.1', '1', 1, 'N', 0);
@@ -630,10 +634,11 @@ BEGIN
 END//
 
 -- The marked club members for the unit of the code, less the codes it already collected
--- (a ", "-separated list).
+-- (a ", "-separated list), with the columns the turnstile loads them from (no photo is kept here).
 CREATE PROCEDURE [stp_empresa_clube_coletar](IN p_empresa_cod VARCHAR(25), IN p_aluno_clube_list_coletado TEXT)
 BEGIN
-  SELECT A.[id] AS [aluno_id], A.[codigo_externo] AS [aluno_cod], A.[nome] AS [aluno_nome], A.[biometria_1], A.[biometria_2], M.[data_acesso]
+  SELECT A.[id] AS [aluno_id], A.[codigo_externo] AS [aluno_cod], A.[nome] AS [aluno_nome], A.[biometria_1], A.[biometria_2], M.[data_acesso],
+         NULL AS [aluno_foto], NULL AS [aluno_foto_ok], A.[codigo_acesso] AS [aluno_codigo_acesso], NULL AS [aluno_foto_face_id]
     FROM [administracao].[tbl_empresa_clube] AS M
    INNER JOIN [administracao].[tbl_empresa] AS E ON E.[id] = M.[empresa_id]
    INNER JOIN [fitness].[tbl_aluno] AS A ON A.[id] = M.[aluno_id]

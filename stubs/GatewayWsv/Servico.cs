@@ -3,7 +3,8 @@
 // Payment operations are refused (nothing is charged or paid) and licence operations always
 // refuse. Partners can't be reached from here: a collection of pending partner items finds none.
 // The units' synchronisation packs are stored and handed back in Sincronismo.cs; the NFS-e
-// configuration, list and issue (refused by the city's service) are in NFSe.cs.
+// configuration, list and issue (refused by the city's service) are in NFSe.cs; the group's club
+// members and registrations in Grupo.cs.
 using System;
 using System.Data;
 using System.IO;
@@ -25,6 +26,7 @@ namespace GatewayWsv
         private readonly LinkArmazem Links;
         private readonly Sincronismo Sinc;
         private readonly NFSe NFSe;
+        private readonly Grupo Grupo = new Grupo();
         private readonly object Trava = new object();
 
         public Servico(string PastaDados, string Versao, string UrlBase, LinkArmazem Links, NFSe NFSe)
@@ -60,7 +62,6 @@ namespace GatewayWsv
                 case "EnviarWha":
                 case "EnviarFcm":
                 case "Comunicar":
-                case "ClubeMarcar":
                     Enfileirar(Op, P);
                     return "Ok";
 
@@ -92,8 +93,12 @@ namespace GatewayWsv
                 case "ProcessarRecebimento":
                     return Sinc.ProcessarRecebimento(P);
 
-                case "CadastroColetar":
                 case "ClubeColetar":
+                    return Grupo.ClubeColetar(P);
+                case "ClubeMarcar":
+                    return Grupo.ClubeMarcar(P);
+                case "CadastroColetar":
+                    return Grupo.CadastroColetar(P);
                 case "GympassColetar":
                     // Pending sign-ups and partner check-ins come from outside; none reach here.
                     return Pacote(new DataTable("Table"));
@@ -162,7 +167,7 @@ namespace GatewayWsv
         }
 
         /// <summary>
-        /// Queues one message (or club visit) as DIR/fila/{momento}-{Op}.xml: the call's
+        /// Queues one message as DIR/fila/{momento}-{Op}.xml: the call's
         /// parameters as sent, with the company and machine keys of its AuthWsv header.
         /// </summary>
         private void Enfileirar(string Op, Pedido P)
