@@ -262,6 +262,9 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                     this.TableImp.Columns.Add(new DataColumn("aluno_nome", typeof(string)));
                     this.TableImp.Columns.Add(new DataColumn("biometria_1", typeof(string)));
                     this.TableImp.Columns.Add(new DataColumn("biometria_2", typeof(string)));
+                    // The photo columns MonitorarClube reads from each row, left empty here.
+                    foreach (string Coluna in new[] { "aluno_foto", "aluno_foto_ok", "aluno_codigo_acesso", "aluno_foto_face_id" })
+                        this.TableImp.Columns.Add(new DataColumn(Coluna, typeof(string)));
                 }
                 #endregion
 

@@ -5,6 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Briviza.Gestor.Desktop.Acesso.Forms;
 using Briviza.Gestor.Desktop.Acesso.Forms.Biometria;
+using Briviza.Gestor.Library.Business.Classes.Fitness;
+using Briviza.Gestor.Library.Business.Classes.Recepcao;
 using Xunit;
 
 namespace Gestor.Tests.Acesso
@@ -26,9 +28,9 @@ namespace Gestor.Tests.Acesso
             return Convert.ToInt32(Sql.ExecuteScalar(Consulta, Sql.CreateNumericParameter("@id", Id)));
         }
 
-        // A club member of unit 2 imported at this unit's turnstile is marked for it (ClubeMarcar);
-        // a turnstile that hasn't collected the member yet loads them from the club poll
-        // (ClubeColetar), and a member marked nowhere is not collected.
+        // A club member of unit 2 imported at this unit's turnstile (the club list's Importar) is
+        // marked for it (ClubeMarcar); a turnstile that hasn't collected the member yet loads them
+        // from the club poll (ClubeColetar), and a member marked nowhere is not collected.
         [Fact]
         public void ClubMemberMarkedAtTheTurnstileIsCollectedByTheUnit()
         {
@@ -39,10 +41,7 @@ namespace Gestor.Tests.Acesso
             {
                 Parametro.SetValor("USE_CLUBE_BIOMETRIA", "1");
                 Chamar(Janela, "ConfigurarClube");
-                DataTable Importar = new DataTable("tbl_clube_importar");
-                foreach (string Coluna in new[] { "aluno_cod", "aluno_nome", "biometria_1", "biometria_2", "aluno_foto", "aluno_foto_ok", "aluno_codigo_acesso", "aluno_foto_face_id" }) { Importar.Columns.Add(Coluna); }
-                Importar.Rows.Add("M" + Marca, "CLUBE MARCADO " + Marca);
-                Chamar(Janela, "MonitorarClube", Importar);
+                Chamar(Janela, "PrepararAcesso", new AcessoPst { Aluno = new AlunoPst { Id = Socio, CodigoExterno = "M" + Marca, Nome = "CLUBE MARCADO " + Marca } });
                 Assert.Equal(1, Contar("SELECT COUNT(*) FROM [administracao].[tbl_empresa_clube] WHERE [empresa_id] = 1 AND [aluno_id] = @id", Socio));
 
                 string Carregados = "SELECT COUNT(*) FROM [recepcao].[tbl_ultima_biometria] WHERE [empresa_id] = 1 AND [aluno_id] = @id";
