@@ -81,7 +81,7 @@ namespace Gestor.Tests.SqlServer
                 Registro Empresa = new Registro { SqlCustom = Sql, OrderBy = "A.[id] DESC" };
                 Empresa.Filters = new List<BaseMdl.Filter> { new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.EQUAL, "AT") };
                 DataTable Ativas = Empresa.PesquisarEmpresa();
-                Assert.Equal(2, Ativas.Rows.Count);
+                Assert.Equal(3, Ativas.Rows.Count); // the seed's two active units and Filial
                 Assert.Equal(9002, Convert.ToInt32(Ativas.Rows[0]["id"]));
 
                 Empresa.Filters.Add(new BaseMdl.Filter(BaseMdl.FilterModeEnm.TOP, 1));
