@@ -2353,9 +2353,12 @@ DELIMITER ;
 -- ---------------------------------------------------------------------------------------------
 INSERT INTO [tbl_aluno] ([id], [status], [empresa_id], [codigo], [nome], [sexo], [data_nascimento], [email], [tel_celular], [data_limite_acesso], [professor_id], [consultor_id])
 VALUES (3, 'AT', 1, '00789', 'CARLA DIAS', 'F', '1990-05-20', 'carla.dias@example.com', '11999990003', DATE_ADD(CURDATE(), INTERVAL 30 DAY), 1, 1);
--- A student of the group's second unit (db/administracao.sql), known to the group by its code.
-INSERT INTO [tbl_aluno] ([id], [status], [empresa_id], [codigo], [codigo_externo], [nome], [codigo_acesso], [data_limite_acesso])
-VALUES (4, 'AT', 2, '00004', '00004', 'DANIELA ROCHA', '5544', DATE_ADD(CURDATE(), INTERVAL 30 DAY));
+-- A student of the group's second unit (db/administracao.sql), known to the group by its code, a club
+-- member (her contract is a club one).
+INSERT INTO [comercial].[tbl_contrato] ([id], [status], [empresa_id], [aluno_id], [data_vigencia_inicio], [data_vigencia_final], [clube])
+VALUES (1, 'AT', 2, 4, CURDATE(), DATE_ADD(CURDATE(), INTERVAL 30 DAY), 1);
+INSERT INTO [tbl_aluno] ([id], [status], [empresa_id], [codigo], [codigo_externo], [nome], [codigo_acesso], [data_limite_acesso], [ult_contrato_id])
+VALUES (4, 'AT', 2, '00004', '00004', 'DANIELA ROCHA', '5544', DATE_ADD(CURDATE(), INTERVAL 30 DAY), 1);
 
 INSERT INTO [tbl_aluno_contato_motivo] ([status], [empresa_id], [descricao], [classe], [dias], [inicial], [livre])
 VALUES ('AT', 1, 'E-MAIL ENVIADO', 7, 0, 0, 0), ('AT', 1, 'RENOVAÇÃO', 1, 7, 1, 1);

@@ -334,14 +334,21 @@ BEGIN
    ORDER BY 3;
 END//
 
--- Club members of the group marked at another unit (administracao.stp_empresa_clube_marcar).
+-- The club members of the group's other units (their current contract is a club one, as Adquirir Clube
+-- de Acesso leaves it), as the club tab of the manual release (RegistroAcessoEditorFrm) lists, filters,
+-- releases and imports them: [id] the student's, the situation in capitals (only LIBERADO is imported)
+-- and the member's own unit. An import marks the member's entry at the unit (stp_empresa_clube_marcar).
 CREATE PROCEDURE [stp_acesso_listar_clubes](IN p_empresa_grupo_id INT, IN p_empresa_id INT)
 BEGIN
-  SELECT A.[id] AS [aluno_id], A.[codigo_externo] AS [aluno_cod], A.[nome] AS [aluno_nome], A.[biometria_1], A.[biometria_2], M.[data_acesso], M.[empresa_id]
-    FROM [administracao].[tbl_empresa_clube] AS M
-   INNER JOIN [administracao].[tbl_empresa] AS E ON E.[id] = M.[empresa_id]
-   INNER JOIN [fitness].[tbl_aluno] AS A ON A.[id] = M.[aluno_id]
-   WHERE E.[empresa_grupo_id] = p_empresa_grupo_id AND M.[empresa_id] = p_empresa_id
+  SELECT A.[id], 0 AS [tipo], A.[nome], 'CLUBE' AS [detalhe], CAST(IFNULL(A.[codigo], A.[id]) AS CHAR) AS [codigo], A.[codigo_externo], A.[cpf],
+         A.[biometria_1], A.[biometria_2], E.[nome] AS [empresa_nome],
+         CASE WHEN EXISTS (SELECT 1 FROM [recepcao].[tbl_acesso_bloqueio] b WHERE b.[aluno_id] = A.[id] AND b.[status] = 'AT'
+                             AND IFNULL(b.[data_inicio], CURDATE()) <= CURDATE() AND IFNULL(b.[data_final], CURDATE()) >= CURDATE()) THEN 'BLOQUEADO'
+              WHEN A.[data_limite_acesso] < CURDATE() THEN 'VENCIDO' ELSE 'LIBERADO' END AS [situacao]
+    FROM [fitness].[tbl_aluno] AS A
+   INNER JOIN [administracao].[tbl_empresa] AS E ON E.[id] = A.[empresa_id]
+   INNER JOIN [comercial].[tbl_contrato] AS C ON C.[id] = A.[ult_contrato_id]
+   WHERE E.[empresa_grupo_id] = p_empresa_grupo_id AND A.[empresa_id] <> p_empresa_id AND A.[status] = 'AT' AND C.[status] = 'AT' AND C.[clube] = 1
    ORDER BY A.[nome];
 END//
 
