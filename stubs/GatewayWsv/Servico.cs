@@ -1,10 +1,11 @@
 // Stand-in for the suite's own SOAP web service GatewayWsv: the operations the apps call. Files
 // and documents are stored, links shortened into comercial.tbl_link, messages queued as files.
 // Payment operations are refused (nothing is charged or paid) and licence operations always
-// refuse. Partners can't be reached from here: a collection of pending partner items finds none;
-// the Gympass check-ins are read from a file (Gympass.cs).
+// refuse. The Gympass partner can't be reached from here: its check-ins are read from a file
+// (Gympass.cs).
 // The units' synchronisation packs are stored and handed back in Sincronismo.cs; the NFS-e
-// configuration, list and issue (refused by the city's service) are in NFSe.cs.
+// configuration, list, issue and cancellation (through the city's test service) are in NFSe.cs; the group's club
+// members and registrations in Grupo.cs.
 using System;
 using System.Data;
 using System.IO;
@@ -26,6 +27,7 @@ namespace GatewayWsv
         private readonly LinkArmazem Links;
         private readonly Sincronismo Sinc;
         private readonly NFSe NFSe;
+        private readonly Grupo Grupo = new Grupo();
         private readonly object Trava = new object();
 
         public Servico(string PastaDados, string Versao, string UrlBase, LinkArmazem Links, NFSe NFSe)
@@ -61,7 +63,6 @@ namespace GatewayWsv
                 case "EnviarWha":
                 case "EnviarFcm":
                 case "Comunicar":
-                case "ClubeMarcar":
                     Enfileirar(Op, P);
                     return "Ok";
 
@@ -93,10 +94,12 @@ namespace GatewayWsv
                 case "ProcessarRecebimento":
                     return Sinc.ProcessarRecebimento(P);
 
-                case "CadastroColetar":
                 case "ClubeColetar":
-                    // Pending sign-ups and partner check-ins come from outside; none reach here.
-                    return Pacote(new DataTable("Table"));
+                    return Grupo.ClubeColetar(P);
+                case "ClubeMarcar":
+                    return Grupo.ClubeMarcar(P);
+                case "CadastroColetar":
+                    return Grupo.CadastroColetar(P);
                 case "GympassColetar":
                     return new Gympass(PastaDados).Coletar(P);
                 case "GympassValidar":
@@ -166,7 +169,7 @@ namespace GatewayWsv
         }
 
         /// <summary>
-        /// Queues one message (or club visit) as DIR/fila/{momento}-{Op}.xml: the call's
+        /// Queues one message as DIR/fila/{momento}-{Op}.xml: the call's
         /// parameters as sent, with the company and machine keys of its AuthWsv header.
         /// </summary>
         private void Enfileirar(string Op, Pedido P)
