@@ -418,9 +418,10 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                             }
                         }
 
-                        // While a reader's template table isn't loaded, GympassFIR stays null and the
-                        // rows are handled again on a later poll; with no reader they are released.
-                        if (GympassFIR != null || (_Biometric == null && Face == null))
+                        // Without either template table, GympassFIR stays null. The rows are then
+                        // not processed or added to the list, so they are handled again on a later
+                        // poll.
+                        if (GympassFIR != null)
                         {
                             foreach (DataRow row in _tb.Rows)
                             {

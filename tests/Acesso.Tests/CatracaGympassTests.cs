@@ -9,8 +9,9 @@ namespace Gestor.Tests.Acesso
     public partial class AcessoTests
     {
         // Gympass: a check-in at the unit's gym number (a line of the GatewayWsv stand-in's
-        // gympass.txt) reaches the turnstile's poll, which gives the member, expired yesterday,
-        // today's access: her code is refused before the check-in and lets her in after it.
+        // gympass.txt) reaches the poll of the turnstile with its fingerprint reader, which gives
+        // the member, expired yesterday, today's access: her code is refused before the check-in
+        // and lets her in after it.
         [Fact]
         public void GympassCheckInLetsTheMemberInAtTheTurnstile()
         {
@@ -25,7 +26,7 @@ namespace Gestor.Tests.Acesso
             Directory.CreateDirectory(Servicos + "gatewaywsv");
             try
             {
-                NaCatraca(Janela =>
+                ComLeitores(Janela =>
                 {
                     int Linhas = Recebidas().Count;
                     Digitar(Codigo(Id));
