@@ -881,9 +881,9 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                 eqp = SelecionarEquipamentoCatraca();
                 if (eqp != null) // Catraca 0 ("Catraca 1") no "bin\Packaged"
                 {
-                    // The editor is kept in a field and reused on later clicks. Only the operator
+                    // The editor is kept in a field and reused on later clicks until it is closed. Only the operator
                     // and the turnstile are refreshed each time.
-                    if (frmBiometriaAluno == null)
+                    if (frmBiometriaAluno == null || frmBiometriaAluno.IsDisposed)
                         frmBiometriaAluno = new BiometriaFrm(BiometriaEditorFrm.EntidadeEnm.ALUNO)
                         { Name = "frmBiometriaAluno" };
 
@@ -897,7 +897,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                     // With no turnstile, the editor is only created when the MODO_VISUALIZACAO
                     // setting is not "0", and it runs as the logged-in user. Otherwise a message
                     // is shown.
-                    if (frmBiometriaAluno == null && ContextHlp.GetSettings(SettingKeyList.MODO_VISUALIZACAO) != "0")
+                    if ((frmBiometriaAluno == null || frmBiometriaAluno.IsDisposed) && ContextHlp.GetSettings(SettingKeyList.MODO_VISUALIZACAO) != "0")
                         frmBiometriaAluno = new BiometriaFrm(BiometriaEditorFrm.EntidadeEnm.ALUNO)
                         { Name = "frmBiometriaAluno" };
 
@@ -928,7 +928,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                 eqp = SelecionarEquipamentoCatraca();
                 if (eqp != null) // Catraca 0 ("Catraca 1") no "bin\Packaged"
                 {
-                    if (frmBiometriaFuncionario == null)
+                    if (frmBiometriaFuncionario == null || frmBiometriaFuncionario.IsDisposed)
                         frmBiometriaFuncionario = new BiometriaFrm(BiometriaEditorFrm.EntidadeEnm.FUNCIONARIO)
                         { Name = "frmBiometriaFuncionario" };
 
@@ -939,7 +939,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                 }
                 else
                 {
-                    if (frmBiometriaFuncionario == null && ContextHlp.GetSettings(SettingKeyList.MODO_VISUALIZACAO) != "0")
+                    if ((frmBiometriaFuncionario == null || frmBiometriaFuncionario.IsDisposed) && ContextHlp.GetSettings(SettingKeyList.MODO_VISUALIZACAO) != "0")
                         frmBiometriaFuncionario = new BiometriaFrm(BiometriaEditorFrm.EntidadeEnm.FUNCIONARIO)
                         { Name = "frmBiometriaFuncionario" };
 
@@ -970,7 +970,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                 eqp = SelecionarEquipamentoCatraca();
                 if (eqp != null) // Catraca 0 ("Catraca 1") no "bin\Packaged"
                 {
-                    if (frmBiometriaPersonal == null)
+                    if (frmBiometriaPersonal == null || frmBiometriaPersonal.IsDisposed)
                         frmBiometriaPersonal = new BiometriaFrm(BiometriaEditorFrm.EntidadeEnm.PERSONAL)
                         { Name = "frmBiometriaPersonal" };
 
@@ -981,7 +981,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                 }
                 else
                 {
-                    if (frmBiometriaPersonal == null && ContextHlp.GetSettings(SettingKeyList.MODO_VISUALIZACAO) != "0")
+                    if ((frmBiometriaPersonal == null || frmBiometriaPersonal.IsDisposed) && ContextHlp.GetSettings(SettingKeyList.MODO_VISUALIZACAO) != "0")
                         frmBiometriaPersonal = new BiometriaFrm(BiometriaEditorFrm.EntidadeEnm.PERSONAL)
                         { Name = "frmBiometriaPersonal" };
 
@@ -1004,7 +1004,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
             CatracaFrm eqp = null;
             try
             {
-                if (frmBiometriaPonto == null)
+                if (frmBiometriaPonto == null || frmBiometriaPonto.IsDisposed)
                     frmBiometriaPonto = new RegistroPontoEditorFrm()
                     { Name = "frmRegistroPontoEditor" };
 
