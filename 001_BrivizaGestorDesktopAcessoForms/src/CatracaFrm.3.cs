@@ -459,13 +459,17 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                     pctFacial.Image = (Image)ImgPreparando.Clone();
 
                     _Face = Global.CreateFace();
-                    if (_Face != null && !_Face.UseStarted)
+                    // As the fingerprint reader's: this window takes the face reader's events
+                    if (_Face != null)
                     {
                         _Face.OnStart += new FaceHlp.OnStartEvent(Face_OnStart);
                         _Face.OnCapture += new FaceHlp.OnCaptureEvent(Face_OnCapture);
                         _Face.OnUserAddedError += new FaceHlp.OnUserAddedErrorEvent(Face_OnUserAddedError);
                         _Face.OnNotice += new FaceHlp.OnNoticeEvent(Face_OnNotice);
                         _Face.OnError += new FaceHlp.OnErrorEvent(Face_OnError);
+                    }
+                    if (_Face != null && !_Face.UseStarted)
+                    {
                         _Face.Start();
                     }
                     else
@@ -528,12 +532,16 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
 
                     _Biometric = Global.CreateBiometric();
 
-                    if (_Biometric != null && !_Biometric.UseStarted)
+                    // Also when a window closed before started it: this one takes the reader's events (Dispose lets them go)
+                    if (_Biometric != null)
                     {
                         _Biometric.OnStart += new BiometricHlp.OnStartEvent(Biometric_OnStart);
                         _Biometric.OnCapture += new BiometricHlp.OnCaptureEvent(Biometric_OnCapture);
                         _Biometric.OnInnerAction += new BiometricHlp.OnInnerActionEvent(Biometric_OnInnerAction);
                         _Biometric.OnError += new BiometricHlp.OnErrorEvent(Biometric_OnError);
+                    }
+                    if (_Biometric != null && !_Biometric.UseStarted)
+                    {
                         _Biometric.Start();
                     }
                     else

@@ -62,6 +62,21 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                 _Inner.OnNotice -= Inner_OnNotice;
                 _Inner.OnNotice -= Inner_OnNoticeExternal;
             }
+            if (disposing && _Biometric != null)
+            {
+                _Biometric.OnStart -= Biometric_OnStart;
+                _Biometric.OnCapture -= Biometric_OnCapture;
+                _Biometric.OnInnerAction -= Biometric_OnInnerAction;
+                _Biometric.OnError -= Biometric_OnError;
+            }
+            if (disposing && _Face != null)
+            {
+                _Face.OnStart -= Face_OnStart;
+                _Face.OnCapture -= Face_OnCapture;
+                _Face.OnUserAddedError -= Face_OnUserAddedError;
+                _Face.OnNotice -= Face_OnNotice;
+                _Face.OnError -= Face_OnError;
+            }
             base.Dispose(disposing);
         }
 
