@@ -183,5 +183,34 @@ namespace Gestor.Tests.Acesso
                 Assert.True(Aguardar(() => Acessos(Id) == 2));
             });
         }
+
+        // The turnstile window closed and opened again from Catraca › Catraca 1 takes the
+        // fingerprint reader's identification (the closed window lets it go), and Biometria ›
+        // Aluno, closed after the enrolment, opens again from its menu.
+        [Fact]
+        public void FingerprintReachesTheTurnstileWindowReopenedAndBiometriaOpensAgain()
+        {
+            Sessao();
+            string Nome = "DIGITAL REABERTA " + DateTime.Now.Ticks;
+            int Id = Aluno(Nome, "AT");
+            string Digital = Convert.ToBase64String(BitConverter.GetBytes(DateTime.Now.Ticks));
+            ComLeitores(Janela =>
+            {
+                Cadastrar(Janela, Nome, Editor => { Chamar(Editor, "CapturarBiometria"); Digitar("BIO " + Digital); },
+                    Editor => Texto(Editor, "txtResumo").Contains("AGUARDANDO SALVAR"));
+                Principal Mdi = (Principal)Janela.MdiParent;
+                Chamar(Mdi, "mnuBiometriaAluno_Click", null, EventArgs.Empty);
+                Assert.Contains(Mdi.MdiChildren.OfType<BiometriaFrm>(), F => F.Visible && !F.IsDisposed);
+                Assert.Empty(Mdi.Erros);
+
+                Janela.Close();
+                ((ToolStripMenuItem)typeof(AcessoMdi).GetField("mnuCatracaEquip0", Membro).GetValue(Mdi)).PerformClick();
+                CatracaFrm Nova = null;
+                Assert.True(Aguardar(() => (Nova = Mdi.MdiChildren.OfType<CatracaFrm>().FirstOrDefault()) != null && Nova.Biometric == Janela.Biometric));
+                Digitar("BIO " + Digital + " 1" + Id);
+                Assert.True(Aguardar(() => Texto(Nova, "txtIdentificacao") == Nome), Texto(Nova, "txtIdentificacao"));
+                Assert.True(Aguardar(() => Acessos(Id) == 1));
+            });
+        }
     }
 }
