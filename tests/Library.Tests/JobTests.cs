@@ -24,8 +24,8 @@ namespace Library.Tests
         private readonly SqlHlp Sql;
         private readonly Servidor Smtp = Servidor.Smtp();
         private readonly Servidor Http = Servidor.Web("{\"success\":true,\"message\":\"mensagem enviada\"}");
-        private static readonly string Hora = Convert.ToString(DateTime.Now.Hour);
-        private static readonly string ForaDeHora = Convert.ToString((DateTime.Now.Hour + 12) % 24);
+        private static string Hora => Convert.ToString(DateTime.Now.Hour);
+        private static string ForaDeHora => Convert.ToString((DateTime.Now.Hour + 12) % 24);
 
         public JobTests()
         {
