@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Briviza.Gestor.Desktop.Academia.Forms.Aluno;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Xunit;
 using static Academia.Tests.AcademiaTests;
@@ -12,12 +11,6 @@ namespace Academia.Tests
 {
     public class AlunoGympassTests
     {
-        private class IdentificacaoEditor : AlunoIdentificacaoEditorFrm
-        {
-            public List<string> Erros = new List<string>();
-            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
-        }
-
         // The identification's Validar asks the gateway about the typed Gympass code: one with a
         // check-in at the unit (a line of the GatewayWsv stand-in's gympass.txt) is validated with a
         // message, another is refused with the stand-in's message and an empty one by the screen.
@@ -36,7 +29,7 @@ namespace Academia.Tests
             try
             {
                 using (var Relogio = new Timer { Interval = 50 })
-                using (var Editor = new IdentificacaoEditor { FormActionType = FormActionTypeList.ALTERAR, ObjectSelectedList = new List<object> { Id } })
+                using (var Editor = new AlunoTests.IdentificacaoEditor { FormActionType = FormActionTypeList.ALTERAR, ObjectSelectedList = new List<object> { Id } })
                 {
                     Relogio.Tick += (s, e) =>
                     {

@@ -15,7 +15,7 @@ namespace Academia.Tests
     /// </summary>
     public class AlunoTests
     {
-        private class IdentificacaoEditor : AlunoIdentificacaoEditorFrm
+        internal class IdentificacaoEditor : AlunoIdentificacaoEditorFrm
         {
             public List<string> Erros = new List<string>();
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }

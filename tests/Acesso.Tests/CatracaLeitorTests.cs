@@ -80,11 +80,7 @@ namespace Gestor.Tests.Acesso
             {
                 Relogio.Tick += (Origem, Args) =>
                 {
-                    foreach (Form Caixa in Application.OpenForms.Cast<Form>().Where(F => F.GetType().Name == "MessageBoxForm" && F.Visible && Vistas.Add(F)).ToList())
-                    {
-                        Mensagens.Add(Convert.ToString(Caixa.GetType().GetField("msgbox_text", Membro)?.GetValue(Caixa)));
-                        Caixa.DialogResult = DialogResult.OK;
-                    }
+                    Responder(Mensagens, Vistas, DialogResult.OK);
                     // What opens a dialog runs after the tick, so the tick goes on in the dialog.
                     CapturaFotoEditorFrm Foto = Application.OpenForms.OfType<CapturaFotoEditorFrm>().FirstOrDefault(F => F.Visible);
                     if (Foto != null)

@@ -78,22 +78,27 @@ namespace Gestor.Tests.Acesso
             });
         }
 
+        // Answers each message box shown and not yet seen (Vistas) with Resposta; its text goes to Mensagens.
+        private static void Responder(List<string> Mensagens, HashSet<object> Vistas, DialogResult Resposta)
+        {
+            foreach (Form Caixa in Application.OpenForms.Cast<Form>().Where(F => F.GetType().Name == "MessageBoxForm" && F.Visible && F.IsHandleCreated && Vistas.Add(F)).ToList())
+            {
+                Mensagens.Add(Convert.ToString(Caixa.GetType().GetField("msgbox_text", Membro)?.GetValue(Caixa)));
+                Caixa.DialogResult = Resposta;
+            }
+        }
+
         // Runs a manual release (CatracaFrm.LiberarManual): the operator answers Yes to each
         // question, and in the release editor Acao picks and Liberar saves. Gives the messages shown.
         private static List<string> Liberar(CatracaFrm Janela, string Inf, bool UseBotaoClick, Action<RegistroAcessoEditorFrm> Acao = null)
         {
             List<string> Mensagens = new List<string>();
-            HashSet<Form> Vistas = new HashSet<Form>();
+            HashSet<object> Vistas = new HashSet<object>();
             using (Timer Relogio = new Timer { Interval = 50 })
             {
                 Relogio.Tick += (Origem, Args) =>
                 {
-                    foreach (Form Caixa in Application.OpenForms.Cast<Form>().Where(F => F.GetType().Name == "MessageBoxForm").ToList())
-                    {
-                        if (!Caixa.Visible || !Caixa.IsHandleCreated || !Vistas.Add(Caixa)) continue;
-                        Mensagens.Add(Convert.ToString(Caixa.GetType().GetField("msgbox_text", Membro)?.GetValue(Caixa)));
-                        Caixa.DialogResult = DialogResult.Yes;
-                    }
+                    Responder(Mensagens, Vistas, DialogResult.Yes);
                     foreach (RegistroAcessoEditorFrm Editor in Application.OpenForms.OfType<RegistroAcessoEditorFrm>().Where(F => F.Visible && F.Modal && Vistas.Add(F)).ToList())
                     {
                         if (Acao != null) { Acao(Editor); }

@@ -69,21 +69,15 @@ namespace Gestor.Tests.Acesso
                 BiometriaFrm Lista = Mdi.MdiChildren.OfType<BiometriaFrm>().Single();
                 Func<string, string> Coletar = Texto =>
                 {
-                    string Mensagem = null;
+                    List<string> Mensagens = new List<string>();
+                    HashSet<object> Vistas = new HashSet<object>();
                     using (Timer Relogio = new Timer { Interval = 50 })
                     {
-                        Relogio.Tick += (Origem, Args) =>
-                        {
-                            foreach (Form Caixa in Application.OpenForms.Cast<Form>().Where(F => F.GetType().Name == "MessageBoxForm" && F.Visible).ToList())
-                            {
-                                Mensagem = Convert.ToString(Caixa.GetType().GetField("msgbox_text", Membro).GetValue(Caixa));
-                                Caixa.DialogResult = DialogResult.OK;
-                            }
-                        };
+                        Relogio.Tick += (Origem, Args) => Responder(Mensagens, Vistas, DialogResult.OK);
                         Relogio.Start();
                         Chamar(Lista, "Coletar", Texto);
                     }
-                    return Mensagem.Replace("\r", "").Replace("\n", " ");
+                    return Mensagens.Last().Replace("\r", "").Replace("\n", " ");
                 };
                 Assert.Contains(" 1 registro(s) coletado(s)", Coletar(Nome.Substring(7)));
                 Assert.Equal(1, Convert.ToInt32(Sql.ExecuteScalar("SELECT COUNT(*) FROM [fitness].[tbl_aluno] WHERE [empresa_id] = 1 AND [nome] = @nome",

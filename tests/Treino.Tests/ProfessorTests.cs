@@ -143,9 +143,7 @@ namespace Treino.Tests
                 {
                     var Pesquisa = (AlunoPesquisaFrm)Janela;
                     Pesquisa.PreFiltro = Nome;
-                    Pesquisa.Buscar();
-                    Pesquisa.dtgTabela.Rows[0].Selected = true;
-                    Pesquisa.Transferir();
+                    Escolher(Pesquisa, "id", Aluno);
                 }))
                 {
                     Campo<Control>(Mdi, "txtBusca").Text = Nome;

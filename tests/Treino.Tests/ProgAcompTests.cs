@@ -157,9 +157,7 @@ namespace Treino.Tests
                     if (Janela is AlunoPesquisaFrm Pesquisa)
                     {
                         Pesquisa.PreFiltro = Nome;
-                        Pesquisa.Buscar();
-                        Pesquisa.dtgTabela.Rows[0].Selected = true;
-                        Pesquisa.Transferir();
+                        Escolher(Pesquisa, "id", AlunoId);
                         return;
                     }
                     if (Janela is AlunoAgendaEditorFrm Agenda)
