@@ -227,14 +227,16 @@ namespace Library.Tests
         }
 
         // The NFS-e pass issues a receipt taken to issue (EM) through the provider's web service,
-        // recording the note's number and code, and cancels a note taken to cancel (CN).
+        // recording the note's number and code; a later run cancels a note taken to cancel (CN) and
+        // issues the receipt waiting beside it.
         [Fact]
         public void NFSeProcessIssuesAndCancelsTheNotes()
         {
             Func<string, object> Id = Comando => Valor(Comando + "; SELECT SCOPE_IDENTITY()");
             object Aluno = Id("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [codigo], [nome], [cpf]) VALUES ('AT', 1, 'NF-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "', 'Aluno da nota', '12345678909')");
             object Movimento = Id("INSERT INTO [financeiro].[tbl_movimento] ([status], [empresa_id], [aluno_id], [data_movimento], [parcela_vencimento], [valor]) VALUES ('AT', 1, " + Aluno + ", GETDATE(), CURDATE(), 150)");
-            string Nota = Convert.ToString(Id("INSERT INTO [financeiro].[tbl_movimento_nfse] ([status], [nfse_config_id], [movimento_id], [data_rps]) VALUES ('EM', 1, " + Movimento + ", CURDATE())"));
+            Func<string> Emitir = () => Convert.ToString(Id("INSERT INTO [financeiro].[tbl_movimento_nfse] ([status], [nfse_config_id], [movimento_id], [data_rps]) VALUES ('EM', 1, " + Movimento + ", CURDATE())"));
+            string Nota = Emitir();
             Func<string, string> Campo = Nome => Convert.ToString(Valor("SELECT [" + Nome + "] FROM [financeiro].[tbl_movimento_nfse] WHERE [id] = " + Nota));
 
             Assert.DoesNotContain("rro", JobHlp.New(1).NFSeProcess());
@@ -243,9 +245,11 @@ namespace Library.Tests
             Assert.Equal("RPS: " + Campo("rps_num") + "; NUM: " + Campo("nfse_num") + "; COD: " + Campo("nfse_codverif"), Campo("observacao"));
 
             Sql.ExecuteNonQuery("UPDATE [financeiro].[tbl_movimento_nfse] SET [status] = 'CN' WHERE [id] = " + Nota);
+            string Outra = Emitir();
             Assert.DoesNotContain("rro", JobHlp.New(1).NFSeProcess());
             Assert.Equal("CA", Campo("status"));
             Assert.Equal("CANCELADA", Campo("nfse_situacao"));
+            Assert.Equal("AT", Convert.ToString(Valor("SELECT [status] FROM [financeiro].[tbl_movimento_nfse] WHERE [id] = " + Outra)));
         }
 
         private static void ParametrosCobranca()

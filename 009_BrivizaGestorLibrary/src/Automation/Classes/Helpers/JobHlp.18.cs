@@ -76,8 +76,8 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                             int _EmpresaGrupoId = Convert.ToInt32(dr["empresa_grupo_id"]);
 
                             // One NFSeHlp is built per config id and cached in _New for the whole
-                            // run; later phases reuse it, so a helper first built for CANCELAR is
-                            // also used for emission and queries of that config.
+                            // run; later phases reuse it, except that emission replaces a Recife
+                            // helper built for CANCELAR with one built for GERAR.
                             if (!_New.ContainsKey(_ConfigId)) {
                                 _dtConfigs = _Mov.NFSeConfigPesquisar(_EmpresaGrupoId, _EmpresaId, _ConfigId);
                                 if (_dtConfigs != null && _dtConfigs.Rows.Count > 0) {
@@ -264,6 +264,8 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                             string _EmpresaNome = Convert.ToString(dr["empresa_nome"]);
                             int _EmpresaGrupoId = Convert.ToInt32(dr["empresa_grupo_id"]);
 
+                            if (_New.ContainsKey(_ConfigId) && _New[_ConfigId].NFSeConfigPadrao == NFSeHlp.NFSePadraoEnm.RECIFE && _New[_ConfigId].NFSeConfigAcao == NFSeHlp.NFSeAcaoEnm.CANCELAR)
+                                _New.Remove(_ConfigId);
                             if (!_New.ContainsKey(_ConfigId))  {
                                 _dtConfigs = _Mov.NFSeConfigPesquisar(_EmpresaGrupoId, _EmpresaId, _ConfigId);
                                 if (_dtConfigs != null && _dtConfigs.Rows.Count > 0) {
