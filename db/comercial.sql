@@ -1664,7 +1664,7 @@ BEGIN
          (SELECT COUNT(*) FROM [tbl_contrato] AS C WHERE C.[empresa_id] = E.[id]
              AND YEAR(C.[data_cancel]) = p_ano AND MONTH(C.[data_cancel]) = p_mes) AS [cancelamentos],
          (SELECT IFNULL(SUM(M.[valor]), 0) FROM [financeiro].[tbl_movimento] AS M WHERE M.[empresa_id] = E.[id] AND M.[status] = 'AT'
-             AND YEAR(M.[data_movimento]) = p_ano AND MONTH(M.[data_movimento]) = p_mes) AS [faturamento]
+             AND M.[contrato_id] IS NOT NULL AND YEAR(M.[data_movimento]) = p_ano AND MONTH(M.[data_movimento]) = p_mes) AS [faturamento]
     FROM [administracao].[tbl_empresa] AS E
    WHERE E.[empresa_grupo_id] = p_empresa_grupo_id AND (IFNULL(p_empresa_list, '') = '' OR FIND_IN_SET(E.[id], REPLACE(p_empresa_list, ' ', '')) > 0)
    ORDER BY E.[nome];

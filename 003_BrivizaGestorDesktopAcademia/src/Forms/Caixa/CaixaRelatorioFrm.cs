@@ -37,6 +37,9 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Caixa
             dtpInicio.Value = new DateTime(Hoje.Year, Hoje.Month, 1);
             dtpFinal.Value = Hoje;
             chkEmAberto.Visible = UseOnLine;
+            DefinirColunas(UseOnLine
+                ? new[] { "aluno_codigo", "Matrícula", "aluno_nome", "Aluno", "parcela", "Parcela", "data_vencimento", "Dt Vencto", "valor", "Valor", "saldo", "Saldo", "data_baixa", "Dt Baixa" }
+                : new[] { "data", "Dt Caixa", "funcionario_nome", "Operador", "operacao_nome", "Operação", "especie_descritivo", "Forma de Pagto", "quantidade", "Qtde", "valor", "Valor" });
             if (UseOnLine)
             {
                 Title = "Relatório de Cobranças On-Line";
