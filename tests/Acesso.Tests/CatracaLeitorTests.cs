@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Briviza.Gestor.Desktop.Acesso.Forms;
 using Briviza.Gestor.Desktop.Acesso.Forms.Biometria;
+using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Xunit;
@@ -206,6 +207,30 @@ namespace Gestor.Tests.Acesso
                 Digitar("BIO " + Digital + " 1" + Id);
                 Assert.True(Aguardar(() => Texto(Nova, "txtIdentificacao") == Nome), Texto(Nova, "txtIdentificacao"));
                 Assert.True(Aguardar(() => Acessos(Id) == 1));
+            });
+        }
+
+        // Registro de Ponto opened from its menu takes the turnstile's reader at once: an enrolled
+        // employee's fingerprint (BIO hash 2<id>) fills his name and Salvar records the punch.
+        [Fact]
+        public void FingerprintReachesTheTimeClockAsOpenedAndSalvarRecordsThePunch()
+        {
+            Sessao();
+            string Digital = Convert.ToBase64String(BitConverter.GetBytes(DateTime.Now.Ticks));
+            Sql.ExecuteNonQuery("UPDATE [administracao].[tbl_funcionario] SET [biometria_1] = @fir WHERE [id] = 1", Sql.CreateParameter("@fir", SqlDbType.VarChar, Digital, 100));
+            Func<int> Pontos = () => Convert.ToInt32(Sql.ExecuteScalar("SELECT COUNT(*) FROM [recepcao].[tbl_acesso] WHERE [funcionario_id] = 1 AND [auditoria] = 'PONTO'"));
+            ComLeitores(Janela =>
+            {
+                Parametro.SetValor("REG_PONTO_AUTO", "0");
+                Principal Mdi = (Principal)Janela.MdiParent;
+                Assert.True(Aguardar(() => Janela.Biometric != null && Janela.Biometric.UseStarted));
+                Chamar(Mdi, "mnuRegistroPonto_Click", null, EventArgs.Empty);
+                RegistroPontoEditorFrm Ponto = Mdi.MdiChildren.OfType<RegistroPontoEditorFrm>().Single();
+                Digitar("BIO " + Digital + " 21");
+                Assert.True(Aguardar(() => Texto(Ponto, "txtNome") == new FuncionarioPst(1).Nome), Texto(Ponto, "txtResumo"));
+                int Antes = Pontos();
+                Chamar(Ponto, "mnuSalvar_Click", null, EventArgs.Empty);
+                Assert.Equal(Antes + 1, Pontos());
             });
         }
     }

@@ -394,8 +394,6 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
         {
             try
             {
-                base.OnLoad(e);
-
                 if (frmCatraca != null)
                 {
                     // With a turnstile attached, its reader and Inner device are shared instead of
@@ -418,6 +416,9 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
                         if (Ctr != null)
                             Program.MdiInstance.SetActiveX(Ctr);
                     }
+
+                // After the reader is taken: the base load runs OnShowed, which hooks it.
+                base.OnLoad(e);
             }
             catch (Exception Except)
             {
