@@ -158,6 +158,35 @@ namespace Treino.Tests
             finally { Mdi.Hide(); }
         }
 
+        // Estágio do Aluno chosen for one student and then for another shows the second one's.
+        [Fact]
+        public void StageOfTheSecondStudentChosenReplacesTheFirst()
+        {
+            Sessao();
+            string Nome = Marca("ESTAGIO TROCA");
+            var Alunos = new Queue<int>(new[] { NovoAluno(Nome), NovoAluno(Nome) });
+            int Segundo = Alunos.Last();
+            var Mdi = (TreinoMdi)Program("get_MdiInstance");
+            Mdi.Show();
+            try
+            {
+                using (var Caixas = new Modais(Janela =>
+                {
+                    var Pesquisa = (AlunoPesquisaFrm)Janela;
+                    Pesquisa.PreFiltro = Nome;
+                    Escolher(Pesquisa, "id", Alunos.Dequeue());
+                }))
+                {
+                    Aberta<AlunoEstagioFrm>(Mdi, "mnuProfEstagioAluno_Click");
+                    Aberta<AlunoEstagioFrm>(Mdi, "mnuProfEstagioAluno_Click");
+                    var Estagio = Assert.Single(Mdi.MdiChildren.OfType<AlunoEstagioFrm>());
+                    Assert.Equal(Segundo, Estagio.AlunoEdit.Id);
+                    Estagio.Close();
+                }
+            }
+            finally { Mdi.Hide(); }
+        }
+
         private class AtendimentoEditor : ProgAcompAtendimentoEditorFrm
         {
             public List<string> Erros = new List<string>();

@@ -471,7 +471,9 @@ namespace Briviza.Gestor.Desktop.Treino.Forms
             try
             {
                 Library.Business.Classes.Fitness.AlunoPst Aluno = EscolherAluno();
-                if (Aluno != null) AbrirJanela(new AlunoEstagioFrm(true) { AlunoEdit = Aluno }, "frmAlunoEstagio");
+                if (Aluno == null) return;
+                foreach (Form Aberta in MdiChildren) if (Aberta is AlunoEstagioFrm) Aberta.Close();
+                AbrirJanela(new AlunoEstagioFrm(true) { AlunoEdit = Aluno }, "frmAlunoEstagio");
             }
             catch (Exception exc) { ExceptHandler(exc); }
         }

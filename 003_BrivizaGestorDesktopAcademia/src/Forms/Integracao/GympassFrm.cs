@@ -26,6 +26,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
             UseAlterar = false;
             UseExcluir = false;
             UseTransferir = false;
+            UseDetalhar = false;
         }
 
         protected override void Preencher()
