@@ -153,7 +153,7 @@ CREATE PROCEDURE [stp_acesso_hora_pesquisar](IN p_empresa_id INT, IN p_referenci
     IN p_hora_final SMALLINT, IN p_data_inicio DATE, IN p_data_final DATE)
 BEGIN
   SELECT * FROM (
-    SELECT a.[data_acesso], CAST(COALESCE(al.[codigo], a.[aluno_id], a.[funcionario_id]) AS CHAR(25)) AS [matricula], IFNULL(al.[nome], f.[nome]) AS [nome],
+    SELECT a.[data_acesso], CAST(COALESCE(al.[codigo], a.[aluno_id], f.[codigo], a.[funcionario_id]) AS CHAR(25)) AS [matricula], IFNULL(al.[nome], f.[nome]) AS [nome],
            CASE WHEN a.[aluno_id] IS NOT NULL THEN 'ALUNO' WHEN a.[funcionario_id] IS NOT NULL THEN 'FUNCIONARIO' ELSE 'AVULSO' END AS [referencia_desc]
       FROM [recepcao].[tbl_acesso] a
       LEFT JOIN [fitness].[tbl_aluno] al ON al.[id] = a.[aluno_id]
@@ -670,15 +670,15 @@ INSERT INTO [tbl_acesso_bloqueio_tipo] ([id], [nome]) VALUES (0, 'BLOQUEIO'), (1
 -- and GerencialRelatorioFrm's AcessoRpt reads it: [tipo_usuario] and [referencia] are
 -- AcessoTipoUsuarioEnm (0 student, 1 employee, 2 walk-in: an access of neither), [referencia_desc] its
 -- name as CatracaHistoricoDataFrm filters and shows it (ALUNO, FUNCIONARIO, AVULSO), [matricula] the
--- student's registration (its id when it has none) or the employee's id, [empresa_grupo_id] the
--- unit's group. Replaces the issue 24 view above, which counted walk-ins as employees.
+-- student's registration (its id when it has none) or the employee's code (his id when he has none),
+-- [empresa_grupo_id] the unit's group. Replaces the issue 24 view above, which counted walk-ins as employees.
 -- ---------------------------------------------------------------------------------------------
 CREATE OR REPLACE VIEW [viw_acesso] AS
   SELECT A.*, IFNULL(AL.[nome], F.[nome]) AS [nome],
          CASE WHEN A.[aluno_id] IS NOT NULL THEN 0 WHEN A.[funcionario_id] IS NOT NULL THEN 1 ELSE 2 END AS [tipo_usuario],
          CASE WHEN A.[aluno_id] IS NOT NULL THEN 0 WHEN A.[funcionario_id] IS NOT NULL THEN 1 ELSE 2 END AS [referencia],
          CASE WHEN A.[aluno_id] IS NOT NULL THEN 'ALUNO' WHEN A.[funcionario_id] IS NOT NULL THEN 'FUNCIONARIO' ELSE 'AVULSO' END AS [referencia_desc],
-         CAST(COALESCE(AL.[codigo], A.[aluno_id], A.[funcionario_id]) AS CHAR(25)) AS [matricula],
+         CAST(COALESCE(AL.[codigo], A.[aluno_id], F.[codigo], A.[funcionario_id]) AS CHAR(25)) AS [matricula],
          E.[empresa_grupo_id], O.[nome] AS [operador_nome]
     FROM [recepcao].[tbl_acesso] AS A
     LEFT JOIN [fitness].[tbl_aluno] AS AL ON AL.[id] = A.[aluno_id]

@@ -98,7 +98,7 @@ namespace Gestor.Tests.Acesso
             });
         }
 
-        // B8, B9: the history by hour gives the student's code as Matrícula; both histories refuse
+        // B8, B9: both histories give the student's and the employee's code as Matrícula and refuse
         // an empty date with a message.
         [Fact]
         public void HistoriesGiveTheStudentsCodeAndRefuseAnEmptyDate()
@@ -107,9 +107,14 @@ namespace Gestor.Tests.Acesso
             string Nome = "HISTORICO CODIGO " + DateTime.Now.Ticks;
             int Id = Aluno(Nome, "AT");
             Sql.ExecuteNonQuery("UPDATE [fitness].[tbl_aluno] SET [codigo] = CONCAT('M', [id]) WHERE [id] = @id", Sql.CreateNumericParameter("@id", Id));
+            string Cartao = "8" + Convert.ToString(DateTime.Now.Ticks % 100000000);
+            Sql.ExecuteNonQuery("INSERT INTO [administracao].[tbl_funcionario] ([status], [empresa_id], [nome], [codigo], [codigo_acesso]) VALUES ('AT', 1, @nome, @codigo, @cartao)",
+                Sql.CreateParameter("@nome", SqlDbType.VarChar, Nome + " FUNC", 255), Sql.CreateParameter("@codigo", SqlDbType.VarChar, "F" + Cartao, 25),
+                Sql.CreateParameter("@cartao", SqlDbType.VarChar, Cartao, 25));
             using (CatracaFrm Catraca = new CatracaFrm())
             {
                 Catraca.Inner_OnDataInput(Codigo(Id), InnerHlp.DataInputTypeEnm.Digitacao, new string[0]);
+                Catraca.Inner_OnDataInput(Cartao, InnerHlp.DataInputTypeEnm.Digitacao, new string[0]);
             }
             using (HistoricoHora Hora = new HistoricoHora())
             using (HistoricoData Data = new HistoricoData())
@@ -122,8 +127,17 @@ namespace Gestor.Tests.Acesso
                 Assert.Equal(new[] { "Nenhum período foi informado." }, Hora.Erros.Concat(Data.Erros).Distinct());
                 ((DateTimePickerCmp)Hora.Controls.Find("dtpDtInicio", true)[0]).Value = DateTime.Today;
                 ((DateTimePickerCmp)Hora.Controls.Find("dtpDtFinal", true)[0]).Value = DateTime.Today;
+                ((DateTimePickerCmp)Data.Controls.Find("dtpDtInicio", true)[0]).Value = DateTime.Today;
+                ((DateTimePickerCmp)Data.Controls.Find("dtpDtFinal", true)[0]).Value = DateTime.Today;
                 Hora.Buscar();
-                Assert.Equal("M" + Id, Convert.ToString(((DataTable)Hora.dtgTabela.DataSource).Rows.Cast<DataRow>().Single(Row => Convert.ToString(Row["nome"]) == Nome)["matricula"]));
+                Data.Buscar();
+                foreach (DataGridView Grade in new[] { Hora.dtgTabela, Data.dtgTabela })
+                {
+                    Func<string[]> Matriculas = () => Grade.Rows.Cast<DataGridViewRow>().Where(Row => Convert.ToString(Row.Cells["nome"].Value).StartsWith(Nome))
+                        .OrderBy(Row => Convert.ToString(Row.Cells["nome"].Value)).Select(Row => Convert.ToString(Row.Cells["matricula"].Value)).ToArray();
+                    Assert.True(Aguardar(() => Matriculas().Length == 2));
+                    Assert.Equal(new[] { "M" + Id, "F" + Cartao }, Matriculas());
+                }
             }
         }
     }
