@@ -82,6 +82,29 @@ namespace Academia.Tests
             Assert.Equal(1, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [fitness].[tbl_aluno] WHERE [id] = @p0 AND [nome] = @p1 AND [tel_celular] LIKE '%999998888'", Id, Nome + " EDITADO")));
         }
 
+        // A1: a state chosen in the identification's UF box is stored and shows again when the
+        // student is reopened.
+        [Fact]
+        public void StudentStateIsKept()
+        {
+            Sessao();
+            int Id = Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [nome]) VALUES ('AT', 1, @p0); SELECT SCOPE_IDENTITY()", Marca("UF TESTE")));
+            using (var Editor = new IdentificacaoEditor { FormActionType = FormActionTypeList.ALTERAR, ObjectSelectedList = new List<object> { Id } })
+            {
+                Editor.Show();
+                ComboBox Uf = (ComboBox)Texto(Editor, "cmbUf");
+                Uf.SelectedIndex = Uf.FindStringExact("RJ");
+                Editor.ExecSalvar(true, false, false);
+                Assert.Empty(Editor.Erros);
+            }
+            Assert.Equal("RJ", Escalar("SELECT [uf] FROM [fitness].[tbl_aluno] WHERE [id] = @p0", Id));
+            using (var Editor = new IdentificacaoEditor { FormActionType = FormActionTypeList.ALTERAR, ObjectSelectedList = new List<object> { Id } })
+            {
+                Editor.Show();
+                Assert.Equal("RJ", ((ComboBox)Texto(Editor, "cmbUf")).SelectedValue);
+            }
+        }
+
         private class Filtro : AlunoFiltroFrm
         {
             public List<string> Erros = new List<string>();

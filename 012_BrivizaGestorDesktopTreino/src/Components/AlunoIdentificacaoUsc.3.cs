@@ -148,6 +148,8 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                 cmbProfessorAluno.LoadDataSource("nome", "id", Global.Professores, true, false);
             if (cmbRotinaTreino.DataSource == null)
                 cmbRotinaTreino.LoadDataSource("descricao", "id", new RotinaTreinoPst().Pesquisar(), true, false);
+            if (cmbUf.DataSource == null)
+                cmbUf.LoadDataSource("nome", "sigla", new UfPst().Pesquisar(), true, false);
         }
 
         private void AbrirEndereco(string Endereco)
