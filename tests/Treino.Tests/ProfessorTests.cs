@@ -135,25 +135,32 @@ namespace Treino.Tests
             int Aluno = NovoAluno(Nome);
             Escalar("INSERT INTO [fitness].[tbl_aluno_ficha_treino] ([status], [empresa_id], [aluno_id], [professor_id], [ficha_treino_id], [objetivo], [descricao], [frequencia], [data_abertura], [data_validade], [sessao], [sessoes]) " +
                 "VALUES ('AT', 1, @p0, 2, 1, 1, 'ADAPTACAO', 3, CURDATE(), CURDATE() + INTERVAL 30 DAY, 0, 20); UPDATE [fitness].[tbl_aluno] SET [professor_id] = 3, [ult_ficha_treino_id] = SCOPE_IDENTITY() WHERE [id] = @p0", Aluno);
+            NaJanelaPrincipal(Nome, () => Aluno, Mdi =>
+            {
+                Campo<Control>(Mdi, "txtBusca").Text = Nome;
+                var Ficha = Aberta<AlunoFichaTreinoEditorFrm>(Mdi, "picBusca_Click");
+                Assert.Equal(2, Campo<ComboBox>(Ficha, "cmbFichaProfessor").SelectedValue);
+                Ficha.Close();
+                var Estagio = Aberta<AlunoEstagioFrm>(Mdi, "mnuProfEstagioAluno_Click");
+                Assert.Equal(3, Campo<ComboBox>(Estagio, "cmbProfessor").SelectedValue);
+                Estagio.Close();
+            });
+        }
+
+        // The main window as the program shows it, its student search answering with Aluno's next student.
+        private void NaJanelaPrincipal(string Nome, Func<int> Aluno, Action<TreinoMdi> Acao)
+        {
             var Mdi = (TreinoMdi)Program("get_MdiInstance");
             Mdi.Show();
             try
             {
-                using (var Caixas = new Modais(Janela =>
+                using (new Modais(Janela =>
                 {
                     var Pesquisa = (AlunoPesquisaFrm)Janela;
                     Pesquisa.PreFiltro = Nome;
-                    Escolher(Pesquisa, "id", Aluno);
+                    Escolher(Pesquisa, "id", Aluno());
                 }))
-                {
-                    Campo<Control>(Mdi, "txtBusca").Text = Nome;
-                    var Ficha = Aberta<AlunoFichaTreinoEditorFrm>(Mdi, "picBusca_Click");
-                    Assert.Equal(2, Campo<ComboBox>(Ficha, "cmbFichaProfessor").SelectedValue);
-                    Ficha.Close();
-                    var Estagio = Aberta<AlunoEstagioFrm>(Mdi, "mnuProfEstagioAluno_Click");
-                    Assert.Equal(3, Campo<ComboBox>(Estagio, "cmbProfessor").SelectedValue);
-                    Estagio.Close();
-                }
+                    Acao(Mdi);
             }
             finally { Mdi.Hide(); }
         }
@@ -166,25 +173,14 @@ namespace Treino.Tests
             string Nome = Marca("ESTAGIO TROCA");
             var Alunos = new Queue<int>(new[] { NovoAluno(Nome), NovoAluno(Nome) });
             int Segundo = Alunos.Last();
-            var Mdi = (TreinoMdi)Program("get_MdiInstance");
-            Mdi.Show();
-            try
+            NaJanelaPrincipal(Nome, Alunos.Dequeue, Mdi =>
             {
-                using (var Caixas = new Modais(Janela =>
-                {
-                    var Pesquisa = (AlunoPesquisaFrm)Janela;
-                    Pesquisa.PreFiltro = Nome;
-                    Escolher(Pesquisa, "id", Alunos.Dequeue());
-                }))
-                {
-                    Aberta<AlunoEstagioFrm>(Mdi, "mnuProfEstagioAluno_Click");
-                    Aberta<AlunoEstagioFrm>(Mdi, "mnuProfEstagioAluno_Click");
-                    var Estagio = Assert.Single(Mdi.MdiChildren.OfType<AlunoEstagioFrm>());
-                    Assert.Equal(Segundo, Estagio.AlunoEdit.Id);
-                    Estagio.Close();
-                }
-            }
-            finally { Mdi.Hide(); }
+                Aberta<AlunoEstagioFrm>(Mdi, "mnuProfEstagioAluno_Click");
+                Aberta<AlunoEstagioFrm>(Mdi, "mnuProfEstagioAluno_Click");
+                var Estagio = Assert.Single(Mdi.MdiChildren.OfType<AlunoEstagioFrm>());
+                Assert.Equal(Segundo, Estagio.AlunoEdit.Id);
+                Estagio.Close();
+            });
         }
 
         private class AtendimentoEditor : ProgAcompAtendimentoEditorFrm
