@@ -211,7 +211,8 @@ namespace Gestor.Tests.Acesso
         }
 
         // Registro de Ponto opened from its menu takes the turnstile's reader at once: an enrolled
-        // employee's fingerprint (BIO hash 2<id>) fills his name and Salvar records the punch.
+        // employee's fingerprint (BIO hash 2<id>) fills his name and Salvar records the punch; so does
+        // the time clock closed and opened again.
         [Fact]
         public void FingerprintReachesTheTimeClockAsOpenedAndSalvarRecordsThePunch()
         {
@@ -231,6 +232,12 @@ namespace Gestor.Tests.Acesso
                 int Antes = Pontos();
                 Chamar(Ponto, "mnuSalvar_Click", null, EventArgs.Empty);
                 Assert.Equal(Antes + 1, Pontos());
+                Ponto.Close();
+                Chamar(Mdi, "mnuRegistroPonto_Click", null, EventArgs.Empty);
+                Digitar("BIO " + Digital + " 21");
+                Assert.True(Aguardar(() => Texto(Ponto, "txtNome") == new FuncionarioPst(1).Nome), Texto(Ponto, "txtResumo"));
+                Chamar(Ponto, "mnuSalvar_Click", null, EventArgs.Empty);
+                Assert.Equal(Antes + 2, Pontos());
             });
         }
     }

@@ -25,6 +25,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
         #region Private Attributes
 
         private bool WaitAccessValidate;
+        private bool Fechada;
         private ArquivoPst Foto;
         private FuncionarioPst FuncionarioEdit;
         private AcessoTipoEnm AcessoTipo;
@@ -452,6 +453,12 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
             base.OnVisibleChanged(e);
             if (Visible && frmCatraca != null)
                 frmCatraca.UseWaitExternal = true;
+            // Its load ran OnShowed once: shown again after a close, it hooks the reader again here.
+            if (Visible && Fechada)
+            {
+                Fechada = false;
+                OnShowed();
+            }
         }
 
         protected override void OnClosing(CancelEventArgs e)
@@ -468,6 +475,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
             {
                 // Unhooked so a hidden window does not handle captures. OnShowed hooks them again.
                 ConfigurarEventoBiometria(false);
+                Fechada = true;
 
                 if (frmCatraca != null)
                 {
