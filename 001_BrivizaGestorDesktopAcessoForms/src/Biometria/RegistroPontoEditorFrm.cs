@@ -457,6 +457,9 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
             if (Visible && Fechada)
             {
                 Fechada = false;
+                // Mono raises it before its window is mapped, which leaves it behind the turnstile
+                // window; once shown it is raised again (BringToFront alone does nothing on the first child).
+                BeginInvoke(new Action(() => { SendToBack(); BringToFront(); }));
                 OnShowed();
             }
         }
