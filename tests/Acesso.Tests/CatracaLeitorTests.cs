@@ -225,19 +225,17 @@ namespace Gestor.Tests.Acesso
                 Parametro.SetValor("REG_PONTO_AUTO", "0");
                 Principal Mdi = (Principal)Janela.MdiParent;
                 Assert.True(Aguardar(() => Janela.Biometric != null && Janela.Biometric.UseStarted));
-                Chamar(Mdi, "mnuRegistroPonto_Click", null, EventArgs.Empty);
-                RegistroPontoEditorFrm Ponto = Mdi.MdiChildren.OfType<RegistroPontoEditorFrm>().Single();
-                Digitar("BIO " + Digital + " 21");
-                Assert.True(Aguardar(() => Texto(Ponto, "txtNome") == new FuncionarioPst(1).Nome), Texto(Ponto, "txtResumo"));
                 int Antes = Pontos();
-                Chamar(Ponto, "mnuSalvar_Click", null, EventArgs.Empty);
-                Assert.Equal(Antes + 1, Pontos());
-                Ponto.Close();
-                Chamar(Mdi, "mnuRegistroPonto_Click", null, EventArgs.Empty);
-                Digitar("BIO " + Digital + " 21");
-                Assert.True(Aguardar(() => Texto(Ponto, "txtNome") == new FuncionarioPst(1).Nome), Texto(Ponto, "txtResumo"));
-                Chamar(Ponto, "mnuSalvar_Click", null, EventArgs.Empty);
-                Assert.Equal(Antes + 2, Pontos());
+                for (int Vez = 1; Vez <= 2; Vez++)
+                {
+                    Chamar(Mdi, "mnuRegistroPonto_Click", null, EventArgs.Empty);
+                    RegistroPontoEditorFrm Ponto = Mdi.MdiChildren.OfType<RegistroPontoEditorFrm>().Single();
+                    Digitar("BIO " + Digital + " 21");
+                    Assert.True(Aguardar(() => Texto(Ponto, "txtNome") == new FuncionarioPst(1).Nome), Texto(Ponto, "txtResumo"));
+                    Chamar(Ponto, "mnuSalvar_Click", null, EventArgs.Empty);
+                    Assert.Equal(Antes + Vez, Pontos());
+                    Ponto.Close();
+                }
             });
         }
     }
