@@ -1640,7 +1640,8 @@ DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
 -- Section: comercial reports, cockpit and charts (issue 20): ComercialRelatorioStc,
--- ComercialCockpitStc, ComercialGraficoStc. Plain totals over contracts and their movements;
+-- ComercialCockpitStc, ComercialGraficoStc. Plain totals over contracts and their movements (a
+-- movement that settles another, movimento_id set, is counted in the one it settles);
 -- p_empresa_id 0 or NULL covers the whole group. p_anomes is yyyymm.
 -- ---------------------------------------------------------------------------------------------
 DELIMITER //
@@ -1653,7 +1654,7 @@ BEGIN
          (SELECT COUNT(*) FROM [tbl_contrato] WHERE [empresa_id] = p_empresa_id
              AND YEAR([data_cancel]) = YEAR(p_data_ref) AND MONTH([data_cancel]) = MONTH(p_data_ref)) AS [cancelamentos],
          (SELECT IFNULL(SUM([valor]), 0) FROM [financeiro].[tbl_movimento] WHERE [empresa_id] = p_empresa_id AND [status] = 'AT'
-             AND [contrato_id] IS NOT NULL AND YEAR([data_movimento]) = YEAR(p_data_ref) AND MONTH([data_movimento]) = MONTH(p_data_ref)) AS [faturamento];
+             AND [contrato_id] IS NOT NULL AND [movimento_id] IS NULL AND YEAR([data_movimento]) = YEAR(p_data_ref) AND MONTH([data_movimento]) = MONTH(p_data_ref)) AS [faturamento];
 END//
 
 CREATE PROCEDURE [stp_cockpit_resumo](IN p_empresa_grupo_id INT, IN p_ano SMALLINT, IN p_mes SMALLINT, IN p_empresa_list VARCHAR(4000))
@@ -1664,7 +1665,7 @@ BEGIN
          (SELECT COUNT(*) FROM [tbl_contrato] AS C WHERE C.[empresa_id] = E.[id]
              AND YEAR(C.[data_cancel]) = p_ano AND MONTH(C.[data_cancel]) = p_mes) AS [cancelamentos],
          (SELECT IFNULL(SUM(M.[valor]), 0) FROM [financeiro].[tbl_movimento] AS M WHERE M.[empresa_id] = E.[id] AND M.[status] = 'AT'
-             AND M.[contrato_id] IS NOT NULL AND YEAR(M.[data_movimento]) = p_ano AND MONTH(M.[data_movimento]) = p_mes) AS [faturamento]
+             AND M.[contrato_id] IS NOT NULL AND M.[movimento_id] IS NULL AND YEAR(M.[data_movimento]) = p_ano AND MONTH(M.[data_movimento]) = p_mes) AS [faturamento]
     FROM [administracao].[tbl_empresa] AS E
    WHERE E.[empresa_grupo_id] = p_empresa_grupo_id AND (IFNULL(p_empresa_list, '') = '' OR FIND_IN_SET(E.[id], REPLACE(p_empresa_list, ' ', '')) > 0)
    ORDER BY E.[nome];

@@ -47,22 +47,26 @@ namespace Academia.Screens.Tests
         }
 
         // A6 cockpit: the month's summary counts a new contract of the unit in its row and in the
-        // unit's figures.
+        // unit's figures; its carnet instalment and the receipt that settles it are billed once.
         [Fact]
         public void CockpitCountsANewContractInTheMonthsFigures()
         {
             Abrir();
             using (var Tela = new Cockpit())
             {
-                Func<int> Adesoes = () => Convert.ToInt32(Linhas(Tela).Single(Row => Convert.ToInt32(Row["empresa_id"]) == 1)["adesoes"]);
+                Func<string, decimal> Valor = Coluna => Convert.ToDecimal(Linhas(Tela).Single(Row => Convert.ToInt32(Row["empresa_id"]) == 1)[Coluna]);
                 Mostrar(Tela);
                 Tela.Buscar();
-                int Antes = Adesoes();
-                Escalar("INSERT INTO [comercial].[tbl_contrato] ([status], [empresa_id], [data_cadastro]) VALUES ('AT', @p0, GETDATE())", 1);
+                decimal Antes = Valor("adesoes"), Faturamento = Valor("faturamento");
+                object Contrato = Escalar("INSERT INTO [comercial].[tbl_contrato] ([status], [empresa_id], [data_cadastro]) VALUES ('AT', @p0, GETDATE()); SELECT SCOPE_IDENTITY()", 1);
+                string Movimento = "INSERT INTO [financeiro].[tbl_movimento] ([status], [empresa_id], [contrato_id], [movimento_id], [operacao_id], [data_movimento], [valor], [saldo]) VALUES ('AT', 1, @p0, @p1, @p2, GETDATE(), 120, @p3); SELECT SCOPE_IDENTITY()";
+                Escalar(Movimento, Contrato, Escalar(Movimento, Contrato, DBNull.Value, 2, 120), 8, 0);
                 Tela.Buscar();
                 Assert.Empty(Tela.Erros);
-                Assert.Equal(Antes + 1, Adesoes());
+                Assert.Equal(Antes + 1, Valor("adesoes"));
+                Assert.Equal(Faturamento + 120, Valor("faturamento"));
                 Assert.Contains("Adesões: " + (Antes + 1), Campo<Control>(Tela, "lblIndicadores").Text);
+                Assert.EndsWith("Faturamento: " + (Faturamento + 120).ToString("C"), Campo<Control>(Tela, "lblIndicadores").Text);
             }
         }
 
