@@ -107,7 +107,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
 
             // The branch switch icon shows only when there is more than one branch and UsePivot is
             // set. The label gets the same cursor as the icon.
-            if (Global.Empresas.Rows.Count > 1 && Global.UsePivot)
+            if (Global.Empresas != null && Global.Empresas.Rows.Count > 1 && Global.UsePivot)
             {
                 imgMudarEmpresa.Cursor = Cursors.Hand;
             }
