@@ -269,6 +269,8 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
             if ((this.ObjectSelectedList != null) && !this.ObjectSelectedList.Count.Equals(0))
             {
                 tableFilter = "";
+                this.Foto = null;
+                this.pctFoto.Image = null;
                 if (this.Entidade == EntidadeEnm.ALUNO)
                 {
                     AlunoPst pst3;
@@ -707,14 +709,14 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
                     name = this.AlunoEdit.Nome;
                     // user_type is 0 for members and 1 for employees and personal trainers.
                     num = 0;
-                    item = this.AlunoEdit.CodigoAcesso;
+                    item = this.txtCodigoAcesso.Text;
                 }
                 if ((this.Entidade == EntidadeEnm.FUNCIONARIO) || (this.Entidade == EntidadeEnm.PERSONAL))
                 {
                     num4 = Convert.ToInt32("2" + Convert.ToString(this.FuncionarioEdit.Id));
                     name = this.FuncionarioEdit.Nome;
                     num = 1;
-                    item = this.FuncionarioEdit.CodigoAcesso;
+                    item = this.txtCodigoAcesso.Text;
                 }
                 table = null;
                 try
