@@ -161,15 +161,20 @@ namespace Briviza.Gestor.Desktop.Acesso
         {
             InnerHlp inner = null;
 
-            if (_Inners != null && _Inners.Count > 0 && _Inners.ContainsKey(Number))
+            lock (_GlobalLock)
             {
-                inner = _Inners[Number];
+                if (_Inners != null && _Inners.Count > 0 && _Inners.ContainsKey(Number))
+                {
+                    inner = _Inners[Number];
+                }
             }
 
             if (inner == null)
             {
                 lock (_GlobalLock)
                 {
+                    if (_Inners != null && _Inners.ContainsKey(Number)) { return _Inners[Number]; }
+
                     string innerNum = "";
                     // Device 1 reads the plain keys and device n > 1 adds "_n", e.g. INNER_PORT
                     // for 1 and INNER_PORT_2 for 2.
