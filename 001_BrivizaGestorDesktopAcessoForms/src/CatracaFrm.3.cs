@@ -128,7 +128,10 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                             try
                             {
                                 SqlClube.BeginTransaction();
-                                BioTags2 = AcessoBio.UltimaBiometriaIncluir(Global.Empresa.Id, Id, 0, BioFIR1, BioFIR2);
+                                if (Id > 0)
+                                {
+                                    BioTags2 = AcessoBio.UltimaBiometriaIncluir(Global.Empresa.Id, Id, 0, BioFIR1, BioFIR2);
+                                }
                                 SqlClube.Commit();
                                 if (BioTags2 != null && BioTags2.Rows.Count > 0)
                                 {
@@ -174,7 +177,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                             }
 
                             if (Face != null && Face.Templates != null
-                                && !String.IsNullOrEmpty(Foto))
+                                && !String.IsNullOrEmpty(Foto) && Id > 0)
                             {
                                 // procura se tem foto e ainda não foi inserida
                                 DataRows = Face.Templates.Select("id = " + Convert.ToString(CATId), "id DESC");
