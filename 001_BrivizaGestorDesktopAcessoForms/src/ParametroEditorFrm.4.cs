@@ -33,7 +33,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
 			InnerHlp.SideEnm Side = InnerHlp.SideEnm.Entrada;
 			Hashtable Args;
 			string SpinTimeout;
-			InnerHlp.ManufacturerEnm ManufacturerCode = (InnerHlp.ManufacturerEnm)0;
+			InnerHlp.ManufacturerEnm ManufacturerCode = (InnerHlp.ManufacturerEnm)(-1);
 			string InnerSpinWait = "";
 			string escolhidoName = "";
 			
@@ -58,12 +58,16 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
 			}
 
 			Port = Global.Parametro.GetValor("INNER_PORT" + escolhidoName, true, "");
-			// Enum.Parse accepts a member name or a numeric string. An empty value throws.
-			Side = (InnerHlp.SideEnm)Enum.Parse(typeof(InnerHlp.SideEnm), Convert.ToString(Global.Parametro.GetValor("INNER_SIDE" + escolhidoName, true, "")));
+			// Enum.Parse accepts a member name or a numeric string. An empty value keeps the default side.
+			string SideValor = Convert.ToString(Global.Parametro.GetValor("INNER_SIDE" + escolhidoName, true, ""));
+			if (!String.IsNullOrEmpty(SideValor))
+				Side = (InnerHlp.SideEnm)Enum.Parse(typeof(InnerHlp.SideEnm), SideValor);
 			SpinTimeout = Global.Parametro.GetValor("INNER_SPIN_TIMEOUT" + escolhidoName, true, "");
-			// Convert.ToInt32 throws on an empty or non-numeric string. A code that matches none
+			// Convert.ToInt32 throws on a non-numeric string; an empty one keeps code -1. A code that matches none
 			// of the branches below falls through to index 0.
-			ManufacturerCode = (InnerHlp.ManufacturerEnm)Convert.ToInt32(Global.Parametro.GetValor("INNER_MANUFACTURER" + escolhidoName, true, ""));
+			string ManufacturerValor = Convert.ToString(Global.Parametro.GetValor("INNER_MANUFACTURER" + escolhidoName, true, ""));
+			if (!String.IsNullOrEmpty(ManufacturerValor))
+				ManufacturerCode = (InnerHlp.ManufacturerEnm)Convert.ToInt32(ManufacturerValor);
 
 			// Inner: Giro inativo
 			InnerSpinWait = Global.Parametro.GetValor("INNER_SPIN_WAIT" + escolhidoName, true, "");
@@ -774,9 +778,9 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
 
 			try
 			{
-					// The face-sensor choice is enabled or disabled from the Topdata biometric
-					// combo, at index 1 or 2, not from the facial combo.
-					if (cmbBiometriaTopdata.SelectedIndex == 1 || cmbBiometriaTopdata.SelectedIndex == 2)
+					// The face-sensor choice is enabled or disabled from the Topdata facial
+					// combo, at index 1 or 2.
+					if (cmbFacialTopdata.SelectedIndex == 1 || cmbFacialTopdata.SelectedIndex == 2)
 					{
 						cmbSensorFacial.Enabled = false;
 					}
