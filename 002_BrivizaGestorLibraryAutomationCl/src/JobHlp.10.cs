@@ -64,6 +64,10 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                 // later, because its id sum is zero.
                 foreach (DataRow row in TableMail.Rows)
                 {
+                    visitanteId = 0;
+                    alunoId = 0;
+                    funcionarioId = 0;
+
                     data = Sql.ExecuteReader("EXEC [sinc].[stp_email_agenda_itens_converter] " +
                         "@funcionario_ce, @visitante_ce, @aluno_ce",
                         new List<SqlParameter>
@@ -570,6 +574,10 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                 foreach (DataRow row in TableSms.Rows)
                 {
                     smsHlp.PhoneList.Add(System.Convert.ToString(row["tel_celular"]));
+
+                    visitanteId = 0;
+                    alunoId = 0;
+                    funcionarioId = 0;
 
                     data = Sql.ExecuteReader("EXEC [sinc].[stp_sms_agenda_itens_converter] " +
                         "@funcionario_ce, @visitante_ce, @aluno_ce",
