@@ -450,10 +450,9 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                     // this config.
                                     nfse_config.Preparar();
                                     nfse_config.Parametrizar("{NUMERO_RPS}", Convert.ToString(nfse_rps_num));
-                                    // Formatting a string with {0:000} does not pad it, so the
-                                    // series here is the company id as plain text, such as "7"
-                                    // rather than "007".
-                                    nfse_config.Parametrizar("{SERIE_RPS}", string.Format("{0:000}", Convert.ToString(empresa_id)));
+                                    // The series is the company id zero-padded to three digits,
+                                    // such as "007", matching the stored series.
+                                    nfse_config.Parametrizar("{SERIE_RPS}", string.Format("{0:000}", empresa_id));
                                     nfse_config.Parametrizar("{DATA_EMISSAO_RPS}", FormatterHlp.FormatDateTimeToString(nfse_data_rps, true, true).Replace(" ", "T"));
                                     nfse_config.Parametrizar("{COMPETENCIA_RPS}", FormatterHlp.FormatDateToString(nfse_data_rps, true));
                                     nfse_config.Parametrizar("{TOMADOR_RAZAO_SOCIAL}", aluno_nome);
