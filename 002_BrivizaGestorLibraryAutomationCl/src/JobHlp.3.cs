@@ -254,7 +254,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                 {
                                     //Excluir o boleto existente
                                     //-------------------------------------------------------------------
-                                    ExcRetorno = Asaas.RemoverCobranca(Convert.ToString(ECommerce.AsaTransacao));
+                                    ExcRetorno = Asaas.RemoverCobranca((ECommerce != null) ? Convert.ToString(ECommerce.AsaTransacao) : Convert.ToString(Retorno.Id));
                                     // The gateway charge is removed before the instalment is
                                     // marked expired; if the gateway reports errors nothing is
                                     // saved and the exception text is returned.
