@@ -223,6 +223,14 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                     if (_transacaoRetorno != null)
                                     {
                                         _status = (RedecardHlp.TransacaoStatusEnm)Convert.ToInt16(_transacaoRetorno.Status);
+                                        //
+                                        if (_status != RedecardHlp.TransacaoStatusEnm.Aprovado && _status != RedecardHlp.TransacaoStatusEnm.Autorizado)
+                                        {
+                                            throw new ExceptionHlp(WebMsg.ERD_TRANSACAO_NEGADA,
+                                                RedecardHlp.NumeroCartaoMascarado(_cardToken[1])
+                                                + "; "
+                                                + _transacaoRetorno.MensagemTransacaoFormatada);
+                                        }
                                     }
                                     else
                                     {
@@ -408,6 +416,10 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                     //adiciona a mensagem de cancelamento com a nova
                     ECommerce.ErdMensagemVenda = ECommerce.ErdMensagemVenda + _transacaoRetorno.MensagemTransacaoOperadora;
                     ECommerce.ErdMensagemVenda = ECommerce.ErdMensagemVenda.Trim().ToUpperInvariant();
+                }
+                else
+                {
+                    throw new ExceptionHlp(WebMsg.GATEWAY_INFO_SEM_RESULT);
                 }
             }
             finally
