@@ -157,13 +157,13 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                         if (mpgTransacaoRetorno != null)
                         {
                             Status = (Gateway.MaxiPagoHlp.TransacaoStatusEnm)Convert.ToInt16(mpgTransacaoRetorno.Status);
-                            // Cancelada, Capturada and Aprovada all continue to settlement. Any
-                            // other status throws with the masked card number and the gateway
-                            // message.
+                            // Capturada and Aprovada continue to settlement. Any other status,
+                            // Cancelada included, throws with the masked card number and the
+                            // gateway message.
                             switch (Status)
                             {
                                 case Gateway.MaxiPagoHlp.TransacaoStatusEnm.Cancelada:
-                                    break;
+                                    goto default;
 
                                 case Gateway.MaxiPagoHlp.TransacaoStatusEnm.Capturada:
                                     break;
@@ -245,6 +245,8 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                             Status = (Gateway.MaxiPagoHlp.TransacaoStatusEnm)Convert.ToInt16(mpgTransacaoRetorno.Status);
                                         else
                                             throw new ExceptionHlp(WebMsg.MPG_FALHA_TRANSACAO, "Não houve retorno da solicitação para consultar transação");
+                                        if (Status == Gateway.MaxiPagoHlp.TransacaoStatusEnm.Cancelada)
+                                            throw new ExceptionHlp(WebMsg.MPG_TRANSACAO_NEGADA, $"{Gestor.Library.Gateway.MaxiPagoHlp.NumeroCartaoMascarado(cartao[1])}; {mpgTransacaoRetorno.MensagemTransacaoFormatada}");
                                     }
                                 }
                                 tentativas++;
