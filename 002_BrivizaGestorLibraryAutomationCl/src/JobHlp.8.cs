@@ -495,6 +495,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
         public string JobExec(bool UseForced, short Acao = 0)
         {
             SqlHlp sql = null;
+            bool OwnsCriticalTask = false;
             try
             {
                 string Ret = "";
@@ -538,6 +539,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
 
                     // Indica na memória que há uma tarefa crítica rodando
                     RunCriticalTask = true;
+                    OwnsCriticalTask = true;
 
                     Ret = "JobExec: ";
                     bool RetSts = false;
@@ -748,7 +750,10 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
 
                 // Indica na memória que a tarefa crítica parou
                 // Caso dê erro aqui, o serviço será interrompido
-                RunCriticalTask = false;
+                if (OwnsCriticalTask)
+                {
+                    RunCriticalTask = false;
+                }
             }
         }
         #endregion
