@@ -22,6 +22,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
             // Declared outside the try so the outer finally can drop the reference; each retry
             // attempt closes the connection in its own finally, not here.
             SqlHlp tmp_Sql = null;
+            bool tmp_OwnsCriticalTask = false;
 
             try
             {
@@ -54,12 +55,13 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                 if (tmp_RunVerify)
                 {
                     // RunCriticalTask is shared with Backup and SendingMail. Throwing here stops
-                    // two critical jobs from overlapping. The outer finally always resets the
-                    // flag, including on this throw, so a refused call also clears it.
+                    // two critical jobs from overlapping. The outer finally resets the flag
+                    // only when this call set it, so a refused call leaves it in place.
                     if (RunCriticalTask)
                         throw new ExceptionHlp("Tarefa crítica em execução com prioridade");
 
                     RunCriticalTask = true;
+                    tmp_OwnsCriticalTask = true;
                     Result = "Verify: ";
 
                     // Limpeza da pasta temporária de processamento
@@ -175,8 +177,9 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
             finally
             {
                 tmp_Sql = null;
-                // Reset even when the guard above threw, or when no work ran.
-                RunCriticalTask = false;
+                // Reset only when this call set the flag.
+                if (tmp_OwnsCriticalTask)
+                    RunCriticalTask = false;
             }
         }
 
@@ -193,6 +196,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
         /// </summary>
         public string Backup(bool UseForced)
         {
+            bool tmp_OwnsCriticalTask = false;
             // Same scheduling as Verify: a run needs at least an hour since the last run and the
             // current hour equal to the day or night hour. UseForced skips both checks.
             try
@@ -227,6 +231,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                         throw new ExceptionHlp("Tarefa crítica em execução com prioridade");
 
                     RunCriticalTask = true;
+                    tmp_OwnsCriticalTask = true;
                     Result = "Backup: ";
 
                     // The backup path is passed as varchar(255). Longer paths are cut by the
@@ -251,7 +256,8 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
             }
             finally
             {
-                RunCriticalTask = false;
+                if (tmp_OwnsCriticalTask)
+                    RunCriticalTask = false;
             }
         }
 
