@@ -698,8 +698,9 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
 
                 using (SqlCommand cmd = Sql.CreateCommand(Comando, ListSqlParam))
                 {
-                    for (short row = 0; row < TableData.Rows.Count; row++)
+                    for (int row = 0; row < TableData.Rows.Count; row++)
                     {
+                        int prm = -1;
                         for (short col = 0; col < TableData.Columns.Count; col++)
                         {
                             if (!TableData.Columns[col].ColumnName.Equals("file_content_s64", StringComparison.InvariantCultureIgnoreCase))
@@ -712,16 +713,17 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
 
                                 if (UseColumn)
                                 {
-                                    cmd.Parameters[col].Value = TableData.Rows[row][col];
-                                    if ((cmd.Parameters[col].SqlDbType.Equals(SqlDbType.Date) | cmd.Parameters[col].SqlDbType.Equals(SqlDbType.DateTime)) &&
-                                          cmd.Parameters[col].Value != DBNull.Value && TableData.Columns[col].DataType.Equals(typeof(DateTime)) && cmd.Parameters[col].Value != DBNull.Value)
+                                    prm++;
+                                    cmd.Parameters[prm].Value = TableData.Rows[row][col];
+                                    if ((cmd.Parameters[prm].SqlDbType.Equals(SqlDbType.Date) | cmd.Parameters[prm].SqlDbType.Equals(SqlDbType.DateTime)) &&
+                                          cmd.Parameters[prm].Value != DBNull.Value && TableData.Columns[col].DataType.Equals(typeof(DateTime)) && cmd.Parameters[prm].Value != DBNull.Value)
                                     {
                                         // Dates with a year below 1000 are sent as NULL. For
                                         // example, a year-1 value such as DateTime.MinValue
                                         // becomes NULL, while a year-1500 value is passed through
                                         // unchanged.
-                                        if (Convert.ToDateTime(cmd.Parameters[col].Value).Year < 1000)
-                                            cmd.Parameters[col].Value = DBNull.Value;
+                                        if (Convert.ToDateTime(cmd.Parameters[prm].Value).Year < 1000)
+                                            cmd.Parameters[prm].Value = DBNull.Value;
                                     }
                                 }
                             }
@@ -1378,6 +1380,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                         try
                         {
                             Sql.BeginTransaction();
+                            Preparar = true;
                             foreach (DataRow Dr in Ds.Tables[0].Rows)
                             {
                                 int NfseConfigId = 0;
