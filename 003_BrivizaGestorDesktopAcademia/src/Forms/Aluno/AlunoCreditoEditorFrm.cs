@@ -69,7 +69,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                     // count from today. The read-only picker above still shows the stored limit.
                     if (AlunoEdit.DataLimiteAcesso < DataAtual.Date)
                     {
-                        AlunoEdit.DataLimiteAcesso = DataAtual;
+                        AlunoEdit.DataLimiteAcesso = DataAtual.Date;
                         dtpNovoAlunoLimiteAcesso.Text = FormatterHlp.FormatDateToString(DataAtual);
                     }
                     else
