@@ -66,7 +66,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                                         // Only the first matching member row is edited, even when
                                         // the search returns several rows for the same external
                                         // code.
-                                        Aux.EditarAtributo(Convert.ToInt32(DtAluno.Rows[0]["id"]), "data_limite_acesso", SqlDbType.Date, Convert.ToDateTime(DtAluno.Rows[0]["data_limite_acesso"]));
+                                        Aux.EditarAtributo(Convert.ToInt32(DtAluno.Rows[0]["id"]), "data_limite_acesso", SqlDbType.Date, Convert.ToDateTime(Row["data_limite_acesso"]));
                                     }
                                 }
                                 this.Sql.Commit();
@@ -76,6 +76,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                             catch
                             {
                                 this.Sql.Rollback();
+                                this.Sql.SetSincRun(false, Global.Empresa.CodigoExterno);
                                 // Rethrowing after the rollback hands the error to the outer
                                 // ExceptHandler. Buscar and the success message are then skipped.
                                 throw;
