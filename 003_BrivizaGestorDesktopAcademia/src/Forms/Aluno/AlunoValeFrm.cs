@@ -143,8 +143,6 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
             FuncionarioPst funcionario = null;
             AutenticacaoFrm frmAut = null;
 
-            DataTable dt = null;
-
             try
             {
                 this.ShowWait();
@@ -180,14 +178,13 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                 if (this.ShowDialogQuestion("Confirma a conversão do saldo do vale em desconto para o aluno?") == System.Windows.Forms.DialogResult.Yes)
                 {
                     // ASSINATURA PARA AUTORIZAR O DESCONTO
-                    dt = (DataTable)this.dtgVale.DataSource;
-                    // Sums the balance of every listed row. Compute returns DBNull when no row
-                    // matches, so the total falls back to zero.
-                    Object oSaldo = dt.Compute("SUM(saldo)", "saldo > 0"); if (oSaldo == DBNull.Value) { oSaldo = 0D; }
+                    // Takes the balance of the selected row. A missing or null balance falls back
+                    // to zero.
+                    Object oSaldo = this.dtgVale.GetRowValue("[saldo]"); if (oSaldo == null || oSaldo == DBNull.Value) { oSaldo = 0D; }
 
-                    // The base amount comes from the parent contract when the first listed row has
+                    // The base amount comes from the parent contract when the selected row has
                     // one, else from that row's own contract, else from Id 0.
-                    Single vBrutoPago = new ContratoPst(this.Sql.IsNull<Int32>(dt.Rows[0]["contrato_pai_id"], this.Sql.IsNull<Int32>(dt.Rows[0]["contrato_id"], 0))).ValorBrutoPago();
+                    Single vBrutoPago = new ContratoPst(this.Sql.IsNull<Int32>(this.dtgVale.GetRowValue("[contrato_pai_id]"), this.Sql.IsNull<Int32>(this.dtgVale.GetRowValue("[contrato_id]"), 0))).ValorBrutoPago();
                     Single vDesconto = Convert.ToSingle(oSaldo);
 
                     // Percentage shown to the approver, e.g. balance 50 against 400 paid gives
@@ -227,8 +224,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                     // while waiting on the user.
                     this.Sql.BeginTransaction();
 
-                    // Only the selected row is converted, while the amount shown for approval
-                    // covers all listed rows.
+                    // Only the selected row is converted, and the amount shown for approval
+                    // is that row's balance.
                     var mov = new MovimentoPst() { Id = Convert.ToInt32(this.dtgVale.GetRowValue("[id]")) };
                     mov.Auditoria = Auditoria;
                     mov.Descontar(funcionario.Id);
@@ -252,7 +249,6 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                 frmAut = null;
 
                 funcionario = null;
-                dt = null;
             }
         }
 
