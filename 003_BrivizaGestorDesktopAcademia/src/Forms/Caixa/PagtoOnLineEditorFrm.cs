@@ -120,7 +120,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Caixa
             {
                 string[] arr = _Url.Split('/');
                 string[] str = arr[arr.Length - 1].Split('?');
-                arr[arr.Length - 1] = "qrcpagtopge.aspx?" + str[1];
+                arr[arr.Length - 1] = "qrcpagtopge.aspx" + (str.Length > 1 ? "?" + str[1] : "");
                 _Url = string.Join("/", arr);
             }
 
