@@ -32,6 +32,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Comercial
 
             objectSave.EmpresaGrupo = new EmpresaPst() { Id = Global.Empresa.EmpresaGrupo.Id };
             objectSave.Empresa = null;
+            objectSave.Empresas = null;
 
             // A plan that is not global must have at least one branch, so an empty selection stops
             // the save with a message.
@@ -322,13 +323,21 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Comercial
 
                 newRow = dtResult.NewRow();
 
-                // Rows that have not been saved get a negative id that depends on the row count.
-                // For example, with 2 rows the new id is -3. This gives remove a value it can
-                // select by.
+                // Rows that have not been saved get a negative id one below the lowest id in the
+                // table. For example, with ids -1 and -2 the new id is -3. This gives remove a
+                // value it can select by.
                 if (PlanoItem.Id > 0)
                     newRow["id"] = PlanoItem.Id;
                 else
-                    newRow["id"] = (dtResult.Rows.Count + 1) * -1;
+                {
+                    int novoId = -1;
+
+                    foreach (DataRow itemRow in dtResult.Rows)
+                        if (itemRow["id"] != DBNull.Value && Convert.ToInt32(itemRow["id"]) <= novoId)
+                            novoId = Convert.ToInt32(itemRow["id"]) - 1;
+
+                    newRow["id"] = novoId;
+                }
 
                 newRow["status"] = PlanoItem.Status;
                 newRow["auditoria"] = PlanoItem.Auditoria;
