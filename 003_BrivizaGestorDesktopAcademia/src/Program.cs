@@ -238,7 +238,7 @@ namespace Briviza.Gestor.Desktop.Academia
                     Funcionario.Filters.Add(new BaseMdl.Filter("[status] = 'AT'", BaseMdl.FilterModeEnm.CustomFilter));
                     Funcionario.Filters.Add(new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.Id));
                     Funcionario.Filters.Add(new BaseMdl.Filter("[usuario] COLLATE Latin1_general_CI_AI", BaseMdl.FilterModeEnm.Equal, Usuario));
-                    Funcionario.Filters.Add(new BaseMdl.Filter("[senha] COLLATE Latin1_general_CI_AI", BaseMdl.FilterModeEnm.Equal, Senha));
+                    Funcionario.Filters.Add(new BaseMdl.Filter("[senha] COLLATE Latin1_General_CS_AS", BaseMdl.FilterModeEnm.Equal, Senha));
 
                     Funcionario.Carregar();
 
@@ -262,6 +262,11 @@ namespace Briviza.Gestor.Desktop.Academia
                 {
                     return false;
                 }
+            }
+            catch when (Funcionario != null && Funcionario.Id == 0)
+            {
+                // No active user matches the -u argument: the start goes on to the login screen.
+                return false;
             }
             finally
             {
@@ -354,7 +359,9 @@ namespace Briviza.Gestor.Desktop.Academia
                 {
                     new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT"),
                     new BaseMdl.Filter("(ISNULL([use_grupo], 0) = 1 OR [id] = " + Convert.ToString(Global.Empresa.Id) +")", BaseMdl.FilterModeEnm.CustomFilter),
-                    new BaseMdl.Filter("[empresa_grupo_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.EmpresaGrupo.Id)
+                    Global.Empresa.EmpresaGrupo != null
+                        ? new BaseMdl.Filter("[empresa_grupo_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.EmpresaGrupo.Id)
+                        : new BaseMdl.Filter("[id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.Id)
                 };
 
                 Global.Empresas = EmpresaPst.Pesquisar();
