@@ -477,7 +477,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
                 Filters = new List<BaseMdl.Filter>();
                 Filters.Add(new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT"));
                 Filters.Add(new BaseMdl.Filter("@usuario IN ([usuario] COLLATE Latin1_general_CI_AI, [email] COLLATE Latin1_general_CI_AI)", BaseMdl.FilterModeEnm.CustomParam) { FixedParamName = "@usuario", FieldValue = Usuario });
-                Filters.Add(new BaseMdl.Filter("[senha] COLLATE Latin1_general_CI_AI", BaseMdl.FilterModeEnm.Equal, Senha));
+                Filters.Add(new BaseMdl.Filter("[senha] COLLATE Latin1_General_CS_AS", BaseMdl.FilterModeEnm.Equal, Senha));
                 Filters.Add(new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.Equal, EmpresaId));
 
                 Reader = Pesquisar();
@@ -490,7 +490,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
                     Filters.Clear();
                     Filters.Add(new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT"));
                     Filters.Add(new BaseMdl.Filter("@usuario IN ([usuario] COLLATE Latin1_general_CI_AI, [email] COLLATE Latin1_general_CI_AI)", BaseMdl.FilterModeEnm.CustomParam) { FixedParamName = "@usuario", FieldValue = Usuario });
-                    Filters.Add(new BaseMdl.Filter("[senha] COLLATE Latin1_general_CI_AI", BaseMdl.FilterModeEnm.Equal, Senha));
+                    Filters.Add(new BaseMdl.Filter("[senha] COLLATE Latin1_General_CS_AS", BaseMdl.FilterModeEnm.Equal, Senha));
                     Filters.Add(new BaseMdl.Filter("[empresa_grupo_id]", BaseMdl.FilterModeEnm.Equal, new EmpresaPst(EmpresaId).EmpresaGrupo.Id));
                     Filters.Add(new BaseMdl.Filter("ISNULL([abrangencia], 0)", BaseMdl.FilterModeEnm.Equal, "1"));
 
