@@ -49,7 +49,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
         {
             // The delete reuses the full parameter list, so it also carries values the procedure
             // text does not name.
-            base.Excluir("EXEC [administracao].[stp_opiniao_excluir] @id, @auditoria", Parametrizar());
+            base.Excluir("EXEC [administracao].[stp_opiniao_excluir] @id", Parametrizar());
         }
 
         /// <summary>
