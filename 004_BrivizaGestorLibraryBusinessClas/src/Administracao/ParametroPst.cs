@@ -27,16 +27,16 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
 
         private DataTable _TableAux
         {
-            // The cache key is a fixed string, so every instance of this class reads and writes
-            // the same cached table, whatever its EmpresaId.
-            get { return ContextHlp.GetCache("$ParametroPst._TableAux") as DataTable; }
+            // The cache key includes EmpresaId, so only instances with the same EmpresaId read and
+            // write the same cached table.
+            get { return ContextHlp.GetCache("$ParametroPst._TableAux." + EmpresaId) as DataTable; }
             set
             {
                 // Assigning null removes the entry, so the next lookup queries the database again.
                 if (value == null)
-                    ContextHlp.RemoveCache("$ParametroPst._TableAux");
+                    ContextHlp.RemoveCache("$ParametroPst._TableAux." + EmpresaId);
                 else
-                    ContextHlp.SetCache("$ParametroPst._TableAux", value);
+                    ContextHlp.SetCache("$ParametroPst._TableAux." + EmpresaId, value);
             }
         }
 
@@ -99,10 +99,9 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
                 {
                     _TableLocal = _TableAux;
                 }
-                // Returns a copy, so callers cannot change the cached table. ToTable keeps only
-                // the rows that pass the view's current RowFilter, which GetValor and Carregar
-                // set.
-                return _TableLocal.DefaultView.ToTable();
+                // Returns a copy of every row, so callers cannot change the cached table, and the
+                // RowFilter that GetValor and Carregar set on its view does not apply.
+                return _TableLocal.Copy();
             }
             else
             {
@@ -299,13 +298,14 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
                     if (Table != null && Table.Rows.Count > 0)
                     {
                         Table.DefaultView.RowFilter = "nome = '" + Nome + "'";
+                        Table.DefaultView.Sort = "empresa_id DESC";
                         Table = Table.DefaultView.ToTable();
                     }
 
-                    // Exactly one row must match. A company row and a global row with the same
-                    // name give two rows, which counts as not found.
+                    // A company row comes before a global row with the same name, so the
+                    // company's value is used.
                     if (Table != null)
-                        if (Table.Rows.Count.Equals(1))
+                        if (Table.Rows.Count > 0)
                         {
                             _Valor = Sql.IsNull<string>(Table.Rows[0]["valor"], "");
                             _Encontrado = true;
@@ -331,11 +331,12 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
                         if (Table != null && Table.Rows.Count > 0)
                         {
                             Table.DefaultView.RowFilter = "nome = '" + Nome + "'";
+                            Table.DefaultView.Sort = "empresa_id DESC";
                             Table = Table.DefaultView.ToTable();
                         }
 
                         if (Table != null)
-                            if (Table.Rows.Count.Equals(1))
+                            if (Table.Rows.Count > 0)
                             {
                                 _Valor = Sql.IsNull<string>(Table.Rows[0]["valor"], "");
                                 _Encontrado = true;
