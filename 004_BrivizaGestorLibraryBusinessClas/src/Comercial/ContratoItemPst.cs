@@ -206,10 +206,10 @@ namespace Briviza.Gestor.Library.Business.Classes.Comercial
                         model.Status = base.Sql.IsNull<String>(row["status"], "");
                         model.Auditoria = base.Sql.IsNull<String>(row["auditoria"], "");
                         // Unlike Preencher, this uses the Full constructors, so every row loads
-                        // its contract and plan item from the database, and a DBNull id throws in
-                        // Convert.ToInt32 instead of yielding null.
+                        // its contract and plan item from the database, and a DBNull contract id
+                        // throws in Convert.ToInt32 instead of yielding null.
                         model.Contrato = new ContratoPst(Convert.ToInt32(row["contrato_id"]));
-                        model.PlanoItem = new PlanoItemPst(Convert.ToInt32(row["plano_item_id"]));
+                        model.PlanoItem = row["plano_item_id"] == DBNull.Value ? null : new PlanoItemPst(Convert.ToInt32(row["plano_item_id"]));
                         model.Descricao = base.Sql.IsNull<String>(row["descricao"], "");
                         model.Valor = base.Sql.IsNull<float>(row["valor"], 0);
                         model.Parcelas = base.Sql.IsNull<Int16>(row["parcelas"], 0);
