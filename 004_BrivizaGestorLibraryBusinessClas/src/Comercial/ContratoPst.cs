@@ -1368,7 +1368,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Comercial
                         }
                         if (!String.IsNullOrEmpty(ECommerce.AsaAutorizacao))
                         {
-                            cardInfo = "AUT: " + ECommerce.AsaAutorizacao;
+                            cardInfo += "; AUT: " + ECommerce.AsaAutorizacao;
                         }
                         if (!String.IsNullOrEmpty(ECommerce.AsaTransacao))
                         {
@@ -1593,6 +1593,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Comercial
                         try
                         {
                             Sql.BeginTransaction();
+                            dtAltValid = dtAltValInit;
                             if (loContratoPst.Plano.Cobranca == CobrancaPlanoEnm.RECORRENTE)
                             {
                                 foreach (RecebimentoPst loItemPst in lstReceb)
