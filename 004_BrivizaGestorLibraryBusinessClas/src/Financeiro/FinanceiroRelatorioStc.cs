@@ -135,8 +135,8 @@ namespace Briviza.Gestor.Library.Business.Classes.Financeiro {
         /// </summary>
         public void ImprimirResumoCaixa(EmpresaPst Empresa, DateTime DataCaixa, DataTable MovimentoTable, FuncionarioPst Emissor, string AppInf, PrinterItf Printer, string Titulo = "") {
             string NewLine = ContextHlp.NEW_LINE;
-            Dictionary<string, float> Entrada = new Dictionary<string, float>();
-            Dictionary<string, float> Saida = new Dictionary<string, float>();
+            Dictionary<string, decimal> Entrada = new Dictionary<string, decimal>();
+            Dictionary<string, decimal> Saida = new Dictionary<string, decimal>();
             try {
                 if (MovimentoTable != null && MovimentoTable.Rows.Count > 0) {
 
@@ -251,11 +251,11 @@ namespace Briviza.Gestor.Library.Business.Classes.Financeiro {
                         string NomePagamento = Convert.ToString(Row["especie_nome"]);
                         string DescPagamento = Convert.ToString(Row["especie_descritivo"]);
                         string Prefixo = Convert.ToString(Row["prefixo"]);
-                        float TotalPagamento = Convert.ToSingle(Row["valor"]);
+                        decimal TotalPagamento = Convert.ToDecimal(Row["valor"]);
 
                         // Expenses are made negative so the detail line shows them as outflows.
                         if (Prefixo == "DES") {
-                            TotalPagamento *= -1.00f;
+                            TotalPagamento *= -1.00m;
                         }
 
                         // The description is replaced by "prefix name" when it is empty or already
@@ -267,7 +267,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Financeiro {
                         // The description takes the width minus 9, leaving one space plus 8
                         // right-aligned characters for the amount.
                         Linha += Printer.FormatSpace(DescPagamento, (MaxChar - 9), false) + " ";
-                        Linha += Printer.FormatSpace(FormatterHlp.FormatCurrencyToString(TotalPagamento), 8, true);
+                        Linha += Printer.FormatSpace(FormatterHlp.FormatCurrencyToString((float)TotalPagamento), 8, true);
 
                         Saltar += Linha + NewLine;
 
@@ -275,13 +275,13 @@ namespace Briviza.Gestor.Library.Business.Classes.Financeiro {
                         // The remaining non-expense rows add to the entries.
                         if (Prefixo != "CRF" && Prefixo != "DEP" && Prefixo != "DES") {
                             if (!Entrada.ContainsKey(NomePagamento)) {
-                                Entrada.Add(NomePagamento, 0.00f);
+                                Entrada.Add(NomePagamento, 0.00m);
                             }
                             Entrada[NomePagamento] += TotalPagamento;
 
                         } else if (Prefixo == "DES") {
                             if (!Saida.ContainsKey(NomePagamento)) {
-                                Saida.Add(NomePagamento, 0.00f);
+                                Saida.Add(NomePagamento, 0.00m);
                             }
                             // Subtracting the already negated value stores the expense total as
                             // positive; the print loop below turns it negative again.
@@ -295,16 +295,16 @@ namespace Briviza.Gestor.Library.Business.Classes.Financeiro {
 
                     // Entry totals are printed before expense totals, each in the order its
                     // payment method first appeared.
-                    foreach (KeyValuePair<string, float> Pag in Entrada) {
+                    foreach (KeyValuePair<string, decimal> Pag in Entrada) {
                         string LinhaTotal = Printer.FormatSpace(Pag.Key, (MaxChar - 9), false) + " ";
-                        LinhaTotal += Printer.FormatSpace(FormatterHlp.FormatCurrencyToString(Pag.Value), 8, true);
+                        LinhaTotal += Printer.FormatSpace(FormatterHlp.FormatCurrencyToString((float)Pag.Value), 8, true);
 
                         Saltar += LinhaTotal + NewLine;
                     }
 
-                    foreach (KeyValuePair<string, float> Pag in Saida) {
+                    foreach (KeyValuePair<string, decimal> Pag in Saida) {
                         string LinhaTotal = Printer.FormatSpace(Pag.Key, (MaxChar - 9), false) + " ";
-                        LinhaTotal += Printer.FormatSpace(FormatterHlp.FormatCurrencyToString(Pag.Value * -1f), 8, true);
+                        LinhaTotal += Printer.FormatSpace(FormatterHlp.FormatCurrencyToString((float)(Pag.Value * -1m)), 8, true);
 
                         Saltar += LinhaTotal + NewLine;
                     }
