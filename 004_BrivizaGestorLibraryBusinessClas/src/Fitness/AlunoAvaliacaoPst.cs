@@ -81,11 +81,10 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
 
         public void Excluir()
         {
-            Excluir(@"EXEC [fitness].[stp_aluno_avaliacao_excluir] @id, @auditoria", Parametrizar());
-            // The parent row is removed first. Processar with true then deletes the
-            // sub-assessments that already have an Id; ones with Id 0 or less still go through
-            // Incluir.
+            // The sub-assessments are handled first. Processar with true deletes the ones that
+            // already have an Id and skips ones with Id 0 or less; then the parent row is removed.
             Processar(Id, true);
+            Excluir(@"EXEC [fitness].[stp_aluno_avaliacao_excluir] @id, @auditoria", Parametrizar());
         }
 
         public void Carregar()
@@ -197,7 +196,8 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
 
         /// <summary>
         /// For each attached sub-assessment, copies the audit text and the parent id, then inserts
-        /// it when its Id is 0 or less, or else updates it, or deletes it when UseExcluir is true.
+        /// it when its Id is 0 or less, or else updates it; when UseExcluir is true, it deletes
+        /// it if its Id is above 0 and skips it otherwise.
         /// Sub-assessments that are not attached are skipped. Each step runs as its own call, in
         /// the fixed order below.
         /// </summary>
@@ -212,7 +212,8 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
 
                 if (AlunoAvaliacaoCardioResp.Id <= 0)
                 {
-                    AlunoAvaliacaoCardioResp.Incluir();
+                    if (UseExcluir == false)
+                        AlunoAvaliacaoCardioResp.Incluir();
                 }
                 else
                 {
@@ -234,7 +235,8 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
 
                 if (AlunoAvaliacaoCompCorporal.Id <= 0)
                 {
-                    AlunoAvaliacaoCompCorporal.Incluir();
+                    if (UseExcluir == false)
+                        AlunoAvaliacaoCompCorporal.Incluir();
                 }
                 else
                 {
@@ -256,7 +258,8 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
 
                 if (AlunoAvaliacaoCoronariano.Id <= 0)
                 {
-                    AlunoAvaliacaoCoronariano.Incluir();
+                    if (UseExcluir == false)
+                        AlunoAvaliacaoCoronariano.Incluir();
                 }
                 else
                 {
@@ -278,7 +281,8 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
 
                 if (AlunoAvaliacaoNeuromotora.Id <= 0)
                 {
-                    AlunoAvaliacaoNeuromotora.Incluir();
+                    if (UseExcluir == false)
+                        AlunoAvaliacaoNeuromotora.Incluir();
                 }
                 else
                 {
@@ -300,7 +304,8 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
 
                 if (AlunoAvaliacaoParq.Id <= 0)
                 {
-                    AlunoAvaliacaoParq.Incluir();
+                    if (UseExcluir == false)
+                        AlunoAvaliacaoParq.Incluir();
                 }
                 else
                 {
@@ -322,7 +327,8 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
 
                 if (AlunoAvaliacaoPerimetria.Id <= 0)
                 {
-                    AlunoAvaliacaoPerimetria.Incluir();
+                    if (UseExcluir == false)
+                        AlunoAvaliacaoPerimetria.Incluir();
                 }
                 else
                 {
@@ -344,7 +350,8 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
 
                 if (AlunoAvaliacaoPostural.Id <= 0)
                 {
-                    AlunoAvaliacaoPostural.Incluir();
+                    if (UseExcluir == false)
+                        AlunoAvaliacaoPostural.Incluir();
                 }
                 else
                 {
