@@ -648,7 +648,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
             base.Filters = new List<Filter>();
             base.Filters.Add(new Filter("[status]", FilterModeEnm.Equal, "AT"));
             base.Filters.Add(new Filter("[email] COLLATE Latin1_general_CI_AI", FilterModeEnm.Equal, Email));
-            base.Filters.Add(new Filter("[senha] COLLATE Latin1_general_CI_AI", FilterModeEnm.Equal, Senha));
+            base.Filters.Add(new Filter("[senha] COLLATE Latin1_General_CS_AS", FilterModeEnm.Equal, Senha));
             base.Filters.Add(new Filter("[empresa_grupo_id]", FilterModeEnm.Equal, EmpresaGrupoId));
             base.OrderBy = "id DESC";
             this.Carregar(GlobalMsg.LOGIN_NEGADO, "empresa_id = " + Convert.ToString(EmpresaId), "e-mail (" + Email + ")");
