@@ -438,9 +438,9 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
                 Text += LINHA_SEP + NEW_LINE;
                 Text += FormatterHlp.NewLineAt("MATRÍCULA: " + AlunoFichaTreino.Aluno.Codigo, CharPerLine);
                 Text += FormatterHlp.NewLineAt("ALUNO: " + AlunoFichaTreino.Aluno.Nome, CharPerLine);
-                // This assumes data_vencto_plano is filled; a DBNull there makes
-                // Convert.ToDateTime throw.
-                Text += FormatterHlp.NewLineAt("VENCIMENTO DO PLANO: " + FormatterHlp.FormatDateToString(Convert.ToDateTime(AlunoFichaTreino.Aluno.Attributes["data_vencto_plano"])), CharPerLine);
+                // The plan expiry line is added only when data_vencto_plano is filled.
+                if (AlunoFichaTreino.Aluno.Attributes["data_vencto_plano"] != DBNull.Value)
+                    Text += FormatterHlp.NewLineAt("VENCIMENTO DO PLANO: " + FormatterHlp.FormatDateToString(Convert.ToDateTime(AlunoFichaTreino.Aluno.Attributes["data_vencto_plano"])), CharPerLine);
 
                 if (Emissor != null && !String.IsNullOrEmpty(Emissor.Nome))
                     Text += FormatterHlp.NewLineAt("EMISSOR: " + Emissor.Nome, CharPerLine);
