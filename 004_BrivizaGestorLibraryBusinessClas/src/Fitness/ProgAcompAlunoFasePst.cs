@@ -239,6 +239,9 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
                     }
                 );
 
+                if (this.AlunoAgenda != null && this.AlunoAgenda.Id > 0 && string.IsNullOrEmpty(this.AlunoAgenda.Status))
+                    this.AlunoAgenda = AlunoAgendaPst.Preencher(this.AlunoAgenda.Id, FillModeEnm.PreencherInteiro);
+
                 // Only an open ("AB") appointment is closed, so running this a second time does
                 // not append the note twice.
                 if (this.AlunoAgenda != null && this.AlunoAgenda.Id > 0 && this.AlunoAgenda.Status == "AB")
