@@ -448,12 +448,12 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
 
             if (this.cmbPrestador.IsSelected)
             {
-                Filters.Add(new BaseMdl.Filter("[nfse_config_id]", BaseMdl.FilterModeEnm.Contain, Convert.ToInt32(cmbPrestador.SelectedValue)));
+                Filters.Add(new BaseMdl.Filter("[nfse_config_id]", BaseMdl.FilterModeEnm.Equal, Convert.ToInt32(cmbPrestador.SelectedValue)));
             }
 
             if (this.cmbOrigem.IsSelected)
             {
-                Filters.Add(new BaseMdl.Filter("[contrato_origem]", BaseMdl.FilterModeEnm.Equal, Convert.ToInt32(cmbOrigem.SelectedIndex)));
+                Filters.Add(new BaseMdl.Filter("[contrato_origem]", BaseMdl.FilterModeEnm.Equal, Convert.ToInt32(cmbOrigem.SelectedValue)));
             }
 
             if (this.cmbOperadoraCartao.IsSelected)
@@ -531,8 +531,8 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
                 }
 
                 TableMov = dtgMovimento.GetSelectedRows();
-                // RowFilter only narrows the view used for counting. TableMov itself still holds
-                // every selected row.
+                // RowFilter narrows the view used for counting; only the rows of that view are
+                // issued.
                 TableMov.DefaultView.RowFilter = "nfse_status IN ('PD', 'CA')";
 
                 // The eligible count is later compared with the number of rows returned as 'EM'.
@@ -555,7 +555,9 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
                     throw new ExceptionHlp(DesktopMsg.NFSE_FALHA, "GERAR", "Não é permitido ter parcelas de unidades diferentes na mesma emissão.");
                 }
 
-                TableMov = NFSeGerar(TableMov);
+                TableMov.DefaultView.RowFilter = "nfse_status IN ('PD', 'CA')";
+
+                TableMov = NFSeGerar(TableMov.DefaultView.ToTable());
 
                 if (TableMov != null)
                 {
