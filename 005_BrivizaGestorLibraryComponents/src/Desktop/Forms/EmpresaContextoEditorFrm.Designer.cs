@@ -41,6 +41,10 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms {
     }
 
     protected override DataActionItf Salvar(ref string SavedMessage) {
+      if (TableEmp == null || cmbEmpresa.SelectedValue == null) {
+        return null;
+      }
+
       string codExt = Convert.ToString(TableEmp.Select("id = " + Convert.ToString(cmbEmpresa.SelectedValue))[0]["codigo_externo"]);
       string nomeEmp = Convert.ToString(TableEmp.Select("id = " + Convert.ToString(cmbEmpresa.SelectedValue))[0]["nome"]);
 
