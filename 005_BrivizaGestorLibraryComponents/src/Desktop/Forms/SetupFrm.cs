@@ -231,7 +231,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
                 if (srvIP.Length.Equals(2)) srvNode = "\\" + srvIP[1].Trim();
                 // The rebuilt slave string follows the same rules as the master: malformed entries
                 // are dropped, and any instance name after the backslash is kept.
-                value = "Data Source = " + server + srvNode;
+                value = "Data Source = " + txtIPSlave.Text.Trim().Replace("\\", "") + srvNode;
               }
               sstrConnection = sstrConnection + value + "; ";
             }
