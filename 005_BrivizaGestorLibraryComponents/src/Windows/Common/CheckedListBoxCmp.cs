@@ -128,9 +128,9 @@ namespace Briviza.Gestor.Library.Components.Windows.Common
             {
                 for (int i = 0; i <= _DataSource.Rows.Count - 1; i++)
                 {
-                    // Uses reference equality on object, so boxed values such as two ints of 5 do
-                    // not match; only the first match is checked.
-                    if (_DataSource.Rows[i][ColumnName] == Value) { SetItemChecked(i, true); break; }
+                    // Uses value equality on object, so equal boxed values such as two ints of 5
+                    // match; only the first match is checked.
+                    if (object.Equals(_DataSource.Rows[i][ColumnName], Value)) { SetItemChecked(i, true); break; }
                 }
             }
         }
