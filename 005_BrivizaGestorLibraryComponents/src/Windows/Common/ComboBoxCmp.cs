@@ -219,7 +219,7 @@ namespace Briviza.Gestor.Library.Components.Windows.Common
             SelectedIndex = -1;
         }
         /// <summary>
-        /// Looks the row up by an "id" column regardless of ValueMember, returning DBNull when
+        /// Looks the row up by the ValueMember column, returning DBNull when
         /// nothing is selected or found.
         /// </summary>
         public object GetRowValue(string DataPropertyName)
@@ -227,7 +227,7 @@ namespace Briviza.Gestor.Library.Components.Windows.Common
             object result = DBNull.Value;
             if (IsSelected && DataSource != null)
             {
-                DataRow[] rows = ((DataTable)DataSource).Select("id = " + Convert.ToString(SelectedValue));
+                DataRow[] rows = ((DataTable)DataSource).Select().Where(r => Convert.ToString(r[ValueMember]) == Convert.ToString(SelectedValue)).ToArray();
                 if (rows.Length > 0) { result = rows[0][DataPropertyName]; }
             }
             return result;
