@@ -86,7 +86,7 @@ namespace Treino.Tests
                     Chamar(Editor, "mnuTipo_Click", null, EventArgs.Empty);
                     Escolha = Bio;
                     Chamar(Editor, "mnuAbrir_Click", null, EventArgs.Empty);
-                    Assert.Equal("Bioimpedância 71", string.Join(",", Campo<TabControl>(Editor, "tabEtapas").TabPages.Cast<TabPage>().Select(P => P.Text)) + " " + Campo<Control>(Editor.uscBioimpedancia, "txtPeso").Text);
+                    Assert.Equal("Bioimpedância 71,00", string.Join(",", Campo<TabControl>(Editor, "tabEtapas").TabPages.Cast<TabPage>().Select(P => P.Text)) + " " + Campo<Control>(Editor.uscBioimpedancia, "txtPeso").Text);
 
                     Chamar(Editor, "mnuAnamnese_Click", null, EventArgs.Empty);
                     Chamar(Editor, "mnuAnamnese_Click", null, EventArgs.Empty);

@@ -196,7 +196,7 @@ namespace Briviza.Gestor.Library.Components.Windows.Common
 
                     // Formata conforme configurações da propriedade Format
                     if (!string.IsNullOrEmpty(this.TextFormat))
-                        base.Text = String.Format(this.TextFormat, base.Text);
+                        base.Text = String.Format(this.TextFormat, TextValue);
                 }
                 if (this.TextBoxType == TextBoxTypeList.CURRENCY)
                 {
@@ -207,7 +207,7 @@ namespace Briviza.Gestor.Library.Components.Windows.Common
 
                     // Formata conforme configurações da propriedade Format
                     if (!string.IsNullOrEmpty(this.TextFormat))
-                        base.Text = String.Format(this.TextFormat, base.Text);
+                        base.Text = String.Format(this.TextFormat, CurrencyValue);
                     else
                         base.Text = FormatterHlp.FormatCurrencyToString(CurrencyValue);
                 }
@@ -236,12 +236,12 @@ namespace Briviza.Gestor.Library.Components.Windows.Common
                     String[] L = base.Text.Split(':');
                     if (!(L.Length.Equals(2) | L.Length.Equals(3))) // 3 is seconds too
                     {
-                        // Text without a colon is read as HHMM, e.g. "930" gives hours "93" and
-                        // minutes "0"; two characters or fewer count as hours only.
+                        // Text without a colon is read as HHMM, e.g. "930" gives hours "09" and
+                        // minutes "30"; two characters or fewer count as hours only.
                         if (base.Text.Length <= 2)
                             L = new String[]{base.Text, "00"};
                         else
-                            L = new String[]{ base.Text.Substring(0, 2), base.Text.Substring(2, 2) };
+                            L = new String[]{ base.Text.PadLeft(4, '0').Substring(0, 2), base.Text.PadLeft(4, '0').Substring(2, 2) };
                     }
 
                     int Hour;
