@@ -491,12 +491,9 @@ namespace Briviza.Gestor.Library.Core.Classes.Base
                         }
                         else
                         {
-                            strSQL = SqlExec.Replace("END;", "§").Split('§');
-                            if (strSQL.Length > 1)
-                                strSQL[0] = strSQL[0] + "ORDER BY " + OrderBy + ";" + Environment.NewLine + "END;";
-                            else
-                                strSQL[0] = strSQL[0] + "END;";
-                            SqlExec = strSQL[0];
+                            int pos = SqlExec.IndexOf("END;", StringComparison.Ordinal);
+                            if (pos > -1)
+                                SqlExec = SqlExec.Substring(0, pos) + "ORDER BY " + OrderBy + ";" + Environment.NewLine + SqlExec.Substring(pos);
                         }
                     }
                     else
