@@ -1297,6 +1297,10 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
             ServiceController SC = null;
             try
             {
+                if (Services == null)
+                {
+                    Services = GetSettings(SettingKeyList.SINC_MONITOR_TASKS).Split('|');
+                }
                 if (Services.Length > 0 && !string.IsNullOrEmpty(Services[0]))
                 {
                     string strInterval = GetSettings(SettingKeyList.SINC_MONITOR_INTERVAL);
@@ -1365,9 +1369,9 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
                                     {
                                         string Instance = "";
                                         string[] ItemT = ItemI[1].Split('\\');
+                                        Updated = (ItemT[0].Trim().ToLowerInvariant() != strServerTxt.Trim().ToLowerInvariant());
                                         if (ItemT.Length.Equals(2))
                                         {
-                                            Updated = (ItemT[1].Trim().ToLowerInvariant() != strServerTxt.Trim().ToLowerInvariant());
                                             Instance = "\\" + ItemT[1].Trim();
                                         }
                                         Content = "Data Source = " + strServerTxt + Instance;
