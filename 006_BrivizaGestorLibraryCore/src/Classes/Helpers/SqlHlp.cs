@@ -409,12 +409,8 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
                     }
                     catch
                     {
-                        // A failed commit is rethrown only when stack traces are shown; otherwise
-                        // it is dropped.
-                        if (ContextHlp.UseShowStackTrace)
-                        {
-                            throw;
-                        }
+                        // A failed commit is always rethrown so the caller knows nothing was saved.
+                        throw;
                     }
                 }
 
@@ -799,10 +795,10 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
                         Table.Load(DataReader);
                         Output.Tables.Add(Table);
 
-                        // DataTable.Load closes the reader once the last result set is consumed,
-                        // so IsClosed is checked before NextResult. The first result set is always
-                        // added as a table, even when empty.
-                        while (!DataReader.IsClosed && DataReader.NextResult())
+                        // DataTable.Load advances the reader to the next result set, and closes it
+                        // once the last result set is consumed, so only IsClosed is checked. The
+                        // first result set is always added as a table, even when empty.
+                        while (!DataReader.IsClosed)
                         {
                             i++;
                             Table = new DataTable(Convert.ToString(DateTime.Now.Ticks) + "_tb" + i.ToString() + "_" + (Convert.ToString(this.GetHashCode())));
@@ -874,8 +870,8 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
                 }
 
                 int CommandListCount = CommandList.Count;
-                // A script with no GO line at all runs as one batch.
-                if (CommandListCount.Equals(0) && !string.IsNullOrEmpty(Command))
+                // Text after the last GO line, or a script with no GO line at all, runs as a batch.
+                if (!string.IsNullOrEmpty(Command))
                 {
                     CommandList.Add(Command);
                 }
@@ -928,7 +924,10 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
                 {
                     try
                     {
-                        Output.Load(Command.ExecuteXmlReader());
+                        using (XmlReader Reader = Command.ExecuteXmlReader())
+                        {
+                            Output.Load(Reader);
+                        }
                         this.SetLastSqlInfo(Command.CommandText, Command.Parameters);
                         break;
                     }
