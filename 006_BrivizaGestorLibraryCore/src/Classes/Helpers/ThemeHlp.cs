@@ -224,7 +224,7 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
             get
             {
                 if (Theme == ThemeList.BLACK)
-                    return Color.Black;
+                    return Color.WhiteSmoke;
                 else if (Theme == ThemeList.SKYBLUE)
                     return ColorTranslator.FromHtml("#CFECEC");
                 else if (Theme == ThemeList.ORANGE)
