@@ -224,9 +224,9 @@ namespace Briviza.Gestor.Library.Devices.Classes.Helpers
 
                 L++;
 
-                // The next row starts at rows drawn times font height; the top margin is applied
-                // to the first row of the first page only.
-                MarginTop = L * _TextFont.GetHeight(PageArgs.Graphics);
+                // The next row starts at the top margin plus rows drawn times font height, on
+                // every page.
+                MarginTop = (_Margin != null && _Margin.Length == 4 ? Convert.ToSingle(_Margin[0]) : 0f) + L * _TextFont.GetHeight(PageArgs.Graphics);
                 _CurrentLine++;
 
                 // Once the next row would reach the usable height, this page ends and the handler
