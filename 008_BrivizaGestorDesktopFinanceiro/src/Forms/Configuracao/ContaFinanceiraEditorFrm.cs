@@ -15,6 +15,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms.Configuracao
     public partial class ContaFinanceiraEditorFrm : BaseEditorFrm
     {
         private ContaFinanceiraPst ContaFinanceiraEdit;
+        private DataTable ContaPaiOriginal;
         public short TipoFixo { get; set; }
 
         public ContaFinanceiraEditorFrm()
@@ -60,6 +61,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms.Configuracao
                 // sorts by "1", "101", "101020" and "1010203", so child codes follow their prefix.
                 contaFinanceiraPst.OrderBy = "SUBSTRING([codigo], 1, 1), SUBSTRING([codigo], 1, 3), SUBSTRING([codigo], 1, 6), SUBSTRING([codigo], 1, 9)";
                 cmbContaPai.LoadDataSource("nome_estruturado", "id", contaFinanceiraPst.Pesquisar(), false, true);
+                ContaPaiOriginal = (DataTable)cmbContaPai.DataSource;
 
                 this.cmbClasse.LoadEnum(typeof(ClasseContaFinanceiraEnm));
                 this.cmbClasse.SelectedIndex = 0;
@@ -101,7 +103,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms.Configuracao
                     if (ContaFinanceiraEdit.Operacao != null)
                         cmbOperacao.SelectedValue = ContaFinanceiraEdit.Operacao.Id;
 
-                    dataTable = (DataTable)cmbContaPai.DataSource;
+                    dataTable = ContaPaiOriginal;
                     if (dataTable != null)
                     {
                         // Keep the account being edited out of its own parent list. The combo then
@@ -188,7 +190,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms.Configuracao
                     {
                         cmbEndividamento.Enabled = true;
                         // An expense starts with CustoFinanceiro as its debt category.
-                        cmbEndividamento.SelectedValue = EndividamentoContaFinanceiraEnm.CustoFinanceiro;
+                        cmbEndividamento.SelectedValue = Convert.ToInt32(EndividamentoContaFinanceiraEnm.CustoFinanceiro);
                     }
                     else
                     {
