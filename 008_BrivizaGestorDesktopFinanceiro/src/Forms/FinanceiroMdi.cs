@@ -311,6 +311,9 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms
         tmrBroadcast = null;
       }
 
+      // Descarta o operador anterior para que as notificações sigam o login corrente
+      Operador = null;
+
       // Seta aplicativo com o Broadcast
       int UseAgenda = Convert.ToInt16(Global.Parametro.GetValor("SEGUNDOS_NOTIFICAR_MENSAGEM", true, ""));
 
@@ -491,8 +494,8 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms
         if (!IsDisposed && !Sql.IsTransactionActive)
         {
           // The operator is built once and then reused. It copies only the identity fields and
-          // uses the separate notification connection, so later changes to Global.Funcionario
-          // after a login switch are not seen here.
+          // uses the separate notification connection; Carregar clears it after a login switch so
+          // it is rebuilt for the new Global.Funcionario.
           if (Operador == null)
           {
             // Carrega as configurações do operador corrente
