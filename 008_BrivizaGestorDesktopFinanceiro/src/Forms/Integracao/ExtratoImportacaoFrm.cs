@@ -654,6 +654,8 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms.Integracao
                         {
                             base.Sql.Rollback();
 
+                            mestre.Id = base.Sql.IsNull<int>(dr["id"], 0);
+
                             temErros = true;
 
                             dr["resultado"] = FormatterHlp.FormatExceptionText(ex);
@@ -935,7 +937,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms.Integracao
                                         // This merges the existing comma list with the chosen ids
                                         // without repeating an id. For example, an existing "12,5"
                                         // with 5 and 7 chosen gives "12,5,7".
-                                        if (finalStr.Contains(id + ",") == false)
+                                        if (("," + finalStr).Contains("," + id + ",") == false)
                                         {
                                             finalStr += id + ",";
                                         }
@@ -946,7 +948,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms.Integracao
                                 {
                                     if (string.IsNullOrEmpty(id) == false)
                                     {
-                                        if (finalStr.Contains(id + ",") == false)
+                                        if (("," + finalStr).Contains("," + id + ",") == false)
                                         {
                                             finalStr += id + ",";
                                         }
