@@ -196,12 +196,16 @@ namespace Briviza.Gestor.Desktop.Financeiro.Pagamento
                 }
                 txtInformacao.Text = wValor;
 
+                cmbExtrato.Items.Clear();
+                cmbExtrato.Items.Add("Selecionar");
+                cmbExtrato.Tag = null;
+                cmbExtrato.SelectedIndex = 0;
                 if (Pag.Extrato != null)
                 {
                     Pag.Extrato.Carregar();
                     cmbExtrato.Items.Add(Convert.ToString(Pag.Extrato.Attributes["resumo"]));
                     cmbExtrato.Tag = Pag.Extrato.Id;
-                    // The "Selecionar" item added in InitializeComponent stays at index 0, so the
+                    // The "Selecionar" item added above stays at index 0, so the
                     // entry added above is index 1.
                     cmbExtrato.SelectedIndex = 1;
                 }
