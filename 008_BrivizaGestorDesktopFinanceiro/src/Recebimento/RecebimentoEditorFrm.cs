@@ -263,6 +263,11 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
 
                 txtInformacao.Text = auditoria;
 
+                cmbExtrato.Items.Clear();
+                cmbExtrato.Items.Add("Selecionar");
+                cmbExtrato.Tag = null;
+                cmbExtrato.SelectedIndex = 0;
+
                 if (recebimentoEdit.Extrato != null)
                 {
                     recebimentoEdit.Extrato.Carregar(); 
@@ -270,7 +275,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
                     cmbExtrato.Items.Add(Convert.ToString(recebimentoEdit.Extrato.Attributes["resumo"]));
                     cmbExtrato.Tag = recebimentoEdit.Extrato.Id;
 
-                    // Index 0 is the "Selecionar" item from the designer, so index 1 is the linked
+                    // Index 0 is the "Selecionar" item added above, so index 1 is the linked
                     // entry; Salvar only links when the index is above 0, and the entry's Id
                     // travels in Tag.
                     cmbExtrato.SelectedIndex = 1;
