@@ -764,7 +764,6 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
                                 var pst = new RecebimentoPst(Convert.ToInt32(i));
 
                                 pst.Auditoria = Auditoria;
-                                pst.Status = "AB";
                  
                                 // Only the reference chosen by the option is replaced on each
                                 // installment, using just the new id.
