@@ -247,8 +247,8 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                 //Backup no STATUS para caso o saldo esteja zerado, pago em dinheiro, e ocorrer o erro de boleto sem confirmação
                                 {
                                     // If the consult returned a 404, ret.Dados may be empty here,
-                                    // and that case is checked before NOT_FOUND is looked at.
-                                    if ((ret.Dados.Status == "LATE") || (ret.Dados.Status == "OPEN"))
+                                    // so it is checked for null before NOT_FOUND is looked at.
+                                    if (ret.Dados != null && ((ret.Dados.Status == "LATE") || (ret.Dados.Status == "OPEN")))
                                     {
                                         //Cancelar
                                         retDel = Cora.CoraCancelarBoletoAsync(Convert.ToString(ret.Dados.Id)).Result;
@@ -325,7 +325,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                         }
                                     }
                                 }
-                                else if ((ret.Dados.Status == "LATE") || (ret.Dados.Status == "OPEN"))
+                                else if (ret.Dados != null && ((ret.Dados.Status == "LATE") || (ret.Dados.Status == "OPEN")))
                                 {
                                     DateTime DataBoleto = FormatterHlp.FormatStringToDate(ret.Dados.CondicoesPagamentos.DataVencimento, "vencimento do boleto", true, true);
 
