@@ -64,9 +64,9 @@ public partial class JobHlp
                 }
 
                 // Convert.ToDateTime on a null string returns DateTime.MinValue, not null. So in
-                // the polling branch VencimentoData always has a value, even when Calendario is
+                // the polling branch VencimentoData stays null when Calendario or its due date is
                 // missing.
-                VencimentoData = Convert.ToDateTime(NotificacaoConsulta.Calendario?.DataDeVencimentoInterna);
+                VencimentoData = NotificacaoConsulta.Calendario?.DataDeVencimentoInterna == null ? (DateTime?)null : Convert.ToDateTime(NotificacaoConsulta.Calendario.DataDeVencimentoInterna);
             }
             else
             {
@@ -371,15 +371,10 @@ public partial class JobHlp
                     ECommerce.Observacao = $"AUTORIZAÇÃO DE PIX CONFIRMADA REMOTAMENTE ({Status})";
                     ECommerce.Critica = "";
                     ECommerce.BbpStatus = Convert.ToInt16(Gateway.BancoDoBrasilHlp.BbpStatusRecEnum.APROVADA);
-                    // Returning here skips the save loop below.
-                    return;
                 }
-            }
-            else
-            {
-                // This branch is reached only when no installment matched the copia-e-cola search.
-                if (Status == Convert.ToString(Gateway.BancoDoBrasilHlp.BbpStatusRecEnum.CANCELADA) || Status == Convert.ToString(Gateway.BancoDoBrasilHlp.BbpStatusRecEnum.REJEITADA) || Status == Convert.ToString(Gateway.BancoDoBrasilHlp.BbpStatusRecEnum.EXPIRADA))
+                else if (Status == Convert.ToString(Gateway.BancoDoBrasilHlp.BbpStatusRecEnum.CANCELADA) || Status == Convert.ToString(Gateway.BancoDoBrasilHlp.BbpStatusRecEnum.REJEITADA) || Status == Convert.ToString(Gateway.BancoDoBrasilHlp.BbpStatusRecEnum.EXPIRADA))
                 {
+                    // This branch is reached when the matched installment's recurrence was not approved.
                     Parcela.Observacao = "RECORRÊNCIA NÃO FOI APROVADA";
                     Alterar = true;
 
