@@ -364,6 +364,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
         public String JobExec(Boolean UseForced, Int16 Acao=0)
         {
             SqlHlp sql1 = null;
+            Boolean ownsCritical = false;
             try
             {
                 String r = "";
@@ -396,6 +397,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                     if (RunCriticalTask)
                         throw new ExceptionHlp("Tarefa crítica em execução com prioridade");
                     RunCriticalTask = true;
+                    ownsCritical = true;
 
                     r = "JobExec: ";
                     Boolean jobsuccess = false;
@@ -538,7 +540,8 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
             finally
             {
                 sql1 = null;
-                RunCriticalTask = false;
+                if (ownsCritical)
+                    RunCriticalTask = false;
             }
         }
 
@@ -554,6 +557,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
         public String Verify(Boolean UseForced)
         {
             SqlHlp sql1 = null;
+            Boolean ownsCritical = false;
             try
             {
                 String r = "";
@@ -579,6 +583,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                     if (RunCriticalTask)
                         throw new ExceptionHlp("Tarefa crítica em execução com prioridade");
                     RunCriticalTask = true;
+                    ownsCritical = true;
 
                     r = "Verify: ";
                     try
@@ -685,7 +690,8 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
             finally
             {
                 sql1 = null;
-                RunCriticalTask = false;
+                if (ownsCritical)
+                    RunCriticalTask = false;
             }
         }
 
@@ -699,6 +705,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
         /// </summary>
         public String Backup(Boolean UseForced)
         {
+            Boolean ownsCritical = false;
             try
             {
                 String r = "";
@@ -727,6 +734,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                     if (RunCriticalTask)
                         throw new ExceptionHlp("Tarefa crítica em execução com prioridade");
                     RunCriticalTask = true;
+                    ownsCritical = true;
 
                     r = "Backup: ";
                     this.Sql.ExecuteNonQuery(
@@ -751,7 +759,8 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
             }
             finally
             {
-                RunCriticalTask = false;
+                if (ownsCritical)
+                    RunCriticalTask = false;
             }
         }
     }
