@@ -384,6 +384,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                                Sql.CreateVarcharParameter("@funcionario_ce", 25, Convert.ToString(Row["funcionario_ce"])),
                                                Sql.CreateVarcharParameter("@visitante_ce", 25, Convert.ToString(Row["visitante_ce"])),
                                                Sql.CreateVarcharParameter("@aluno_ce", 25, Convert.ToString(Row["aluno_ce"])) });
+                    VisitanteId = 0; AlunoId = 0; FuncionarioId = 0;
                     // The converter is expected to return one row. Rows[0] throws if it returns
                     // none.
                     if (Table.Rows[0]["funcionario_id"] != DBNull.Value)
