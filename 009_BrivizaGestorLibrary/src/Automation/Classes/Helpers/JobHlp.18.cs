@@ -1009,16 +1009,16 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                                     }
                                                 }
                                                 // When no returned RPS number matches any row of the
-                                                // batch, every row in the batch is paired with the
-                                                // first returned item, so all of them receive the
-                                                // same number, code and message.
+                                                // batch, a batch with a single row is paired with the
+                                                // first returned item; otherwise no row is updated and
+                                                // the batch stays open for the next run.
                                                 if (_Rows.Count == 0) {
                                                     // Caso não encontre a relação nos RPS indexados, irá apenas processar o primeiro item.
                                                     string[] dataTmp = _Data[0];
-                                                    foreach (DataRow drTmp in dt.Rows)
-                                                    {
-                                                        _Rows.Add(drTmp, dataTmp);
-                                                    }
+                                                    if (dt.Rows.Count == 1)
+                                                        _Rows.Add(dt.Rows[0], dataTmp);
+                                                    else
+                                                        _ProcessarConsulta = false;
                                                 }
 
                                                 if (_Rows.Count > 0) {
