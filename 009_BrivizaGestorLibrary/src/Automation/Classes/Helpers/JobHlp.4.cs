@@ -374,6 +374,9 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                         transacStatus = (PagarmeHlp.TransacaoStatusEnm)Convert.ToInt16(respTransacao.Status);
                                     else // nao deveria retornar nulo
                                         throw new ExceptionHlp(WebMsg.PGM_FALHA_TRANSACAO, "Não houve retorno da solicitação para consultar transação");
+                                    if ((transacStatus != PagarmeHlp.TransacaoStatusEnm.PENDENTE) &&
+                                        (transacStatus != PagarmeHlp.TransacaoStatusEnm.AUTORIZADO))
+                                        throw new ExceptionHlp(WebMsg.PGM_TRANSACAO_NEGADA, PagarmeHlp.NumeroCartaoMascarado(cardInfo[1]) + "; " + respTransacao.MensagemTransacaoFormatada);
                                 }
                                 antiDeadLock += 1;
                             }
