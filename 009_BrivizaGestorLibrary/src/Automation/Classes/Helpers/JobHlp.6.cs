@@ -230,6 +230,12 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                     if (transacaoRetorno != null)
                                     {
                                         statusTransacao = (RedecardHlp.TransacaoStatusEnm)Convert.ToInt16(transacaoRetorno.Status);
+
+                                        if (statusTransacao != RedecardHlp.TransacaoStatusEnm.PENDENTE &&
+                                            statusTransacao != RedecardHlp.TransacaoStatusEnm.AUTORIZADO)
+                                        {
+                                            throw new ExceptionHlp(WebMsg.ERD_TRANSACAO_NEGADA, RedecardHlp.NumeroCartaoMascarado(dadosCartao[1]) + "; " + transacaoRetorno.MensagemTransacaoFormatada);
+                                        }
                                     }
                                     else
                                     {
