@@ -225,6 +225,10 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                         if (gtnTransacaoRetorno != null)
                                         {
                                             gtnStatus = (GetnetHlp.TransacaoStatusEnm)Convert.ToInt16(gtnTransacaoRetorno.Status);
+                                            if (gtnStatus != GetnetHlp.TransacaoStatusEnm.PENDENTE && gtnStatus != GetnetHlp.TransacaoStatusEnm.AUTORIZADO)
+                                            {
+                                                throw new ExceptionHlp(WebMsg.GTN_TRANSACAO_NEGADA, new object[] { GetnetHlp.NumeroCartaoMascarado(gtnCardToken[1]) + "; " + gtnTransacaoRetorno.MensagemTransacaoFormatada });
+                                            }
                                         }
                                         else
                                         {
