@@ -419,15 +419,14 @@ namespace Briviza.Gestor.Library.Gateway
             AsaCobrancaNotificacaoHlp RetObj = new AsaCobrancaNotificacaoHlp();
             try
             {
-                RetObj = Newtonsoft.Json.JsonConvert.DeserializeObject<AsaCobrancaNotificacaoHlp>(ReturnJSON);
+                RetObj = Newtonsoft.Json.JsonConvert.DeserializeObject<AsaCobrancaNotificacaoHlp>(ReturnJSON) ?? new AsaCobrancaNotificacaoHlp();
                 // A missing "payment" object throws here and ends up as an ERROR result.
                 RetObj.Status = RetObj.Cobranca.Status;
             }
             catch (Exception ex)
             {
-                // If deserialization returns null, or throws, RetObj may still be the object that
-                // was assigned before, so the catch writes onto whichever object is current at
-                // that point.
+                // If deserialization throws, RetObj is still the object that was assigned before,
+                // and an empty body gives a new object, so the catch always has one to write onto.
                 RetObj.Status = "ERROR";
                 RetObj.ListaDeErros = new List<AsaErrorHlp>()
                 {
