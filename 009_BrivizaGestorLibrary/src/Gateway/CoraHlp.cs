@@ -368,7 +368,7 @@ namespace Briviza.Gestor.Library.Gateway
 				notification.ResourceId = resourceId;
 				notification.Signature = signature;
 
-				var retornoBoletoID = CoraConsultarDetalhesBoletoAsync(resourceId);
+				var retornoBoletoID = Task.Run(() => CoraConsultarDetalhesBoletoAsync(resourceId));
 				notification.BoletoResponse = retornoBoletoID.Result.Dados;
 
 				// Validações mínimas
