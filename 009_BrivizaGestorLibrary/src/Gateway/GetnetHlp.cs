@@ -257,7 +257,8 @@ namespace Briviza.Gestor.Library.Gateway
         }
 
         /// <summary>
-        /// Token layout is name|number|security code|validity, uppercased before encryption.
+        /// Token layout is name|number|(empty)|validity, uppercased before encryption. The security
+        /// code is not stored; its slot is kept empty so the indexes stay the same.
         /// GetCardToken returns the fields in this same order, so a '|' inside any field would
         /// shift the indexes.
         /// </summary>
@@ -268,7 +269,7 @@ namespace Briviza.Gestor.Library.Gateway
 
             Token = Token + NomePortador + "|";
             Token = Token + NumeroCartao + "|";
-            Token = Token + CodigoSeguranca + "|";
+            Token = Token + "|";
             Token = Token + DataValidade;
 
             return CryptoHlp.Encrypt(Token.ToUpperInvariant());
@@ -277,8 +278,8 @@ namespace Briviza.Gestor.Library.Gateway
 
         public static string[] GetCardToken(string CardToken)
         {
-            // The returned array indexes follow SetCardToken: 0 is the name, 1 the number, 2 the
-            // security code and 3 the validity.
+            // The returned array indexes follow SetCardToken: 0 is the name, 1 the number, 2 an
+            // empty slot and 3 the validity.
             return CryptoHlp.Decrypt(CardToken).Split('|');
         }
 
