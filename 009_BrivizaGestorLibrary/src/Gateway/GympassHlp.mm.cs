@@ -230,9 +230,13 @@ namespace Briviza.Gestor.Library.Gateway
                     i.ContentType = "application/json";
                     i.Method = "GET";
 
-                    gmpret = JsonConvert.DeserializeObject<GmpRetornoHlp>(new StreamReader(i.GetResponse().GetResponseStream()).ReadToEnd()
+                    using (WebResponse resp = i.GetResponse())
+                    using (StreamReader reader = new StreamReader(resp.GetResponseStream()))
+                    {
+                    gmpret = JsonConvert.DeserializeObject<GmpRetornoHlp>(reader.ReadToEnd()
                         .Replace('"', '¬').Replace("{¬status¬:", "{¬errors¬:[").Replace("¬},¬results¬", "¬}],¬results¬").Replace("¬code¬", "¬key¬").Replace("¬description¬", "¬message¬").Replace("¬person_name¬", "¬first_name¬").Replace('¬', '"')
                     );
+                    }
                     return gmpret;
                 }
 
