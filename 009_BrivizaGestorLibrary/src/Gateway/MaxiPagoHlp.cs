@@ -499,7 +499,7 @@ namespace Briviza.Gestor.Library.Gateway
          MpgTransacaoRetornoHlp Resultado = null;
          if (string.IsNullOrEmpty(Transacao.TokenCartao))
          {
-             if (Transacao.NumeroCartao == "5505178691079449" && Transacao.NomePortador == "FULANO D EXEMPLO")
+             if (_Acquirer == AdquirenteEnm.TEST && Transacao.NumeroCartao == "5505178691079449" && Transacao.NomePortador == "FULANO D EXEMPLO")
              { Resultado = new MpgTransacaoRetornoHlp(null) { Status = Convert.ToString(Convert.ToInt16(TransacaoStatusEnm.AUTORIZADO)), Ordem = "TRA00002", Referencia = Transacao.NumeroPedido, Nsu = "N000002", Autorizacao = "A00002", NumeroTransacao = Convert.ToString(DateTime.Now.Ticks), CartaoHash = "#testcard" };
                  return Resultado;
              }
