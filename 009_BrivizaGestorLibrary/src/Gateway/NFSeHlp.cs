@@ -449,6 +449,10 @@ namespace Briviza.Gestor.Library.Gateway
 					{
 						NFSeExcept = NFSeCanRes.Erro;
 					}
+					else if (NFSeCanRes.RpsResultList != null && NFSeCanRes.RpsResultList.Count > 0 && NFSeCanRes.RpsResultList[0].Status == "ERRO")
+					{
+						NFSeExcept = new ExceptionHlp(NFSeCanRes.RpsResultList[0].Motivo);
+					}
 				}
 			}
 			catch (Exception ex)
@@ -910,12 +914,12 @@ namespace Briviza.Gestor.Library.Gateway
 			// Corta possível hora separada por espaço: "2025-08-13 14:20:00" -> pega só a data
 			s = s.Split(' ')[0];
 
-			// The current culture is tried first, with the value treated as UTC, and pt-BR second.
+			// The current culture is tried first, keeping the written date and time, and pt-BR second.
 			// On an en-US machine, "05/03/2025" therefore becomes May 3, not 5 March.
-			if (DateTime.TryParse(s, null, DateTimeStyles.AdjustToUniversal | DateTimeStyles.AssumeUniversal, out var dt))
-				return dt;
+			if (DateTimeOffset.TryParse(s, null, DateTimeStyles.AssumeUniversal, out var dto))
+				return dto.DateTime;
 
-			if (DateTime.TryParse(s, new CultureInfo("pt-BR"), DateTimeStyles.None, out dt))
+			if (DateTime.TryParse(s, new CultureInfo("pt-BR"), DateTimeStyles.None, out var dt))
 				return dt;
 
 			return null;
@@ -1376,12 +1380,12 @@ namespace Briviza.Gestor.Library.Gateway
 
 				public string GerarXml()
 				{
-					// Each placeholder is replaced with its raw value and no XML escaping is
-					// applied, so a value containing '<' or '&' produces invalid XML.
+					// Each placeholder is replaced with its value escaped for XML, so '<' or '&'
+					// in a value are written as entities.
 					string NewXml = XMLTEXT_ABRASF_GERARNFSE_ENVIO;
 					foreach (DictionaryEntry NewReplace in XmlInfoList)
 					{
-						NewXml = NewXml.Replace(Convert.ToString(NewReplace.Key), Convert.ToString(NewReplace.Value));
+						NewXml = NewXml.Replace(Convert.ToString(NewReplace.Key), System.Security.SecurityElement.Escape(Convert.ToString(NewReplace.Value)));
 					}
 					//Ajuste avançado
 					NewXml = NewXml.Replace("<Cpf></Cpf>", "");
