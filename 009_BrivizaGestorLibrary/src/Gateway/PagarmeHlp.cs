@@ -11,6 +11,8 @@ namespace Briviza.Gestor.Library.Gateway
 
         private bool UseCapture;
 
+        private bool IsTestKey;
+
         public enum TransacaoStatusEnm : int
         {
             INICIADO = 0,
@@ -96,9 +98,9 @@ namespace Briviza.Gestor.Library.Gateway
                 //=====================================================================================
                 
                 //SIMULADOR BRIVIZA - COMPATIBILIDADE COM SIMULADOR PARA TESTES
-                if (Transacao.NomePortador == "BATORE T SILVA" ||
+                if (IsTestKey && (Transacao.NomePortador == "BATORE T SILVA" ||
                     Transacao.TokenCartao == "d2200e779785c437d86d81660906748b" //TOKEN TESTE NO BANCO
-                    || Transacao.NumeroCartao == "5505178691079449") 
+                    || Transacao.NumeroCartao == "5505178691079449")) 
                 {
                     return new PgmTransacaoRetornoHlp()
                     {
@@ -250,7 +252,7 @@ namespace Briviza.Gestor.Library.Gateway
                         CardId = Card[0],
                         Card = new PagarmeCoreApi.PCL.Models.CreateCardRequest
                         {
-                            Cvv = Card[1]
+                            Cvv = Card.Length > 1 ? Card[1] : Transacao.CodigoSeguranca
                         }
                     };
                 }                
@@ -344,7 +346,7 @@ namespace Briviza.Gestor.Library.Gateway
                                     Autorizacao = cTransaction.AcquirerAuthCode,
                                     Nsu = cTransaction.AcquirerNsu,
                                     Tid = cTransaction.AcquirerTid,
-                                    TokenCartao = string.IsNullOrEmpty(Transacao.TokenCartao) ? cTransaction.Card.Id + "|" + Transacao.CodigoSeguranca : Transacao.TokenCartao
+                                    TokenCartao = string.IsNullOrEmpty(Transacao.TokenCartao) ? cTransaction.Card.Id : Transacao.TokenCartao
                                 };
                                 if (this.UseCapture && Convert.ToInt16(RetornoTransacao.Status) == Convert.ToInt16(TransacaoStatusEnm.PENDENTE))
                                 {
@@ -878,6 +880,7 @@ namespace Briviza.Gestor.Library.Gateway
             ContextHlp.ApplySecurityProtocol();
             Pagarme = new PagarmeCoreApi.PCL.PagarmeCoreApiClient(SecretKey, "");
             this.UseCapture = string.Compare(UseCapture, "N", false) != 0;
+            this.IsTestKey = SecretKey != null && SecretKey.StartsWith("sk_test_", StringComparison.Ordinal);
         }
     }
 }
