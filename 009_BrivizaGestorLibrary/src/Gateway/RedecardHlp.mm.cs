@@ -128,12 +128,6 @@ namespace Briviza.Gestor.Library.Gateway
         {
             try
             {
-                //Simulador
-                if ((Transacao.NumeroCartao == "5505178691079449") && (Transacao.NomePortador == "FULANO X EXEMPLO"))
-                {
-                    return new ErdTransacaoRetornoHlp() { Status = Convert.ToString(Convert.ToInt16(TransacaoStatusEnm.AUTORIZADO)), CodigoTransacaoOperadora = "OPE00002", MensagemTransacaoOperadora = "AUTORIZADO COMO TESTE/CORTESIA", Nsu = "NSU00002", Autorizacao = "AUT00002", NumeroTransacao = "TID00002", NumeroPedido = Transacao.NumeroPedido, Valor = Transacao.Valor };
-                }
-
                 Transacao.DataValidade = ErdValidadeCartao(Transacao.DataValidade);
 
                 #region Configuracao
