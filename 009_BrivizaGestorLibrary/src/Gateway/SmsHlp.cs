@@ -127,7 +127,7 @@ namespace Briviza.Gestor.Library.Gateway
                     sMessages = sMessages + messages + ",";
                     sMessages = sMessages.Replace("{msg_phone}",sPhone);
                     sMessages = sMessages.Replace("{msg_id}", Convert.ToString(iMsgID));
-                    sMessages = sMessages.Replace("{msg_text}", Message);
+                    sMessages = sMessages.Replace("{msg_text}", HttpUtility.JavaScriptStringEncode(Message).Replace("¬", "\\u00ac"));
                     iMsgID++;
                 }
                 if(sMessages.Length > 1)
@@ -136,8 +136,8 @@ namespace Briviza.Gestor.Library.Gateway
                 body = body.Replace("{msg_type}", (Flash ? "1" : "0"));
                 body = body.Replace("{result_buffer}", sMessages);
                 // The template uses single quotes for readability. They are converted to double
-                // quotes so the body is valid JSON. The message text is inserted without escaping,
-                // so a quote inside Message ends up in the JSON as written.
+                // quotes so the body is valid JSON. The message text is JSON-escaped when inserted,
+                // so quotes inside Message are not affected by this conversion.
                 body = body.Replace("'", "¬");
                 body = body.Replace("¬", "\"");
 
@@ -149,9 +149,9 @@ namespace Briviza.Gestor.Library.Gateway
 
         private string GetFormattedMessage()
         {
-            // Only spaces are percent-encoded. Other reserved characters such as '&' or '=' pass
-            // into the query or form data unchanged.
-            return FormatterHlp.NormalizeText(Message).Replace(" ", "%20");
+            // The text is percent-encoded, so spaces and reserved characters such as '&' or '='
+            // stay inside the message parameter.
+            return Uri.EscapeDataString(FormatterHlp.NormalizeText(Message));
         }
 
         private void Validate()
@@ -187,21 +187,18 @@ namespace Briviza.Gestor.Library.Gateway
                 oriPhoneList = PhoneList;
                 PhoneList = new List<string>();
 
-                // The bound is inclusive, so a batch of MAX_PHONES_SENDER + 1 numbers is collected
+                // A batch is sent once it holds more than MAX_PHONES_SENDER, so MAX_PHONES_SENDER + 1 numbers are collected
                 // before sending. With the ANDROID_SMS limit of 1, this means two numbers per
-                // request. When the source list runs out, i is forced to MAX_PHONES_SENDER so the
-                // partial last batch is still sent and the loop then ends.
-                for (int i = 0; i <= MAX_PHONES_SENDER; i++)
+                // request. When the source list runs out, the partial last batch is still sent and
+                // the loop then ends.
+                for (int i = 0; i < oriPhoneList.Count; i++)
                 {
-                    if (oriPhoneList.Count > i)
-                        PhoneList.Add(oriPhoneList[i]);
-                    else
-                        i = MAX_PHONES_SENDER;
+                    PhoneList.Add(oriPhoneList[i]);
 
                     // This is reached either when a batch is full or when the source list is
-                    // exhausted. After a send the batch is cleared, but i keeps counting, so only
-                    // the first batch is sent from inside the loop.
-                    if (i.Equals(MAX_PHONES_SENDER))
+                    // exhausted. After a send the batch is cleared and collection continues with
+                    // the next number.
+                    if (PhoneList.Count > MAX_PHONES_SENDER || i == oriPhoneList.Count - 1)
                     {
                         HttpResponse = HttpSendAsync(ref ValidPhoneCount);
                         // Each distinct provider reply is appended once. Identical replies from
