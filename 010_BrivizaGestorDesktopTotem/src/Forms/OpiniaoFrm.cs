@@ -100,6 +100,10 @@ namespace Briviza.Gestor.Desktop.Totem.Forms {
             pctFotoFunc.Tag = null;
             pctFotoFunc.Image = null;
 
+            // RESETAR A AVALIAÇÃO DO FEEDBACK
+            pctFeedback.Tag = null;
+            pctFeedback.BackgroundImage = Properties.Resources.Interrogacao;
+
             // NOME
             btnFeedback.Text = "";
 
