@@ -209,7 +209,7 @@ namespace Briviza.Gestor.Desktop.Totem.Forms
             if (RalmedexAlunosOld != null)
             {
                 // Verificar se dataset veio do BD para copiar ou já veio filtrado e não precisa copiar novamente
-                if (RalmedexAlunosOld.TableName != "")
+                if (RalmedexAlunosOld.TableName != "" && Global.Alunos != null)
                 {
                     this.dtgAluno.DataSource = Global.Alunos;
                     RalmedexAlunosOld = Global.Alunos;
