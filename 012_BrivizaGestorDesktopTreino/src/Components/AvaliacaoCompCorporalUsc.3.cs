@@ -159,7 +159,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
             {
                 Single valorA = 0;
 
-                Single somDobras7 = peitoral + axilarMedio + toraxicaOblica + tricipital + subescapular + abdominal + suprailiaca + coxa;
+                Single somDobras7 = peitoral + axilarMedio + toraxicaOblica + tricipital + subescapular + abdominal + suprailiaca;
                 Single idade = Convert.ToSingle(Idade);
 
                 // Only the fold sum is guarded. valorA is not tested before the division.
