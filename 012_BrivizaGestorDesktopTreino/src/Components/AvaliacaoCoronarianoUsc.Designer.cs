@@ -397,6 +397,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
             this.cmbRiscoPressao.Items.AddRange(new object[] {
             "Até 119mmHg",
             "120mmHg a 130mmHg",
+            "131mmHg a 140mmHg",
             "141mmHg a 160mmHg",
             "161mmHg a 180mmHg",
             "Acima de 181mmHg"});
