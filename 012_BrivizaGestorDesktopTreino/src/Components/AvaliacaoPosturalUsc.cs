@@ -100,7 +100,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
       pctImagem3.Tag = new object[] { btnAdicionarImagem3, btnAceitarImagem3, btnIgnorarImagem3, lblImagem3 };
       pctImagem4.Tag = new object[] { btnAdicionarImagem4, btnAceitarImagem4, btnIgnorarImagem4, lblImagem4 };
 
-      // Clearing images and IsChanged lets a reused control start without changes to save.
+      // Clearing images, notes and IsChanged lets a reused control start without changes to save.
       pctImagem1.Image = null;
       pctImagem2.Image = null;
       pctImagem3.Image = null;
@@ -109,6 +109,10 @@ namespace Briviza.Gestor.Desktop.Treino.Components
       pctImagem2.IsChanged = false;
       pctImagem3.IsChanged = false;
       pctImagem4.IsChanged = false;
+      txtObs1.Text = string.Empty;
+      txtObs2.Text = string.Empty;
+      txtObs3.Text = string.Empty;
+      txtObs4.Text = string.Empty;
 
       // Accept and ignore only make sense while the camera is running, so they start disabled and
       // AdicionarImagem enables them.
@@ -464,6 +468,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
     private void RemoverImagem(object pct)
     {
       ((PictureBoxCmp)pct).Image = null;
+      ((PictureBoxCmp)pct).IsChanged = true;
       StopWebcam(pct);
     }
 
@@ -615,6 +620,16 @@ namespace Briviza.Gestor.Desktop.Treino.Components
 
     protected override void Dispose(bool disposing)
     {
+      if (disposing && WebCam != null)
+      {
+        try
+        {
+          WebCam.StopDevice();
+        }
+        catch
+        {
+        }
+      }
       if (disposing && this.components != null)
       {
         this.components.Dispose();
