@@ -47,8 +47,9 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
         {
             Salvou = true;
 
-            // The stamp is built on the first deletion and reused afterwards, so every later
-            // deletion in this form carries the first one's user and time.
+            // The stamp is built afresh for each deletion, so every deletion in this form
+            // carries its own user and time.
+            Auditoria = null;
             if (string.IsNullOrEmpty(Auditoria))
             {
                 Auditoria = Sql.UserName + " - " + FormatterHlp.FormatDateTimeToString(Sql.GetDate()) + " - EXCLUIR";
