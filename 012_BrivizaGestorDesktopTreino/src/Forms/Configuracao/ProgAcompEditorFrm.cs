@@ -136,10 +136,12 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
 
                     datarow = new DataRow[] { ((DataTable)dtgProgAcompFase.DataSource).NewRow() };
 
-                    // A new phase gets a negative id, -(row count + 1), so it can be found by the
-                    // "id = " filters used in Remover, MudarOrdem and Editar before it has a
-                    // stored id. For example, with 3 rows the new row gets id -4.
-                    datarow[0]["id"] = (((DataTable)dtgProgAcompFase.DataSource).Rows.Count + 1) * (-1);
+                    // A new phase gets a negative id, one below the lowest id in the table (or -1),
+                    // so it can be found by the "id = " filters used in Remover, MudarOrdem and
+                    // Editar before it has a stored id. For example, with ids 5, -1 and -2 the new
+                    // row gets id -3.
+                    object minId = ((DataTable)dtgProgAcompFase.DataSource).Compute("MIN(id)", "");
+                    datarow[0]["id"] = Math.Min(Convert.IsDBNull(minId) ? 0 : Convert.ToInt32(minId), 0) - 1;
                     datarow[0]["prog_acomp_id"] = progAcompFase.Id;
                     datarow[0]["descricao"] = progAcompFase.Descricao;
 
@@ -168,10 +170,10 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
                     datarow[0]["questionario"] = progAcompFase.Questionario;
                     datarow[0]["lembrete_aluno"] = progAcompFase.LembreteAluno;
                     datarow[0]["lembrete_professor"] = progAcompFase.LembreteProfessor;
-                    // The order is the absolute value of the temporary id, which is row count + 1,
-                    // so a new phase always lands after the existing ones. For example, id -4
-                    // gives ordem 4.
-                    datarow[0]["ordem"] = Math.Abs(Convert.ToInt32(datarow[0]["id"]));
+                    // The order is the highest existing ordem + 1, so a new phase always lands
+                    // after the existing ones. For example, ordems 2, 3, 4 give ordem 5.
+                    object maxOrdem = ((DataTable)dtgProgAcompFase.DataSource).Compute("MAX(ordem)", "");
+                    datarow[0]["ordem"] = (Convert.IsDBNull(maxOrdem) ? 0 : Convert.ToInt32(maxOrdem)) + 1;
 
                     ((DataTable)dtgProgAcompFase.DataSource).Rows.Add(datarow[0]);
                 }
