@@ -117,14 +117,14 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
                     ((DataTable) this.dtgRotinaTreino.DataSource).NewRow()
                 };
                 // "id" is a grid-only row key that Remover and MudarOrdem look rows up by; it is
-                // not the template id. With 3 rows the new row gets id 4 and ordem 4, placing it
-                // last.
-                dataRowArray[0]["id"] = (object)(((DataTable)this.dtgRotinaTreino.DataSource).Rows.Count + 1);
+                // not the template id. The new row gets one past the highest id and one past the
+                // highest ordem, placing it last.
+                dataRowArray[0]["id"] = (object)this.ProximoValor((DataTable)this.dtgRotinaTreino.DataSource, "id");
                 dataRowArray[0]["ficha_treino_id"] = (object)fichaTreinoPst.Id;
                 dataRowArray[0]["ficha_treino_desc"] = (object)fichaTreinoPst.Descricao;
                 dataRowArray[0]["divisoes"] = fichaTreinoPst.Attributes["divisoes"];
                 dataRowArray[0]["objetivo_desc"] = fichaTreinoPst.Attributes["objetivo_desc"];
-                dataRowArray[0]["ordem"] = (object)Convert.ToInt32(dataRowArray[0]["id"]);
+                dataRowArray[0]["ordem"] = (object)this.ProximoValor((DataTable)this.dtgRotinaTreino.DataSource, "ordem");
                 ((DataTable)this.dtgRotinaTreino.DataSource).Rows.Add(dataRowArray[0]);
             }
             finally
@@ -133,6 +133,12 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
                 jqueryHelperFrm = (AjudaContextoFrm)null;
                 dataRowArray = (DataRow[])null;
             }
+        }
+
+        private int ProximoValor(DataTable dataTable, string coluna)
+        {
+            object valor = dataTable.Compute("MAX(" + coluna + ")", string.Empty);
+            return (valor == null || valor == DBNull.Value ? 0 : Convert.ToInt32(valor)) + 1;
         }
 
         /// <summary>
