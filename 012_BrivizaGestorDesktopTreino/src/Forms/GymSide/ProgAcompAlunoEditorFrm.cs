@@ -100,9 +100,11 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.GymSide
             // search; Convert.ToInt32 takes both. With no student picked the Tag is null, which
             // Convert turns into 0.
             ProgAcompAluno.Aluno = new AlunoPst() { Id = Convert.ToInt32(txtMatricula.Tag) };
-            // Cleared first so that emptying the program box on an edit saves no program, rather
-            // than keeping the one loaded in Carregar.
-            ProgAcompAluno.ProgAcomp = null;
+            // Cleared so that emptying the program box on an edit saves no program; the program
+            // loaded in Carregar stays while the box still shows its description (one not in the
+            // list has no selection).
+            if (ProgAcompAluno.ProgAcomp == null || cmbProgAcomp.Text != ProgAcompAluno.ProgAcomp.Descricao)
+                ProgAcompAluno.ProgAcomp = null;
             if (cmbProgAcomp.IsSelected)
                 ProgAcompAluno.ProgAcomp = new ProgAcompPst {Id = Convert.ToInt32(cmbProgAcomp.SelectedValue)};
 
