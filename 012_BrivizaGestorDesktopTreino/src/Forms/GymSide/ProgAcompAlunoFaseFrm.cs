@@ -65,7 +65,8 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.GymSide
             InitializeComponent();
             
             // The program column shows only when PROG_ACOMP_USE_FASE equals 1.
-            if (Convert.ToInt16(Global.Parametro.GetValor("PROG_ACOMP_USE_FASE", true, "")) != 1)
+            short intUseFase;
+            if (!short.TryParse(Convert.ToString(Global.Parametro.GetValor("PROG_ACOMP_USE_FASE", true, "")), out intUseFase) || intUseFase != 1)
             {
                 prog_acomp_descricao.Visible = false;
             }
