@@ -449,10 +449,11 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
                 {
                     NewRowExerc = ((DataTable)dtgExerc.DataSource).NewRow();
                     // New rows get a negative id so they cannot clash with a saved id, which is
-                    // positive. The value is the row count plus one, negated: with 3 rows already
-                    // in the grid, the new row gets -4. The grid lookups by "id = ..." depend on
+                    // positive. The value is one below the smallest id in the table, starting at
+                    // -1. The grid lookups by "id = ..." depend on
                     // ids staying unique within the table.
-                    NewRowExerc["id"] = (((DataTable)dtgExerc.DataSource).Rows.Count + 1) * -1; //Futuro ID - Não pode existir - Início por -1
+                    Object MinId = ((DataTable)dtgExerc.DataSource).Compute("MIN(id)", null);
+                    NewRowExerc["id"] = (MinId == null || MinId == DBNull.Value || Convert.ToInt32(MinId) >= 0) ? -1 : Convert.ToInt32(MinId) - 1; //Futuro ID - Não pode existir - Início por -1
 
                     //Obtém a maior ordem para a divisão
                     Object NextOrdem = 1; ExercFindRows = ((DataTable)dtgExerc.DataSource).Select("divisao = '" + PDivisao + "'", "ordem DESC");
