@@ -489,8 +489,8 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
                     //indicar que a FT está em AT e pode ser usada para prescrever um aluno
                     if (((FuncionarioPst)Global.Funcionario).Grupo.Codigo == GrupoEnm.ESTAGIARIO_DE_ACADEMIA)
                     {
-                        //se aut estag=0, mantem 'AT' como opção válida
-                        if ((this.UseAutoAutEstag != 1) && (!this.cmbFichaStatus.Items.Contains("AT")))
+                        //se aut estag=0, remove 'AT' das opções válidas
+                        if ((this.UseAutoAutEstag != 1) && (this.cmbFichaStatus.Items.Contains("AT")))
                         {
                             this.cmbFichaStatus.Items.Remove("AT");
                         }
@@ -723,6 +723,11 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
                     "Informe ou altere a descrição que deseja para o Modelo de Treino:" + ContextHlp.NEW_LINE +
                     "-> Deve ser uma descrição que indique a utilidade do Modelo de Treino que será gerado;",
                     this.txtFichaDescricao.Text, false);
+
+                if (String.IsNullOrEmpty(lcDesc))
+                {
+                    return;
+                }
 
                 //criar instância
                 ft = new FichaTreinoPst() { Status = "AT", EmpresaGrupo = new EmpresaPst() { Id = Global.Empresa.EmpresaGrupo.Id } };
