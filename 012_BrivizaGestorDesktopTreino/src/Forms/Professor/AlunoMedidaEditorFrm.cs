@@ -95,7 +95,10 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
                         this.FormActionType = FormActionTypeList.Update;
                     }
                     else
+                    {
+                        AlunoMedidaEdit = null;
                         this.FormActionType = FormActionTypeList.Insert;
+                    }
                 }
             }
             finally
