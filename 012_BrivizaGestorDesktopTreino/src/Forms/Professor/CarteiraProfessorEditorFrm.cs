@@ -370,10 +370,9 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
                 }
 
                 Random random = new Random();
-                // Rows that are already selected count toward the target, and the loop only adds
-                // selections. Example: 10 rows with 3 selected, asking for 5 adds 2 random rows.
-                // Right after a search all rows are selected, so nothing changes until the
-                // selection is cleared.
+                // The current selection is cleared first, and the loop then selects random rows
+                // until the target is reached. Example: 10 rows, asking for 5 selects 5 random rows.
+                this.dtgTransf.ClearSelection();
                 Int32 currentQtd = this.dtgTransf.SelectedRows.Count;
                 while (currentQtd < i)
                 {
