@@ -472,7 +472,10 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                                     try
                                     {
                                         _sql.BeginTransaction();
-                                        _ts = fisAcesso.UltimaBiometriaIncluir(Global.Empresa.Id, aluno_id, 0, aluno_bio_fir1, aluno_bio_fir2);
+                                        if (aluno_id > 0)
+                                        {
+                                            _ts = fisAcesso.UltimaBiometriaIncluir(Global.Empresa.Id, aluno_id, 0, aluno_bio_fir1, aluno_bio_fir2);
+                                        }
                                         _sql.Commit();
                                         if (_ts != null && _ts.Rows.Count > 0)
                                         {
@@ -527,7 +530,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                                     }
 
                                     //FACE
-                                    if (Face != null && Face.Templates != null && !string.IsNullOrEmpty(aluno_ft_png))
+                                    if (Face != null && Face.Templates != null && !string.IsNullOrEmpty(aluno_ft_png) && aluno_id > 0)
                                     {
                                         // A face is loaded only when no template exists for this
                                         // id. Load errors are shown only when UseShowStackTrace is
