@@ -246,6 +246,8 @@ namespace Briviza.Gestor.Desktop.Acesso
                 {
                     lock (_GlobalLock)
                     {
+                        if (_Biometric != null) { return _Biometric; }
+
                         string Arguments = Parametro.GetValor("BIOMETRIC_ARGUMENTS", true, "");
 
                         Biometric = new BiometricHlp();
@@ -292,6 +294,8 @@ namespace Briviza.Gestor.Desktop.Acesso
                 {
                     lock (_GlobalLock)
                     {
+                        if (_Face != null) { return _Face; }
+
                         string Arguments = Parametro.GetValor("FACE_ARGUMENTS", true, "");
 
                         Face = new FaceHlp();
