@@ -96,6 +96,8 @@ namespace Gestor.Tests.Totem
                     FieldInfo Texto = Janela.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     if (Janela is OpiniaoRespFrm)
                     {
+                        // The staff feedback asks for the access code of the seed's student 1.
+                        if (((OpiniaoRespFrm)Janela).UseCodAcesso) Campo<TextBox>(Janela, "txtCodigoAcesso").Text = "4321";
                         Chamar(Janela, typeof(OpiniaoRespFrm), "DefinirResposta", Campo<ServicoTotemUsc>(Janela, "uscBom"));
                     }
                     else if (Texto != null)
@@ -259,6 +261,33 @@ namespace Gestor.Tests.Totem
                 DataTable Depois = Consulta.Pesquisar();
                 Assert.Equal(Antes + 1, Depois.Rows.Count);
                 Assert.Equal(3, Convert.ToInt32(Depois.Select("", "id DESC")[0]["opiniao"]));
+            }
+            finally
+            {
+                Tela.MdiParent.Dispose();
+            }
+        }
+
+        [Fact]
+        public void FeedbackIsNotSavedOnceTheEmployeeChoiceIsCleared()
+        {
+            Opiniao Tela = AbrirTela<Opiniao>();
+            try
+            {
+                OpiniaoPst Consulta = new OpiniaoPst { Filters = new List<BaseMdl.Filter> { new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.Equal, 1) } };
+                int Antes = Consulta.Pesquisar().Rows.Count;
+                DataGridView Grade = Campo<DataGridView>(Tela, "dtgFuncionario");
+
+                Grade.Rows[0].Selected = true;
+                Chamar(Tela, typeof(OpiniaoFrm), "SelectRow");
+                Responder(() => Chamar(Tela, typeof(OpiniaoFrm), "pctFeedback_Click", Campo<object>(Tela, "pctFeedback"), EventArgs.Empty));
+                Assert.NotNull(Campo<PictureBox>(Tela, "pctFeedback").Tag);
+                Grade.ClearSelection();
+                Chamar(Tela, typeof(OpiniaoFrm), "SelectRow");
+                Responder(() => Chamar(Tela, typeof(OpiniaoFrm), "Confirmar"));
+
+                Assert.Empty(Tela.Erros);
+                Assert.Equal(Antes, Consulta.Pesquisar().Rows.Count);
             }
             finally
             {
