@@ -14,6 +14,7 @@ using Briviza.Gestor.Desktop.Acesso.Forms.Arquivo;
 using Briviza.Gestor.Desktop.Acesso.Forms.Biometria;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Enums;
+using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Business.Classes.Recepcao;
 using Briviza.Gestor.Library.Components.Forms.ReportViewerFrm;
 using Briviza.Gestor.Library.Components.Windows.Common;
@@ -289,6 +290,26 @@ namespace Gestor.Tests.Acesso
                 }
                 Assert.True(Lista.Enabled && Janela.Enabled && Mdi.Enabled);
             });
+        }
+
+        // The enrolment editor moved from a student with a photo to one without: Salvar gives the
+        // second none of the first one's photo.
+        [Fact]
+        public void EnrolmentEditorSavesNoPhotoOfThePreviousStudent()
+        {
+            Sessao();
+            int ComFoto = Aluno("FOTO " + DateTime.Now.Ticks, "AT");
+            int SemFoto = Aluno("SEM FOTO " + DateTime.Now.Ticks, "AT");
+            Sql.ExecuteNonQuery("INSERT INTO [administracao].[tbl_arquivo] ([status], [empresa_id], [nome], [nome_relativo]) VALUES ('AT', 1, 'aluno-foto.png', 'foto.png'); " +
+                "UPDATE [fitness].[tbl_aluno] SET [foto_id] = SCOPE_IDENTITY() WHERE [id] = " + ComFoto);
+            using (BiometriaEditorFrm Editor = new BiometriaEditorFrm(BiometriaEditorFrm.EntidadeEnm.ALUNO) { ObjectSelectedList = new List<object> { ComFoto, SemFoto } })
+            {
+                Chamar(Editor, "Carregar", 0);
+                Chamar(Editor, "Carregar", 1);
+                AlunoPst Salvo = (AlunoPst)Chamar(Editor, "Salvar", "");
+                Assert.Equal(SemFoto, Salvo.Id);
+                Assert.Null(Salvo.Foto);
+            }
         }
 
         // B3: a time-clock entry by access code, and a manual one after a supervisor's approval.
