@@ -273,29 +273,29 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
                 this.pctFoto.Image = null;
                 if (this.Entidade == EntidadeEnm.ALUNO)
                 {
-                    AlunoPst pst3;
-                    string str;
-                    string str3;
-                    pst3 = new AlunoPst(Convert.ToInt32(this.ObjectSelectedList[Index]));
-                    this.txtMatricula.Text = pst3.Codigo;
-                    this.txtCodigoAcesso.Text = pst3.CodigoAcesso;
-                    this.txtNome.Text = pst3.Nome;
-                    this.chkExigeBiometria.Checked = pst3.AcessoBiometria;
-                    this.Biometria1 = pst3.Biometria1;
+                    AlunoPst aluno;
+                    string biometria;
+                    string resumo;
+                    aluno = new AlunoPst(Convert.ToInt32(this.ObjectSelectedList[Index]));
+                    this.txtMatricula.Text = aluno.Codigo;
+                    this.txtCodigoAcesso.Text = aluno.CodigoAcesso;
+                    this.txtNome.Text = aluno.Nome;
+                    this.chkExigeBiometria.Checked = aluno.AcessoBiometria;
+                    this.Biometria1 = aluno.Biometria1;
                     // Snapshots compared in ShowSavedMessage to detect whether a fingerprint
                     // changed.
                     this.Biometria1_Ori = this.Biometria1;
-                    this.Biometria2 = pst3.Biometria2;
+                    this.Biometria2 = aluno.Biometria2;
                     this.Biometria2_Ori = this.Biometria2;
-                    if (pst3.Foto != null)
+                    if (aluno.Foto != null)
                     {
-                        pst3.Foto.Carregar();
-                        this.Foto = pst3.Foto;
+                        aluno.Foto.Carregar();
+                        this.Foto = aluno.Foto;
                         // A photo that cannot be shown is ignored unless stack traces are enabled.
                         // The rest of the record still loads.
                         try
                         {
-                            this.pctFoto.Image = pst3.ObterReplicaFoto(this.Foto);
+                            this.pctFoto.Image = aluno.ObterReplicaFoto(this.Foto);
                         }
                         catch (Exception exception3)
                         {
@@ -306,46 +306,46 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
                         }
                     }
                     // The summary reflects only the active slot.
-                    str = pst3.Biometria1;
+                    biometria = aluno.Biometria1;
                     if (this.UseBiometria2)
                     {
-                        str = pst3.Biometria2;
+                        biometria = aluno.Biometria2;
                     }
-                    str3 = "";
-                    if (string.IsNullOrEmpty(str))
+                    resumo = "";
+                    if (string.IsNullOrEmpty(biometria))
                     {
-                        str3 = str3 + "- FALTA CADASTRAR BIOMETRIA" + ContextHlp.NEW_LINE;
+                        resumo = resumo + "- FALTA CADASTRAR BIOMETRIA" + ContextHlp.NEW_LINE;
                     }
                     else
                     {
-                        str3 = str3 + "- BIOMETRIA CADASTRADA" + ContextHlp.NEW_LINE;
+                        resumo = resumo + "- BIOMETRIA CADASTRADA" + ContextHlp.NEW_LINE;
                     }
-                    this.EscreverResumo(str3, Color.White, Color.Black);
-                    this.AlunoEdit = pst3;
-                    tableFilter = "aluno_id = " + Convert.ToString(pst3.Id);
+                    this.EscreverResumo(resumo, Color.White, Color.Black);
+                    this.AlunoEdit = aluno;
+                    tableFilter = "aluno_id = " + Convert.ToString(aluno.Id);
                 }
                 // Not an else-if, but the enum values are exclusive, so at most one branch runs.
                 if ((this.Entidade == EntidadeEnm.FUNCIONARIO) || (this.Entidade == EntidadeEnm.PERSONAL))
                 {
-                    FuncionarioPst pst2;
-                    string str4;
-                    string str6;
-                    pst2 = new FuncionarioPst(Convert.ToInt32(this.ObjectSelectedList[Index]));
-                    this.txtMatricula.Text = pst2.Codigo;
-                    this.txtCodigoAcesso.Text = pst2.CodigoAcesso;
-                    this.txtNome.Text = pst2.Nome;
-                    this.chkExigeBiometria.Checked = pst2.AcessoBiometria;
-                    this.Biometria1 = pst2.Biometria1;
+                    FuncionarioPst funcionario;
+                    string biometria;
+                    string resumo;
+                    funcionario = new FuncionarioPst(Convert.ToInt32(this.ObjectSelectedList[Index]));
+                    this.txtMatricula.Text = funcionario.Codigo;
+                    this.txtCodigoAcesso.Text = funcionario.CodigoAcesso;
+                    this.txtNome.Text = funcionario.Nome;
+                    this.chkExigeBiometria.Checked = funcionario.AcessoBiometria;
+                    this.Biometria1 = funcionario.Biometria1;
                     this.Biometria1_Ori = this.Biometria1;
-                    this.Biometria2 = pst2.Biometria2;
+                    this.Biometria2 = funcionario.Biometria2;
                     this.Biometria2_Ori = this.Biometria2;
-                    if (pst2.Foto != null)
+                    if (funcionario.Foto != null)
                     {
-                        pst2.Foto.Carregar();
-                        this.Foto = pst2.Foto;
+                        funcionario.Foto.Carregar();
+                        this.Foto = funcionario.Foto;
                         try
                         {
-                            this.pctFoto.Image = pst2.ObterReplicaFoto(this.Foto);
+                            this.pctFoto.Image = funcionario.ObterReplicaFoto(this.Foto);
                         }
                         catch (Exception exception4)
                         {
@@ -355,23 +355,23 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
                             }
                         }
                     }
-                    str4 = pst2.Biometria1;
+                    biometria = funcionario.Biometria1;
                     if (this.UseBiometria2)
                     {
-                        str4 = pst2.Biometria2;
+                        biometria = funcionario.Biometria2;
                     }
-                    str6 = "";
-                    if (string.IsNullOrEmpty(str4))
+                    resumo = "";
+                    if (string.IsNullOrEmpty(biometria))
                     {
-                        str6 = str6 + "- FALTA CADASTRAR BIOMETRIA" + ContextHlp.NEW_LINE;
+                        resumo = resumo + "- FALTA CADASTRAR BIOMETRIA" + ContextHlp.NEW_LINE;
                     }
                     else
                     {
-                        str6 = str6 + "- BIOMETRIA CADASTRADA" + ContextHlp.NEW_LINE;
+                        resumo = resumo + "- BIOMETRIA CADASTRADA" + ContextHlp.NEW_LINE;
                     }
-                    this.EscreverResumo(str6, Color.White, Color.Black);
-                    this.FuncionarioEdit = pst2;
-                    tableFilter = "funcionario_id = " + Convert.ToString(pst2.Id);
+                    this.EscreverResumo(resumo, Color.White, Color.Black);
+                    this.FuncionarioEdit = funcionario;
+                    tableFilter = "funcionario_id = " + Convert.ToString(funcionario.Id);
                 }
                 // With no matching entity the filter stays empty and the facial id is not filled.
                 table = Global.PrepararAcessoFIR();
@@ -391,7 +391,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
 
         private void CapturarBiometria()
         {
-            string str;
+            string usuarioId;
             if (this.Biometric != null)
             {
                 // Handlers are attached only when the reader is first started. OnClosing detaches
@@ -421,20 +421,20 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
                 this.Biometric.StartEnrollment(timeoutEnroll);
                 if (this.Inner != null)
                 {
-                    str = "";
+                    usuarioId = "";
                     if (this.Entidade == EntidadeEnm.ALUNO)
                     {
                         // Device user id is the prefix "1" for members or "2" for employees and
                         // personal trainers, followed by the record Id. For example, member 42
-                        // becomes "142" and employee 42 becomes "242". This must match num4 in
+                        // becomes "142" and employee 42 becomes "242". This must match usuarioId in
                         // ShowSavedMessage and the "id" column of the templates.
-                        str = "1" + Convert.ToString(this.AlunoEdit.Id);
+                        usuarioId = "1" + Convert.ToString(this.AlunoEdit.Id);
                     }
                     else if ((this.Entidade == EntidadeEnm.FUNCIONARIO) || (this.Entidade == EntidadeEnm.PERSONAL))
                     {
-                        str = "2" + Convert.ToString(this.FuncionarioEdit.Id);
+                        usuarioId = "2" + Convert.ToString(this.FuncionarioEdit.Id);
                     }
-                    this.Inner.OnReceiveAction(new string[] { "{enroll}", str });
+                    this.Inner.OnReceiveAction(new string[] { "{enroll}", usuarioId });
                 }
             }
             else
@@ -623,7 +623,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
             }
             if (this.Entidade == EntidadeEnm.ALUNO)
             {
-                AlunoPst pst = new AlunoPst(this.AlunoEdit.Id) {
+                AlunoPst aluno = new AlunoPst(this.AlunoEdit.Id) {
                     Auditoria = transactionAuditoria,
                     CodigoAcesso = input,
                     Biometria1 = this.Biometria1,
@@ -631,49 +631,49 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
                     AcessoBiometria = this.chkExigeBiometria.Checked
                 };
                 // The captured photo takes over the stored photo's Id.
-                if ((pst.Foto != null) && (this.Foto != null))
+                if ((aluno.Foto != null) && (this.Foto != null))
                 {
-                    this.Foto.Id = pst.Foto.Id;
+                    this.Foto.Id = aluno.Foto.Id;
                 }
                 // Assigned even when null, which clears the stored photo.
-                pst.Foto = this.Foto;
-                if (pst.Visitante != null)
+                aluno.Foto = this.Foto;
+                if (aluno.Visitante != null)
                 {
-                    pst.Visitante.Carregar();
+                    aluno.Visitante.Carregar();
                 }
                 // With no logged operator, the editor becomes the company's active employee coded
                 // "SISTEMA".
                 if ((this.Operador != null) && (this.Operador.Id > 0))
                 {
-                    pst.Editor = this.Operador;
+                    aluno.Editor = this.Operador;
                 }
                 else
                 {
-                    pst.Editor = new FuncionarioPst {
+                    aluno.Editor = new FuncionarioPst {
                         Filters = new List<BaseMdl.Filter>()
                     };
-                    pst.Editor.Filters.Add(new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.Id));
-                    pst.Editor.Filters.Add(new BaseMdl.Filter("[codigo]", BaseMdl.FilterModeEnm.Equal, "SISTEMA"));
-                    pst.Editor.Filters.Add(new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT"));
-                    pst.Editor.Carregar();
+                    aluno.Editor.Filters.Add(new BaseMdl.Filter("[empresa_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.Id));
+                    aluno.Editor.Filters.Add(new BaseMdl.Filter("[codigo]", BaseMdl.FilterModeEnm.Equal, "SISTEMA"));
+                    aluno.Editor.Filters.Add(new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT"));
+                    aluno.Editor.Carregar();
                 }
-                action = pst;
+                action = aluno;
             }
             if ((this.Entidade == EntidadeEnm.FUNCIONARIO) || (this.Entidade == EntidadeEnm.PERSONAL))
             {
-                FuncionarioPst pst2 = new FuncionarioPst(this.FuncionarioEdit.Id) {
+                FuncionarioPst funcionario = new FuncionarioPst(this.FuncionarioEdit.Id) {
                     Auditoria = transactionAuditoria,
                     CodigoAcesso = input,
                     Biometria1 = this.Biometria1,
                     Biometria2 = this.Biometria2,
                     AcessoBiometria = this.chkExigeBiometria.Checked
                 };
-                if ((pst2.Foto != null) && (this.Foto != null))
+                if ((funcionario.Foto != null) && (this.Foto != null))
                 {
-                    this.Foto.Id = pst2.Foto.Id;
+                    this.Foto.Id = funcionario.Foto.Id;
                 }
-                pst2.Foto = this.Foto;
-                action = pst2;
+                funcionario.Foto = this.Foto;
+                action = funcionario;
             }
             // Null when the entity matches neither branch.
             return action;
@@ -688,41 +688,41 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
             DataRow[] rowArray = null;
             try
             {
-                int num4;
-                string name;
-                short num;
-                string item;
+                int usuarioId;
+                string nome;
+                short usuarioTipo;
+                string codigoAcesso;
                 DataTable table;
-                int num2;
-                num4 = 0;
-                name = "";
-                num = 0;
-                item = "";
-                num2 = 0;
+                int faceId;
+                usuarioId = 0;
+                nome = "";
+                usuarioTipo = 0;
+                codigoAcesso = "";
+                faceId = 0;
                 if (this.Entidade == EntidadeEnm.ALUNO)
                 {
                     // Same id scheme as CapturarBiometria. Convert.ToInt32 overflows for an
                     // employee Id above 147483647 ("2147483648" exceeds int.MaxValue) or a
                     // 10-digit member Id. The outer catch then appends the error to the saved
                     // message.
-                    num4 = Convert.ToInt32("1" + Convert.ToString(this.AlunoEdit.Id));
-                    name = this.AlunoEdit.Nome;
+                    usuarioId = Convert.ToInt32("1" + Convert.ToString(this.AlunoEdit.Id));
+                    nome = this.AlunoEdit.Nome;
                     // user_type is 0 for members and 1 for employees and personal trainers.
-                    num = 0;
-                    item = this.txtCodigoAcesso.Text;
+                    usuarioTipo = 0;
+                    codigoAcesso = this.txtCodigoAcesso.Text;
                 }
                 if ((this.Entidade == EntidadeEnm.FUNCIONARIO) || (this.Entidade == EntidadeEnm.PERSONAL))
                 {
-                    num4 = Convert.ToInt32("2" + Convert.ToString(this.FuncionarioEdit.Id));
-                    name = this.FuncionarioEdit.Nome;
-                    num = 1;
-                    item = this.txtCodigoAcesso.Text;
+                    usuarioId = Convert.ToInt32("2" + Convert.ToString(this.FuncionarioEdit.Id));
+                    nome = this.FuncionarioEdit.Nome;
+                    usuarioTipo = 1;
+                    codigoAcesso = this.txtCodigoAcesso.Text;
                 }
                 table = null;
                 try
                 {
                     // Only this call runs in the transaction. If it fails, it is rolled back and
-                    // reported, but device updates below still run with num2 = 0, so the face step
+                    // reported, but device updates below still run with faceId = 0, so the face step
                     // is skipped.
                     base.Sql.BeginTransaction();
                     if (this.Entidade == EntidadeEnm.ALUNO)
@@ -736,8 +736,8 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
                     base.Sql.Commit();
                     if ((table != null) && (table.Rows.Count > 0))
                     {
-                        // A null id becomes -1. The face step runs only for num2 > 0.
-                        num2 = base.Sql.IsNull<int>(table.Rows[0]["id"], -1);
+                        // A null id becomes -1. The face step runs only for faceId > 0.
+                        faceId = base.Sql.IsNull<int>(table.Rows[0]["id"], -1);
                     }
                 }
                 catch (Exception exception)
@@ -769,14 +769,14 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
                     // loaded. A photo-only edit leaves fingerprint templates untouched.
                     if ((this.Biometria1 != this.Biometria1_Ori) || (this.Biometria2 != this.Biometria2_Ori))
                     {
-                        string str2 = this.Biometria1;
+                        string biometria = this.Biometria1;
                         if (this.UseBiometria2)
                         {
-                            str2 = this.Biometria2;
+                            biometria = this.Biometria2;
                         }
                         if (this.Biometric.Templates != null)
                         {
-                            object[] objArray1 = new object[] { "id = ", Convert.ToString(num4) };
+                            object[] objArray1 = new object[] { "id = ", Convert.ToString(usuarioId) };
                             // Only the first matching row is removed, so the user has at most one
                             // row afterwards.
                             rowArray = this.Biometric.Templates.Select(string.Concat(objArray1), "user_type DESC");
@@ -786,14 +786,14 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
                             }
                             // An empty active slot means the fingerprint was deleted. Reloading
                             // the whole table makes the reader drop this user.
-                            if (!string.IsNullOrEmpty(str2))
+                            if (!string.IsNullOrEmpty(biometria))
                             {
                                 rowArray = new DataRow[] { this.Biometric.Templates.NewRow() };
-                                rowArray[0]["id"] = num4;
-                                rowArray[0]["fir"] = str2;
-                                rowArray[0]["user_type"] = num;
-                                rowArray[0]["user_name"] = name;
-                                rowArray[0]["user_access_code"] = item;
+                                rowArray[0]["id"] = usuarioId;
+                                rowArray[0]["fir"] = biometria;
+                                rowArray[0]["user_type"] = usuarioTipo;
+                                rowArray[0]["user_name"] = nome;
+                                rowArray[0]["user_access_code"] = codigoAcesso;
                                 this.Biometric.LoadTemplate(rowArray[0]);
                             }
                             else
@@ -803,9 +803,9 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
                         }
                     }
                 }
-                if ((num2 > 0) && ((this.Face != null) && (this.Face.Templates != null)))
+                if ((faceId > 0) && ((this.Face != null) && (this.Face.Templates != null)))
                 {
-                    object[] objArray2 = new object[] { "user_face_id = ", Convert.ToString(num2) };
+                    object[] objArray2 = new object[] { "user_face_id = ", Convert.ToString(faceId) };
                     rowArray = this.Face.Templates.Select(string.Concat(objArray2), "user_face_id DESC");
                     if ((rowArray != null) && (rowArray.Length != 0))
                     {
@@ -832,12 +832,12 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
                     if ((this.Foto != null) && this.Foto.IsNewFile)
                     {
                         rowArray = new DataRow[] { this.Face.Templates.NewRow() };
-                        rowArray[0]["id"] = num4;
-                        rowArray[0]["user_type"] = num;
-                        rowArray[0]["user_name"] = name;
+                        rowArray[0]["id"] = usuarioId;
+                        rowArray[0]["user_type"] = usuarioTipo;
+                        rowArray[0]["user_name"] = nome;
                         rowArray[0]["user_photo"] = this.Foto.NomeRelativo;
-                        rowArray[0]["user_access_code"] = item;
-                        rowArray[0]["user_face_id"] = num2;
+                        rowArray[0]["user_access_code"] = codigoAcesso;
+                        rowArray[0]["user_face_id"] = faceId;
                         try
                         {
                             this.Face.LoadTemplate(rowArray[0]);
@@ -854,7 +854,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
                 if (this.Operador != null)
                 {
                     // Entidade prints as its enum name, such as "ALUNO".
-                    object[] objArray3 = new object[] { "ALTEROU O CADASTRO DA BIOMETRIA E FACIAL DE ", Entidade, ": ", name.ToUpperInvariant() };
+                    object[] objArray3 = new object[] { "ALTEROU O CADASTRO DA BIOMETRIA E FACIAL DE ", Entidade, ": ", nome.ToUpperInvariant() };
                     this.Operador.IncluirLog(string.Concat(objArray3), ContextHlp.GetIP());
                 }
             }
