@@ -202,7 +202,7 @@ namespace Gestor.Tests.Acesso
             }
         }
 
-        // B1: the id typed at the turnstile lets an active student in and stores the access; a
+        // The id typed at the turnstile lets an active student in and stores the access; a
         // blocked or unknown id is refused with the rule's message and nothing is stored.
         [Fact]
         public void TypedIdLetsAnActiveStudentInAndRefusesBlockedOrUnknown()
@@ -247,7 +247,7 @@ namespace Gestor.Tests.Acesso
             Assert.Equal("BEM VINDO ADMINISTRADOR", Mensagem);
         }
 
-        // B2: enrolment with a fingerprint reader configured but none attached reports it.
+        // Enrolment with a fingerprint reader configured but none attached reports it.
         [Fact]
         public void FingerprintEnrolmentReportsTheMissingReader()
         {
@@ -312,7 +312,7 @@ namespace Gestor.Tests.Acesso
             }
         }
 
-        // B3: a time-clock entry by access code, and a manual one after a supervisor's approval.
+        // A time-clock entry by access code, and a manual one after a supervisor's approval.
         [Fact]
         public void TimeClockEntriesAreStored()
         {
@@ -356,7 +356,7 @@ namespace Gestor.Tests.Acesso
             Assert.Equal((int)AcessoTipoEnm.RegistroManual, Convert.ToInt32(Registros.Rows[0]["tipo"]));
         }
 
-        // B4: the ranking and the hourly history list the accesses stored today.
+        // The ranking and the hourly history list the accesses stored today.
         [Fact]
         public void RankingAndHourlyHistoryListStoredAccesses()
         {
@@ -387,7 +387,7 @@ namespace Gestor.Tests.Acesso
             }
         }
 
-        // B4: the access report (AcessoRpt) lists the stored accesses of the kind asked: the
+        // The access report (AcessoRpt) lists the stored accesses of the kind asked: the
         // students' report a student, the walk-ins' report a walk-in.
         [Fact]
         public void AccessReportListsStoredAccessesOfTheKindAsked()
@@ -440,7 +440,7 @@ namespace Gestor.Tests.Acesso
             Assert.DoesNotContain(Avulsos, Linha => Linha.StartsWith(Nome));
         }
 
-        // B5: the parameters screen saves the reader chosen.
+        // The parameters screen saves the reader chosen.
         [Fact]
         public void ParametersSave()
         {

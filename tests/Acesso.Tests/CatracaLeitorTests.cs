@@ -119,7 +119,7 @@ namespace Gestor.Tests.Acesso
             }
         }
 
-        // B2 fingerprint: the turnstile's capture (BIO hash) enrolled in the editor lets the student
+        // Fingerprint: the turnstile's capture (BIO hash) enrolled in the editor lets the student
         // in when the reader identifies them (BIO hash 1<id>); an unknown id is refused, and a
         // reader's error keeps its whole text.
         [Fact]
@@ -149,7 +149,7 @@ namespace Gestor.Tests.Acesso
             });
         }
 
-        // B2 face: the face reader's photo enrolled in the editor is sent to the reader with a face
+        // Face: the face reader's photo enrolled in the editor is sent to the reader with a face
         // id, whose FACE line lets the student in; an unknown face is refused, and with the face
         // reader on a typed code still finds its student.
         [Fact]

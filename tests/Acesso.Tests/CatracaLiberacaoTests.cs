@@ -111,7 +111,7 @@ namespace Gestor.Tests.Acesso
             return Mensagens;
         }
 
-        // B1 as started: a student's code typed into the turnstile stand-in reaches the turnstile
+        // As started: a student's code typed into the turnstile stand-in reaches the turnstile
         // window, which lets them in (RELEASE, an access row); an unknown code is refused (DENY).
         [Fact]
         public void TurnstileStandInAsStartedLetsAStudentInAndRefusesAnUnknownCode()
@@ -132,7 +132,7 @@ namespace Gestor.Tests.Acesso
             });
         }
 
-        // B1 manual release: the editor finds a student typed by name and releases them (their
+        // Manual release: the editor finds a student typed by name and releases them (their
         // access is stored); an "Outros" walk-in is let in with the operator's note.
         [Fact]
         public void ManualReleaseFindsAStudentByNameAndLetsAWalkInIn()
@@ -160,7 +160,7 @@ namespace Gestor.Tests.Acesso
             });
         }
 
-        // B1 "#code": the student found by the access code is released with no greeting of
+        // "#code": the student found by the access code is released with no greeting of
         // another person (the id -1 the release sends named student 1).
         [Fact]
         public void AccessCodeReleaseGreetsNoOtherPerson()
@@ -177,7 +177,7 @@ namespace Gestor.Tests.Acesso
             });
         }
 
-        // B3: the time clock, closed and opened again from its menu, still takes a code typed at
+        // The time clock, closed and opened again from its menu, still takes a code typed at
         // the turnstile as one clock-in, not as an access.
         [Fact]
         public void TimeClockReopenedTakesTurnstileCodesAsClockIns()
@@ -207,7 +207,7 @@ namespace Gestor.Tests.Acesso
             });
         }
 
-        // B4: a restricted user's history by date (Referência forced to ALUNO) lists a student's
+        // A restricted user's history by date (Referência forced to ALUNO) lists a student's
         // access of the day with its Referência.
         [Fact]
         public void HistoryByDateSearchesWithAReference()

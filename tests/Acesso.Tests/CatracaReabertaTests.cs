@@ -52,7 +52,7 @@ namespace Gestor.Tests.Acesso
             });
         }
 
-        // B10: a student's QR code at the camera (the webcam stand-in's image file) lets them in;
+        // A student's QR code at the camera (the webcam stand-in's image file) lets them in;
         // one generated an hour ago, past the code's validity, is refused.
         [Fact]
         public void StudentQrCodeAtTheCameraLetsInAndAnExpiredOneIsRefused()
@@ -98,7 +98,7 @@ namespace Gestor.Tests.Acesso
             });
         }
 
-        // B8, B9: both histories give the student's and the employee's code as Matrícula and refuse
+        // Both histories give the student's and the employee's code as Matrícula and refuse
         // an empty date with a message.
         [Fact]
         public void HistoriesGiveTheStudentsCodeAndRefuseAnEmptyDate()
