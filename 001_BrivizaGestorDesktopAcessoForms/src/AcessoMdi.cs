@@ -95,11 +95,11 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
 
             string logoFile = GetPathImageLogo(Global.Empresa.EmpresaGrupo.Id);
             if (!string.IsNullOrEmpty(logoFile))
-                ((PictureBox)imgLogoEmp).Image = (Image)FileHlp.ImageClone(logoFile);
+                imgLogoEmp.Image = FileHlp.ImageClone(logoFile);
 
             string hdrFile = GetImageHeader();
             if (!string.IsNullOrEmpty(hdrFile))
-                splHomeTop.Panel1.BackgroundImage = (Image)FileHlp.ImageClone(hdrFile);
+                splHomeTop.Panel1.BackgroundImage = FileHlp.ImageClone(hdrFile);
 
             lblModulo.Text = "Gestão de " + FormatterHlp.ToUpperFirstChar(Global.APP_MODULE);
 

@@ -127,8 +127,8 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                     argumentos = argumentos.Replace("{cmbBiometriaTopdata}", Convert.ToString(this.cmbBiometriaTopdata.SelectedIndex));
                     argumentos = argumentos.Replace("{cmbNumeroTopdata}", Convert.ToString(this.cmbNumeroTopdata.SelectedIndex));
                     // The offset undoes the placeholder: index 1 is stored as 0 and index 3 as 2.
-                    argumentos = argumentos.Replace("{cmbConexaoTopdata}", Convert.ToString((int) (this.cmbConexaoTopdata.SelectedIndex - 1)));
-                    argumentos = argumentos.Replace("{cmbAcionamentoTopdata}", Convert.ToString((int) (this.cmbAcionamentoTopdata.SelectedIndex - 1)));
+                    argumentos = argumentos.Replace("{cmbConexaoTopdata}", Convert.ToString(this.cmbConexaoTopdata.SelectedIndex - 1));
+                    argumentos = argumentos.Replace("{cmbAcionamentoTopdata}", Convert.ToString(this.cmbAcionamentoTopdata.SelectedIndex - 1));
                     argumentos = argumentos.Replace("{chkInvertidaTopdata}", this.chkInvertidaTopdata.Checked ? "1" : "0");
                     argumentos = argumentos.Replace("{chkBipTopdata}", this.chkBipTopdata.Checked ? "1" : "0");
                     argumentos = argumentos.Replace("{txtIPTopdata}", this.txtIPTopdata.Text);

@@ -487,7 +487,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
         private void ContarLetrasCodigoAcesso()
         {
             // Remaining characters. With 10 typed, the counter shows 15.
-            this.lblLetrasCodAcesso.Text = Convert.ToString((int) (this.MAX_LENGHT_CODIGO_ACESSO - this.txtCodigoAcesso.TextLength));
+            this.lblLetrasCodAcesso.Text = Convert.ToString(this.MAX_LENGHT_CODIGO_ACESSO - this.txtCodigoAcesso.TextLength);
         }
 
         private void EscreverResumo(string Mensagem, Color BackColor, Color ForeColor)
