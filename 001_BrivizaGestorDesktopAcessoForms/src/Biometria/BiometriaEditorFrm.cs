@@ -163,8 +163,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
                 // within the four colour entries.
                 if (Count < enrollmentRepeat)
                 {
-                    object[] objArray1 = new object[] { "CAPTURA: ", Count, " de ", enrollmentRepeat, ContextHlp.NEW_LINE, "- PRESSIONE O LEITOR BIOMÉTRICO COM O MESMO DEDO NOVAMENTE..." };
-                    string Mensagem = string.Concat(objArray1);
+                    string Mensagem = "CAPTURA: " + Count + " de " + enrollmentRepeat + ContextHlp.NEW_LINE + "- PRESSIONE O LEITOR BIOMÉTRICO COM O MESMO DEDO NOVAMENTE...";
                     this.EscreverResumo(Mensagem, this.BackColors[Count - 1], this.ForeColors[Count - 1]);
                 }
                 else if (!string.IsNullOrEmpty(CaptureHash))
@@ -776,10 +775,9 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
                         }
                         if (this.Biometric.Templates != null)
                         {
-                            object[] objArray1 = new object[] { "id = ", Convert.ToString(usuarioId) };
                             // Only the first matching row is removed, so the user has at most one
                             // row afterwards.
-                            rowArray = this.Biometric.Templates.Select(string.Concat(objArray1), "user_type DESC");
+                            rowArray = this.Biometric.Templates.Select("id = " + Convert.ToString(usuarioId), "user_type DESC");
                             if ((rowArray != null) && (rowArray.Length != 0))
                             {
                                 this.Biometric.Templates.Rows.Remove(rowArray[0]);
@@ -805,8 +803,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
                 }
                 if ((faceId > 0) && ((this.Face != null) && (this.Face.Templates != null)))
                 {
-                    object[] objArray2 = new object[] { "user_face_id = ", Convert.ToString(faceId) };
-                    rowArray = this.Face.Templates.Select(string.Concat(objArray2), "user_face_id DESC");
+                    rowArray = this.Face.Templates.Select("user_face_id = " + Convert.ToString(faceId), "user_face_id DESC");
                     if ((rowArray != null) && (rowArray.Length != 0))
                     {
                         try
@@ -854,8 +851,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms.Biometria
                 if (this.Operador != null)
                 {
                     // Entidade prints as its enum name, such as "ALUNO".
-                    object[] objArray3 = new object[] { "ALTEROU O CADASTRO DA BIOMETRIA E FACIAL DE ", Entidade, ": ", nome.ToUpperInvariant() };
-                    this.Operador.IncluirLog(string.Concat(objArray3), ContextHlp.GetIP());
+                    this.Operador.IncluirLog("ALTEROU O CADASTRO DA BIOMETRIA E FACIAL DE " + Entidade + ": " + nome.ToUpperInvariant(), ContextHlp.GetIP());
                 }
             }
             catch (Exception exception)
