@@ -350,8 +350,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                 var parametrosGateway = ECommerce.UsoGatewayParametros;
 
                 // Stored parameters are preferred; the gateway table is read only when none were
-                // saved with the charge. If neither yields parameters, the method returns without
-                // doing anything.
+                // saved with the charge. If neither yields parameters, the refund is refused.
                 if (string.IsNullOrEmpty(parametrosGateway))
                 {
                     var condicoesGateway = "id = " + Convert.ToString(Convert.ToInt32(ECommerce.GatewayId));
@@ -428,6 +427,10 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                         ECommerce.ErdMensagemVenda = ECommerce.ErdMensagemVenda + transacaoRetorno.MensagemTransacaoOperadora;
                         ECommerce.ErdMensagemVenda = ECommerce.ErdMensagemVenda.Trim().ToUpperInvariant();
                     }
+                }
+                else
+                {
+                    throw new ExceptionHlp(WebMsg.GATEWAY_INFO_SEM_RESULT);
                 }
             }
             finally
