@@ -33,8 +33,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
 				var gwPar	= ECommerce.UsoGatewayParametros;
 
 				// Parameters cached on the record are used first. The gateway row is read only
-				// when they are empty. If neither source gives parameters, the method returns
-				// without doing anything.
+				// when they are empty. If neither source gives parameters, the refund is refused.
 				if (string.IsNullOrEmpty(gwPar))
 				{
 					var gwWhere = "id = " + Convert.ToString(Convert.ToInt32(ECommerce.GatewayId));
@@ -94,6 +93,10 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
 							throw new ExceptionHlp(WebMsg.PGM_FALHA_TRANSACAO, "Não houve retorno da solicitação para estornar transação");
 						}
 					}
+				}
+				else
+				{
+					throw new ExceptionHlp(WebMsg.GATEWAY_INFO_SEM_RESULT);
 				}
 			}
 			finally
@@ -538,6 +541,10 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
 						ECommerce.CieStatus				= Convert.ToInt16(status);
 						ECommerce.CieMensagemVenda		= "ESTORNADO";
 					}
+				}
+				else
+				{
+					throw new ExceptionHlp(WebMsg.GATEWAY_INFO_SEM_RESULT);
 				}
 			}
 			finally

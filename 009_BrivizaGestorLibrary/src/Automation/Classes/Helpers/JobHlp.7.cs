@@ -349,8 +349,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                 string usongatewayparam = ECommerce.UsoGatewayParametros;
 
                 // Stored parameters come first. The gateway row is only looked up when the record
-                // has none, and if neither is available the method returns without doing anything
-                // or raising an error.
+                // has none, and if neither is available the refund is refused.
                 if (String.IsNullOrEmpty(usongatewayparam))
                 {
                     string queryStr = "id = " + Convert.ToString(Convert.ToInt32(ECommerce.GatewayId));
@@ -424,6 +423,10 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                             throw new ExceptionHlp(WebMsg.GTN_FALHA_TRANSACAO, new object[] { "Não houve retorno da solicitação para estornar transação" });
                         }
                     }
+                }
+                else
+                {
+                    throw new ExceptionHlp(WebMsg.GATEWAY_INFO_SEM_RESULT);
                 }
             }
             finally

@@ -294,8 +294,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers {
                 string captura = "";
                 string usoGatewayParametros = ((ECommerceMdl)ECommerce).UsoGatewayParametros;
                 // Stored parameters take precedence. The gateway row is read only when none are
-                // stored. If neither source yields parameters, the method returns without
-                // contacting the gateway.
+                // stored. If neither source yields parameters, the refund is refused.
                 if (string.IsNullOrEmpty(usoGatewayParametros)) {
                     string condicao = "id = " + Convert.ToString(Convert.ToInt32(((ECommerceMdl)ECommerce).GatewayId));
                     dt = ((ContratoMdl)((ECommerceMdl)ECommerce).Contrato).Empresa.GatewayObter(condicao);
@@ -354,6 +353,8 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers {
                             throw new ExceptionHlp(WebMsg.MPG_FALHA_TRANSACAO, "Não houve retorno da solicitação para estornar transação");
                         }
                     }
+                } else {
+                    throw new ExceptionHlp(WebMsg.GATEWAY_INFO_SEM_RESULT);
                 }
             } finally {
                 transacaoRetorno = null;

@@ -346,8 +346,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
 						ParametrosUsoGateway = Convert.ToString(Tb.Rows[0]["parametros"]);
 					}
 				}
-				// If no parameters are found, the method returns without doing anything or raising
-				// an error.
+				// If no parameters are found, the refund is refused.
 				if (!string.IsNullOrEmpty(ParametrosUsoGateway))
 				{
 					AsaasHlp.AsaParams(ParametrosUsoGateway, "API_KEY", out ApiKEY);
@@ -385,6 +384,10 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
 					ECommerce.AsaTransacaoStatus = Convert.ToInt16(AsaTransacaoStatusEnm.TRANSACAO_ESTORNADA);
 					ECommerce.AsaCobrancaStatus = Convert.ToInt16(AsaCobrancaEnm.COBRANCA_ESTORNADA);
 					ECommerce.Observacao = "ESTORNADO EM " + FormatterHlp.FormatDateTimeToString(CurrentDate);
+				}
+				else
+				{
+					throw new ExceptionHlp(WebMsg.GATEWAY_INFO_SEM_RESULT);
 				}
 			}
 			finally
