@@ -99,6 +99,10 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                         }
                     }
                 }
+                else
+                {
+                    throw new ExceptionHlp(WebMsg.GATEWAY_INFO_SEM_RESULT);
+                }
             }
             finally
             {
@@ -538,6 +542,10 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                         ECommerce.CieMensagemVenda = "ESTORNADO";
                     }
 
+                }
+                else
+                {
+                    throw new ExceptionHlp(WebMsg.GATEWAY_INFO_SEM_RESULT);
                 }
             }
             finally

@@ -345,6 +345,8 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
 							throw new ExceptionHlp(WebMsg.GTN_FALHA_TRANSACAO, "Não houve retorno da solicitação para estornar transação");
 						}
 					}
+				} else {
+					throw new ExceptionHlp(WebMsg.GATEWAY_INFO_SEM_RESULT);
 				}
 			} finally {
 				TransacaoRetorno = null;

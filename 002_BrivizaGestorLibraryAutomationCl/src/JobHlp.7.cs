@@ -349,8 +349,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
 
                 string parametrosGateway = ECommerce.UsoGatewayParametros;
                 // Unlike the charge path, the company gateway row is read only when the ECommerce
-                // has no stored parameters. If neither source has parameters, the method returns
-                // without doing anything.
+                // has no stored parameters. If neither source has parameters, the refund is refused.
                 if (string.IsNullOrEmpty(parametrosGateway))
                 {
                     string filters = "id = " + Convert.ToString(Convert.ToInt32(ECommerce.Gateway));
@@ -419,6 +418,10 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                         else
                             throw new ExceptionHlp(WebMsg.MPG_FALHA_TRANSACAO, "Não houve retorno da solicitação para estornar transação");
                     }                    
+                }
+                else
+                {
+                    throw new ExceptionHlp(WebMsg.GATEWAY_INFO_SEM_RESULT);
                 }
             }
             finally

@@ -345,8 +345,8 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                     }
                 }
 
-                // If neither the order nor the company's gateway row yields parameters, nothing is
-                // sent and the method returns without changing the order.
+                // If neither the order nor the company's gateway row yields parameters, the refund
+                // is refused.
                 if (!string.IsNullOrEmpty(UsoGatewayParametros))
                 {
                     string ApiKey = "";
@@ -395,6 +395,10 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                     ((ECommerceMdl)ECommerce).AsaTransacaoStatus = Convert.ToInt16(AsaasHlp.AsaTransacaoStatusEnm.Cancelada);
                     ((ECommerceMdl)ECommerce).AsaCobrancaStatus = Convert.ToInt16(AsaasHlp.AsaCobrancaEnm.ESTORNED);
                     ((ECommerceMdl)ECommerce).Observacao = "ESTORNADO EM " + FormatterHlp.FormatDateTimeToString(CurrentDate);
+                }
+                else
+                {
+                    throw new ExceptionHlp(WebMsg.GATEWAY_INFO_SEM_RESULT);
                 }
             }
             finally
