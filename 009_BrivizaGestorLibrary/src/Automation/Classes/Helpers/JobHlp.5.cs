@@ -337,6 +337,10 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
 									if (retTra != null)
 									{
 										status = (GWC.TransacaoStatusEnm)Convert.ToInt16(retTra.Status);
+										if (!(status == GWC.TransacaoStatusEnm.AUTORIZADO | status == GWC.TransacaoStatusEnm.CAPTURADO))
+										{
+											throw new ExceptionHlp(WebMsg.CIE_TRANSACAO_NEGADA, GWC.NumeroCartaoMascarado(cardInfo[1]) + "; " + retTra.MensagemTransacaoFormatada);
+										}
 									}
 									else
 									{
