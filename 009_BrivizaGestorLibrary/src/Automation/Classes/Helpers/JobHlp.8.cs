@@ -211,6 +211,9 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers {
                                     } else {
                                         throw new ExceptionHlp(WebMsg.MPG_FALHA_TRANSACAO, "Não houve retorno da solicitação para consultar transação");
                                     }
+                                    if (status != MaxiPagoHlp.TransacaoStatusEnm.PENDENTE && status != MaxiPagoHlp.TransacaoStatusEnm.CAPTURADO && status != MaxiPagoHlp.TransacaoStatusEnm.AUTORIZADO) {
+                                        throw new ExceptionHlp(WebMsg.MPG_TRANSACAO_NEGADA, MaxiPagoHlp.NumeroCartaoMascarado(cartao[1]) + "; " + transacaoRetorno.MensagemTransacaoFormatada);
+                                    }
                                 }
                                 sqlRetry++;
                             }
