@@ -192,6 +192,11 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
 
 									if (TransacaoRetorno != null) {
 										TransacaoStatus = (TransacaoStatusEnm)Convert.ToInt16((object)TransacaoRetorno.Status);
+										if (TransacaoStatus != TransacaoStatusEnm.Autorizada &&
+											TransacaoStatus != TransacaoStatusEnm.Capturada) {
+
+											throw new ExceptionHlp(WebMsg.GTN_TRANSACAO_NEGADA, GetnetHlp.NumeroCartaoMascarado(CardToken[1]) + "; " + TransacaoRetorno.MensagemTransacaoFormatada);
+										}
 									} else {
 										throw new ExceptionHlp(WebMsg.GTN_FALHA_TRANSACAO, "Não houve retorno da solicitação para consultar transação");
 									}
