@@ -333,6 +333,10 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                 if (transacao != null)
                                 {
                                     status = (CieloHlp.TransacaoStatusEnm)Convert.ToInt16(transacao.Status);
+                                    if ((status != CieloHlp.TransacaoStatusEnm.Autorizada) && (status != CieloHlp.TransacaoStatusEnm.Capturada))
+                                    {
+                                        throw new ExceptionHlp(WebMsg.CIE_TRANSACAO_NEGADA, CieloHlp.NumeroCartaoMascarado(Token[1]) + "; " + transacao.MensagemTransacaoFormatada);
+                                    }
                                 }
                                 else
                                 {
