@@ -987,14 +987,10 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                                         }
                                                     }
                                                     // When no file matches any RPS number, the first
-                                                    // file is applied to every invoice in the batch.
-                                                    if (emissoes.Count == 0)
+                                                    // file is applied only to a batch of one invoice.
+                                                    if (emissoes.Count == 0 && nfse_emissoes.Rows.Count == 1)
                                                     {
-                                                        string[] arquivo = arquivos_processados[0];
-                                                        foreach (DataRow nfse_emissao in nfse_emissoes.Rows)
-                                                        {
-                                                            emissoes.Add(nfse_emissao, arquivo);
-                                                        }
+                                                        emissoes.Add(nfse_emissoes.Rows[0], arquivos_processados[0]);
                                                     }
                                                     if (emissoes.Count > 0)
                                                     {
