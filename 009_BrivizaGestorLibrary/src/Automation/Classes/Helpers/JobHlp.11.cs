@@ -294,7 +294,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                 else if (Movimento.Status == "EX")
                                 //Backup no STATUS
                                 {
-                                    if ((ret.Dados.Status == "LATE") || (ret.Dados.Status == "OPEN"))
+                                    if (ret.Dados != null && ((ret.Dados.Status == "LATE") || (ret.Dados.Status == "OPEN")))
                                     {
                                         //Cancelar
                                         retDel = Cora.CoraCancelarBoletoAsync(Convert.ToString(ret.Dados.Id)).Result;
