@@ -161,6 +161,19 @@ namespace Library.Tests
             Assert.False(File.Exists(Path.Combine(Temp, "velho.tmp")));
         }
 
+        // A backup refused because another critical task runs leaves that task's flag set.
+        [Fact]
+        public void BackupRefusedWhileACriticalTaskRunsKeepsItsFlag()
+        {
+            Sql.SharedValue(true, JobHlp.CRITICAL_TASK_KEY, "1");
+            try
+            {
+                Assert.Throws<ExceptionHlp>(() => JobHlp.New(1).Backup(true));
+                Assert.Equal("1", Sql.SharedValue(false, JobHlp.CRITICAL_TASK_KEY));
+            }
+            finally { Sql.SharedValue(true, JobHlp.CRITICAL_TASK_KEY, ""); }
+        }
+
         // The mail queue: a waiting item is sent through its campaign's SMTP and marked EN.
         [Fact]
         public void MailDispatcherSendsTheQueueAndMarksItSent()
