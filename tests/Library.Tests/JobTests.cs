@@ -190,6 +190,21 @@ namespace Library.Tests
             Assert.Equal("EN", Convert.ToString(Valor("SELECT [status] FROM [sinc].[tbl_email_agenda_item] WHERE [id] = " + Convert.ToString(Item))));
         }
 
+        // A campaign's second address, whose code matches nobody, is not queued for the first one's person.
+        [Fact]
+        public void CreateMailingQueuesNoItemForAnUnknownCode()
+        {
+            int Agenda = new Random().Next(100000, 999999);
+            DataTable Lista = JobHlp.New(1).PrepareMailing();
+            Lista.Rows.Add("admin@127.0.0.1", null, null, null, null, "1", null);
+            Lista.Rows.Add("outro@127.0.0.1", null, null, null, null, "NINGUEM", null);
+
+            Assert.Equal("Ok", JobHlp.New(1).CreateMailing(Agenda, "1", "TESTE", "AT", DateTime.Today, DateTime.Today.AddDays(1), "Aviso", CryptoHlp.Encrypt(SmtpTexto()), "", "", Lista));
+
+            Assert.Equal(0, Convert.ToInt32(Lista.Rows[1]["funcionario_id"]));
+            Assert.Equal(1, Convert.ToInt32(Valor("SELECT COUNT(*) FROM [sinc].[tbl_email_agenda_item] WHERE [email_agenda_id] = " + Agenda)));
+        }
+
         // SMS and WhatsApp go to the addresses of the unit's settings; the replies read as sent.
         [Fact]
         public void SmsAndWhatsAppPostToTheConfiguredAddresses()
