@@ -365,6 +365,24 @@ namespace Library.Tests
             }
         }
 
+        // A refund of a sale with no gateway parameters, through a gateway the unit no longer
+        // has, is refused: the sale is not marked refunded.
+        [Fact]
+        public void EstornarRefusesASaleWithoutGatewayParameters()
+        {
+            Func<string, object> Id = Comando => Valor(Comando + "; SELECT SCOPE_IDENTITY()");
+            object Aluno = Id("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [codigo], [nome], [cpf]) VALUES ('AT', 1, 'E61-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "', 'Aluno do estorno', '12345678909')");
+            object Plano = Id("INSERT INTO [comercial].[tbl_plano] ([status], [empresa_id], [descricao], [cobranca]) VALUES ('AT', 1, 'Plano recorrente', 1)");
+            object Contrato = Id("INSERT INTO [comercial].[tbl_contrato] ([status], [empresa_id], [aluno_id], [plano_id], [data_vigencia_inicio]) VALUES ('AT', 1, " + Aluno + ", " + Plano + ", GETDATE())");
+            object Venda = Id("INSERT INTO [comercial].[tbl_ecommerce] ([status], [contrato_id], [gateway], [uso_gateway], [data_registro], [acao]) VALUES ('AT', " + Contrato + ", 3, 3, GETDATE(), 0)");
+            Sql.ExecuteNonQuery("DELETE FROM [administracao].[tbl_empresa_gateway] WHERE [empresa_id] = 1 AND [id] = 3");
+
+            string Resultado = JobHlp.New(1).Estornar(0, Convert.ToInt32(Venda), 1, new[] { "0", "", "1" }, 0);
+
+            Assert.Contains("gateway de pagamento não encontradas", Resultado);
+            Assert.Equal("AT", Convert.ToString(Valor("SELECT [status] FROM [comercial].[tbl_ecommerce] WHERE [id] = " + Venda)));
+        }
+
         // At start the apps read the unit's version; the sync config records it.
         [Fact]
         public void ObterVersaoEmpresaReadsTheRecordedVersion()
