@@ -113,7 +113,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                             {
                                 sqlHlp.Rollback();
 
-                                System.Threading.Thread.Sleep((int)500);
+                                System.Threading.Thread.Sleep(500);
                                 if (unique_transaction_count_retry >= 3)
                                     throw;
                             }
@@ -210,7 +210,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                     {
                                         sqlHlp.Rollback();
 
-                                        System.Threading.Thread.Sleep((int)500);
+                                        System.Threading.Thread.Sleep(500);
                                         if (unique_transaction_count_retry >= 3)
                                             throw;
 
@@ -285,7 +285,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                             catch
                             {
                                 sqlHlp.Rollback();
-                                System.Threading.Thread.Sleep((int)500);
+                                System.Threading.Thread.Sleep(500);
                                 // Saving the failure uses the same limit of four attempts. If it
                                 // keeps failing, the database error is thrown instead of the
                                 // original gateway error.

@@ -27,24 +27,24 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers {
             ContratoPst Contrato = null;
 
             try {
-                Contrato = (ContratoPst)((ECommerceMdl)ECommerce).Contrato;
+                Contrato = ECommerce.Contrato;
                 // When referencia_id is null, the record's own GatewayId selects the gateway row.
-                string condicao = "id = " + Convert.ToString(sqlHlp.IsNull(((ECommerceMdl)ECommerce).Attributes["referencia_id"], ((ECommerceMdl)ECommerce).GatewayId));
-                dt = ((ContratoMdl)Contrato).Empresa.GatewayObter(condicao);
+                string condicao = "id = " + Convert.ToString(sqlHlp.IsNull(ECommerce.Attributes["referencia_id"], ECommerce.GatewayId));
+                dt = Contrato.Empresa.GatewayObter(condicao);
                 if (dt != null && dt.Rows.Count > 0) {
                     Exception exResult = null;
                     // A referencia_id on the record marks a retry of a recurring charge. A retry
                     // always takes the gateway name and parameters from the referenced gateway row
                     // rather than the stored ones. It also always sends the full card data instead
                     // of the card hash.
-                    bool isCobRecorrenteRetry = !(((ECommerceMdl)ECommerce).Attributes["referencia_id"] == DBNull.Value);
+                    bool isCobRecorrenteRetry = !(ECommerce.Attributes["referencia_id"] == DBNull.Value);
                     string endPoint = "";
                     string merchantId = "";
                     string merchantKey = "";
                     string acquirer = "";
                     string captura = "";
-                    string usoGatewayNome = ((ECommerceMdl)ECommerce).UsoGatewayNome;
-                    string usoGatewayParametros = ((ECommerceMdl)ECommerce).UsoGatewayParametros;
+                    string usoGatewayNome = ECommerce.UsoGatewayNome;
+                    string usoGatewayParametros = ECommerce.UsoGatewayParametros;
                     if (string.IsNullOrEmpty(usoGatewayParametros) | isCobRecorrenteRetry) {
                         usoGatewayNome = Convert.ToString(dt.Rows[0]["nome"]);
                         usoGatewayParametros = Convert.ToString(dt.Rows[0]["parametros"]);
@@ -55,7 +55,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers {
                     MaxiPagoHlp.MpgParams(usoGatewayParametros, "MERCHANT_KEY", out merchantKey);
                     MaxiPagoHlp.MpgParams(usoGatewayParametros, "ACQUIRER", out acquirer);
                     MaxiPagoHlp.MpgParams(usoGatewayParametros, "USE_CAPTURE", out captura);
-                    string[] cartao = MaxiPagoHlp.GetCardToken(((ECommerceMdl)ECommerce).MpgCartaoToken);
+                    string[] cartao = MaxiPagoHlp.GetCardToken(ECommerce.MpgCartaoToken);
                     // The decoded token must hold at least four parts, used below as holder name,
                     // card number, security code and expiry date.
                     if (cartao.Length < 4) {
@@ -63,31 +63,30 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers {
                     }
 
                     try {
-                        ((ECommerceMdl)ECommerce).UsoGatewayNome = usoGatewayNome;
-                        ((ECommerceMdl)ECommerce).UsoGatewayParametros = usoGatewayParametros;
-                        ((ECommerceMdl)ECommerce).Auditoria = Auditoria;
-                        ((ECommerceMdl)ECommerce).Status = "PD";
-                        ((ECommerceMdl)ECommerce).MpgStatus = Convert.ToInt16(MaxiPagoHlp.TransacaoStatusEnm.INICIADO);
-                        ((ECommerceMdl)ECommerce).MpgParcelas = 1;
-                        ((ECommerceMdl)ECommerce).MpgValor = ((RecebimentoMdl)Recebimento).Valor;
-                        ((ECommerceMdl)ECommerce).MpgTransacao = "";
-                        ((ECommerceMdl)ECommerce).MpgAutorizacao = "";
-                        ((ECommerceMdl)ECommerce).MpgNsu = "";
-                        ((ECommerceMdl)ECommerce).MpgMensagemVenda = "";
-                        ((ECommerceMdl)ECommerce).MpgReferencia = "";
-                        ((ECommerceMdl)ECommerce).MpgOrdem = "";
+                        ECommerce.UsoGatewayNome = usoGatewayNome;
+                        ECommerce.UsoGatewayParametros = usoGatewayParametros;
+                        ECommerce.Auditoria = Auditoria;
+                        ECommerce.Status = "PD";
+                        ECommerce.MpgStatus = Convert.ToInt16(MaxiPagoHlp.TransacaoStatusEnm.INICIADO);
+                        ECommerce.MpgParcelas = 1;
+                        ECommerce.MpgValor = Recebimento.Valor;
+                        ECommerce.MpgTransacao = "";
+                        ECommerce.MpgAutorizacao = "";
+                        ECommerce.MpgNsu = "";
+                        ECommerce.MpgMensagemVenda = "";
+                        ECommerce.MpgReferencia = "";
+                        ECommerce.MpgOrdem = "";
 
                         // The record is inserted before any gateway call because its new Id
                         // becomes the order number (NumeroPedido) sent to the gateway. Each failed
                         // attempt is rolled back and followed by a 500 ms pause. The attempt with
                         // sqlRetry at 3 rethrows, so there are at most four attempts.
                         int sqlRetry = 0;
-                        ECommerceMdl mdl = (ECommerceMdl)ECommerce;
                         while (true) {
                             try {
                                 sqlHlp.BeginTransaction();
                                 ECommerce.Incluir(out int ecommerceId);
-                                mdl.Id = ecommerceId;
+                                ECommerce.Id = ecommerceId;
                                 sqlHlp.Commit();
                                 break;
                             } catch {
@@ -100,37 +99,37 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers {
                             sqlRetry++;
                         }
 
-                        string cartaoHash = ((ECommerceMdl)ECommerce).MpgCartaoHash;
+                        string cartaoHash = ECommerce.MpgCartaoHash;
                         // The card hash is read as "token|contract"; both parts are required for
                         // the hash path.
                         if (!string.IsNullOrEmpty(cartaoHash) && !isCobRecorrenteRetry) {
                             string[] token = cartaoHash.Split('|');
                             transacaoEnvio = new MaxiPagoHlp.MpgTransacaoEnvioHlp {
-                                NumeroPedido = Convert.ToString(((ECommerceMdl)ECommerce).Id),
+                                NumeroPedido = Convert.ToString(ECommerce.Id),
                                 TokenCartao = token[0],
                                 NumeroContrato = token[1],
-                                Bandeira = ((ECommerceMdl)ECommerce).MpgBandeira,
-                                Valor = ((ECommerceMdl)ECommerce).MpgValor,
-                                Parcelas = ((ECommerceMdl)ECommerce).MpgParcelas
+                                Bandeira = ECommerce.MpgBandeira,
+                                Valor = ECommerce.MpgValor,
+                                Parcelas = ECommerce.MpgParcelas
                             };
                         } else {
                             transacaoEnvio = new MaxiPagoHlp.MpgTransacaoEnvioHlp {
-                                NumeroPedido = Convert.ToString(((ECommerceMdl)ECommerce).Id),
+                                NumeroPedido = Convert.ToString(ECommerce.Id),
                                 NomePortador = cartao[0],
                                 NumeroCartao = cartao[1],
                                 CodigoSeguranca = cartao[2],
                                 DataValidade = FormatterHlp.FormatStringToDate(cartao[3], "validade do cartão"),
-                                Bandeira = ((ECommerceMdl)ECommerce).MpgBandeira,
-                                Valor = ((ECommerceMdl)ECommerce).MpgValor,
-                                Parcelas = ((ECommerceMdl)ECommerce).MpgParcelas,
-                                NumeroContrato = Convert.ToString(((ContratoMdl)Contrato).Id),
-                                EnderecoPortador = ((((ContratoMdl)Contrato).Aluno as Briviza.Gestor.Library.Business.Classes.Fitness.Model.AlunoMdl)).Endereco,
-                                MunicipioPortador = ((Briviza.Gestor.Library.Business.Classes.Fitness.Model.AlunoMdl)((ContratoMdl)Contrato).Aluno).Municipio,
-                                UFPortador = ((Briviza.Gestor.Library.Business.Classes.Fitness.Model.AlunoMdl)((ContratoMdl)Contrato).Aluno).Uf,
-                                CepPortador = ((Briviza.Gestor.Library.Business.Classes.Fitness.Model.AlunoMdl)((ContratoMdl)Contrato).Aluno).Cep,
+                                Bandeira = ECommerce.MpgBandeira,
+                                Valor = ECommerce.MpgValor,
+                                Parcelas = ECommerce.MpgParcelas,
+                                NumeroContrato = Convert.ToString(Contrato.Id),
+                                EnderecoPortador = Contrato.Aluno.Endereco,
+                                MunicipioPortador = Contrato.Aluno.Municipio,
+                                UFPortador = Contrato.Aluno.Uf,
+                                CepPortador = Contrato.Aluno.Cep,
                                 PaisPortador = "BR",
-                                TelefonePortador = ((Briviza.Gestor.Library.Business.Classes.Fitness.Model.AlunoMdl)((ContratoMdl)Contrato).Aluno).TelCelular,
-                                EmailPortador = ((Briviza.Gestor.Library.Business.Classes.Fitness.Model.AlunoMdl)((ContratoMdl)Contrato).Aluno).Email
+                                TelefonePortador = Contrato.Aluno.TelCelular,
+                                EmailPortador = Contrato.Aluno.Email
                             };
                         }
 
@@ -155,14 +154,14 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers {
                                     break;
                             }
 
-                            ((ECommerceMdl)ECommerce).Status = "AT";
-                            ((ECommerceMdl)ECommerce).MpgStatus = Convert.ToInt16(status);
-                            ((ECommerceMdl)ECommerce).MpgTransacao = transacaoRetorno.NumeroTransacao;
-                            ((ECommerceMdl)ECommerce).MpgAutorizacao = transacaoRetorno.Autorizacao;
-                            ((ECommerceMdl)ECommerce).MpgNsu = transacaoRetorno.Nsu;
-                            ((ECommerceMdl)ECommerce).MpgMensagemVenda = transacaoRetorno.MensagemTransacaoOperadora;
-                            ((ECommerceMdl)ECommerce).MpgReferencia = transacaoRetorno.Referencia;
-                            ((ECommerceMdl)ECommerce).MpgOrdem = transacaoRetorno.Ordem;
+                            ECommerce.Status = "AT";
+                            ECommerce.MpgStatus = Convert.ToInt16(status);
+                            ECommerce.MpgTransacao = transacaoRetorno.NumeroTransacao;
+                            ECommerce.MpgAutorizacao = transacaoRetorno.Autorizacao;
+                            ECommerce.MpgNsu = transacaoRetorno.Nsu;
+                            ECommerce.MpgMensagemVenda = transacaoRetorno.MensagemTransacaoOperadora;
+                            ECommerce.MpgReferencia = transacaoRetorno.Referencia;
+                            ECommerce.MpgOrdem = transacaoRetorno.Ordem;
 
                             sqlRetry = 0;
                             // The installment write-off, the capture of an AUTORIZADO charge and
@@ -177,7 +176,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers {
 
                                     Contrato.BaixarParcelaRecorrente(ref ECommerce, ref Recebimento, DiasLimite);
                                     if (status == MaxiPagoHlp.TransacaoStatusEnm.AUTORIZADO) {
-                                        capturaRetorno = mpgHlp.CapturarTransacao(transacaoRetorno, ((ECommerceMdl)ECommerce).MpgValor);
+                                        capturaRetorno = mpgHlp.CapturarTransacao(transacaoRetorno, ECommerce.MpgValor);
                                         if (capturaRetorno != null) {
                                             status = (MaxiPagoHlp.TransacaoStatusEnm)Convert.ToInt16(capturaRetorno.Status);
                                             // A capture that does not end in CAPTURADO throws
@@ -192,8 +191,8 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers {
                                         }
                                     }
 
-                                    ((ECommerceMdl)ECommerce).Critica = "";
-                                    ((ECommerceMdl)ECommerce).MpgStatus = Convert.ToInt16(status);
+                                    ECommerce.Critica = "";
+                                    ECommerce.MpgStatus = Convert.ToInt16(status);
                                     ECommerce.Alterar();
                                     sqlHlp.Commit();
                                     break;
@@ -226,9 +225,9 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers {
                         // with the exception text in Critica. This rollback discards whatever the
                         // charge-saving transaction had left open.
                         exResult = ex;
-                        ((ECommerceMdl)ECommerce).Status = "PD";
-                        ((ECommerceMdl)ECommerce).Auditoria = Auditoria;
-                        ((ECommerceMdl)ECommerce).Critica = MaxiPagoHlp.ExtractExceptionText(exResult).Trim();
+                        ECommerce.Status = "PD";
+                        ECommerce.Auditoria = Auditoria;
+                        ECommerce.Critica = MaxiPagoHlp.ExtractExceptionText(exResult).Trim();
                         sqlHlp.Rollback();
 
                         int sqlRetry = 0;
@@ -237,9 +236,9 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers {
                                 sqlHlp.BeginTransaction();
                                 // Id is still 0 or less when the first insert never succeeded, so
                                 // the error record is inserted instead of updated.
-                                if (((ECommerceMdl)ECommerce).Id <= 0) {
+                                if (ECommerce.Id <= 0) {
                                     ECommerce.Incluir(out int ecommerceId);
-                                    ((ECommerceMdl)ECommerce).Id = ecommerceId;
+                                    ECommerce.Id = ecommerceId;
                                 } else {
                                     ECommerce.Alterar();
                                 }
@@ -289,18 +288,18 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers {
             DataTable dt = null;
             MaxiPagoHlp mpgHlp = null;
             try {
-                MaxiPagoHlp.TransacaoStatusEnm status = (MaxiPagoHlp.TransacaoStatusEnm)((ECommerceMdl)ECommerce).MpgStatus;
+                MaxiPagoHlp.TransacaoStatusEnm status = (MaxiPagoHlp.TransacaoStatusEnm)ECommerce.MpgStatus;
                 string endPoint = "";
                 string merchantId = "";
                 string merchantKey = "";
                 string acquirer = "";
                 string captura = "";
-                string usoGatewayParametros = ((ECommerceMdl)ECommerce).UsoGatewayParametros;
+                string usoGatewayParametros = ECommerce.UsoGatewayParametros;
                 // Stored parameters take precedence. The gateway row is read only when none are
                 // stored. If neither source yields parameters, the refund is refused.
                 if (string.IsNullOrEmpty(usoGatewayParametros)) {
-                    string condicao = "id = " + Convert.ToString(Convert.ToInt32(((ECommerceMdl)ECommerce).GatewayId));
-                    dt = ((ContratoMdl)((ECommerceMdl)ECommerce).Contrato).Empresa.GatewayObter(condicao);
+                    string condicao = "id = " + Convert.ToString(Convert.ToInt32(ECommerce.GatewayId));
+                    dt = ECommerce.Contrato.Empresa.GatewayObter(condicao);
                     if (dt != null && dt.Rows.Count > 0) {
                         usoGatewayParametros = Convert.ToString(dt.Rows[0]["parametros"]);
                     }
@@ -314,7 +313,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers {
                     MaxiPagoHlp.MpgParams(usoGatewayParametros, "USE_CAPTURE", out captura);
                     mpgHlp = new MaxiPagoHlp(endPoint, merchantId, merchantKey, acquirer, captura);
 
-                    transacaoRetorno = mpgHlp.ConsultarTransacao(((ECommerceMdl)ECommerce).MpgOrdem);
+                    transacaoRetorno = mpgHlp.ConsultarTransacao(ECommerce.MpgOrdem);
                     if (transacaoRetorno != null) {
                         status = (MaxiPagoHlp.TransacaoStatusEnm)Convert.ToInt16(transacaoRetorno.Status);
                     } else {
@@ -324,7 +323,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers {
                     // Zero or a negative value means a full refund. For example, 0 with MpgValor
                     // 120.50 refunds 120.50.
                     if (ValorEstornar <= 0.0) {
-                        ValorEstornar = ((ECommerceMdl)ECommerce).MpgValor;
+                        ValorEstornar = ECommerce.MpgValor;
                     }
 
                     if (status != MaxiPagoHlp.TransacaoStatusEnm.CANCELADO) {
@@ -350,8 +349,8 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers {
                                 throw new ExceptionHlp(WebMsg.MPG_FALHA_TRANSACAO, "Não foi possível estornar a transação: " + cancelamentoRetorno.MensagemTransacaoOperadora);
                             }
 
-                            ((ECommerceMdl)ECommerce).MpgStatus = Convert.ToInt16(cancelamentoRetorno.Status);
-                            ((ECommerceMdl)ECommerce).MpgMensagemVenda = "ESTORNADO EM " + FormatterHlp.FormatDateTimeToString(CurrentDate);
+                            ECommerce.MpgStatus = Convert.ToInt16(cancelamentoRetorno.Status);
+                            ECommerce.MpgMensagemVenda = "ESTORNADO EM " + FormatterHlp.FormatDateTimeToString(CurrentDate);
                         } else {
                             throw new ExceptionHlp(WebMsg.MPG_FALHA_TRANSACAO, "Não houve retorno da solicitação para estornar transação");
                         }
