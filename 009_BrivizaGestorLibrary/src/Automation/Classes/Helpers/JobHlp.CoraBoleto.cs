@@ -103,14 +103,14 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
 
                                 if (retDel.ListaDeErros != null)
                                 {
-                                    var Foo = "Parcela " + Convert.ToString(Movimento.Parcela);
+                                    var Critica = "Parcela " + Convert.ToString(Movimento.Parcela);
 
                                     foreach (CoraErrorHlp Erro1 in retDel.ListaDeErros)
                                     {
-                                        Foo = Foo + ContextHlp.NEW_LINE + Erro1.Descricao;
+                                        Critica = Critica + ContextHlp.NEW_LINE + Erro1.Descricao;
                                     }
 
-                                    throw new ExceptionHlp(WebMsg.COR_FALHA_TRANSACAO, "Deletar boleto - " + Foo);
+                                    throw new ExceptionHlp(WebMsg.COR_FALHA_TRANSACAO, "Deletar boleto - " + Critica);
                                 }
 
                                 // The local state changes only after the gateway has accepted the
@@ -137,14 +137,14 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                     }
                                     else
                                     {
-                                        var Foo = "Parcela " + Convert.ToString(Movimento.Parcela);
+                                        var Critica = "Parcela " + Convert.ToString(Movimento.Parcela);
 
                                         foreach (CoraErrorHlp Erro1 in ret.ListaDeErros)
                                         {
-                                            Foo = Foo + ContextHlp.NEW_LINE + Erro1.Descricao;
+                                            Critica = Critica + ContextHlp.NEW_LINE + Erro1.Descricao;
                                         }
 
-                                        throw new ExceptionHlp(WebMsg.COR_FALHA_TRANSACAO, Foo);
+                                        throw new ExceptionHlp(WebMsg.COR_FALHA_TRANSACAO, Critica);
                                     }
                                 }
 
@@ -254,14 +254,14 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                         retDel = Cora.CoraCancelarBoletoAsync(Convert.ToString(ret.Dados.Id)).Result;
                                         if (retDel.ListaDeErros != null)
                                         {
-                                            var Foo = "Parcela " + Convert.ToString(Movimento.Parcela);
+                                            var Critica = "Parcela " + Convert.ToString(Movimento.Parcela);
 
                                             foreach (CoraErrorHlp Erro1 in retDel.ListaDeErros)
                                             {
-                                                Foo = Foo + ContextHlp.NEW_LINE + Erro1.Descricao;
+                                                Critica = Critica + ContextHlp.NEW_LINE + Erro1.Descricao;
                                             }
 
-                                            throw new ExceptionHlp(WebMsg.COR_FALHA_TRANSACAO, "Deletar boleto - " + Foo);
+                                            throw new ExceptionHlp(WebMsg.COR_FALHA_TRANSACAO, "Deletar boleto - " + Critica);
                                         }
 
                                         Movimento.Observacao = "BOLETO PAGO VIA BAIXA PRESENCIAL - " + Movimento.BolUrlPdf;
@@ -301,14 +301,14 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
 
                                         if (retDel.ListaDeErros != null)
                                         {
-                                            var Foo = "Parcela " + Convert.ToString(Movimento.Parcela);
+                                            var Critica = "Parcela " + Convert.ToString(Movimento.Parcela);
 
                                             foreach (CoraErrorHlp Erro1 in retDel.ListaDeErros)
                                             {
-                                                Foo = Foo + ContextHlp.NEW_LINE + Erro1.Descricao;
+                                                Critica = Critica + ContextHlp.NEW_LINE + Erro1.Descricao;
                                             }
 
-                                            throw new ExceptionHlp(WebMsg.COR_FALHA_TRANSACAO, "Remover cobrança - " + Foo);
+                                            throw new ExceptionHlp(WebMsg.COR_FALHA_TRANSACAO, "Remover cobrança - " + Critica);
                                         }
 
                                         Movimento.Status = "EX";
@@ -340,28 +340,28 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                     }
 
                                     //Atualizar a mensagem do boleto
-                                    string Foo = "";
+                                    string Situacao = "";
 
                                     // The else branch cannot be reached under the enclosing
                                     // condition and only serves as a fallback label.
                                     if (ret.Dados.Status == "OPEN")
                                     {
-                                        Foo = "AGUARDANDO PAGAMENTO";
+                                        Situacao = "AGUARDANDO PAGAMENTO";
                                     }
                                     else if (ret.Dados.Status == "LATE")
                                     {
-                                        Foo = "VENCIDO";
+                                        Situacao = "VENCIDO";
                                     }
                                     else
                                     {
-                                        Foo = "CRITICADO";
+                                        Situacao = "CRITICADO";
                                     }
 
                                     // Critica here is shown to the caller in place of Observacao,
                                     // because the returned message prefers a non-empty Critica.
                                     if (Cobranca != null)
                                     {
-                                        Cobranca.Critica = "BOLETO " + Foo + " (" + ret.Dados.Status + ")";
+                                        Cobranca.Critica = "BOLETO " + Situacao + " (" + ret.Dados.Status + ")";
                                     }
                                 }
                                 else if (string.IsNullOrEmpty(ret.Status) || ret.Status == "NOT_FOUND")
