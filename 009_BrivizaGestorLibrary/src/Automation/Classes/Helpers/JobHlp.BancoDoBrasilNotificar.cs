@@ -27,7 +27,7 @@ public partial class JobHlp
     {
         MovimentoPst Parcela = null;
         DataTable dt = null;
-        DataTable ParcelasPrximo = null;
+        DataTable ParcelasProximo = null;
         AlunoPst Aluno = null;
 
         try
@@ -126,10 +126,10 @@ public partial class JobHlp
                         Filtro.Filters.Add(new BaseMdl.Filter("[id]", BaseMdl.FilterModeEnm.NotEqual, Parcela.Id));
                         Filtro.OrderBy = "parcela_vencimento ASC";
 
-                        ParcelasPrximo = Filtro.Pesquisar();
+                        ParcelasProximo = Filtro.Pesquisar();
 
-                        if (ParcelasPrximo != null && ParcelasPrximo.Rows.Count > 0)
-                            ProximoMes = Convert.ToDateTime(ParcelasPrximo.Rows[0]["parcela_vencimento"]);
+                        if (ParcelasProximo != null && ParcelasProximo.Rows.Count > 0)
+                            ProximoMes = Convert.ToDateTime(ParcelasProximo.Rows[0]["parcela_vencimento"]);
 
                         // Atualizar a data limite do aluno 
                         Parcela.Aluno.Carregar();
@@ -292,7 +292,7 @@ public partial class JobHlp
             // References are cleared whether the method returns normally or throws.
             Parcela = null;
             dt = null;
-            ParcelasPrximo = null;
+            ParcelasProximo = null;
             Aluno = null;
         }
     }
