@@ -363,7 +363,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
         /// </summary>
         public String JobExec(Boolean UseForced, Int16 Acao=0)
         {
-            SqlHlp sql1 = null;
+            SqlHlp sqlJob = null;
             Boolean ownsCritical = false;
             try
             {
@@ -416,26 +416,26 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                             {
                                 try
                                 {
-                                    if (sql1 == null)
-                                        sql1 = SqlHlp.New();
+                                    if (sqlJob == null)
+                                        sqlJob = SqlHlp.New();
                                     Int16 count1 = 0;
                                     while (true)
                                     {
                                         try
                                         {
-                                            sql1.BeginTransaction();
+                                            sqlJob.BeginTransaction();
                                             // The lock timeout is set to twice the command
                                             // timeout, so the procedure can wait on locks longer
                                             // than a single command is allowed to run.
-                                            sql1.SetLockTimeOut(sql1.CommandTimeOut * 2);
-                                            sql1.ExecuteNonQuery("EXEC [sinc].[stp_job_executar] NULL, 1, 1");
-                                            sql1.Commit();
-                                            sql1.Close();
+                                            sqlJob.SetLockTimeOut(sqlJob.CommandTimeOut * 2);
+                                            sqlJob.ExecuteNonQuery("EXEC [sinc].[stp_job_executar] NULL, 1, 1");
+                                            sqlJob.Commit();
+                                            sqlJob.Close();
                                             break;
                                         }
                                         catch
                                         {
-                                            sql1.Rollback();
+                                            sqlJob.Rollback();
                                             Thread.Sleep(500);
                                             if (count1 >= 3) throw;
                                         }
@@ -444,8 +444,8 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                 }
                                 catch
                                 {
-                                    if (sql1 != null)
-                                        sql1.Rollback();
+                                    if (sqlJob != null)
+                                        sqlJob.Rollback();
                                     throw;
                                 }
                                 r += "regras de negócio de ontem/";
@@ -469,23 +469,23 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                             {
                                 try
                                 {
-                                    if (sql1 == null)
-                                        sql1 = SqlHlp.New();
+                                    if (sqlJob == null)
+                                        sqlJob = SqlHlp.New();
                                     Int16 count1 = 0;
                                     while (true)
                                     {
                                         try
                                         {
-                                            sql1.BeginTransaction();
-                                            sql1.SetLockTimeOut(sql1.CommandTimeOut * 2);
-                                            sql1.ExecuteNonQuery("EXEC [sinc].[stp_job_executar] NULL, " + Convert.ToString(Acao));
-                                            sql1.Commit();
-                                            sql1.Close();
+                                            sqlJob.BeginTransaction();
+                                            sqlJob.SetLockTimeOut(sqlJob.CommandTimeOut * 2);
+                                            sqlJob.ExecuteNonQuery("EXEC [sinc].[stp_job_executar] NULL, " + Convert.ToString(Acao));
+                                            sqlJob.Commit();
+                                            sqlJob.Close();
                                             break;
                                         }
                                         catch
                                         {
-                                            sql1.Rollback();
+                                            sqlJob.Rollback();
                                             Thread.Sleep(500);
                                             if (count1 >= 3) throw;
                                         }
@@ -494,8 +494,8 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                 }
                                 catch
                                 {
-                                    if (sql1 != null)
-                                        sql1.Rollback();
+                                    if (sqlJob != null)
+                                        sqlJob.Rollback();
                                     throw;
                                 }
                                 r += "regras de negócio de hoje";
@@ -539,7 +539,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
             }
             finally
             {
-                sql1 = null;
+                sqlJob = null;
                 if (ownsCritical)
                     RunCriticalTask = false;
             }
@@ -556,7 +556,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
         /// </summary>
         public String Verify(Boolean UseForced)
         {
-            SqlHlp sql1 = null;
+            SqlHlp sqlJob = null;
             Boolean ownsCritical = false;
             try
             {
@@ -605,10 +605,10 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                         {
                             try
                             {
-                                if (sql1 == null)
-                                    sql1 = SqlHlp.New();
+                                if (sqlJob == null)
+                                    sqlJob = SqlHlp.New();
 
-                                sql1.SetLockTimeOut(sql1.CommandTimeOut * 2);
+                                sqlJob.SetLockTimeOut(sqlJob.CommandTimeOut * 2);
 
                                 String rlimsinc = "";
                                 Int16 count1 = 0;
@@ -617,15 +617,15 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                     try
                                     {
                                         rlimsinc = "EXEC [sinc].[stp_sinc_limpar]";
-                                        sql1.BeginTransaction();
-                                        sql1.SetLockTimeOut(sql1.CommandTimeOut * 2);
-                                        sql1.ExecuteNonQuery(rlimsinc);
-                                        sql1.Commit();
+                                        sqlJob.BeginTransaction();
+                                        sqlJob.SetLockTimeOut(sqlJob.CommandTimeOut * 2);
+                                        sqlJob.ExecuteNonQuery(rlimsinc);
+                                        sqlJob.Commit();
                                         break;
                                     }
                                     catch (Exception ex)
                                     {
-                                        sql1.Rollback();
+                                        sqlJob.Rollback();
                                         Thread.Sleep(500);
                                         // After the fourth failed attempt the sync cleanup is
                                         // given up. The error is kept in the text, and the rest of
@@ -648,7 +648,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                     try
                                     {
                                         rverify = "EXEC [dbahelper].[stp_verify] " + (sincpivot ? "1" : "0");
-                                        sql1.ExecuteNonQuery(rverify);
+                                        sqlJob.ExecuteNonQuery(rverify);
                                     }
                                     catch (Exception ex1)
                                     {
@@ -664,8 +664,8 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                             }
                             finally
                             {
-                                if (sql1 != null)
-                                    sql1.Close();
+                                if (sqlJob != null)
+                                    sqlJob.Close();
                             }
                             count = 3;
                         }
@@ -689,7 +689,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
             }
             finally
             {
-                sql1 = null;
+                sqlJob = null;
                 if (ownsCritical)
                     RunCriticalTask = false;
             }
