@@ -391,6 +391,25 @@ namespace Library.Tests
             Assert.Equal("9.1.0.0", new SincHlp().ObterVersaoEmpresa("000001"));
         }
 
+        // A received table with a column the unit's table lacks, ahead of others, still puts
+        // each value in its own column.
+        [Fact]
+        public void FinalizarEnvioSkipsAColumnTheUnitLacks()
+        {
+            string Cod = "E" + new Random().Next(10000, 99999);
+            Sql.ExecuteNonQuery("UPDATE [administracao].[tbl_funcionario] SET [codigo_externo] = @c WHERE [id] = 1", Sql.CreateVarcharParameter("@c", 25, Cod));
+            var Retorno = new DataTable("[sinc].[tbl_sinc_funcionario]|[sinc].[stp_sinc_envio_funcionario]|[sinc].[stp_sinc_receber_funcionario]");
+            foreach (string C in new[] { "sinc_empresa_cod", "sinc_status", "codigo_externo", "apelido", "nome", "status" }) Retorno.Columns.Add(C, typeof(string));
+            Retorno.Columns.Add("id2", typeof(int));
+            Retorno.Rows.Add("000001", "S", Cod, "Adm", "Administrador Central", "AT", 78);
+            try
+            {
+                new SincHlp().FinalizarEnvio("000001", "", new DataPackHlp().SetData(Retorno));
+                Assert.Equal("Administrador Central", Convert.ToString(Valor("SELECT [nome] FROM [administracao].[tbl_funcionario] WHERE [id] = 1")));
+            }
+            finally { Sql.ExecuteNonQuery("UPDATE [administracao].[tbl_funcionario] SET [nome] = 'Administrador', [codigo_externo] = '1' WHERE [id] = 1"); }
+        }
+
         // The send pack carries the employees changed locally; the central point (GatewayWsv
         // stand-in) stores it and hands back the pack queued for the unit, which is applied here.
         [Fact]
