@@ -159,7 +159,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Pagamento
 
         /// <summary>
         /// Asks for a new bank account, financial account or supplier, then reassigns the selected
-        /// installments to it (and reopens them, as the receivables' transfer does).
+        /// installments to it.
         /// </summary>
         protected override void Mudar(OpcaoEnm Opcao)
         {
@@ -177,7 +177,6 @@ namespace Briviza.Gestor.Desktop.Financeiro.Pagamento
                 return Novo.Key > 0 && this.Confirmar("Transferência", Marcados.Count);
             }, pst =>
             {
-                pst.Status = "AB";
                 if (Opcao == OpcaoEnm.CONTA_BANCARIA)
                     pst.ContaBancaria = new ContaBancariaPst { Id = Novo.Key };
                 else if (Opcao == OpcaoEnm.CONTA_FINANCEIRA)
