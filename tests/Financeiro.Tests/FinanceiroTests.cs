@@ -326,6 +326,52 @@ namespace Gestor.Tests.Financeiro
             }
         }
 
+        /// <summary>
+        /// Ações › Transferir moves a settled receivable and a settled payable to another bank
+        /// account: both stay settled.
+        /// </summary>
+        [Fact]
+        public void TransferKeepsSettledInstalmentsSettled()
+        {
+            Sessao();
+            string Observacao = Marca("TRANSFERIR");
+            new ContaBancariaPst { Status = "AT", Nome = Observacao, EmpresaGrupo = Global.Empresa.EmpresaGrupo }.Incluir(out int ContaId);
+            new RecebimentoPst { Status = "BX", Empresa = Global.Empresa, DataEmissao = DateTime.Now, DataVencimento = DateTime.Today, DataBaixa = DateTime.Today, Valor = 30f, Parcela = 1, Parcelas = 1, Observacao = Observacao }.Incluir(out int _);
+            new PagamentoPst { Status = "BX", Empresa = Global.Empresa, DataEmissao = DateTime.Now, DataVencimento = DateTime.Today, DataBaixa = DateTime.Today, Valor = 30f, Parcela = 1, Parcelas = 1, Observacao = Observacao }.Incluir(out int _);
+
+            using (Caixas Caixas = new Caixas())
+            using (System.Windows.Forms.Timer Dialogo = new System.Windows.Forms.Timer { Interval = 50 })
+            using (Recebimentos Receber = new Recebimentos())
+            using (Pagamentos Pagar = new Pagamentos())
+            {
+                // The transfer's dialog is answered with the new bank account.
+                Dialogo.Tick += (s, e) =>
+                {
+                    foreach (OpcaoTransferirEditorFrm Opcao in Application.OpenForms.OfType<OpcaoTransferirEditorFrm>().Where(F => F.Visible && !F.Salvou).ToList())
+                    {
+                        Campo<ComboBox>(Opcao, "cmbContaBancaria").SelectedValue = ContaId;
+                        Opcao.ExecSalvar(true, true, false);
+                    }
+                };
+                Dialogo.Start();
+                foreach (BasePesquisaFrm Lista in new BasePesquisaFrm[] { Receber, Pagar })
+                {
+                    Abrir(Lista);
+                    Campo<Control>(Lista, "txtObs").Text = Observacao;
+                    Lista.Buscar();
+                    Lista.DataGrid.SelectAll();
+                    typeof(RecebimentoFrm).GetMethod("Mudar", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Lista, new object[] { OpcaoTransferirEditorFrm.OpcaoEnm.CONTA_BANCARIA });
+                }
+                Assert.Empty(Receber.Erros.Concat(Pagar.Erros));
+            }
+            foreach (string Tabela in new[] { "tbl_recebimento", "tbl_pagamento" })
+            {
+                DataRow Linha = SqlHlp.Instance.ExecuteReader("SELECT [status], [conta_bancaria_id] FROM [financeiro].[" + Tabela + "] WHERE [observacao] = @obs",
+                    new[] { SqlHlp.Instance.CreateVarcharParameter("@obs", 255, Observacao) }).Rows[0];
+                Assert.Equal(new object[] { "BX", ContaId }, new object[] { Linha["status"], Convert.ToInt32(Linha["conta_bancaria_id"]) });
+            }
+        }
+
         private class TaxasCartao : PagamentoTaxaCartaoFrm
         {
             public List<string> Erros = new List<string>();
