@@ -129,6 +129,9 @@ namespace Academia.Tests
                 Assert.Contains("a senha são inválidos", Erro.Message);
                 Assert.DoesNotContain("EmpresaPst.ValidarLicenca", Erro.StackTrace);
             }
+            // The start's -u argument with a wrong password goes on to the login screen.
+            Assert.True((bool)Program("CarregarEmpresa", "000001"));
+            Assert.False((bool)Program("AutenticarAuto", "admin", "errada"));
         }
 
         // The seed unit has no licence: the right password ends at the licence check, on the login
