@@ -141,7 +141,9 @@ namespace Briviza.Gestor.Desktop.Financeiro
                 {
                     new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT"),
                     new BaseMdl.Filter("(ISNULL([use_grupo], 0) = 1 OR [id] = " + Convert.ToString(Global.Empresa.Id) +")", BaseMdl.FilterModeEnm.CustomFilter),
-                    new BaseMdl.Filter("[empresa_grupo_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.EmpresaGrupo.Id)
+                    Global.Empresa.EmpresaGrupo != null
+                        ? new BaseMdl.Filter("[empresa_grupo_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.EmpresaGrupo.Id)
+                        : new BaseMdl.Filter("[id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.Id)
                 };
 
                 Global.Empresas = EmpresaPst.Pesquisar();
