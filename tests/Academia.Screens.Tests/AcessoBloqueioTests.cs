@@ -28,7 +28,7 @@ namespace Academia.Screens.Tests
             return Editor;
         }
 
-        // A1 Acesso menu: a student is blocked with no end and the turnstile check then refuses
+        // Acesso menu: a student is blocked with no end and the turnstile check then refuses
         // them; another is suspended for a period within the suspension days of the contract's
         // plan, and a period beyond that balance is refused first.
         [Fact]
@@ -78,7 +78,7 @@ namespace Academia.Screens.Tests
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
         }
 
-        // A2 Acesso menu: a student moves to another active unit of the group (none chosen is
+        // Acesso menu: a student moves to another active unit of the group (none chosen is
         // refused first); another's contract becomes a club one at the unit's club fee, and a
         // student with no contract is refused.
         [Fact]

@@ -29,7 +29,7 @@ namespace Academia.Screens.Tests
             throw new InvalidOperationException("Nenhum horário livre");
         }
 
-        // A8: today's two class slots are listed for the occupancy, their participation is registered
+        // Today's two class slots are listed for the occupancy, their participation is registered
         // for both (a count that is not a number is refused by the field's check and stores nothing),
         // and the activity and follow-up calendars show their slots each week, the schedule calendar
         // the appointments.

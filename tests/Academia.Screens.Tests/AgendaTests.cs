@@ -15,7 +15,7 @@ namespace Academia.Screens.Tests
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
         }
 
-        // A8: weekly class slots typed in the schedule editor are stored for the unit; one at an hour
+        // Weekly class slots typed in the schedule editor are stored for the unit; one at an hour
         // that does not exist is refused by the field's check and stores nothing.
         [Fact]
         public void ClassSlotsAreScheduledAndAnImpossibleHourIsRefused()

@@ -55,7 +55,7 @@ namespace Academia.Screens.Tests
             }
         }
 
-        // A1: Recebimento › Carnet opens the collection window with its note beside the carnet's two open
+        // Recebimento › Carnet opens the collection window with its note beside the carnet's two open
         // instalments.
         [Fact]
         public void CarnetCollectionOpensWithItsNoteAndOpenInstalments()
@@ -73,7 +73,7 @@ namespace Academia.Screens.Tests
             Assert.Equal(2, Parcelas);
         }
 
-        // A1: Histórico › Financeiro lists the student's contract in its contract list by its summary.
+        // Histórico › Financeiro lists the student's contract in its contract list by its summary.
         [Fact]
         public void FinancialHistoryListsTheStudentsContract()
         {
@@ -86,7 +86,7 @@ namespace Academia.Screens.Tests
             Assert.Contains(Contratos, Resumo => Resumo.StartsWith(ContratoId + " - HISTFIN TESTE"));
         }
 
-        // A1: Histórico › Financeiro with the contract chosen lists its instalments and the payment of one
+        // Histórico › Financeiro with the contract chosen lists its instalments and the payment of one
         // (matched through the instalment it settles), with the codes, instalment, balance and species.
         [Fact]
         public void FinancialHistoryListsTheChosenContractsMovements()
@@ -106,7 +106,7 @@ namespace Academia.Screens.Tests
             Assert.Equal(new[] { "|" + ContratoId + "|" + Parcela + "||0,00|DIN", ContratoId + "|||1/2|100,00|CAR", ContratoId + "|||2/2|100,00|CAR" }, Linhas);
         }
 
-        // A1: Impressão › Comprovante de Pagamento prints the instalments chosen in the history it opens.
+        // Impressão › Comprovante de Pagamento prints the instalments chosen in the history it opens.
         [Fact]
         public void PaymentSlipPrintsTheChosenInstalments()
         {
@@ -123,7 +123,7 @@ namespace Academia.Screens.Tests
             Assert.Equal(Impressos + 1, Directory.GetFiles(Pasta).Length);
         }
 
-        // A1: Creditar/Debitar Dias with -2 moves the access limit two days back, recorded with the
+        // Creditar/Debitar Dias with -2 moves the access limit two days back, recorded with the
         // desktop's origin (ACADEMIA).
         [Fact]
         public void NegativeCreditDebitsDaysWithTheDesktopsOrigin()
@@ -138,7 +138,7 @@ namespace Academia.Screens.Tests
             Assert.Equal("28|1", Escalar("SELECT CONCAT(DATEDIFF(A.[data_limite_acesso], CURDATE()), '|', H.[origem]) FROM [fitness].[tbl_aluno] AS A INNER JOIN [fitness].[tbl_aluno_historico] AS H ON H.[aluno_id] = A.[id] WHERE A.[id] = @p0", AlunoId));
         }
 
-        // A1: Impressão › Comprovante de Operação lists the history with its operator, type and origin
+        // Impressão › Comprovante de Operação lists the history with its operator, type and origin
         // and prints the entry chosen.
         [Fact]
         public void OperationSlipShowsOperatorTypeAndOriginAndPrints()
@@ -158,7 +158,7 @@ namespace Academia.Screens.Tests
             Assert.Equal(new[] { "Administrador", "MATRÍCULA/RENOVAÇÃO", "ACADEMIA" }, Linha);
         }
 
-        // A1: Histórico › Documento opens the student's file register for the selected student.
+        // Histórico › Documento opens the student's file register for the selected student.
         [Fact]
         public void DocumentRegisterOpensForTheSelectedStudent()
         {
@@ -169,7 +169,7 @@ namespace Academia.Screens.Tests
             Assert.Equal(Codigo, Matricula);
         }
 
-        // A7: Recebimento › Recorrente › Trocar with "Pagar 1,00 para Validar": the new card is recorded
+        // Recebimento › Recorrente › Trocar with "Pagar 1,00 para Validar": the new card is recorded
         // with 1,00 and validated by a 1,00 authorisation through GatewayWsv (whose stand-in refuses it,
         // as other charges), and the card editor, its card fields on view, closes after Salvar.
         [Fact]

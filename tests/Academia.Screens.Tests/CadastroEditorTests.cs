@@ -13,7 +13,7 @@ using static Academia.Screens.Tests.Sessao;
 namespace Academia.Screens.Tests
 {
     /// <summary>
-    /// A9: the configuration registers opened from their menus add a record through their editor, list
+    /// The configuration registers opened from their menus add a record through their editor, list
     /// it, and alter it (the editor re-reads what was stored).
     /// </summary>
     public class CadastroEditorTests

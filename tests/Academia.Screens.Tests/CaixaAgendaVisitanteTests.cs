@@ -26,7 +26,7 @@ namespace Academia.Screens.Tests
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
         }
 
-        // A4: Ações › Recalcular os Recebíveis opens with its note and, for today and the unit, sets a
+        // Ações › Recalcular os Recebíveis opens with its note and, for today and the unit, sets a
         // debit card receipt's payment day and net amount from its operator's rates.
         [Fact]
         public void ReceivablesAreRecalculatedFromTheOperatorsRates()
@@ -49,7 +49,7 @@ namespace Academia.Screens.Tests
             Assert.Equal("1 196", Convert.ToString(Escalar("SELECT CONCAT(DATEDIFF([parcela_compensacao], CURDATE()), ' ', ROUND([saldo_compensacao])) FROM [financeiro].[tbl_movimento] WHERE [id] = @p0", Movimento)));
         }
 
-        // A8: an appointment typed for tomorrow at 14:30 is stored at that hour and shows it again when
+        // An appointment typed for tomorrow at 14:30 is stored at that hour and shows it again when
         // opened to change.
         [Fact]
         public void AppointmentKeepsItsHour()
@@ -78,7 +78,7 @@ namespace Academia.Screens.Tests
             }
         }
 
-        // A4: GymPay › Conversão Recorrente em Vale offers only the student's recurring instalments and
+        // GymPay › Conversão Recorrente em Vale offers only the student's recurring instalments and
         // turns the chosen one into a Vale.
         [Fact]
         public void RecurringInstalmentIsConvertedIntoVale()
@@ -100,7 +100,7 @@ namespace Academia.Screens.Tests
             Assert.Equal("CAR VAL", Convert.ToString(Escalar("SELECT GROUP_CONCAT(F.[prefixo] ORDER BY F.[prefixo] SEPARATOR ' ') FROM [financeiro].[tbl_movimento] AS M JOIN [financeiro].[tbl_forma_pagamento] AS F ON F.[id] = M.[especie_id] WHERE M.[aluno_id] = @p0", Aluno)));
         }
 
-        // A3: Visitante › Cadastro: the toolbar's Incluir adds the visitor typed in the panel, and its
+        // Visitante › Cadastro: the toolbar's Incluir adds the visitor typed in the panel, and its
         // Alterar brings the selected visitor to the panel, whose button saves the new mobile phone.
         [Fact]
         public void VisitorIsAddedAndChangedFromTheToolbar()
@@ -123,7 +123,7 @@ namespace Academia.Screens.Tests
             Assert.Equal("1 11977776666", Convert.ToString(Escalar("SELECT CONCAT(COUNT(*), ' ', MAX([tel_celular])) FROM [fitness].[tbl_visitante] WHERE [nome] = @p0", Nome)));
         }
 
-        // A1: Ações › Grupo de Aluno lists a group with its holder's code, name and access and the
+        // Ações › Grupo de Aluno lists a group with its holder's code, name and access and the
         // number of its members.
         [Fact]
         public void StudentGroupListShowsHolderAndMembers()
@@ -143,7 +143,7 @@ namespace Academia.Screens.Tests
             }
         }
 
-        // A10: Configuração › LOG de Transferência de Carteira lists the caseload transfers the operator
+        // Configuração › LOG de Transferência de Carteira lists the caseload transfers the operator
         // logged, not the operator's other entries.
         [Fact]
         public void CaseloadTransferLogListsTheTransfers()

@@ -35,7 +35,7 @@ namespace Academia.Screens.Tests
             }
         }
 
-        // A4: a session opened yesterday with its change fund blocks today's opening with the rule's
+        // A session opened yesterday with its change fund blocks today's opening with the rule's
         // message until it is closed from the session list; the fund movement's value is then altered,
         // and an empty value is refused by the movement rule.
         [Fact]
@@ -95,7 +95,7 @@ namespace Academia.Screens.Tests
             Assert.Equal("120.00|120.00|130.00|130.00", Escalar("SELECT GROUP_CONCAT(CONCAT([valor], '|', [saldo]) ORDER BY [id] SEPARATOR '|') FROM [financeiro].[tbl_movimento] WHERE [id] IN (@p0, @p1)", Parcelas[0], Parcelas[1]));
         }
 
-        // A4 summary: a carnet instalment converted into Vale by the menu's action is still unpaid, so
+        // Summary: a carnet instalment converted into Vale by the menu's action is still unpaid, so
         // Fechamento › Resumo counts no Vale for the day (what the till received, as the cash report).
         [Fact]
         public void TillSummaryCountsNoUnpaidVale()

@@ -46,7 +46,7 @@ namespace Academia.Screens.Tests
             Assert.StartsWith("A data final é anterior à data inicial.", Assert.Single(Erros));
         }
 
-        // A6 cockpit: the month's summary counts a new contract of the unit in its row and in the
+        // Cockpit: the month's summary counts a new contract of the unit in its row and in the
         // unit's figures; its carnet instalment and the receipt that settles it are billed once.
         [Fact]
         public void CockpitCountsANewContractInTheMonthsFigures()
@@ -70,7 +70,7 @@ namespace Academia.Screens.Tests
             }
         }
 
-        // A6 student report: a student whose access ends today is listed by that date and name; a
+        // Student report: a student whose access ends today is listed by that date and name; a
         // reversed period is refused.
         [Fact]
         public void StudentReportListsTheSeededStudentAndAReversedPeriodIsRefused()
@@ -90,7 +90,7 @@ namespace Academia.Screens.Tests
             }
         }
 
-        // A6 visitor report: a visitor registered today is listed by name; a reversed period is
+        // Visitor report: a visitor registered today is listed by name; a reversed period is
         // refused.
         [Fact]
         public void VisitorReportListsTheSeededVisitorAndAReversedPeriodIsRefused()

@@ -32,7 +32,7 @@ namespace Academia.Screens.Tests
             return new PlanoItemPst { Status = "AT", Descricao = Descricao, Valor = Valor, Parcelas = Parcelas, Parcela = Parcela, Fator = 1, Classe = PlanoItemClasseEnm.MENSALIDADE };
         }
 
-        // A9: a membership term and a plan using it, typed in their editors, are stored, the plan with
+        // A membership term and a plan using it, typed in their editors, are stored, the plan with
         // its two priced items (the item grid binds the items' search); the plan left with no unit is
         // refused by the editor's check first, and the plan list lists the new plan.
         [Fact]

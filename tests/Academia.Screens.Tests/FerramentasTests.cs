@@ -122,7 +122,7 @@ namespace Academia.Screens.Tests
 
         private static void Menu(Janela Mdi, string Item) { Chamar(Mdi, Item + "_Click", null, EventArgs.Empty); }
 
-        // A10: from the main window's Tools menu the backup runs through the unit's job, two links are
+        // From the main window's Tools menu the backup runs through the unit's job, two links are
         // shortened through the web service, the test e-mail reaches two typed addresses and one
         // without "@" is refused by the sending's check, the licence screen shows the unit with no
         // licence, the support screen shows the unit's support address and the about box names the

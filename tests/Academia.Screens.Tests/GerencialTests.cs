@@ -22,7 +22,7 @@ namespace Academia.Screens.Tests
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.ToString()); }
         }
 
-        // A6 dashboard: the month's indicators fill the student charts (situation counts the active
+        // Dashboard: the month's indicators fill the student charts (situation counts the active
         // students, a new one among them); a month not yet begun has no indicators and shows the
         // notice instead of the charts.
         [Fact]
@@ -112,7 +112,7 @@ namespace Academia.Screens.Tests
             if (Texto != null) Param.Controls.Find("txtCampoTexto", true)[0].Text = Texto;
         }
 
-        // A6 management reports: on rows made here, the students' operations (period and text
+        // Management reports: on rows made here, the students' operations (period and text
         // filter) list the new history event, the billing by date (period) sums the day's payment and
         // the month's enrolments (month) list the new contract; a period without its start date is
         // refused by the parameter window.

@@ -31,7 +31,7 @@ namespace Academia.Screens.Tests
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
         }
 
-        // A7 Gympay screens: the card holders and the on-line transactions show the gateway's
+        // Gympay screens: the card holders and the on-line transactions show the gateway's
         // refusal (a refund with no transaction chosen is refused first); the card-swap choice is
         // applied; a member is linked to a token plan in force, and a link with nobody is refused.
         [Fact]

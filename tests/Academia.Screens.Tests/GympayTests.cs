@@ -37,7 +37,7 @@ namespace Academia.Screens.Tests
             return Convert.ToInt32(Escalar("INSERT INTO [comercial].[tbl_contrato] ([status], [empresa_id], [aluno_id], [plano_id], [data_vigencia_inicio]) VALUES ('AT', 1, " + Aluno + ", " + Plano + ", GETDATE()); SELECT SCOPE_IDENTITY()"));
         }
 
-        // A7 recurring: the card is recorded for the contract (an expired card is refused first),
+        // Recurring: the card is recorded for the contract (an expired card is refused first),
         // the open instalment is charged, the gateway's stand-in refuses it and the attempt with
         // its refusal is listed while the receivable stays open.
         [Fact]
@@ -86,7 +86,7 @@ namespace Academia.Screens.Tests
             }
         }
 
-        // A7 carnet: an empty amount is refused; 4 instalments give 3 monthly carnet movements, which
+        // Carnet: an empty amount is refused; 4 instalments give 3 monthly carnet movements, which
         // the GymPay report lists; generating again for the same contract is refused and adds nothing.
         [Fact]
         public void CarnetGeneratesMonthlyInstalmentsReportedAndRefusesAnEmptyAmountOrASecondRun()
@@ -127,7 +127,7 @@ namespace Academia.Screens.Tests
             }
         }
 
-        // A7 Gympass: a unit that doesn't take Gympass is told so; one that does gets the
+        // Gympass: a unit that doesn't take Gympass is told so; one that does gets the
         // screen's empty message for the (empty) list the central service hands back.
         [Fact]
         public void GympassCheckinsAreListedOnlyForAUnitThatTakesGympass()

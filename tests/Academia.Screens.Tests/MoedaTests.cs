@@ -18,7 +18,7 @@ namespace Academia.Screens.Tests
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
         }
 
-        // A4 amounts: receipts of 99,90 and 539,80 typed in the receipt editor are stored with their
+        // Amounts: receipts of 99,90 and 539,80 typed in the receipt editor are stored with their
         // cents, and the cash report's totals of the day keep two decimals.
         [Fact]
         public void AmountsKeepTheirCentsFromTheEditorToTheCashReport()

@@ -21,7 +21,7 @@ namespace Academia.Screens.Tests
         // The search screens opened from the main menu (the staff list holds seed rows) can be used at
         // once: search fields, Buscar and the menu bar enabled; their rows are in a visible grid of
         // their own, not in the base form's hidden one; each closes without an error. The NFS-e screen
-        // (A7) opens with the unit's providers from the web service and lists the receipts pending an NFS-e.
+        // opens with the unit's providers from the web service and lists the receipts pending an NFS-e.
         [Fact]
         public void SearchScreensOpenFromTheMenuEnabledAndListInAVisibleGrid()
         {

@@ -17,7 +17,7 @@ namespace Academia.Screens.Tests
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
         }
 
-        // A9: the plan item editor hands the plan editor an item with its price, instalments and
+        // The plan item editor hands the plan editor an item with its price, instalments and
         // order (one per instalment when asked), and refuses an item without a description.
         [Fact]
         public void PlanItemIsHandedToThePlanAndOneWithoutDescriptionIsRefused()

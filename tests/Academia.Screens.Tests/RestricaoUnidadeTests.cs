@@ -12,7 +12,7 @@ namespace Academia.Screens.Tests
 {
     public class RestricaoUnidadeTests
     {
-        // A9: the unit screen opened from its menu alters the current unit in place (no new unit).
+        // The unit screen opened from its menu alters the current unit in place (no new unit).
         [Fact]
         public void UnitScreenAltersTheCurrentUnit()
         {
@@ -43,7 +43,7 @@ namespace Academia.Screens.Tests
             }
         }
 
-        // A10: a restriction of the bank register, made for a group on the restrictions editor from
+        // A restriction of the bank register, made for a group on the restrictions editor from
         // the seeded resources, refuses that screen to an operator of the group; his other screens open.
         [Fact]
         public void RestrictedScreenIsRefusedToTheGroup()

@@ -38,7 +38,7 @@ namespace Academia.Screens.Tests
             return Convert.ToInt32(Escalar("INSERT INTO [administracao].[tbl_funcionario] ([status], [empresa_id], [nome], [codigo], [grupo_id], [recebe_avaliacao], [abrangencia]) SELECT 'AT', 1, @p0, '9', MIN([id]), 'N', 0 FROM [administracao].[tbl_grupo] WHERE [codigo] = '4'; SELECT SCOPE_IDENTITY()", Nome));
         }
 
-        // A5 tasks: the birthday task lists the student born today and not the absent one; the absence
+        // Tasks: the birthday task lists the student born today and not the absent one; the absence
         // task lists the student who hasn't come for the unit's period (TMK_DIAS_AUSENCIA) and not the
         // one born today, who came yesterday.
         [Fact]
@@ -62,7 +62,7 @@ namespace Academia.Screens.Tests
                 }
         }
 
-        // A5 message to students: from the list the menu opens (UseDivulgar), the chosen student's
+        // Message to students: from the list the menu opens (UseDivulgar), the chosen student's
         // WhatsApp message reaches the GatewayWsv stand-in's queue and the contact is recorded.
         [Fact]
         public void MessageToChosenStudentReachesTheGatewayQueue()
@@ -97,7 +97,7 @@ namespace Academia.Screens.Tests
             Assert.Equal(1, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [fitness].[tbl_aluno_contato] WHERE [aluno_id] = @p0 AND [observacao] LIKE @p1", Aluno, "%" + Texto)));
         }
 
-        // A5 wallet transfer: the visitors' search runs; a student moved to another consultant is in
+        // Wallet transfer: the visitors' search runs; a student moved to another consultant is in
         // the caseload log the audit screen lists.
         [Fact]
         public void WalletTransferSearchesVisitorsAndLogsTheStudentsMove()
@@ -133,7 +133,7 @@ namespace Academia.Screens.Tests
             }
         }
 
-        // A5 report "Detalhe por consultor": the consultant's contacts with a student and with a
+        // Report "Detalhe por consultor": the consultant's contacts with a student and with a
         // visitor are both listed.
         [Fact]
         public void ConsultantDetailReportListsStudentAndVisitorContacts()

@@ -16,7 +16,7 @@ namespace Academia.Screens.Tests
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
         }
 
-        // A5 schedule: evaluations booked for two students today show in the day's evaluation
+        // Schedule: evaluations booked for two students today show in the day's evaluation
         // list; one without the person in charge is refused by the screen's check.
         [Fact]
         public void EvaluationsBookedTodayShowInTheDayListAndOneWithoutResponsibleIsRefused()

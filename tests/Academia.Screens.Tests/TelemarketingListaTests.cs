@@ -15,7 +15,7 @@ namespace Academia.Screens.Tests
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
         }
 
-        // A5 attendance: the consultant's list holds a student and a visitor; each is attended in
+        // Attendance: the consultant's list holds a student and a visitor; each is attended in
         // turn (the contact is stored, becomes their last contact and the item is marked attended),
         // and one saved without a reason is refused by the contact rule and stays pending.
         [Fact]

@@ -16,7 +16,7 @@ namespace Academia.Screens.Tests
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
         }
 
-        // A5 report: contacts with two students in the period are listed (filtered by their text);
+        // Report: contacts with two students in the period are listed (filtered by their text);
         // every report option runs; a period ending before it starts is refused.
         [Fact]
         public void ContactReportListsThePeriodsContactsAndAReversedPeriodIsRefused()

@@ -15,7 +15,7 @@ namespace Academia.Screens.Tests
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
         }
 
-        // A5: contacts typed for two students are stored with their reason and next-contact date and
+        // Contacts typed for two students are stored with their reason and next-contact date and
         // the one due today shows in the scheduled list; one without a reason is refused by the rule.
         [Fact]
         public void StudentContactsAreRegisteredAndOneWithoutReasonIsRefused()

@@ -15,7 +15,7 @@ namespace Academia.Screens.Tests
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
         }
 
-        // A3: two contacts typed for a new visitor are stored with their reason and listed by the
+        // Two contacts typed for a new visitor are stored with their reason and listed by the
         // visitors' contact screen, and the visitor's last contact (which the visitor report's filter
         // and column read) is one of them; one without a reason is refused by the rule.
         [Fact]

@@ -11,7 +11,7 @@ using static Academia.Tests.AcademiaTests;
 namespace Academia.Tests
 {
     /// <summary>
-    /// Jobs A1-A3 (students, contracts, visitors) from a session set up as the login does.
+    /// Students, contracts and visitors from a session set up as the login does.
     /// </summary>
     public class AlunoTests
     {
@@ -47,7 +47,7 @@ namespace Academia.Tests
             return Sql.ExecuteScalar(Texto, Valores.Select((V, I) => Sql.CreateParameter("@p" + I, V is int ? SqlDbType.Int : SqlDbType.VarChar, V, V is int ? 4 : 255)).ToArray());
         }
 
-        // A1: a student of the unit is found by name in the student search and edited through the
+        // A student of the unit is found by name in the student search and edited through the
         // identification editor (name and mobile phone); with the name emptied the editor's own
         // message refuses the save and nothing changes.
         [Fact]
@@ -82,7 +82,7 @@ namespace Academia.Tests
             Assert.Equal(1, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [fitness].[tbl_aluno] WHERE [id] = @p0 AND [nome] = @p1 AND [tel_celular] LIKE '%999998888'", Id, Nome + " EDITADO")));
         }
 
-        // A1: a state chosen in the identification's UF box is stored and shows again when the
+        // A state chosen in the identification's UF box is stored and shows again when the
         // student is reopened.
         [Fact]
         public void StudentStateIsKept()
@@ -111,7 +111,7 @@ namespace Academia.Tests
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
         }
 
-        // A1: a criterion picked in the advanced filter, with its value, narrows the student search
+        // A criterion picked in the advanced filter, with its value, narrows the student search
         // to the seeded student; a criterion without a value is refused and applies nothing.
         [Fact]
         public void AdvancedFilterNarrowsSearch()
@@ -149,7 +149,7 @@ namespace Academia.Tests
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
         }
 
-        // A2: an active contract of the typed student is cancelled with the date, value and reason;
+        // An active contract of the typed student is cancelled with the date, value and reason;
         // without the reason the editor refuses it and the contract stays active.
         [Fact]
         public void ContractIsCancelled()

@@ -14,7 +14,7 @@ using static Academia.Tests.AlunoTests;
 namespace Academia.Tests
 {
     /// <summary>
-    /// Jobs A1-A4 through the contracting, transfer, migration, unification, visitor and one-off
+    /// Jobs through the contracting, transfer, migration, unification, visitor and one-off
     /// receipt screens, from a session set up as the login does; each refuses one harmless mistake
     /// with the code's own message.
     /// </summary>
@@ -54,7 +54,7 @@ namespace Academia.Tests
             Assert.Equal(Valor, Convert.ToInt32(Combo.SelectedValue));
         }
 
-        // A1: a new student is registered through the enrolment (name and mobile phone, a plan);
+        // A new student is registered through the enrolment (name and mobile phone, a plan);
         // without a plan the contract check refuses it and nothing of the student stays. The student
         // is then found by name in the student list with an active contract of the plan's item.
         [Fact]
@@ -91,7 +91,7 @@ namespace Academia.Tests
             }
         }
 
-        // A2: the active contract of one student goes to another; without the receiving student
+        // The active contract of one student goes to another; without the receiving student
         // the editor refuses it and the contract stays where it was.
         [Fact]
         public void ContractIsTransferred()
@@ -117,7 +117,7 @@ namespace Academia.Tests
             Assert.Equal(Destino, Convert.ToInt32(Escalar("SELECT [aluno_id] FROM [comercial].[tbl_contrato] WHERE [id] = @p0", ContratoId)));
         }
 
-        // A2: a contract moves to another plan and takes its items; without the new plan the
+        // A contract moves to another plan and takes its items; without the new plan the
         // editor refuses it.
         [Fact]
         public void ContractIsMigrated()
@@ -142,7 +142,7 @@ namespace Academia.Tests
             Assert.Equal(1, Convert.ToInt32(Escalar("SELECT COUNT(*) FROM [comercial].[tbl_contrato_item] WHERE [contrato_id] = @p0 AND [status] = 'AT'", ContratoId)));
         }
 
-        // A2: the duplicate record is merged into the selected student (its contract moves and it
+        // The duplicate record is merged into the selected student (its contract moves and it
         // is excluded); the same student on both sides is refused by the merge's own check.
         [Fact]
         public void StudentsAreUnified()
@@ -165,7 +165,7 @@ namespace Academia.Tests
             Assert.Equal("EX", Convert.ToString(Escalar("SELECT [status] FROM [fitness].[tbl_aluno] WHERE [id] = @p0", Origem)));
         }
 
-        // A3: a visitor is registered from the visitor screen (name and mobile phone) and found in
+        // A visitor is registered from the visitor screen (name and mobile phone) and found in
         // its list, then linked to a student; an empty name and a missing student are refused.
         [Fact]
         public void VisitorIsRegisteredAndLinked()
@@ -206,7 +206,7 @@ namespace Academia.Tests
             Assert.Equal("IN", Convert.ToString(Escalar("SELECT [status] FROM [fitness].[tbl_visitante] WHERE [id] = @p0", VisitanteId)));
         }
 
-        // A4: a one-off receipt of a product for the selected student goes into the operator's open
+        // A one-off receipt of a product for the selected student goes into the operator's open
         // cash register as a received movement; an empty amount is refused by the movement check.
         [Fact]
         public void OneOffReceiptIsACashMovement()
