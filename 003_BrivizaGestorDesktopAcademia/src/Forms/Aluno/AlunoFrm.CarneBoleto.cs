@@ -79,14 +79,14 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                             // The phone is taken from the grid's selected row, not from the
                             // student record, and a database null is turned into an empty default
                             // for the input box.
-                            var editterResult = ObterSelecao("tel_celular")[0];
-                            if (editterResult == DBNull.Value) editterResult = "";
+                            var Telefone = ObterSelecao("tel_celular")[0];
+                            if (Telefone == DBNull.Value) Telefone = "";
 
-                            editterResult = ShowInputBox("Comprovante de Operação Digital", "Informe o telefone celular para envio do comprovante: ", Convert.ToString(editterResult));
+                            Telefone = ShowInputBox("Comprovante de Operação Digital", "Informe o telefone celular para envio do comprovante: ", Convert.ToString(Telefone));
                             // An empty answer, including a cancelled input box, is raised as a
                             // refused message rather than silently ignored, so the user sees why
                             // nothing was sent.
-                            if (Convert.ToString(editterResult).Length > 0)
+                            if (Convert.ToString(Telefone).Length > 0)
                             {
                                 var COD_OPERACOES_INC = "";
                                 // Each operation code is wrapped in single quotes and followed by
@@ -124,7 +124,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
 
                                 // Execução do envio da mensagem
                                 var printerAction = Global.Parametro.GetValor("PRINTER_ACTION", true);
-                                ImprimirLink(printerAction, Convert.ToString(ObterSelecao("nome")[0]), Convert.ToString(editterResult),
+                                ImprimirLink(printerAction, Convert.ToString(ObterSelecao("nome")[0]), Convert.ToString(Telefone),
                                     msg);
                             }
                             else

@@ -537,15 +537,15 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                     {
                         // DBNull is turned into an empty string so the input box starts blank
                         // instead of showing a null value.
-                        object Receipt = ObterSelecao("tel_celular")[0];
-                        if (Receipt == DBNull.Value)
+                        object Telefone = ObterSelecao("tel_celular")[0];
+                        if (Telefone == DBNull.Value)
                         {
-                            Receipt = "";
+                            Telefone = "";
                         }
 
-                        Receipt = this.ShowInputBox("Comprovante de Pagamento Digital", "Informe o telefone celular para envio do comprovante: ", System.Convert.ToString(Receipt), false);
+                        Telefone = this.ShowInputBox("Comprovante de Pagamento Digital", "Informe o telefone celular para envio do comprovante: ", System.Convert.ToString(Telefone), false);
                         // An empty phone number stops the send with a denial message.
-                        if (System.Convert.ToString(Receipt).Length > 0)
+                        if (System.Convert.ToString(Telefone).Length > 0)
                         {
                             string movimento_list = "";
                             foreach (DataRow dr in dtSelected.Rows)
@@ -585,7 +585,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                             // The PRINTER_ACTION parameter, defaulting to an empty string, decides
                             // how ImprimirLink delivers the message.
                             string PrinterAction = Global.Parametro.GetValor("PRINTER_ACTION", true, "");
-                            ImprimirLink(PrinterAction, System.Convert.ToString(ObterSelecao("nome")[0]), System.Convert.ToString(Receipt), body);
+                            ImprimirLink(PrinterAction, System.Convert.ToString(ObterSelecao("nome")[0]), System.Convert.ToString(Telefone), body);
                         }
                         else
                         {

@@ -310,9 +310,9 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Comercial
                 // the grid. Rows are then added to that table.
                 if (dtgPlanoItem.DataSource == null)
                 {
-                    PlanoItemPst fboPlanopE = new PlanoItemPst();
-                    fboPlanopE.Id = -1;
-                    dtResult = fboPlanopE.Pesquisar();
+                    PlanoItemPst planoItemVazio = new PlanoItemPst();
+                    planoItemVazio.Id = -1;
+                    dtResult = planoItemVazio.Pesquisar();
 
                     dtgPlanoItem.DataSource = dtResult;
                 }
