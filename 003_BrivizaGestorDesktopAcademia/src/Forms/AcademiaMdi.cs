@@ -60,7 +60,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms
             Title = Global.APP_MODULE + " " + FormatterHlp.FormatVersion(ContextHlp.ApplicationVersion, true);
             Text = Title;
             lblFuncionario.Text = "Bem vindo, " + FormatterHlp.Abbreviate(Global.Funcionario.Nome.Split(' ')[0], 0, true);
-            lblFuncionarioPerfil.Text = Global.Funcionario.Cargo != null ? ((CargoMdl)Global.Funcionario.Cargo).Nome.ToUpperInvariant() : ((GrupoMdl)Global.Funcionario.Grupo).Nome.ToUpperInvariant();
+            lblFuncionarioPerfil.Text = Global.Funcionario.Cargo != null ? Global.Funcionario.Cargo.Nome.ToUpperInvariant() : Global.Funcionario.Grupo.Nome.ToUpperInvariant();
 
             Image imgAvatarLogo = null;
             try

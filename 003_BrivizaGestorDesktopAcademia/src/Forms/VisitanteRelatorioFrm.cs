@@ -47,7 +47,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms
             {
                 throw new ExceptionHlp("A data final é anterior à data inicial.");
             }
-            return new FitnessRelatorioStc(((EmpresaMdl)Global.Empresa).EmpresaGrupo.Id).EmitirVisitante(Global.Empresa.Id,
+            return new FitnessRelatorioStc(Global.Empresa.EmpresaGrupo.Id).EmitirVisitante(Global.Empresa.Id,
                 (short)(DataEnm)cmbData.SelectedItem, 0, dtpInicio.Value.Date, dtpFinal.Value.Date, txtFiltro.Text.Trim(), chkMatriculado.Checked);
         }
     }

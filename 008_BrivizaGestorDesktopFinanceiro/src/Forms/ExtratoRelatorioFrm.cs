@@ -64,8 +64,8 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms
             // Any other type throws InvalidCastException, and null throws when Nome is read.
             base.ShowReport(Report,
                             ContextHlp.APP_NAME,                         // Title
-                            ((EmpresaMdl)Global.Empresa).Nome,           // Footer
-                            ((FuncionarioMdl)Global.Funcionario).Nome,   // Username
+                            Global.Empresa.Nome,           // Footer
+                            Global.Funcionario.Nome,   // Username
                             "LogoFinanceiro.png" );                      // Imagem
         }
 

@@ -189,7 +189,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms
       lblFuncionario.Text = "Bem vindo, " + FormatterHlp.Abbreviate(Global.Funcionario.Nome.Split(' ')[0], 0, true);
       // The role name is used when it exists; otherwise the group name is shown, so Grupo must be
       // set whenever Cargo is null.
-      lblFuncionarioPerfil.Text = Global.Funcionario.Cargo != null ? ((CargoMdl)Global.Funcionario.Cargo).Nome.ToUpperInvariant() : ((GrupoMdl)Global.Funcionario.Grupo).Nome.ToUpperInvariant();
+      lblFuncionarioPerfil.Text = Global.Funcionario.Cargo != null ? Global.Funcionario.Cargo.Nome.ToUpperInvariant() : Global.Funcionario.Grupo.Nome.ToUpperInvariant();
 
       // Verifica se tem logo
       Image imgAvatarLogo = null;
@@ -291,7 +291,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms
       SetSecurityRules(Controls);
 
       // Seta bloqueio de impressão e exportação
-      SetLockPrintAndExport(Convert.ToInt32(((GrupoMdl)Global.Funcionario.Grupo).Codigo), Global.Parametro.GetValor("USE_BLOQUEIO_IMPRESSAO_GRUPOS", true, ""), Global.Parametro.GetValor("USE_LIBERA_IMPRESSAO_RELATORIOS", true, ""));
+      SetLockPrintAndExport(Convert.ToInt32(Global.Funcionario.Grupo.Codigo), Global.Parametro.GetValor("USE_BLOQUEIO_IMPRESSAO_GRUPOS", true, ""), Global.Parametro.GetValor("USE_LIBERA_IMPRESSAO_RELATORIOS", true, ""));
 
       // Desabilita menus de acordo com parâmetros
       mnuPagamAcoesCalcularTaxaCartao.Enabled = Global.Parametro.GetValor("USE_RECEB_BRUTO_FINANC", true, "") == "1";
@@ -365,7 +365,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms
         if (Global.Empresas.Rows.Count > 1 && Global.UsePivot)
         {
           // Verifica a permissão para trocar de unidade
-          if (((GrupoMdl)Global.Funcionario.Grupo).Hierarquia > Convert.ToInt32(Global.Parametro.GetValor("HIE_MAX_TROCA_EMP", true, "")))
+          if (Global.Funcionario.Grupo.Hierarquia > Convert.ToInt32(Global.Parametro.GetValor("HIE_MAX_TROCA_EMP", true, "")))
           {
             throw new ExceptionHlp(DesktopMsg.USUARIO_NAO_TROCA_EMP);
           }
@@ -383,7 +383,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms
           {
             // Busca a recuperação da nova Empresa selecionada
             Global.Empresa = new EmpresaPst(EmpresaContextoEditor.EmpresaId);
-            ((EmpresaMdl)Global.Empresa).EmpresaGrupo.Carregar();
+            Global.Empresa.EmpresaGrupo.Carregar();
 
             // Apresenta a descrição da empresa e configuração inicial
             lblUnidade.Text = Global.Empresa.Nome;
@@ -501,9 +501,9 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms
             // Carrega as configurações do operador corrente
             Operador = new FuncionarioPst
             {
-              Id = ((FuncionarioPst)Global.Funcionario).Id,
-              Nome = ((FuncionarioPst)Global.Funcionario).Nome,
-              CodigoExterno = ((FuncionarioPst)Global.Funcionario).CodigoExterno,
+              Id = Global.Funcionario.Id,
+              Nome = Global.Funcionario.Nome,
+              CodigoExterno = Global.Funcionario.CodigoExterno,
 
               // Carrega Conexão personalizada de notificação
               SqlCustom = SqlHlp.InstanceNotify

@@ -39,7 +39,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Pagamento {
                 // Each lookup shows only active ("AT") rows of the current company's group; the
                 // cast to EmpresaMdl is needed to reach EmpresaGrupo.
                 fornecedor.Filters.Add(new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT"));
-                fornecedor.Filters.Add(new BaseMdl.Filter("[empresa_grupo_id]", BaseMdl.FilterModeEnm.Equal, ((EmpresaMdl)Global.Empresa).EmpresaGrupo.Id));
+                fornecedor.Filters.Add(new BaseMdl.Filter("[empresa_grupo_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.EmpresaGrupo.Id));
                 cmbFornecedor.LoadDataSource("nome", "id", fornecedor.Pesquisar(), true, false);
 
                 // COMBO DE CENTRO DE CUSTO
@@ -48,7 +48,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Pagamento {
                 };
 
                 centro.Filters.Add(new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT"));
-                centro.Filters.Add(new BaseMdl.Filter("[empresa_grupo_id]", BaseMdl.FilterModeEnm.Equal, ((EmpresaMdl)Global.Empresa).EmpresaGrupo.Id));
+                centro.Filters.Add(new BaseMdl.Filter("[empresa_grupo_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.EmpresaGrupo.Id));
                 cmbCentro.LoadDataSource("nome", "id", centro.Pesquisar(), true, false);
 
                 // COMBO DE CONTA BANCARIA
@@ -57,7 +57,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Pagamento {
                 };
 
                 contaBancaria.Filters.Add(new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT"));
-                contaBancaria.Filters.Add(new BaseMdl.Filter("[empresa_grupo_id]", BaseMdl.FilterModeEnm.Equal, ((EmpresaMdl)Global.Empresa).EmpresaGrupo.Id));
+                contaBancaria.Filters.Add(new BaseMdl.Filter("[empresa_grupo_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.EmpresaGrupo.Id));
                 cmbContaBancaria.LoadDataSource("nome", "id", contaBancaria.Pesquisar(), true, false);
 
                 // COMBO DE CONTA FINANCEIRA
@@ -66,7 +66,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Pagamento {
                 };
 
                 contaFinanceira.Filters.Add(new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT"));
-                contaFinanceira.Filters.Add(new BaseMdl.Filter("[empresa_grupo_id]", BaseMdl.FilterModeEnm.Equal, ((EmpresaMdl)Global.Empresa).EmpresaGrupo.Id));
+                contaFinanceira.Filters.Add(new BaseMdl.Filter("[empresa_grupo_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.EmpresaGrupo.Id));
                 // Lists only financial accounts for which this SQL function returns 0.
                 contaFinanceira.Filters.Add(new BaseMdl.Filter("[fitness].[stf_conta_financeira_derivar]([empresa_grupo_id], [id]) = 0", BaseMdl.FilterModeEnm.Sql));
                 cmbContaFinanceira.LoadDataSource("nome", "id", contaFinanceira.Pesquisar(), true, false);

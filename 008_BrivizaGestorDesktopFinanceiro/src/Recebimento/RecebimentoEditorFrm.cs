@@ -179,7 +179,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
                 {
                     recebimentoEdit.Operador.Carregar();
 
-                    txtOperador.Text = ((FuncionarioMdl)recebimentoEdit.Operador).Nome;
+                    txtOperador.Text = recebimentoEdit.Operador.Nome;
                 }
 
                 auditoria =
@@ -233,17 +233,17 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
                 {
                     recebimentoEdit.Movimento.Carregar();
 
-                    if (((BaseMdl)recebimentoEdit.Movimento).Attributes != null)
+                    if (recebimentoEdit.Movimento.Attributes != null)
                     {
                         auditoria +=
                             "---" + ContextHlp.NEW_LINE +
-                            "Detalhe: " + ((BaseMdl)recebimentoEdit.Movimento).Attributes["especie_descritivo"]?.ToString() + ContextHlp.NEW_LINE +
-                            "Ref Movimento de Caixa: " + ((BaseMdl)recebimentoEdit.Movimento).Attributes["codigo_externo"]?.ToString() + ContextHlp.NEW_LINE;
+                            "Detalhe: " + recebimentoEdit.Movimento.Attributes["especie_descritivo"]?.ToString() + ContextHlp.NEW_LINE +
+                            "Ref Movimento de Caixa: " + recebimentoEdit.Movimento.Attributes["codigo_externo"]?.ToString() + ContextHlp.NEW_LINE;
 
                         // Entries whose cash movement has the recurring internal type get dates,
                         // status, value, type and unit locked; the remaining fields stay editable.
                         if (((MovimentoMdl)recebimentoEdit.Movimento).Especie != null && 
-                            ((BaseMdl)((MovimentoMdl)recebimentoEdit.Movimento).Especie).Id ==
+                            recebimentoEdit.Movimento.Especie.Id ==
                             Convert.ToInt32(FormaPagamentoEnm.OperInternaRecorrente))
                         {
                             dtpEmissao.Enabled = false;
@@ -318,7 +318,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
 
             // The same recurring type is refused on save even if the lock above was bypassed,
             // since it is checked on the values read from the screen.
-            if (recebimentoEdit.TipoDocumento != null && ((BaseMdl)recebimentoEdit.TipoDocumento).Id == Convert.ToInt32(FormaPagamentoEnm.OperInternaRecorrente))
+            if (recebimentoEdit.TipoDocumento != null && recebimentoEdit.TipoDocumento.Id == Convert.ToInt32(FormaPagamentoEnm.OperInternaRecorrente))
             {
                 throw new ExceptionHlp(DesktopMsg.RECEB_RECORRENTE_NAO_EDITA);
             }
@@ -481,7 +481,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
                 fornecedor.Filters = new List<BaseMdl.Filter>();
 
                 fornecedor.Filters.Add(new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT"));
-                fornecedor.Filters.Add(new BaseMdl.Filter("[empresa_grupo_id]", BaseMdl.FilterModeEnm.Equal, ((BaseMdl)Global.Empresa.EmpresaGrupo).Id));
+                fornecedor.Filters.Add(new BaseMdl.Filter("[empresa_grupo_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.EmpresaGrupo.Id));
                 // Only suppliers with categoria 1 are listed as customers; a null categoria counts
                 // as 0 and is left out.
                 fornecedor.Filters.Add(new BaseMdl.Filter("ISNULL([categoria], 0) = 1", BaseMdl.FilterModeEnm.Custom));
@@ -505,7 +505,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
                 centro.Filters = new List<BaseMdl.Filter>();
 
                 centro.Filters.Add(new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT"));
-                centro.Filters.Add(new BaseMdl.Filter("[empresa_grupo_id]", BaseMdl.FilterModeEnm.Equal, ((BaseMdl)Global.Empresa.EmpresaGrupo).Id));
+                centro.Filters.Add(new BaseMdl.Filter("[empresa_grupo_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.EmpresaGrupo.Id));
 
                 cmbCentro.LoadDataSource("nome", "id", centro.Pesquisar(), true, true);
             }
@@ -526,7 +526,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
                 contaBancaria.Filters = new List<BaseMdl.Filter>();
 
                 contaBancaria.Filters.Add(new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT"));
-                contaBancaria.Filters.Add(new BaseMdl.Filter("[empresa_grupo_id]", BaseMdl.FilterModeEnm.Equal, ((BaseMdl)Global.Empresa.EmpresaGrupo).Id));
+                contaBancaria.Filters.Add(new BaseMdl.Filter("[empresa_grupo_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.EmpresaGrupo.Id));
 
                 cmbContaBancaria.LoadDataSource("nome", "id", contaBancaria.Pesquisar(), true, true);
             }
@@ -550,7 +550,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
                 // Only financial accounts of tipo 1 are offered; the include link opens its editor
                 // with TipoFixo 1 to match.
                 contaFinanceira.Filters.Add(new BaseMdl.Filter("[tipo]", BaseMdl.FilterModeEnm.Equal, 1));
-                contaFinanceira.Filters.Add(new BaseMdl.Filter("[empresa_grupo_id]", BaseMdl.FilterModeEnm.Equal, ((BaseMdl)Global.Empresa.EmpresaGrupo).Id));
+                contaFinanceira.Filters.Add(new BaseMdl.Filter("[empresa_grupo_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.EmpresaGrupo.Id));
                 // Accounts for which this database function returns non-zero are left out of the
                 // list.
                 contaFinanceira.Filters.Add(new BaseMdl.Filter("[fitness].[stf_conta_financeira_derivar]([empresa_grupo_id], [id]) = 0", BaseMdl.FilterModeEnm.Custom));
@@ -735,7 +735,7 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
                 // Only active entries with a non-negative value from the same company group are
                 // offered.
                 extrato.Filters.Add(new BaseMdl.Filter("[valor] >= 0", BaseMdl.FilterModeEnm.Custom));
-                extrato.Filters.Add(new BaseMdl.Filter("[empresa_grupo_id]", BaseMdl.FilterModeEnm.Equal, ((BaseMdl)Global.Empresa.EmpresaGrupo).Id));
+                extrato.Filters.Add(new BaseMdl.Filter("[empresa_grupo_id]", BaseMdl.FilterModeEnm.Equal, Global.Empresa.EmpresaGrupo.Id));
 
                 if (dtpEmissao.IsFilled)
                 {
@@ -765,8 +765,8 @@ namespace Briviza.Gestor.Desktop.Financeiro.Recebimento
                     // index 1, as Salvar expects.
                     cmbExtrato.Items.Clear();
                     cmbExtrato.Items.Add("Selecionar");
-                    cmbExtrato.Items.Add(Convert.ToString(((BaseMdl)extrato).Attributes["resumo"]));
-                    cmbExtrato.Tag = ((BaseMdl)extrato).Id;
+                    cmbExtrato.Items.Add(Convert.ToString(extrato.Attributes["resumo"]));
+                    cmbExtrato.Tag = extrato.Id;
 
                     cmbExtrato.SelectedIndex = 1;
                 }

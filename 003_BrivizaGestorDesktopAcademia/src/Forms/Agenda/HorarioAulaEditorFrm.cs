@@ -73,7 +73,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Agenda
                         HorarioAulaEdit.Funcionario.Carregar();
                         // The cast requires the loaded Funcionario to be a FuncionarioMdl at
                         // runtime.
-                        cmbRealizador.Text = ((FuncionarioMdl)HorarioAulaEdit.Funcionario).Nome;
+                        cmbRealizador.Text = HorarioAulaEdit.Funcionario.Nome;
                     }
                 }
                 txtLocal.Text = HorarioAulaEdit.Local;

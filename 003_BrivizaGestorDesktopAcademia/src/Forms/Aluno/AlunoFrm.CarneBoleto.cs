@@ -105,7 +105,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                                 // receiving page must parse the same layout.
                                 var DADOS = "2|{aluno_cod}|{operador_cod}|{operacao_list}";
                                 DADOS = DADOS.Replace("{aluno_cod}", Convert.ToString(ObterSelecao("codigo_externo")[0]));
-                                DADOS = DADOS.Replace("{operador_cod}", ((FuncionarioMdl)Global.Funcionario).CodigoExterno);
+                                DADOS = DADOS.Replace("{operador_cod}", Global.Funcionario.CodigoExterno);
                                 DADOS = DADOS.Replace("{operacao_list}", COD_OPERACOES_INC);
                                 // The payload is encrypted first and URL-encoded afterwards,
                                 // because the ciphertext goes into a query string parameter.
@@ -576,7 +576,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
                     {
                         var responsavel = Sql.UserName + " - " + FormatterHlp.FormatDateTimeToString(Sql.GetDate()) + " - INCLUIR";
 
-                        Briviza.Gestor.Library.Automation.Classes.Helpers.JobHlp.Instance().PrepareWhaNotify(Global.Empresa.CodigoExterno, ((FuncionarioMdl)Global.Funcionario).CodigoExterno, responsavel,
+                        Briviza.Gestor.Library.Automation.Classes.Helpers.JobHlp.Instance().PrepareWhaNotify(Global.Empresa.CodigoExterno, Global.Funcionario.CodigoExterno, responsavel,
                             mensagemEnvioList, out visitanteContatoModel, out alunoContatoModel);
 
                         if (alunoContatoModel != null)

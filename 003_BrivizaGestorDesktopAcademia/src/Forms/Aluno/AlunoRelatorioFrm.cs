@@ -54,7 +54,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Aluno
             {
                 throw new ExceptionHlp("A data final é anterior à data inicial.");
             }
-            return new FitnessRelatorioStc(((EmpresaMdl)Global.Empresa).EmpresaGrupo.Id).EmitirAluno(Global.Empresa.Id,
+            return new FitnessRelatorioStc(Global.Empresa.EmpresaGrupo.Id).EmitirAluno(Global.Empresa.Id,
                 (short)(DataEnm)cmbData.SelectedItem, (short)(SituacaoEnm)cmbSituacao.SelectedItem,
                 dtpInicio.Value.Date, dtpFinal.Value.Date, txtFiltro.Text.Trim(), false);
         }

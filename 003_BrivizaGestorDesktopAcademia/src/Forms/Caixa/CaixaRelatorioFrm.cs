@@ -53,7 +53,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Caixa
                 throw new ExceptionHlp("A data final é anterior à data inicial.");
             }
 
-            FinanceiroRelatorioStc Relatorio = new FinanceiroRelatorioStc(((EmpresaMdl)Global.Empresa).EmpresaGrupo.Id);
+            FinanceiroRelatorioStc Relatorio = new FinanceiroRelatorioStc(Global.Empresa.EmpresaGrupo.Id);
             DataTable Tabela = UseOnLine
                 ? Relatorio.EmitirCobrancaCarnet(Global.Empresa.Id, dtpInicio.Value, dtpFinal.Value, (short)(chkEmAberto.Checked ? 1 : 0))
                 : Relatorio.EmitirMovimentoCaixa(Global.Empresa.Id, dtpInicio.Value, dtpFinal.Value, 0);

@@ -113,7 +113,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Caixa
 
             brwControl.Navigating += new WebBrowserNavigatingEventHandler(this.brwControl_Navigating);
 
-            int autorizacao = ((Library.Business.Classes.Administracao.Model.GrupoMdl)((Library.Business.Classes.Administracao.Model.FuncionarioMdl)Global.Funcionario).Grupo).Hierarquia;
+            int autorizacao = Global.Funcionario.Grupo.Hierarquia;
             qtde = Convert.ToInt32(Global.Parametro.GetValor("HIE_MAX_RECOR_QRCODE"));
 
             if (autorizacao > qtde)

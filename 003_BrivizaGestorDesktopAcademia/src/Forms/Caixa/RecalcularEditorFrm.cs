@@ -85,7 +85,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Caixa
                 MovimentoPst pst = new MovimentoPst();
                 // The group always comes from the logged-in unit, not from the combo selection, so
                 // the chosen unit narrows the run within that group.
-                pst.RecebivelRecalcular(((EmpresaMdl)Global.Empresa).EmpresaGrupo.Id, empresa_id, DataInicio, DataFinal);
+                pst.RecebivelRecalcular(Global.Empresa.EmpresaGrupo.Id, empresa_id, DataInicio, DataFinal);
 
                 Sql.Commit();
             }

@@ -34,7 +34,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Gerencial
         protected override DataTable ExecutarBusca()
         {
             DateTime Referencia = dtpReferencia.Value.Date;
-            ComercialCockpitStc Cockpit = new ComercialCockpitStc(((EmpresaMdl)Global.Empresa).EmpresaGrupo.Id);
+            ComercialCockpitStc Cockpit = new ComercialCockpitStc(Global.Empresa.EmpresaGrupo.Id);
             DataTable TblIndic = Cockpit.EmitirCockpitIndic(Global.Empresa.Id, Referencia);
             if (TblIndic != null && TblIndic.Rows.Count > 0)
             {

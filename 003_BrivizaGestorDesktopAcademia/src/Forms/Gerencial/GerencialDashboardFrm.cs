@@ -190,7 +190,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Gerencial
         {
             int Mes = Convert.ToInt32(cmbMes.ComboBox.SelectedValue);
             int Ano = Convert.ToInt32(cmbAno.ComboBox.SelectedValue);
-            DataTable TblItem = new FitnessGraficoStc(((EmpresaMdl)Global.Empresa).EmpresaGrupo.Id).EmitirGraficoIndic(Global.Empresa.Id, Mes, Ano);
+            DataTable TblItem = new FitnessGraficoStc(Global.Empresa.EmpresaGrupo.Id).EmitirGraficoIndic(Global.Empresa.Id, Mes, Ano);
             if (TblItem != null && TblItem.Rows.Count > 0)
             {
                 lblDataGeracao.Text = "Indicadores gerados em " + FormatterHlp.ExtractDateTimeFromAudit(Convert.ToString(TblItem.Rows[0]["auditoria"]), true);

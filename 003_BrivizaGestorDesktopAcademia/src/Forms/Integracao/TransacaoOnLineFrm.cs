@@ -78,7 +78,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
             int nivelHierarquia = Convert.ToInt32(Global.Parametro.GetValor("HIE_MAX_EDITOR_CONTRATO_TOTAL", true, ""));
             // Refund stays disabled unless the user's group Hierarquia is at most the value of
             // HIE_MAX_EDITOR_CONTRATO_TOTAL.
-            this.mnuJanela.ItemTextEnable("Estornar", ((GrupoMdl)((FuncionarioMdl)Global.Funcionario).Grupo).Hierarquia <= nivelHierarquia);
+            this.mnuJanela.ItemTextEnable("Estornar", Global.Funcionario.Grupo.Hierarquia <= nivelHierarquia);
         }
 
         protected override void Preencher()
@@ -249,7 +249,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Integracao
                         if (this.ShowDialogQuestion("Confirma o estorno da transação on-line do pedido " + pedido + " no valor de " + valorEstorno + " junto à operadora de crédito?" + estornoMsg) == DialogResult.Yes)
                         {
                             // solicita operação de estorno
-                            string resultado = gateway.CobrancaEstornar(movimentoCod, contratoCod, ((FuncionarioMdl)Global.Funcionario).CodigoExterno, paramList, FormatterHlp.FormatStringToCurrency(valorEstorno, "estorno"));
+                            string resultado = gateway.CobrancaEstornar(movimentoCod, contratoCod, Global.Funcionario.CodigoExterno, paramList, FormatterHlp.FormatStringToCurrency(valorEstorno, "estorno"));
 
                             // substitui tags HTML
                             resultado = resultado.Replace("<br />", ContextHlp.NEW_LINE);

@@ -218,8 +218,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
                             // {empresa_telefone}" becomes the company name, a dash and its phone.
                             // string.Replace with a null new value removes the placeholder, so a
                             // null FuncionarioNome leaves nothing in its place.
-                            this.txtMensagem.Text = this.txtMensagem.Text.Replace("{empresa_nome}", ((Library.Business.Classes.Administracao.Model.EmpresaMdl)Global.Empresa).Nome);
-                            this.txtMensagem.Text = this.txtMensagem.Text.Replace("{empresa_telefone}", ((Library.Business.Classes.Administracao.Model.EmpresaMdl)Global.Empresa).Telefone);
+                            this.txtMensagem.Text = this.txtMensagem.Text.Replace("{empresa_nome}", Global.Empresa.Nome);
+                            this.txtMensagem.Text = this.txtMensagem.Text.Replace("{empresa_telefone}", Global.Empresa.Telefone);
                             this.txtMensagem.Text = this.txtMensagem.Text.Replace("{funcionario_nome}", this.FuncionarioNome);
                         }
                         else
@@ -251,8 +251,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
                         if (string.IsNullOrEmpty(this.Mensagem))
                         {
                             this.txtMensagem.Text = Global.Parametro.GetValor("TMK_NOTIFICAR_SMS_PADRAO", true, "");
-                            this.txtMensagem.Text = this.txtMensagem.Text.Replace("{empresa_nome}", ((Library.Business.Classes.Administracao.Model.EmpresaMdl)Global.Empresa).Nome);
-                            this.txtMensagem.Text = this.txtMensagem.Text.Replace("{empresa_telefone}", ((Library.Business.Classes.Administracao.Model.EmpresaMdl)Global.Empresa).Telefone);
+                            this.txtMensagem.Text = this.txtMensagem.Text.Replace("{empresa_nome}", Global.Empresa.Nome);
+                            this.txtMensagem.Text = this.txtMensagem.Text.Replace("{empresa_telefone}", Global.Empresa.Telefone);
                             this.txtMensagem.Text = this.txtMensagem.Text.Replace("{funcionario_nome}", this.FuncionarioNome);
                         }
                         else
@@ -282,8 +282,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
                         if (string.IsNullOrEmpty(this.Mensagem))
                         {
                             this.txtMensagem.Text = Global.Parametro.GetValor("TMK_NOTIFICAR_SMS_PADRAO", true, "");
-                            this.txtMensagem.Text = this.txtMensagem.Text.Replace("{empresa_nome}", ((Library.Business.Classes.Administracao.Model.EmpresaMdl)Global.Empresa).Nome);
-                            this.txtMensagem.Text = this.txtMensagem.Text.Replace("{empresa_telefone}", ((Library.Business.Classes.Administracao.Model.EmpresaMdl)Global.Empresa).Telefone);
+                            this.txtMensagem.Text = this.txtMensagem.Text.Replace("{empresa_nome}", Global.Empresa.Nome);
+                            this.txtMensagem.Text = this.txtMensagem.Text.Replace("{empresa_telefone}", Global.Empresa.Telefone);
                             this.txtMensagem.Text = this.txtMensagem.Text.Replace("{funcionario_nome}", this.FuncionarioNome);
                         }
                         else
@@ -375,8 +375,8 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
                 // Ação para enviar o e-mail.
                 ws = Global.CreateGateway("");
                 var result = ws.EnviarEmail(assunto, mensagem, new string[] { this.txtDestinatario.Text },
-                    ((Library.Business.Classes.Administracao.Model.EmpresaMdl)Global.Empresa).EMail, 
-                    ((Library.Business.Classes.Administracao.Model.EmpresaMdl)Global.Empresa).Smtp);
+                    Global.Empresa.EMail, 
+                    Global.Empresa.Smtp);
 
                 // Only "Ok", in any letter case, counts as success. Any other gateway reply
                 // becomes the exception message shown to the user.
@@ -433,7 +433,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
 
                 // SMS needs the company's Smss configuration, and it is checked only after
                 // recipient and message.
-                if (string.IsNullOrEmpty(((Library.Business.Classes.Administracao.Model.EmpresaMdl)Global.Empresa).Smss))
+                if (string.IsNullOrEmpty(Global.Empresa.Smss))
                 {
                     throw new ExceptionHlp(DesktopMsg.TMK_NOTIFICACAO_NEGADA, new object[] { "Não há configuração na plataforma de envio por SMS." });
                 }
@@ -444,7 +444,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
 
                 // Ação para enviar o SMS.
                 ws = Global.CreateGateway("");
-                var result = ws.EnviarSms(this.txtDestinatario.Text, mensagem, ((Library.Business.Classes.Administracao.Model.EmpresaMdl)Global.Empresa).Smss);
+                var result = ws.EnviarSms(this.txtDestinatario.Text, mensagem, Global.Empresa.Smss);
 
                 if (result.Equals("Ok", StringComparison.InvariantCultureIgnoreCase))
                 {
@@ -497,12 +497,12 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
 
                 // WhatsApp needs the company's Swha configuration, which is also passed to
                 // WhatsAppHlp.
-                if (string.IsNullOrEmpty(((Library.Business.Classes.Administracao.Model.EmpresaMdl)Global.Empresa).Swha))
+                if (string.IsNullOrEmpty(Global.Empresa.Swha))
                 {
                     throw new ExceptionHlp(DesktopMsg.TMK_NOTIFICACAO_NEGADA, new object[] { "Não há configuração na plataforma de envio por Whatsapp." });
                 }
 
-                Library.Gateway.WhatsAppHlp whatsHlp = new Library.Gateway.WhatsAppHlp(((Library.Business.Classes.Administracao.Model.EmpresaMdl)Global.Empresa).Swha);
+                Library.Gateway.WhatsAppHlp whatsHlp = new Library.Gateway.WhatsAppHlp(Global.Empresa.Swha);
 
                 wwsMessage = new Library.Gateway.WhatsAppHlp.WhatsAppMessage();
                 // Unlike e-mail and SMS, the WhatsApp text is only normalized, not encrypted,

@@ -48,7 +48,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
 
         private ComercialRelatorioStc Relatorio
         {
-            get { return new ComercialRelatorioStc(((EmpresaMdl)Global.Empresa).EmpresaGrupo.Id); }
+            get { return new ComercialRelatorioStc(Global.Empresa.EmpresaGrupo.Id); }
         }
 
         protected override DataTable ExecutarBusca()

@@ -54,7 +54,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
             {
                 throw new ExceptionHlp("A data final é anterior à data inicial.");
             }
-            int GrupoId = ((EmpresaMdl)Global.Empresa).EmpresaGrupo.Id;
+            int GrupoId = Global.Empresa.EmpresaGrupo.Id;
             TelemarketingRelatorioStc Relatorio = new TelemarketingRelatorioStc(GrupoId);
             DateTime Inicio = dtpInicio.Value.Date, Final = dtpFinal.Value.Date;
             string Filtro = txtFiltro.Text.Trim();

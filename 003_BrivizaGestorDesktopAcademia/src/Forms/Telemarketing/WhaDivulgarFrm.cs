@@ -95,7 +95,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
 
                 // Swha is a '|'-separated list. Field 0 picks the warning/URL behaviour, and field
                 // 1 decides whether the message type can be changed.
-                var swha = CryptoHlp.Decrypt(((EmpresaMdl)Global.Empresa).Swha);
+                var swha = CryptoHlp.Decrypt(Global.Empresa.Swha);
                 var swhaValues = swha.Split('|');
                 if (swhaValues.Length != 0)
                 {
@@ -242,7 +242,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
                     throw new ExceptionHlp(DesktopMsg.WHA_DIVULG_ATRIBUTO_NAO_INF, "Texto da mensagem");
                 if (PhoneSource == null || PhoneSource.Rows.Count == 0) 
                     throw new ExceptionHlp(DesktopMsg.WHA_DIVULG_ATRIBUTO_NAO_INF, "Lista de telefones para envio");
-                if (string.IsNullOrEmpty(((EmpresaMdl)Global.Empresa).Swha)) 
+                if (string.IsNullOrEmpty(Global.Empresa.Swha)) 
                     throw new ExceptionHlp(DesktopMsg.WHA_DIVULG_ATRIBUTO_NAO_INF, "Conta na plataforma de envio das mensagens");
                 if (cmbTipoUrl.SelectedIndex < 0) 
                     throw new ExceptionHlp(DesktopMsg.WHA_DIVULG_ATRIBUTO_NAO_INF, "Tipo da Url");
@@ -269,7 +269,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
                     intervalo = (intervalo * 1000);
                 }
 
-                wha = new WhatsAppHlp(((EmpresaMdl)Global.Empresa).Swha);
+                wha = new WhatsAppHlp(Global.Empresa.Swha);
                 message = new WhatsAppHlp.WhatsAppMessage();
                 message.Text = txtMensagem.Text;
                 message.Url = txtUrl.Text;
@@ -284,7 +284,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
                     var operators = Sql.UserName + " - " +FormatterHlp.FormatDateTimeToString(Sql.GetDate()) + " - INCLUIR";
                     // Creates one contact object per kind. They are reused for every recipient,
                     // with only the Id changed.
-                    JobHlp.Instance().PrepareWhaNotify(((EmpresaMdl)Global.Empresa).CodigoExterno, ((FuncionarioMdl)Global.Funcionario).CodigoExterno, 
+                    JobHlp.Instance().PrepareWhaNotify(Global.Empresa.CodigoExterno, Global.Funcionario.CodigoExterno, 
                                                        operators, txtMensagem.Text, out contVisitante, out contAluno);
 
                     foreach (DataRow dataRow in PhoneSource.Rows)
@@ -371,7 +371,7 @@ namespace Briviza.Gestor.Desktop.Academia.Forms.Telemarketing
             try
             {
                 var SavedMessage = "";
-                var tel = ShowInputBox("Testar", "Informe o telefone para receber a mensagem de teste", ((FuncionarioMdl)Global.Funcionario).TelCelular);
+                var tel = ShowInputBox("Testar", "Informe o telefone para receber a mensagem de teste", Global.Funcionario.TelCelular);
                 if (!string.IsNullOrEmpty(tel))
                 {
                     if (ShowDialogQuestion("Confirma o envio de teste para o telefone?" + ContextHlp.NEW_LINE + ContextHlp.NEW_LINE + tel) == DialogResult.Yes)
