@@ -1594,6 +1594,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Comercial
                         {
                             Sql.BeginTransaction();
                             dtAltValid = dtAltValInit;
+                            BoletoDic.Clear();
                             if (loContratoPst.Plano.Cobranca == CobrancaPlanoEnm.RECORRENTE)
                             {
                                 foreach (RecebimentoPst loItemPst in lstReceb)
@@ -1803,6 +1804,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Comercial
                         try
                         {
                             Sql.BeginTransaction();
+                            BoletoDic.Clear();
                             if (loContratoPst.Plano.Cobranca == CobrancaPlanoEnm.RECORRENTE)
                             {
                                 foreach (RecebimentoPst loItemPst in lstReceb)
