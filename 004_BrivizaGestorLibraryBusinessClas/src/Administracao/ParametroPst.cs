@@ -204,8 +204,8 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
         }
 
         /// <summary>
-        /// Fills this instance only when exactly one row matches Nome. Zero rows or several rows
-        /// both end in the not-found exception.
+        /// Fills this instance from the row that matches Nome, a company row before a global row of
+        /// the same name. No row ends in the not-found exception.
         /// </summary>
         private void Carregar(string Nome)
         {
@@ -232,11 +232,12 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
                 if (Table != null && Table.Rows.Count > 0)
                 {
                     _TableAux.DefaultView.RowFilter = "nome = '" + Nome + "'";
+                    _TableAux.DefaultView.Sort = "empresa_id DESC";
                     Table = _TableAux.DefaultView.ToTable();
                 }
 
                 if (Table != null)
-                    if (Table.Rows.Count.Equals(1))
+                    if (Table.Rows.Count > 0)
                     {
                         this.Nome = (Convert.ToString(Table.Rows[0]["nome"]));
                         Valor = Sql.IsNull<string>(Table.Rows[0]["valor"], "");
