@@ -347,11 +347,11 @@ namespace Briviza.Gestor.Library.Business.Classes.Comercial
                     if (cDt.Select("parcela > 1").Length > 1)
                     {
                         // calculate by item
-                        var byItemM = new System.Collections.Generic.Dictionary<string, float>();
+                        var byItemM = new System.Collections.Generic.Dictionary<string, decimal>();
                         foreach(System.Data.DataRow r in cDt.Rows)
                         {
                             string mKey = Convert.ToString(r["classe_desc"]);
-                            float mVal = Convert.ToSingle(r["valor"]);
+                            decimal mVal = Convert.ToDecimal(r["valor"]);
                             if (!byItemM.ContainsKey(mKey))
                                 byItemM.Add(mKey, 0);
                             byItemM[mKey] += mVal;
@@ -364,7 +364,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Comercial
                             // as an expression, and a name such as O'Neil would otherwise break
                             // the filter.
                             line += Printer.FormatSpace(cDt.Select("classe_desc = '" + kv.Key.Replace("'", "''") + "'").Length, 8, true) + " ";
-                            line += Printer.FormatSpace(FormatterHlp.FormatCurrencyToString(kv.Value), 8, true);
+                            line += Printer.FormatSpace(FormatterHlp.FormatCurrencyToString((float)kv.Value), 8, true);
                             txt += line + NL;
                         }
                     } else
