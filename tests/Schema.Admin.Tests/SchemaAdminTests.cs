@@ -132,5 +132,22 @@ namespace Gestor.Tests.Schema.Admin
             Assert.Equal(5, Convert.ToInt32(Sql.ExecuteScalar("SELECT [meta_vis_dia] FROM [telemarketing].[tbl_consultor_meta] WHERE [consultor_id] = 1 AND [data_meta] = @d",
                 Sql.CreateDateParameter("@d", Dia.AddDays(1)))));
         }
+
+        [Fact]
+        public void CompanyParameterBesideAGlobalOneIsReadPerCompany()
+        {
+            string NomeParametro = Nome("TESTE").Replace(" ", "_");
+            new ParametroPst(0).AddValor(NomeParametro, "GLOBAL", "");
+            ParametroPst Parametro = new ParametroPst(1);
+            Parametro.AddValor(NomeParametro, "UNIDADE", "");
+
+            Assert.Equal("UNIDADE", Parametro.GetValor(NomeParametro));
+            // The second lookup reads the cached table; the search after it still lists every
+            // parameter of the unit.
+            Assert.Equal("UNIDADE", Parametro.GetValor(NomeParametro));
+            Assert.True(Parametro.Pesquisar().Rows.Count > 2);
+            // The group's other unit has only the global row.
+            Assert.Equal("GLOBAL", new ParametroPst(2).GetValor(NomeParametro));
+        }
     }
 }
