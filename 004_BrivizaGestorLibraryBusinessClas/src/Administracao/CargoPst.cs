@@ -50,15 +50,15 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
 
         public void Carregar()
         {
-            DataTable Rows = null;
+            DataTable Table = null;
 
             try
             {
-                Rows = Pesquisar();
+                Table = Pesquisar();
 
-                if ((Rows != null) && (Rows.Rows.Count.Equals(1)))
+                if ((Table != null) && (Table.Rows.Count.Equals(1)))
                 {
-                    Preencher(Rows.Rows[0]);
+                    Preencher(Table.Rows[0]);
                     return;
                 }
 
@@ -66,7 +66,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
             }
             finally
             {
-                Rows = null;
+                Table = null;
             }
         }
 

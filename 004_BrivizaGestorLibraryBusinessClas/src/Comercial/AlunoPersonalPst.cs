@@ -52,15 +52,15 @@ namespace Briviza.Gestor.Library.Business.Classes.Comercial
 
         public void Carregar()
         {
-            DataTable Rows = null;
+            DataTable Table = null;
 
             try
             {
-                Rows = Pesquisar();
+                Table = Pesquisar();
 
-                if ((Rows != null) && (Rows.Rows.Count.Equals(1)))
+                if ((Table != null) && (Table.Rows.Count.Equals(1)))
                 {
-                    Preencher(Rows.Rows[0]);
+                    Preencher(Table.Rows[0]);
                     return;
                 }
 
@@ -68,7 +68,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Comercial
             }
             finally
             {
-                Rows = null;
+                Table = null;
             }
         }
 
