@@ -31,14 +31,13 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
         {
             // The procedure name is written with a capital P here, unlike the other calls; this
             // works only while the server's name matching ignores case.
-            DataTable x = base.Pesquisar("EXEC [fitness].[stp_aluno_avaliacao_Perimetria_pesquisar]");
-            return x;
+            return base.Pesquisar("EXEC [fitness].[stp_aluno_avaliacao_Perimetria_pesquisar]");
         }
 
         public void Incluir()
         {
-            int y = 0;
-            Incluir(out y);
+            int NewId = 0;
+            Incluir(out NewId);
         }
 
         public void Incluir(out int NewId)

@@ -30,14 +30,13 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
 
         public DataTable Pesquisar()
         {
-            DataTable x = base.Pesquisar("EXEC [fitness].[stp_aluno_avaliacao_postural_pesquisar]");
-            return x;
+            return base.Pesquisar("EXEC [fitness].[stp_aluno_avaliacao_postural_pesquisar]");
         }
 
         public void Incluir()
         {
-            int y = 0;
-            Incluir(out y);
+            int NewId = 0;
+            Incluir(out NewId);
         }
 
         /// <summary>
