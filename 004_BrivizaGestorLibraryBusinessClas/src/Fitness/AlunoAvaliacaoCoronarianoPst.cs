@@ -162,8 +162,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
                 return null;
 
             // Defaults to WithoutLoad, returning an id-only object without a query.
-            var TmpAluno = new AlunoAvaliacaoCoronarianoPst(Convert.ToInt32(RowId), FillMode);
-            return TmpAluno;
+            return new AlunoAvaliacaoCoronarianoPst(Convert.ToInt32(RowId), FillMode);
         }
 
         /// <summary>

@@ -207,8 +207,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
 
             // The default fill mode is WithoutLoad, so this builds an id-only object without
             // querying.
-            var TmpAluno = new AlunoAvaliacaoNeuromotoraPst(Convert.ToInt32(RowId), FillMode);
-            return TmpAluno;
+            return new AlunoAvaliacaoNeuromotoraPst(Convert.ToInt32(RowId), FillMode);
         }
 
         /// <summary>

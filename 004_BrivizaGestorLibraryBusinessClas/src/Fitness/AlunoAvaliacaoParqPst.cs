@@ -170,8 +170,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
                 return null;
 
             // With the default WithoutLoad only the id is set and no query runs.
-            var TmpAluno = new AlunoAvaliacaoParqPst(Convert.ToInt32(RowId), FillMode);
-            return TmpAluno;
+            return new AlunoAvaliacaoParqPst(Convert.ToInt32(RowId), FillMode);
         }
 
         /// <summary>
