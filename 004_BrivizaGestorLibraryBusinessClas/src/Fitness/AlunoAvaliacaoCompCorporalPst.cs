@@ -197,7 +197,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness {
         public static AlunoAvaliacaoCompCorporalPst Preencher(object RowId, BaseMdl.FillModeEnm FillMode = BaseMdl.FillModeEnm.NONE) {
             // Compares against the DBNull singleton by reference. A plain null or a boxed zero is
             // not caught here and goes on to Convert.ToInt32.
-            if (RowId == (object)DBNull.Value) {
+            if (RowId == DBNull.Value) {
                 return null;
             }
             else {
