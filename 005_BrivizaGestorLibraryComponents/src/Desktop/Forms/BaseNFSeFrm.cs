@@ -653,7 +653,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
                     throw new ExceptionHlp(DesktopMsg.NFSE_FALHA, "REDEFINIR", "Não há seleção de notas elegíveis.");
                 }
 
-                TableMov = NFSeRedefinir(TableMov);
+                TableMov = NFSeRedefinir(TableMov.DefaultView.ToTable());
 
                 if (TableMov != null)
                 {
@@ -744,7 +744,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
                     throw new ExceptionHlp(DesktopMsg.NFSE_FALHA, "CANCELAR", "Não há seleção de notas elegíveis.");
                 }
 
-                TableMov = NFSeCancelar(TableMov);
+                TableMov = NFSeCancelar(TableMov.DefaultView.ToTable());
 
                 if (TableMov != null)
                 {
