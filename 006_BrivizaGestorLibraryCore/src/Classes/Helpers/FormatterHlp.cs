@@ -933,32 +933,32 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
         {
             if (!(string.IsNullOrEmpty(Value) || Value.Length <= 1))
             {
-                string[] FirtsLast = Value.Split(' ');
+                string[] FirstLast = Value.Split(' ');
 
-                if (FirtsLast.Length > 1)
+                if (FirstLast.Length > 1)
                 {
                     if (!UpperFirstChar)
                     {
-                        FirtsLast[0] += " " + FirtsLast[FirtsLast.Length - 1];
+                        FirstLast[0] += " " + FirstLast[FirstLast.Length - 1];
                     }
                     else
                     {
-                        FirtsLast[0] = ToUpperFirstChar(FirtsLast[0]);
-                        FirtsLast[0] += " " + ToUpperFirstChar(FirtsLast[FirtsLast.Length - 1]);
+                        FirstLast[0] = ToUpperFirstChar(FirstLast[0]);
+                        FirstLast[0] += " " + ToUpperFirstChar(FirstLast[FirstLast.Length - 1]);
                     }
                 }
                 else if (UpperFirstChar)
                 {
-                    FirtsLast[0] = ToUpperFirstChar(FirtsLast[0]);
+                    FirstLast[0] = ToUpperFirstChar(FirstLast[0]);
                 }
 
                 // The cut applies after the last word is added, so a short MaxLength can end in
                 // the middle of the surname.
-                if (MaxLength > 0 && FirtsLast[0].Length > MaxLength)
+                if (MaxLength > 0 && FirstLast[0].Length > MaxLength)
                 {
-                    FirtsLast[0] = FirtsLast[0].Substring(0, MaxLength);
+                    FirstLast[0] = FirstLast[0].Substring(0, MaxLength);
                 }
-                return FirtsLast[0];
+                return FirstLast[0];
             }
             return "";
         }
