@@ -1248,18 +1248,18 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
             }
         }
 
-        public static byte[] HexToBinary(string HexValue, int Size, int Lenght)
+        public static byte[] HexToBinary(string HexValue, int Size, int Length)
         {
-            byte[] Strem = new byte[Size];
-            int iteratorStrem = 0;
-            // Reads Lenght hex digits in pairs into an array of Size bytes. Size must be at least
-            // Lenght / 2, and bytes past the parsed ones stay 0.
-            for (int i = 0; i < Lenght - 1; i += 2)
+            byte[] Bytes = new byte[Size];
+            int ByteIndex = 0;
+            // Reads Length hex digits in pairs into an array of Size bytes. Size must be at least
+            // Length / 2, and bytes past the parsed ones stay 0.
+            for (int i = 0; i < Length - 1; i += 2)
             {
-                Strem[iteratorStrem] = Convert.ToByte(Convert.ToUInt32(HexValue.Substring(i, 2), 16));
-                iteratorStrem++;
+                Bytes[ByteIndex] = Convert.ToByte(Convert.ToUInt32(HexValue.Substring(i, 2), 16));
+                ByteIndex++;
             }
-            return Strem;
+            return Bytes;
         }
 
         public static object GetPropValue(object Obj, string PropName)
@@ -2307,16 +2307,16 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
         /// Extrai o lado esquerdo de um texto
         /// </summary>
         /// <param name="Value">Texto base</param>
-        /// <param name="Lenght">Comprimento à extrair</param>
-        public static string LeftText(string Value, Int16 Lenght)
+        /// <param name="Length">Comprimento à extrair</param>
+        public static string LeftText(string Value, Int16 Length)
         {
-            if (Value.Length <= Lenght)
+            if (Value.Length <= Length)
             {
                 return Value;
             }
             else
             {
-                return Value.Substring(0, Lenght);
+                return Value.Substring(0, Length);
             }
         }
 
@@ -2324,16 +2324,16 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
         /// Extrai o o lado direito de um texto
         /// </summary>
         /// <param name="Value">Texto base</param>
-        /// <param name="Lenght">Comprimento à extrair</param>
-        public static string RightText(string Value, Int16 Lenght)
+        /// <param name="Length">Comprimento à extrair</param>
+        public static string RightText(string Value, Int16 Length)
         {
-            if (Value.Length <= Lenght)
+            if (Value.Length <= Length)
             {
                 return Value;
             }
             else
             {
-                return Value.Substring(Value.Length - Lenght, Lenght);
+                return Value.Substring(Value.Length - Length, Length);
             }
         }
 
