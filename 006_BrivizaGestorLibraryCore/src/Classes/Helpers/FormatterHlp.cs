@@ -2608,13 +2608,13 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
         public static string MaskEmail(string Email, int Factor = 2)
         {
             string Ret = Email;
-            var PosDog = Email.IndexOf("@");
+            var PosArroba = Email.IndexOf("@");
             // Only the part before '@' is masked; the domain is kept. Without an '@' past the
             // first character, the text comes back unchanged.
-            if (PosDog > 0)
+            if (PosArroba > 0)
             {
-                var UserName = Email.Substring(0, PosDog);
-                var Server = Email.Substring(PosDog + 1);
+                var UserName = Email.Substring(0, PosArroba);
+                var Server = Email.Substring(PosArroba + 1);
                 Ret = FormatterHlp.MaskText(UserName, Factor) + "@" + Server;
             }
             return Ret;
