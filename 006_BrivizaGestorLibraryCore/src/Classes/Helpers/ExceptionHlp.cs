@@ -22,7 +22,7 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
 
             // Placeholders are 1-based: "%1" takes Params[0], so "Code %1" with {7} becomes "Code
             // 7"; a null entry becomes an empty string.
-            for (int FHelper = 0; FHelper < Params.Length; FHelper++) { Result = Result.Replace("%" + Convert.ToString(FHelper + 1), Convert.ToString(Params[FHelper])); }
+            for (int Index = 0; Index < Params.Length; Index++) { Result = Result.Replace("%" + Convert.ToString(Index + 1), Convert.ToString(Params[Index])); }
 
             return Result;
         }
