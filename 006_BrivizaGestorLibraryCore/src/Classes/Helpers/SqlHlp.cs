@@ -869,7 +869,6 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
                     }
                 }
 
-                int CommandListCount = CommandList.Count;
                 // Text after the last GO line, or a script with no GO line at all, runs as a batch.
                 if (!string.IsNullOrEmpty(Command))
                 {
