@@ -26,20 +26,6 @@ namespace Briviza.Gestor.Library.Gateway
 
 				if (string.IsNullOrEmpty(Transacao.TokenCartao))
 				{
-					if (Transacao.NumeroCartao == "4111111111111111" && Transacao.NomePortador == "FULANO D TESTE")
-					{
-						return new CieTransacaoRetornoHlp()
-						{
-							Nsu = "NSU00002",
-							Tid = "TID00002",
-							Autorizacao = "AUT00002",
-							NumeroTransacao = "TRA00002",
-							TokenCartao = "#testcard",
-							Status = "1",
-							CodigoTransacaoOperadora = "OPE00002",
-							MensagemTransacaoOperadora = "AUTORIZADO COMO TESTE/CORTESIA"
-						};
-					}
 					cartaoCredito = new CreditCard(
 						cardNumber: Transacao.NumeroCartao,
 						holder: FormatterHlp.NormalizeText(Transacao.NomePortador),
