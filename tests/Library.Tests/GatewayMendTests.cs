@@ -33,5 +33,17 @@ namespace Library.Tests
             Assert.Equal(Convert.ToString((int)CieloHlp.TransacaoStatusEnm.NEGADO), Retorno.Status);
         }
 
+        // A note issued late in the evening in Brazil keeps the day written on it.
+        [Fact]
+        public void NFSeEmissionDateKeepsTheWrittenDay()
+        {
+            string Xml = "<ConsultarNfseResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaNfse>" +
+                "<CompNfse><Nfse><InfNfse><Numero>16</Numero><DataEmissao>2025-08-13T22:30:00-03:00</DataEmissao>" +
+                "</InfNfse></Nfse></CompNfse></ListaNfse></ConsultarNfseResposta>";
+
+            var Tabela = NFSeHlp.LoadToDataTableFromString(Xml);
+
+            Assert.Equal(new DateTime(2025, 8, 13, 22, 30, 0), Convert.ToDateTime(Tabela.Rows[0]["DataEmissao"]));
+        }
     }
 }
