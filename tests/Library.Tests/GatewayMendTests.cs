@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Gateway;
 using Xunit;
 
@@ -44,6 +48,23 @@ namespace Library.Tests
             var Tabela = NFSeHlp.LoadToDataTableFromString(Xml);
 
             Assert.Equal(new DateTime(2025, 8, 13, 22, 30, 0), Convert.ToDateTime(Tabela.Rows[0]["DataEmissao"]));
+        }
+
+        // Facilita takes 5001 numbers a request: a broadcast to 5002 goes in two, the last number in the second.
+        [Fact]
+        public void SmsReachesEveryNumberBeyondTheFirstBatch()
+        {
+            DataTable Settings = new DataTable();
+            Settings.ReadXml(Path.Combine(Path.GetDirectoryName(typeof(SqlHlp).Assembly.Location), "Settings.xml"));
+            ContextHlp.SetCache("ContextHlp.TableSettings", Settings);
+            var Telefones = new List<string>();
+            for (int i = 1; i <= 5002; i++) Telefones.Add("81" + (900000000 + i));
+            using (var Web = Servidor.Web("5;mensagem enviada"))
+            {
+                new SmsHlp(CryptoHlp.Encrypt("1|" + Web.Url + "sms|academia|senha")) { PhoneList = Telefones, Message = "Aula de hoje cancelada" }.Send();
+
+                Assert.Contains("81900005002", Web.Esperar("/sms"));
+            }
         }
     }
 }
