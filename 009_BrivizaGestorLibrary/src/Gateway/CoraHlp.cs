@@ -32,7 +32,7 @@ namespace Briviza.Gestor.Library.Gateway
 		public CoraHlp(string RefreshToken, string UrlGateway) : this()
 		{
 			this.BaseUrl = UrlGateway;
-			var response = RefreshTokenAsync(RefreshToken).Result;
+			var response = Task.Run(() => RefreshTokenAsync(RefreshToken)).Result;
 			this.Token = response.AccessToken;
 			this.RefreshToken = response.RefreshToken;
 		}
