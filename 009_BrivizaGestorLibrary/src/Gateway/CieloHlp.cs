@@ -85,7 +85,6 @@ namespace Briviza.Gestor.Library.Gateway
                 string NumeroTransacao = "";
                 if (retorno.Payment.PaymentId.HasValue)
                 {
-                    Guid paymentId = retorno.Payment.PaymentId.Value;
                     NumeroTransacao = Convert.ToString(retorno.Payment.PaymentId.Value);
                 }
 

@@ -546,8 +546,7 @@ namespace Briviza.Gestor.Library.Gateway
      public MpgTransacaoRetornoHlp ConsultarTransacao(string Ordem)
      {
          if (Ordem == "TRA00002") { 
-             var Resultado0 = new MpgTransacaoRetornoHlp(null) { Status = Convert.ToString(Convert.ToInt16((TransacaoStatusEnm.AUTORIZADO))), Ordem = "TRA00002", Referencia = "?", Nsu = "N000002", Autorizacao = "A00002", NumeroTransacao = Convert.ToString(DateTime.Now.Ticks), CartaoHash = "#testcard" };
-             return Resultado0;
+             return new MpgTransacaoRetornoHlp(null) { Status = Convert.ToString(Convert.ToInt16((TransacaoStatusEnm.AUTORIZADO))), Ordem = "TRA00002", Referencia = "?", Nsu = "N000002", Autorizacao = "A00002", NumeroTransacao = Convert.ToString(DateTime.Now.Ticks), CartaoHash = "#testcard" };
          }
          MpgTransacaoRetornoHlp Resultado = null;
          bool tentaNovamente = true;

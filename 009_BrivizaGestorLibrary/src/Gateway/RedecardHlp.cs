@@ -201,7 +201,7 @@ namespace Briviza.Gestor.Library.Gateway
                 //Simulador
                 if (NumeroTransacao == "TID00002")
                 {
-                    return new ErdTransacaoRetornoHlp() { Status = Convert.ToString(Convert.ToInt16(RedecardHlp.TransacaoStatusEnm.AUTORIZADO)), CodigoTransacaoOperadora = "OPE00002", MensagemTransacaoOperadora = "AUTORIZADO COMO TESTE/CORTESIA", Nsu = "NSU00002", Autorizacao = "AUT00002", NumeroTransacao = "TID00002", NumeroPedido = Pedido, Valor = (Single)(1f) / 100f };
+                    return new ErdTransacaoRetornoHlp() { Status = Convert.ToString(Convert.ToInt16(RedecardHlp.TransacaoStatusEnm.AUTORIZADO)), CodigoTransacaoOperadora = "OPE00002", MensagemTransacaoOperadora = "AUTORIZADO COMO TESTE/CORTESIA", Nsu = "NSU00002", Autorizacao = "AUT00002", NumeroTransacao = "TID00002", NumeroPedido = Pedido, Valor = 1f / 100f };
                 }
 
                 eRede.TransactionResponse _rede = null;
