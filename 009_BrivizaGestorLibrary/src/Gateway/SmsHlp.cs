@@ -183,7 +183,7 @@ namespace Briviza.Gestor.Library.Gateway
                 // (or, for SPEED_MARKET, overwrite it) according to what was rejected.
                 ValidPhoneCount = PhoneList.Count;
                 // PhoneList is replaced by the current batch for the duration of the send, because
-                // GetPostData and HttpSendAsync read PhoneList directly.
+                // GetPostData and HttpSend read PhoneList directly.
                 oriPhoneList = PhoneList;
                 PhoneList = new List<string>();
 
@@ -200,7 +200,7 @@ namespace Briviza.Gestor.Library.Gateway
                     // the next number.
                     if (PhoneList.Count > MAX_PHONES_SENDER || i == oriPhoneList.Count - 1)
                     {
-                        HttpResponse = HttpSendAsync(ref ValidPhoneCount);
+                        HttpResponse = HttpSend(ref ValidPhoneCount);
                         // Each distinct provider reply is appended once. Identical replies from
                         // several batches collapse into a single entry in the summary.
                         if (RetMsgLog.IndexOf(HttpResponse, StringComparison.InvariantCultureIgnoreCase) < 0)
@@ -218,7 +218,7 @@ namespace Briviza.Gestor.Library.Gateway
             }
         }
 
-        private string HttpSendAsync(ref int ValidPhoneCount)
+        private string HttpSend(ref int ValidPhoneCount)
         {
             string HttpResponse = "";
             string RetMsgLog = "";
