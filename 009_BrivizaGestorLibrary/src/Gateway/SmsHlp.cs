@@ -242,7 +242,7 @@ namespace Briviza.Gestor.Library.Gateway
                     GetRequest.ContentType = "application/json";
                     GetRequest.Method = "POST";
 
-                    using (var HttpResult = new StreamReader(((HttpWebResponse)GetRequest.GetResponse()).GetResponseStream()))
+                    using (var HttpResult = new StreamReader(GetRequest.GetResponse().GetResponseStream()))
                     {
                         // Quotes and spaces are stripped before searching, so "isSuccessful": true
                         // still matches. Any other reply counts as one rejected number.
