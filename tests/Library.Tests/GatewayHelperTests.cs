@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Library.Tests
 {
-    public class GatewayMendTests
+    public class GatewayHelperTests
     {
         // The operator's stand-in refuses every sale, so the fixed test card must come back refused too.
         [Fact]
