@@ -66,5 +66,24 @@ namespace Library.Tests
                 Assert.Contains("81900005002", Web.Esperar("/sms"));
             }
         }
+
+        // A taker whose name has an ampersand gets the note as any other.
+        [Fact]
+        public void NFSeIsIssuedForATakerWithAnAmpersandInTheName()
+        {
+            DataTable Settings = new DataTable();
+            Settings.ReadXml(Path.Combine(Path.GetDirectoryName(typeof(SqlHlp).Assembly.Location), "Settings.xml"));
+            Settings.Select("param_id = 'CONTEXT_EMPRESA_COD'")[0]["param_value"] = "000001";
+            ContextHlp.SetCache("ContextHlp.TableSettings", Settings);
+            SqlHlp Sql = SqlHlp.Instance;
+            Func<string, object> Id = Comando => Sql.ExecuteScalar(Comando + "; SELECT SCOPE_IDENTITY()");
+            object Aluno = Id("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [codigo], [nome], [cpf]) VALUES ('AT', 1, 'NF-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "', 'Silva & Filhos', '12345678909')");
+            object Movimento = Id("INSERT INTO [financeiro].[tbl_movimento] ([status], [empresa_id], [aluno_id], [data_movimento], [parcela_vencimento], [valor]) VALUES ('AT', 1, " + Aluno + ", GETDATE(), CURDATE(), 150)");
+            string Nota = Convert.ToString(Id("INSERT INTO [financeiro].[tbl_movimento_nfse] ([status], [nfse_config_id], [movimento_id], [data_rps]) VALUES ('EM', 1, " + Movimento + ", CURDATE())"));
+
+            Briviza.Gestor.Library.Automation.Classes.Helpers.JobHlp.New(1).NFSeProcess();
+
+            Assert.Equal("AT", Convert.ToString(Sql.ExecuteScalar("SELECT [status] FROM [financeiro].[tbl_movimento_nfse] WHERE [id] = " + Nota)));
+        }
     }
 }
