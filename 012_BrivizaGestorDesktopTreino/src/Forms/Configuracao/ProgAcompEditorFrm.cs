@@ -476,7 +476,8 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
             // When PROG_ACOMP_USE_FASE is not 1, the phase section is hidden and the form is
             // locked at the smaller height. Setting the minimum and maximum size to the same value
             // fixes that height.
-            if (Convert.ToInt16(Global.Parametro.GetValor("PROG_ACOMP_USE_FASE", true, "")) != 1)
+            short intUseFase;
+            if (!short.TryParse(Global.Parametro.GetValor("PROG_ACOMP_USE_FASE", true, ""), out intUseFase) || intUseFase != 1)
             {
                 grpFases.Visible = false;
                 this.MinimumSize = new System.Drawing.Size(516, 202);
