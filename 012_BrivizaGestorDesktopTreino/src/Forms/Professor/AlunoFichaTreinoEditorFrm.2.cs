@@ -116,6 +116,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
                 }
                 else
                 {
+                    AlunoFichaTreinoEdit = null;
                     FormActionType = FormActionTypeList.Insert; //Tipo do Formulário
 
                     CarregarProfessor(AlunoAtual.Empresa.Id);
