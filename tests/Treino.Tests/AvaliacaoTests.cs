@@ -144,6 +144,36 @@ namespace Treino.Tests
             }
         }
 
+        // A stored seven-fold assessment that also holds a calf reading (row 8) reopens with the fat of
+        // the seven sites alone: the same 13,2% and 10,6 kg as typed above.
+        [Fact]
+        public void CompCorporal_SevenFoldsLeaveTheCalfOut()
+        {
+            using (var Host = new Janela())
+            {
+                var Etapa1 = new AvaliacaoIdentificacaoUsc();
+                Texto(Etapa1, "txtPeso", "80");
+                Texto(Etapa1, "txtAltura", "1,80");
+                var Comp = Host.Etapa(new AvaliacaoCompCorporalUsc());
+                Comp.Preencher(Etapa1, new AvaliacaoPerimetriaUsc());
+                Comp.Carregar(Aluno("M", 30), new AlunoAvaliacaoCompCorporalPst
+                {
+                    Id = 1, TipoProtocolo = 4,
+                    PeitoralMedida1 = 10, PeitoralMedida2 = 10, PeitoralMedida3 = 10,
+                    AbdominalMedida1 = 20, AbdominalMedida2 = 20, AbdominalMedida3 = 20,
+                    CoxaMedida1 = 15, CoxaMedida2 = 15, CoxaMedida3 = 15,
+                    TricipitalMedida1 = 10, TricipitalMedida2 = 10, TricipitalMedida3 = 10,
+                    SupraIliacaMedida1 = 15, SupraIliacaMedida2 = 15, SupraIliacaMedida3 = 15,
+                    SubEscapularMedida1 = 12, SubEscapularMedida2 = 12, SubEscapularMedida3 = 12,
+                    AxilarMedialMedida1 = 8, AxilarMedialMedida2 = 8, AxilarMedialMedida3 = 8,
+                    PanturrilhaMedida1 = 30, PanturrilhaMedida2 = 30, PanturrilhaMedida3 = 30
+                });
+
+                Assert.EndsWith(": 13,2% - 10,6kg", Campo<Control>(Comp, "lblPrognostico").Text);
+                Assert.Empty(Host.Erros);
+            }
+        }
+
         // Each test the three combos offer, for a man of 40 and 80 kg: its panel is shown, its VO2max
         // equation (Cooper 12 min, Rockport mile, Astrand bike, Katch & McArdle and Balke steps) runs on
         // what is typed, the band of his age is highlighted and the protocol stored is the one shown.
