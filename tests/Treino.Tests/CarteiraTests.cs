@@ -57,5 +57,39 @@ namespace Treino.Tests
                     Assert.Equal("PAULO PROFESSOR > RITA PROFESSORA", Log.Select("aluno_id = " + Aluno).Select(R => R["funcionario_origem_nome"] + " > " + R["funcionario_destino_nome"]).Single());
             }
         }
+
+        // After a search, which selects every student, a random pick of one leaves one selected.
+        [Fact]
+        public void RandomPickAfterASearchSelectsTheAskedNumber()
+        {
+            Sessao();
+            string Nome = Marca("CARTEIRA SORTEIO");
+            foreach (string S in new[] { "A", "B", "C" })
+                Escalar("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [nome], [professor_id], [data_limite_acesso]) VALUES ('AT', 1, @p0, 2, CURDATE() + INTERVAL 30 DAY)", Nome + S);
+            using (var Relogio = new Timer { Interval = 50 })
+            using (var Editor = new CarteiraProfessorEditor { FormActionType = FormActionTypeList.Edit })
+            {
+                Relogio.Tick += (s, e) =>
+                {
+                    foreach (Form Caixa in Application.OpenForms.Cast<Form>().Where(F => F.Modal && F.Visible).ToList())
+                    {
+                        foreach (TextBox Quantidade in Caixa.Controls.OfType<TextBox>())
+                            Quantidade.Text = "1";
+                        Caixa.DialogResult = DialogResult.OK;
+                    }
+                };
+                Relogio.Start();
+                Editor.Show();
+                var Grade = Campo<DataGridView>(Editor, "dtgTransf");
+                Campo<ComboBox>(Editor, "cmbProfOrig").SelectedValue = 2;
+                Campo<ComboBox>(Editor, "cmbOpcaoBusca").SelectedIndex = 0;
+                Editor.BuscarProf();
+                Assert.True(Grade.SelectedRows.Count >= 3);
+
+                Chamar(Editor, "SelecProf");
+                Assert.Single(Grade.SelectedRows.Cast<DataGridViewRow>());
+                Assert.Empty(Editor.Erros);
+            }
+        }
     }
 }
