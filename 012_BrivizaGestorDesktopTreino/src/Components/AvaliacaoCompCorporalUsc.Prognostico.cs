@@ -69,19 +69,19 @@ namespace Briviza.Gestor.Desktop.Treino.Components
 
             float pctGorduraIdeal = FormatterHlp.FormatStringToSingle(lblGorduraPctIdeal.Text, "% gordura ideal", true);
 
-            float peitoral = 0, axilarMedio = 0, toraxicaOblica = 0, tricipital = 0,
-                subescapular = 0, abdominal = 0, suprailiaca = 0, coxa = 0;
+            float peitoral = 0, abdominal = 0, coxa = 0, tricipital = 0,
+                suprailiaca = 0, subescapular = 0, axilarMedio = 0, panturrilha = 0;
 
             // The average fields map to fixed sites by position. Reordering txtMedia1 to txtMedia8
             // changes which fold each formula uses.
             peitoral = txtMedia1.GetSingleText(true);
-            axilarMedio = txtMedia2.GetSingleText(true);
-            toraxicaOblica = txtMedia3.GetSingleText(true);
+            abdominal = txtMedia2.GetSingleText(true);
+            coxa = txtMedia3.GetSingleText(true);
             tricipital = txtMedia4.GetSingleText(true);
-            subescapular = txtMedia5.GetSingleText(true);
-            abdominal = txtMedia6.GetSingleText(true);
-            suprailiaca = txtMedia7.GetSingleText(true);
-            coxa = txtMedia8.GetSingleText(true);
+            suprailiaca = txtMedia5.GetSingleText(true);
+            subescapular = txtMedia6.GetSingleText(true);
+            axilarMedio = txtMedia7.GetSingleText(true);
+            panturrilha = txtMedia8.GetSingleText(true);
 
             if (Protocolo == AvaliacaoCompCorporalProtocoloEnm.ManualAvancado)
             {
@@ -92,19 +92,19 @@ namespace Briviza.Gestor.Desktop.Treino.Components
             else if (Protocolo == AvaliacaoCompCorporalProtocoloEnm.JacksonEPolock3Dobras)
             {
                 Single valorA = 0;
-                float somDobrasA = tricipital + subescapular + axilarMedio;
-                float somDobrasB = toraxicaOblica + subescapular + abdominal;
+                float somDobrasA = tricipital + suprailiaca + abdominal;
+                float somDobrasB = coxa + suprailiaca + subescapular;
 
                 // Only "M" and "F" produce a density. Any other value leaves valorA at 0, so the
                 // percentage stays 0. The sum > 0 guard keeps Log10 away from zero, which would
                 // give negative infinity.
                 if ((Sexo == "M") && (somDobrasA > 0))
                 {
-                    valorA = Convert.ToSingle(1.17136 - (0.0671 * Math.Log10(tricipital + subescapular + axilarMedio)));
+                    valorA = Convert.ToSingle(1.17136 - (0.0671 * Math.Log10(tricipital + suprailiaca + abdominal)));
                 }
                 else if ((Sexo == "F") && (somDobrasB > 0))
                 {
-                    valorA = Convert.ToSingle(1.1665 - (0.0706 * Math.Log10(toraxicaOblica + subescapular + abdominal)));
+                    valorA = Convert.ToSingle(1.1665 - (0.0706 * Math.Log10(coxa + suprailiaca + subescapular)));
                 }
 
                 if (valorA > 0)
@@ -127,7 +127,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                 // formula here.
                 if (Sexo == "M")
                 {
-                    somDobras3 = peitoral + axilarMedio + toraxicaOblica;
+                    somDobras3 = peitoral + abdominal + coxa;
 
                     if (somDobras3 > 0)
                     {
@@ -139,7 +139,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                 }
                 else
                 {
-                    somDobras3 = tricipital + subescapular + toraxicaOblica;
+                    somDobras3 = tricipital + suprailiaca + coxa;
 
                     if (somDobras3 > 0)
                     {
@@ -159,7 +159,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
             {
                 Single valorA = 0;
 
-                Single somDobras7 = peitoral + axilarMedio + toraxicaOblica + tricipital + subescapular + abdominal + suprailiaca;
+                Single somDobras7 = peitoral + abdominal + coxa + tricipital + suprailiaca + subescapular + axilarMedio;
                 Single idade = Convert.ToSingle(Idade);
 
                 // Only the fold sum is guarded. valorA is not tested before the division.
@@ -188,20 +188,20 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                 // A quadratic in the fold sum. For a sum of 20: 27 - 4.8 - 4.4 = 17.8 for men and
                 // 19.8 for women. The curve peaks at a sum of 56.25, and larger sums give lower
                 // percentages.
-                Single somaBicepsETricipalTroncular = tricipital + abdominal;
+                Single somaTricipitalESubescapular = tricipital + subescapular;
 
-                if (somaBicepsETricipalTroncular > 0)
+                if (somaTricipitalESubescapular > 0)
                 {
                     if (Sexo == "M")
                     {
-                        pctGordura = Convert.ToSingle(1.35 * somaBicepsETricipalTroncular
-                                                      - 0.0120 * (somaBicepsETricipalTroncular * somaBicepsETricipalTroncular)
+                        pctGordura = Convert.ToSingle(1.35 * somaTricipitalESubescapular
+                                                      - 0.0120 * (somaTricipitalESubescapular * somaTricipitalESubescapular)
                                                       - 4.4);
                     }
                     else
                     {
-                        pctGordura = Convert.ToSingle(1.35 * somaBicepsETricipalTroncular
-                                                   - 0.0120 * (somaBicepsETricipalTroncular * somaBicepsETricipalTroncular)
+                        pctGordura = Convert.ToSingle(1.35 * somaTricipitalESubescapular
+                                                   - 0.0120 * (somaTricipitalESubescapular * somaTricipitalESubescapular)
                                                    - 2.4);
                     }
 
@@ -214,19 +214,19 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                 // (taken in cm; the identification step gives it in metres).
                 // For example, a man with fold 10 and weight 80 gives 3.1457 - 8.7752 + 10.8336 =
                 // 5.2.
-                Single suprailiacaMedida = axilarMedio;
+                Single abdominalMedida = abdominal;
                 Single peso = Peso;
                 Single altura = Altura;
 
                 if (Sexo == "M")
                 {
-                    pctGordura = Convert.ToSingle((0.31457 * suprailiacaMedida)
+                    pctGordura = Convert.ToSingle((0.31457 * abdominalMedida)
                                                    - (0.10969 * peso)
                                                    + 10.8336);
                 }
                 else
                 {
-                    pctGordura = Convert.ToSingle((0.11077 * suprailiacaMedida)
+                    pctGordura = Convert.ToSingle((0.11077 * abdominalMedida)
                                                   - (0.17666 * altura * 100)
                                                   + (0.14354 * peso)
                                                   + 51.03301);
@@ -234,7 +234,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
             }
             else if (Protocolo == AvaliacaoCompCorporalProtocoloEnm.HarrisonEColaboradores)
             {
-                Single somDobras4 = tricipital + subescapular + axilarMedio + abdominal;
+                Single somDobras4 = tricipital + suprailiaca + abdominal + subescapular;
 
                 if (somDobras4 > 0)
                 {
