@@ -15,7 +15,7 @@ using static Treino.Tests.ModeloRotinaTests;
 namespace Treino.Tests
 {
     /// <summary>
-    /// D4: class attendance registered and listed from Treino's main window.
+    /// Class attendance registered and listed from Treino's main window.
     /// </summary>
     public class AudienciaAulaTests
     {

@@ -13,7 +13,7 @@ using static Treino.Tests.ModeloRotinaTests;
 namespace Treino.Tests
 {
     /// <summary>
-    /// D3: assessments made from the main window's menu, reopened with their steps.
+    /// Assessments made from the main window's menu, reopened with their steps.
     /// </summary>
     public class AvaliacaoReaberturaTests
     {

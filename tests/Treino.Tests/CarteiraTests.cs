@@ -11,7 +11,7 @@ using static Treino.Tests.TreinoTests;
 namespace Treino.Tests
 {
     /// <summary>
-    /// D2: the teacher's caseload listed, moved to another teacher and audited.
+    /// The teacher's caseload listed, moved to another teacher and audited.
     /// </summary>
     public class CarteiraTests
     {

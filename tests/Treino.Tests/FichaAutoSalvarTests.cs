@@ -11,7 +11,7 @@ using static Treino.Tests.TreinoTests;
 namespace Treino.Tests
 {
     /// <summary>
-    /// D1: new students' sheets: built exercise by exercise, each Aplicar saving it; opened one after
+    /// New students' sheets: built exercise by exercise, each Aplicar saving it; opened one after
     /// another in a session.
     /// </summary>
     public class FichaAutoSalvarTests

@@ -15,7 +15,7 @@ using static Treino.Tests.TreinoTests;
 namespace Treino.Tests
 {
     /// <summary>
-    /// D1: the student's training sheet built from a model sheet and saved.
+    /// The student's training sheet built from a model sheet and saved.
     /// </summary>
     public class FichaTreinoTests
     {

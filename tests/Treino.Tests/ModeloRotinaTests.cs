@@ -13,7 +13,7 @@ using static Treino.Tests.TreinoTests;
 namespace Treino.Tests
 {
     /// <summary>
-    /// D1: model sheets made from their list and taken by a routine, from the main window's menu.
+    /// Model sheets made from their list and taken by a routine, from the main window's menu.
     /// </summary>
     public class ModeloRotinaTests
     {

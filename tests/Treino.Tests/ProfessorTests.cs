@@ -16,8 +16,8 @@ using static Treino.Tests.ModeloRotinaTests;
 namespace Treino.Tests
 {
     /// <summary>
-    /// The teacher's screens of one student: identification and contact, operational history (D6),
-    /// stage progression (D2) and the follow-up phase's appointment (D5).
+    /// The teacher's screens of one student: identification and contact, operational history,
+    /// stage progression and the follow-up phase's appointment.
     /// </summary>
     public class ProfessorTests
     {

@@ -21,7 +21,7 @@ using static Treino.Tests.ModeloRotinaTests;
 namespace Treino.Tests
 {
     /// <summary>
-    /// D5: the follow-up programme run from GymSide: joining, the history and each phase's conclusion.
+    /// The follow-up programme run from GymSide: joining, the history and each phase's conclusion.
     /// </summary>
     public class ProgAcompTests
     {

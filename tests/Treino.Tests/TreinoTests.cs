@@ -107,7 +107,7 @@ namespace Treino.Tests
             }
         }
 
-        // D6: an exercise typed in the editor is stored for the company group with its muscle group.
+        // An exercise typed in the editor is stored for the company group with its muscle group.
         [Fact]
         public void ExerciseIsRegistered()
         {
@@ -129,7 +129,7 @@ namespace Treino.Tests
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
         }
 
-        // D4: class timetable entries are stored for the unit; one at an hour that does not exist is refused
+        // Class timetable entries are stored for the unit; one at an hour that does not exist is refused
         // with the field's message and stores nothing.
         [Fact]
         public void ClassTimetableEntriesAreStoredAndAnImpossibleHourIsRefused()
@@ -157,7 +157,7 @@ namespace Treino.Tests
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
         }
 
-        // D3: a full assessment of a student is entered and stored with each of its steps; one without
+        // A full assessment of a student is entered and stored with each of its steps; one without
         // the weight is refused with the field's message.
         [Fact]
         public void FullAssessmentIsStoredAndOneWithoutWeightIsRefused()
