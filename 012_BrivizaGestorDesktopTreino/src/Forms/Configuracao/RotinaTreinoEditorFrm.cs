@@ -19,7 +19,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
     public class RotinaTreinoEditorFrm : BaseEditorFrm
     {
         private RotinaTreinoPst RotinaTreinoEdit;
-        private IContainer components = (IContainer)null;
+        private IContainer components = null;
         private Library.Components.Windows.Containers.GroupBoxCmp groupBoxCmp2;
         private Library.Components.Windows.Common.TextBoxCmp txtDescricao;
         private Library.Components.Windows.Common.LabelCmp labelCmp1;
@@ -45,7 +45,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
         /// </summary>
         protected override void Preencher()
         {
-            this.dtgRotinaTreino.DataSource = (object)new RotinaTreinoPst() { Id = -1 }.Obter();
+            this.dtgRotinaTreino.DataSource = new RotinaTreinoPst() { Id = -1 }.Obter();
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
                 return;
             this.RotinaTreinoEdit = new RotinaTreinoPst(Convert.ToInt32(ObjectSelectedList[Index]));
             this.txtDescricao.Text = this.RotinaTreinoEdit.Descricao;
-            this.dtgRotinaTreino.DataSource = (object)this.RotinaTreinoEdit.Obter();
+            this.dtgRotinaTreino.DataSource = this.RotinaTreinoEdit.Obter();
         }
 
         /// <summary>
@@ -75,22 +75,22 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
                     Status = "AT",
                     Empresa = new EmpresaPst() { Id = Global.Empresa.Id }
                 };
-            rotinaTreinoPst.Auditoria = this.Sql.UserName + " - " + FormatterHlp.FormatDateTimeToString(this.Sql.GetDate()) + " - " + Convert.ToString((object)this.FormActionType);
+            rotinaTreinoPst.Auditoria = this.Sql.UserName + " - " + FormatterHlp.FormatDateTimeToString(this.Sql.GetDate()) + " - " + Convert.ToString(this.FormActionType);
             rotinaTreinoPst.Descricao = this.txtDescricao.Text;
             rotinaTreinoPst.FichaTreinoList = this.Sequenciar();
 
-            return (DataActionItf)rotinaTreinoPst;
+            return rotinaTreinoPst;
         }
 
         private void Adicionar()
         {
-            AjudaContextoFrm jqueryHelperFrm = (AjudaContextoFrm)null;
-            FichaTreinoPst fichaTreinoPst = (FichaTreinoPst)null;
-            DataRow[] dataRowArray = (DataRow[])null;
+            AjudaContextoFrm ajudaContextoFrm = null;
+            FichaTreinoPst fichaTreinoPst = null;
+            DataRow[] dataRowArray = null;
             try
             {
                 // The search lists only active ("AT") templates of the current company group.
-                jqueryHelperFrm = new AjudaContextoFrm("Modelo de Treino", true)
+                ajudaContextoFrm = new AjudaContextoFrm("Modelo de Treino", true)
                 {
                     DataSource = ((DataActionItf)new FichaTreinoPst()
                     {
@@ -103,10 +103,10 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
                     DataFieldCod = "codigo_externo",
                     DataFieldText = "descricao"
                 };
-                int num = (int)jqueryHelperFrm.ShowDialog((BaseFrm)this);
-                if (!jqueryHelperFrm.Selecionou)
+                ajudaContextoFrm.ShowDialog(this);
+                if (!ajudaContextoFrm.Selecionou)
                     return;
-                fichaTreinoPst = new FichaTreinoPst(Convert.ToInt32(jqueryHelperFrm.ObjectSelectedList[0]));
+                fichaTreinoPst = new FichaTreinoPst(Convert.ToInt32(ajudaContextoFrm.ObjectSelectedList[0]));
                 // A template already in the routine is ignored without a message, so each
                 // ficha_treino_id appears at most once.
                 dataRowArray = ((DataTable)this.dtgRotinaTreino.DataSource).Select("ficha_treino_id = " + Convert.ToString(fichaTreinoPst.Id));
@@ -119,19 +119,19 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
                 // "id" is a grid-only row key that Remover and MudarOrdem look rows up by; it is
                 // not the template id. The new row gets one past the highest id and one past the
                 // highest ordem, placing it last.
-                dataRowArray[0]["id"] = (object)this.ProximoValor((DataTable)this.dtgRotinaTreino.DataSource, "id");
-                dataRowArray[0]["ficha_treino_id"] = (object)fichaTreinoPst.Id;
-                dataRowArray[0]["ficha_treino_desc"] = (object)fichaTreinoPst.Descricao;
+                dataRowArray[0]["id"] = this.ProximoValor((DataTable)this.dtgRotinaTreino.DataSource, "id");
+                dataRowArray[0]["ficha_treino_id"] = fichaTreinoPst.Id;
+                dataRowArray[0]["ficha_treino_desc"] = fichaTreinoPst.Descricao;
                 dataRowArray[0]["divisoes"] = fichaTreinoPst.Attributes["divisoes"];
                 dataRowArray[0]["objetivo_desc"] = fichaTreinoPst.Attributes["objetivo_desc"];
-                dataRowArray[0]["ordem"] = (object)this.ProximoValor((DataTable)this.dtgRotinaTreino.DataSource, "ordem");
+                dataRowArray[0]["ordem"] = this.ProximoValor((DataTable)this.dtgRotinaTreino.DataSource, "ordem");
                 ((DataTable)this.dtgRotinaTreino.DataSource).Rows.Add(dataRowArray[0]);
             }
             finally
             {
-                fichaTreinoPst = (FichaTreinoPst)null;
-                jqueryHelperFrm = (AjudaContextoFrm)null;
-                dataRowArray = (DataRow[])null;
+                fichaTreinoPst = null;
+                ajudaContextoFrm = null;
+                dataRowArray = null;
             }
         }
 
@@ -147,9 +147,9 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
         /// </summary>
         private void Remover()
         {
-            List<object> list = (List<object>)null;
-            DataTable dataTable = (DataTable)null;
-            DataRow dataRow = (DataRow)null;
+            List<object> list = null;
+            DataTable dataTable = null;
+            DataRow dataRow = null;
             try
             {
                 list = this.dtgRotinaTreino.GetSelectedRowsValue("id");
@@ -164,9 +164,9 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
             }
             finally
             {
-                dataTable = (DataTable)null;
-                list = (List<object>)null;
-                dataRow = (DataRow)null;
+                dataTable = null;
+                list = null;
+                dataRow = null;
             }
         }
 
@@ -179,7 +179,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
         private void MudarOrdem(bool UseSubir)
         {
             DataRow dataRow = null; 
-            DataRow[] dataRowArray = (DataRow[])null;
+            DataRow[] dataRowArray = null;
 
             try
             {
@@ -196,7 +196,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
                         int num = Convert.ToInt32(dataRow["ordem"]);
                         // Select sorted "ordem ASC", so the last match is the row directly above.
                         dataRow["ordem"] = dataRowArray[dataRowArray.Length - 1]["ordem"];
-                        dataRowArray[dataRowArray.Length - 1]["ordem"] = (object)num;
+                        dataRowArray[dataRowArray.Length - 1]["ordem"] = num;
                         // rowIndex only changes when a swap happened, so at the top or bottom the
                         // selection stays put.
                         --rowIndex;
@@ -212,7 +212,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
                         // For moving down, the first match of the ascending sort is the row
                         // directly below.
                         dataRow["ordem"] = dataRowArray[0]["ordem"];
-                        dataRowArray[0]["ordem"] = (object)num;
+                        dataRowArray[0]["ordem"] = num;
                         ++rowIndex;
                     }
                 }
@@ -223,8 +223,8 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
             }
             finally
             {
-                dataRow = (DataRow)null;
-                dataRowArray = (DataRow[])null;
+                dataRow = null;
+                dataRowArray = null;
             }
         }
 
@@ -235,14 +235,14 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
         /// </summary>
         private List<FichaTreinoPst> Sequenciar()
         {
-            List<FichaTreinoPst> list = (List<FichaTreinoPst>)null;
+            List<FichaTreinoPst> list = null;
             DataTable dataTable = (DataTable)this.dtgRotinaTreino.DataSource;
             if (dataTable != null && dataTable.Rows.Count > 0)
             {
                 list = new List<FichaTreinoPst>();
                 dataTable.DefaultView.Sort = "ordem ASC";
                 dataTable = dataTable.DefaultView.ToTable();
-                foreach (DataRow row in (InternalDataCollectionBase)dataTable.Rows)
+                foreach (DataRow row in dataTable.Rows)
                 {
                     List<FichaTreinoPst> fichaTreinoPstList = list;
                     FichaTreinoPst fichaTreinoPst = new FichaTreinoPst();
@@ -263,14 +263,14 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
             {
                 if (!this.dtgRotinaTreino.HasSelectedRows(true))
                     throw new ExceptionHlp(Library.Core.Classes.GlobalMsg.NO_SINGLE_REGISTER_SELECTED);
-                int num = (int)new FichaTreinoEditorFrm()
+                new FichaTreinoEditorFrm()
                 {
                     ObjectSelectedList = new List<object>()
                       {
                         this.dtgRotinaTreino.GetRowValue("ficha_treino_id")
                       },
                     FormActionType = FormActionTypeList.Edit
-                }.ShowDialog((BaseFrm)this);
+                }.ShowDialog(this);
             }
             finally
             {
