@@ -83,13 +83,13 @@ namespace Briviza.Gestor.Desktop.Treino.Components
             axilarMedio = txtMedia7.GetSingleText(true);
             panturrilha = txtMedia8.GetSingleText(true);
 
-            if (Protocolo == AvaliacaoCompCorporalProtocoloEnm.ManualAvancado)
+            if (Protocolo == AvaliacaoCompCorporalProtocoloEnm.BIOIMPEDANCIA)
             {
                 // The manual protocol takes the typed percentage as is. Every other protocol
                 // overwrites this field further down.
                 pctGordura = txtGorduraPctMedida.GetSingleText(true);
             }
-            else if (Protocolo == AvaliacaoCompCorporalProtocoloEnm.JacksonEPolock3Dobras)
+            else if (Protocolo == AvaliacaoCompCorporalProtocoloEnm.GUEDES)
             {
                 Single valorA = 0;
                 float somDobrasA = tricipital + suprailiaca + abdominal;
@@ -114,7 +114,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                     pctGordura = Convert.ToSingle(((4.95 / valorA) - 4.5) * 100);
                 }
             }
-            else if (Protocolo == AvaliacaoCompCorporalProtocoloEnm.JacksonEPolock3DobrasAlternativo)
+            else if (Protocolo == AvaliacaoCompCorporalProtocoloEnm.POLLOCK_3_DOBRAS)
             {
                 Single valorA = 0;
 
@@ -155,7 +155,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                     pctGordura = Convert.ToSingle(((4.95 / valorA) - 4.5) * 100);
                 }
             }
-            else if (Protocolo == AvaliacaoCompCorporalProtocoloEnm.JacksonEPolock7Dobras)
+            else if (Protocolo == AvaliacaoCompCorporalProtocoloEnm.POLLOCK_7_DOBRAS)
             {
                 Single valorA = 0;
 
@@ -183,7 +183,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                     pctGordura = Convert.ToSingle(((4.95 / valorA) - 4.5) * 100);
                 }
             }
-            else if (Protocolo == AvaliacaoCompCorporalProtocoloEnm.DurninEWomersley)
+            else if (Protocolo == AvaliacaoCompCorporalProtocoloEnm.BOILEAU)
             {
                 // A quadratic in the fold sum. For a sum of 20: 27 - 4.8 - 4.4 = 17.8 for men and
                 // 19.8 for women. The curve peaks at a sum of 56.25, and larger sums give lower
@@ -207,7 +207,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
 
                 }
             }
-            else if (Protocolo == AvaliacaoCompCorporalProtocoloEnm.GuedesAceraHomensEMulheres)
+            else if (Protocolo == AvaliacaoCompCorporalProtocoloEnm.WELTMAN)
             {
                 // The fold value comes from the second average field. There is no zero guard, so
                 // empty folds still give a result driven by weight, and for women also by height
@@ -232,7 +232,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                                                   + 51.03301);
                 }
             }
-            else if (Protocolo == AvaliacaoCompCorporalProtocoloEnm.HarrisonEColaboradores)
+            else if (Protocolo == AvaliacaoCompCorporalProtocoloEnm.FAULKNER)
             {
                 Single somDobras4 = tricipital + suprailiaca + abdominal + subescapular;
 

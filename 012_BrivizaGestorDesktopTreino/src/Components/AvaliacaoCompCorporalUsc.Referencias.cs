@@ -275,15 +275,15 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                 cr.Enabled = false;
             }
 
-            var protocoloEnm = AvaliacaoCompCorporalProtocoloEnm.None;
-            // Index 0 and a missing selection (-1) both map to None, so no fields are enabled and
-            // the prognosis is calculated for None.
+            var protocoloEnm = AvaliacaoCompCorporalProtocoloEnm.NULL_VALUE;
+            // Index 0 and a missing selection (-1) both map to NULL_VALUE, so no fields are enabled and
+            // the prognosis is calculated for NULL_VALUE.
             if (cmbProtocolo.SelectedIndex >= 1)
                 protocoloEnm = (AvaliacaoCompCorporalProtocoloEnm)cmbProtocolo.SelectedIndex;
 
-            // The Outros protocol shows the fat-reference group instead of the circumference
+            // The BIOIMPEDANCIA protocol shows the fat-reference group instead of the circumference
             // group. It enables no skinfold fields.
-            if (protocoloEnm == AvaliacaoCompCorporalProtocoloEnm.Outros)
+            if (protocoloEnm == AvaliacaoCompCorporalProtocoloEnm.BIOIMPEDANCIA)
             {
                 grpReferenciaGordura.BringToFront();
             }
@@ -293,7 +293,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
 
                 // This protocol enables different sites by sex, so the method must run again when
                 // Sexo changes.
-                if (protocoloEnm == AvaliacaoCompCorporalProtocoloEnm.DeloirmanosticoArea)
+                if (protocoloEnm == AvaliacaoCompCorporalProtocoloEnm.GUEDES)
                 {
                     if (Sexo == "M")
                     {
@@ -316,7 +316,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                         }
                     }
                 }
-                else if (protocoloEnm == AvaliacaoCompCorporalProtocoloEnm.JacksonPollockTresDobras)
+                else if (protocoloEnm == AvaliacaoCompCorporalProtocoloEnm.POLLOCK_3_DOBRAS)
                 {
                     // Men: chest, abdomen and thigh; women: thigh, triceps and suprailiac.
                     var controls = Sexo == "M" ? new[] { txtMedida1_1, txtMedida1_2, txtMedida1_3, txtMedida2_1, txtMedida2_2, txtMedida2_3,
@@ -329,7 +329,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                         control.Enabled = true;
                     }
                 }
-                else if (protocoloEnm == AvaliacaoCompCorporalProtocoloEnm.JacksonPollockSeteDobras)
+                else if (protocoloEnm == AvaliacaoCompCorporalProtocoloEnm.POLLOCK_7_DOBRAS)
                 {
                     var controls = new[] { txtMedida1_1, txtMedida1_2, txtMedida1_3, txtMedida2_1, txtMedida2_2, txtMedida2_3,
                                          txtMedida3_1, txtMedida3_2, txtMedida3_3, txtMedida4_1, txtMedida4_2, txtMedida4_3,
@@ -341,7 +341,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                         control.Enabled = true;
                     }
                 }
-                else if (protocoloEnm == AvaliacaoCompCorporalProtocoloEnm.TruqueHarrissGuedesN1)
+                else if (protocoloEnm == AvaliacaoCompCorporalProtocoloEnm.BOILEAU)
                 {
                     var controls = new[] { txtMedida4_1, txtMedida4_2, txtMedida4_3, txtMedida6_1, txtMedida6_2, txtMedida6_3
                                        };
@@ -350,7 +350,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                         control.Enabled = true;
                     }
                 }
-                else if (protocoloEnm == AvaliacaoCompCorporalProtocoloEnm.TruqueHarrissGuedesN2)
+                else if (protocoloEnm == AvaliacaoCompCorporalProtocoloEnm.WELTMAN)
                 {
                     // Only the first two abdominal readings are enabled for this protocol.
                     grpCircunferencia.BringToFront();
@@ -362,7 +362,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
                     txtMedida2_3.Text = "";
                     CalcularMediaMedida(txtMedia2);
                 }
-                else if (protocoloEnm == AvaliacaoCompCorporalProtocoloEnm.HofihansenCircunferencia)
+                else if (protocoloEnm == AvaliacaoCompCorporalProtocoloEnm.FAULKNER)
                 {
                     var controls = new[] { txtMedida2_1, txtMedida2_2, txtMedida2_3, txtMedida4_1, txtMedida4_2, txtMedida4_3,
                                          txtMedida5_1, txtMedida5_2, txtMedida5_3, txtMedida6_1, txtMedida6_2, txtMedida6_3
