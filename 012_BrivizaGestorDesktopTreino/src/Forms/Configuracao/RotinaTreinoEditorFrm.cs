@@ -193,10 +193,10 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
                     dataRowArray = ((DataTable)this.dtgRotinaTreino.DataSource).Select(filterExpression, "ordem ASC");
                     if (dataRowArray != null && dataRowArray.Length > 0)
                     {
-                        int num = Convert.ToInt32(dataRow["ordem"]);
+                        int ordem = Convert.ToInt32(dataRow["ordem"]);
                         // Select sorted "ordem ASC", so the last match is the row directly above.
                         dataRow["ordem"] = dataRowArray[dataRowArray.Length - 1]["ordem"];
-                        dataRowArray[dataRowArray.Length - 1]["ordem"] = num;
+                        dataRowArray[dataRowArray.Length - 1]["ordem"] = ordem;
                         // rowIndex only changes when a swap happened, so at the top or bottom the
                         // selection stays put.
                         --rowIndex;
@@ -208,11 +208,11 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Configuracao
                     dataRowArray = ((DataTable)this.dtgRotinaTreino.DataSource).Select(filterExpression, "ordem ASC");
                     if (dataRowArray != null && dataRowArray.Length > 0)
                     {
-                        int num = Convert.ToInt32(dataRow["ordem"]);
+                        int ordem = Convert.ToInt32(dataRow["ordem"]);
                         // For moving down, the first match of the ascending sort is the row
                         // directly below.
                         dataRow["ordem"] = dataRowArray[0]["ordem"];
-                        dataRowArray[0]["ordem"] = num;
+                        dataRowArray[0]["ordem"] = ordem;
                         ++rowIndex;
                     }
                 }
