@@ -181,7 +181,7 @@ namespace Briviza.Gestor.Desktop.Treino.Components
             // Assumes the control is hosted on a BaseEditorFrm; on any other parent form the cast
             // throws. In view mode only the flexibility movement panel is locked, while the three
             // result text boxes stay as they are.
-            if (((BaseEditorFrm)(object)ParentForm).FormActionType == FormActionTypeList.View)
+            if (((BaseEditorFrm)ParentForm).FormActionType == FormActionTypeList.View)
             {
                 pnlMovimento.Enabled = false;
             }
