@@ -127,9 +127,11 @@ namespace Briviza.Gestor.Desktop.Financeiro.Forms
 
                             foreach (DataRow rowDados in dtbDados.Rows)
                             {
-                                sDetalhes += "Funcionário: " + User.Codigo + " - " + User.Nome + ContextHlp.NEW_LINE;
-                                sDetalhes += "Usuário: " + User.Usuario + ContextHlp.NEW_LINE;
-                                sDetalhes += "Senha: " + (string.IsNullOrEmpty(User.Senha) ? "SENHA NÃO CADASTRADA - OPTE POR CADASTRAR-SE" : User.Senha) + ContextHlp.NEW_LINE;
+                                FuncionarioPst Item = new FuncionarioPst();
+                                Item.Preencher(rowDados);
+                                sDetalhes += "Funcionário: " + Item.Codigo + " - " + Item.Nome + ContextHlp.NEW_LINE;
+                                sDetalhes += "Usuário: " + Item.Usuario + ContextHlp.NEW_LINE;
+                                sDetalhes += "Senha: " + (string.IsNullOrEmpty(Item.Senha) ? "SENHA NÃO CADASTRADA - OPTE POR CADASTRAR-SE" : Item.Senha) + ContextHlp.NEW_LINE;
                                 sDetalhes += ContextHlp.NEW_LINE;
                             }
 
