@@ -177,14 +177,14 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
                     Sql.CreateNumericParameter("@aluno_avaliacao_id", this.AlunoAvaliacaoId),
                 };
 
-            // A pending TempId takes priority over the saved Id; with no photo, or neither id
-            // positive, 0 is sent.
+            // A pending TempId takes priority over the saved Id; with no photo, a photo marked for
+            // removal, or neither id positive, 0 is sent.
             int FotoVistaAnteriorTempId = 0;
 
             if (this.FotoVistaAnterior != null)
                 if (this.FotoVistaAnterior.TempId > 0)
                     FotoVistaAnteriorTempId = this.FotoVistaAnterior.TempId;
-                else if (this.FotoVistaAnterior.Id > 0)
+                else if (this.FotoVistaAnterior.Id > 0 && !this.FotoVistaAnterior.IsRemoveOnly)
                     FotoVistaAnteriorTempId = this.FotoVistaAnterior.Id;
 
             Param.Add(Sql.CreateNumericParameter("@foto_vista_anterior_id", FotoVistaAnteriorTempId));
@@ -195,7 +195,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
             if (this.FotoVistaPosterior != null)
                 if (this.FotoVistaPosterior.TempId > 0)
                     FotoVistaPosteriorTempId = this.FotoVistaPosterior.TempId;
-                else if (this.FotoVistaPosterior.Id > 0)
+                else if (this.FotoVistaPosterior.Id > 0 && !this.FotoVistaPosterior.IsRemoveOnly)
                     FotoVistaPosteriorTempId = this.FotoVistaPosterior.Id;
 
             Param.Add(Sql.CreateNumericParameter("@foto_vista_posterior_id", FotoVistaPosteriorTempId));
@@ -206,7 +206,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
             if (this.FotoVistaLateralEsquerda != null)
                 if (this.FotoVistaLateralEsquerda.TempId > 0)
                     FotoVistaLateralEsquerdaTempId = this.FotoVistaLateralEsquerda.TempId;
-                else if (this.FotoVistaLateralEsquerda.Id > 0)
+                else if (this.FotoVistaLateralEsquerda.Id > 0 && !this.FotoVistaLateralEsquerda.IsRemoveOnly)
                     FotoVistaLateralEsquerdaTempId = this.FotoVistaLateralEsquerda.Id;
 
             Param.Add(Sql.CreateNumericParameter("@foto_vista_lateral_esquerda_id", FotoVistaLateralEsquerdaTempId));
@@ -217,7 +217,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Fitness
             if (this.FotoVistaLateralDireita != null)
                 if (this.FotoVistaLateralDireita.TempId > 0)
                     FotoVistaLateralDireitaTempId = this.FotoVistaLateralDireita.TempId;
-                else if (this.FotoVistaLateralDireita.Id > 0)
+                else if (this.FotoVistaLateralDireita.Id > 0 && !this.FotoVistaLateralDireita.IsRemoveOnly)
                     FotoVistaLateralDireitaTempId = this.FotoVistaLateralDireita.Id;
 
             Param.Add(Sql.CreateNumericParameter("@foto_vista_lateral_direita_id", FotoVistaLateralDireitaTempId));
