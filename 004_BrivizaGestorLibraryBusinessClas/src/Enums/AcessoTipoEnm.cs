@@ -12,7 +12,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Enums
 		DIGITACAO = 2,
 		MANUAL = 3,
 		/// <summary>
-		/// A card number read at the turnstile (Inner NumeroCartao input, CatracaFrm.3).
+		/// A card number read at the turnstile (Inner NumeroCartao input, CatracaFrm.Dispositivos).
 		/// </summary>
 		CARTAO_APROXIMACAO = 4,
 

@@ -17,7 +17,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Enums
 		/// </summary>
 		OUTROS = 3,
 		/// <summary>
-		/// No person identified yet for the code read (CatracaFrm.3).
+		/// No person identified yet for the code read (CatracaFrm.Dispositivos).
 		/// </summary>
 		INVALIDO = -1,
 

@@ -44,7 +44,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Financeiro
             RANKING = 3,
             COBRANCA = 4,
 
-            // Other names the callers use (JobHlp.18/.19 read the NFS-e columns).
+            // Other names the callers use (JobHlp.NFSeProcess and JobHlp.Execute read the NFS-e columns).
             Pesquisar = NFSE, Filter = NFSE,
         };
 
