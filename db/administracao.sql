@@ -344,24 +344,24 @@ INSERT INTO [tbl_permissao] ([nome], [objeto]) VALUES
 ('Totem - Resposta de Opinião', 'frmOpcaoResp');
 
 -- ---------------------------------------------------------------------------------------------
--- Further administracao objects (issues 19-24) follow below.
+-- Further administracao objects follow below.
 -- ---------------------------------------------------------------------------------------------
 
 -- ---------------------------------------------------------------------------------------------
--- Section: Totem (issue 17). Written from the callers in 004 OpiniaoPst (Incluir, Parametrizar)
+-- Section: Totem. Written from the callers in 004 OpiniaoPst (Incluir, Parametrizar)
 -- and 010 OpiniaoFrm.Confirmar: one row per rated item of the survey.
 -- ---------------------------------------------------------------------------------------------
--- tbl_opiniao and stp_opiniao_incluir: one copy, in the issue 19 section below.
+-- tbl_opiniao and stp_opiniao_incluir: one copy, in the section below.
 
 -- The unit's parameters that the totem screens read (010 TreinoFrm, ModeloTreinoFrm, VerTreinoFrm).
 INSERT INTO [tbl_parametro] ([nome], [valor], [empresa_id])
 VALUES ('USE_VALID_AVAL_FISICA_TREINO', '0', 1), ('USE_NOME_ESTAG_TREINO', '0', 1), ('USE_DADOS_EMPRESA_FICHA_TREINO', '0', 1),
        ('USE_VALIDADE_TREINO', '1', 1), ('USE_VENCTO_PLANO_TREINO', '0', 1), ('USE_EXIGE_ACESSO_DIA_TOTEM', '0', 1),
        ('USE_TOTEM_EDITA_TEXTO_FICHA', '0', 1), ('MSG_TREINO_IMPR', 'BOM TREINO!', 1);
--- End of section: Totem (issue 17).
+-- End of section: Totem.
 
 -- ---------------------------------------------------------------------------------------------
--- Administracao entities and business procedures (issue 19): what 004's Administracao Pst
+-- Administracao entities and business procedures: what 004's Administracao Pst
 -- classes, the apps' forms and the Automation jobs call
 -- ---------------------------------------------------------------------------------------------
 ALTER TABLE [tbl_cargo] ADD COLUMN [empresa_id] INT NULL, ADD COLUMN [codigo_externo] VARCHAR(25) NULL;
@@ -1115,11 +1115,11 @@ INSERT INTO [tbl_uf] ([sigla], [nome]) VALUES ('AC', 'Acre'), ('AL', 'Alagoas'),
   ('RN', 'Rio Grande do Norte'), ('RS', 'Rio Grande do Sul'), ('RO', 'Rondônia'), ('RR', 'Roraima'), ('SC', 'Santa Catarina'), ('SP', 'São Paulo'),
   ('SE', 'Sergipe'), ('TO', 'Tocantins');
 -- ---------------------------------------------------------------------------------------------
--- End of the issue 19 section.
+-- End of the section.
 -- ---------------------------------------------------------------------------------------------
 
 -- ---------------------------------------------------------------------------------------------
--- Section: Academia start (issues 9 and 10). The unit's parameters that Academia reads with
+-- Section: Academia start. The unit's parameters that Academia reads with
 -- GetValor(..., true) on its start (Program.CarregarEmpresa), in the main window
 -- (AcademiaMdi.Carregar, help/support menus) and on the student screens (AlunoFrm menus,
 -- AlunoCobrancaEditorFrm, AlunoValeEditorFrm), added when no row of that name exists yet.
@@ -1140,7 +1140,7 @@ SELECT V.[nome], V.[valor], 1 FROM (
 -- End of section: Academia start.
 
 -- ---------------------------------------------------------------------------------------------
--- Section: Academia configuration (issue 13, A9). The unit's parameters the plan editor reads with
+-- Section: Academia configuration. The unit's parameters the plan editor reads with
 -- GetValor(..., true): USE_PARC_ESPECIAL 0/1 offers special instalments on monthly and yearly
 -- plans; URL_BASE_ECOMMERCE is the base of the links of online plans (empty: no shop). The
 -- employees' log procedure below gives the employee's name as the detail LogFrm shows.
@@ -1189,4 +1189,4 @@ BEGIN
    ORDER BY L.[data_hora] DESC;
 END//
 DELIMITER ;
--- End of section: Academia configuration (issue 13, A9).
+-- End of section: Academia configuration.

@@ -1,5 +1,5 @@
 -- ---------------------------------------------------------------------------------------------
--- Section: link table (issue 18, GatewayWsv stand-in).
+-- Section: link table (GatewayWsv stand-in).
 -- comercial.tbl_link holds the shortened links: ContratoPst.ReduzirUrl/RecomporUrl and the
 -- GatewayWsv stand-in (stubs/GatewayWsv, ReduzirUrl/RecomporUrl) write and read it. The token is
 -- the row id negated, as 8 lowercase hex digits (id 1 -> "ffffffff").
@@ -14,10 +14,10 @@ CREATE TABLE IF NOT EXISTS comercial.tbl_link (
     PRIMARY KEY (id),
     KEY ix_tbl_link_token (token)
 );
--- End of section: link table (issue 18).
+-- End of section: link table.
 
 -- ---------------------------------------------------------------------------------------------
--- Section: comercial entities (issue 20). Tables and the insert/update/delete procedures of the
+-- Section: comercial entities. Tables and the insert/update/delete procedures of the
 -- Comercial Pst classes (004), in the order of their COMMON_ATTRIBUTES_INSERT_UPDATE / Parametrizar().
 -- A *_incluir returns the new id through its OUT parameter (EXEC ... @id OUTPUT).
 -- ---------------------------------------------------------------------------------------------
@@ -1184,10 +1184,10 @@ BEGIN
 END//
 DELIMITER ;
 
--- End of section: comercial entities (issue 20).
+-- End of section: comercial entities.
 
 -- ---------------------------------------------------------------------------------------------
--- Section: comercial searches, views and functions (issue 20). Each *_pesquisar returns the search
+-- Section: comercial searches, views and functions. Each *_pesquisar returns the search
 -- text BaseMdl.Pesquisar completes; PlanoPst, ContratoPst pass the view name they read as a literal.
 -- ---------------------------------------------------------------------------------------------
 CREATE TABLE [tbl_plano_link] (
@@ -1407,10 +1407,10 @@ BEGIN
   RETURN (SELECT MAX([data_cadastro]) FROM [comercial].[tbl_contrato] WHERE [aluno_id] = p_aluno_id AND [status] <> 'EX');
 END//
 DELIMITER ;
--- End of section: comercial searches, views and functions (issue 20).
+-- End of section: comercial searches, views and functions.
 
 -- ---------------------------------------------------------------------------------------------
--- Section: comercial business procedures (issue 20): plan and contract validation and
+-- Section: comercial business procedures: plan and contract validation and
 -- preparation, contract conclusion, plan migration, purchase links, recurring charges.
 -- A refusal raises SQLSTATE 45000 with the message the form shows.
 -- ---------------------------------------------------------------------------------------------
@@ -1636,10 +1636,10 @@ BEGIN
    WHERE P.[use_pix_automatico] = 1 AND C.[status] = 'AT' AND E.[status] = 'AT' AND E.[bbp_txid] IS NOT NULL AND IFNULL(E.[bbp_status], 0) = 0;
 END//
 DELIMITER ;
--- End of section: comercial business procedures (issue 20).
+-- End of section: comercial business procedures.
 
 -- ---------------------------------------------------------------------------------------------
--- Section: comercial reports, cockpit and charts (issue 20): ComercialRelatorioStc,
+-- Section: comercial reports, cockpit and charts: ComercialRelatorioStc,
 -- ComercialCockpitStc, ComercialGraficoStc. Plain totals over contracts and their movements (a
 -- movement that settles another, movimento_id set, is counted in the one it settles);
 -- p_empresa_id 0 or NULL covers the whole group. p_anomes is yyyymm.
@@ -1899,7 +1899,7 @@ BEGIN
      AND YEAR(M.[data_movimento]) = p_ano AND MONTH(M.[data_movimento]) = p_mes;
 END//
 DELIMITER ;
--- End of section: comercial reports, cockpit and charts (issue 20).
+-- End of section: comercial reports, cockpit and charts.
 
 -- ---------------------------------------------------------------------------------------------
 -- Section: Academia telemarketing monitors (MonitorAlunoFrm, MonitorAlunoParcelaFrm), through
@@ -1966,7 +1966,7 @@ DELIMITER ;
 -- End of section: Academia telemarketing monitors.
 
 -- ---------------------------------------------------------------------------------------------
--- Section: Academia contracting (issue 10). ContratoEditorFrm saves the new contract as 'PD' and
+-- Section: Academia contracting. ContratoEditorFrm saves the new contract as 'PD' and
 -- concludes it: concluding also makes the contract the student's current one (status, last
 -- contract and access limit), which the student list (status 'AT') and the access check read.
 -- ---------------------------------------------------------------------------------------------
@@ -1984,10 +1984,10 @@ BEGIN
          A.[auditoria] = p_auditoria;
 END//
 DELIMITER ;
--- End of section: Academia contracting (issue 10).
+-- End of section: Academia contracting.
 
 -- ---------------------------------------------------------------------------------------------
--- Section: Academia configuration (issue 13, A9). PlanoEditorFrm's item grid binds the search of
+-- Section: Academia configuration. PlanoEditorFrm's item grid binds the search of
 -- the plan items and writes and shows their class name in [classe_desc] (PlanoItemClasseEnm:
 -- 1 CLUBE, 2 MENSALIDADE, 3 TAXA), so the search returns that column too. TermoAdesaoEditorFrm
 -- and AlunoFrm read the contract's printable fields as [keyword]/[keyvalue] rows.
@@ -2031,4 +2031,4 @@ BEGIN
   UNION ALL SELECT '{empresa_endereco}', v_endereco UNION ALL SELECT '{template_file}', v_template_file;
 END//
 DELIMITER ;
--- End of section: Academia configuration (issue 13, A9).
+-- End of section: Academia configuration.

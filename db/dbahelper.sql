@@ -28,11 +28,11 @@ END//
 DELIMITER ;
 
 -- ---------------------------------------------------------------------------------------------
--- Further dbahelper objects (issues 19-24) follow below.
+-- Further dbahelper objects follow below.
 -- ---------------------------------------------------------------------------------------------
 
 -- ---------------------------------------------------------------------------------------------
--- Dbahelper objects (issue 24): SqlHlp's ReadLog / ReadFileStreamServer / SharedValue, the
+-- Dbahelper objects: SqlHlp's ReadLog / ReadFileStreamServer / SharedValue, the
 -- licence check's grace date, the cadastre checks (AlunoPst / VisitantePst.ValidarAtributo) and
 -- the Automation jobs' backup and verify. The database server's own backup and check are a host
 -- program this stand-in does not rebuild: they record the request (tbl_manutencao) and the log.
@@ -133,5 +133,5 @@ BEGIN
 END//
 DELIMITER ;
 -- ---------------------------------------------------------------------------------------------
--- End of the issue 24 dbahelper section.
+-- End of the dbahelper section.
 -- ---------------------------------------------------------------------------------------------

@@ -3,7 +3,7 @@
 -- replace %@<sql_where_text> and "ORDER BY <OrderBy>;" replaces "%@<sql_orderby> <default>;".
 
 -- ---------------------------------------------------------------------------------------------
--- Section: financeiro entities (issue 21). Tables and the insert/update/delete procedures of the
+-- Section: financeiro entities. Tables and the insert/update/delete procedures of the
 -- Financeiro Pst classes (004), in the order of their COMMON_ATTRIBUTES_INSERT_UPDATE / Parametrizar().
 -- A *_incluir returns the new id through its OUT parameter (EXEC ... @id OUTPUT).
 -- ---------------------------------------------------------------------------------------------
@@ -1158,10 +1158,10 @@ BEGIN
 END//
 DELIMITER ;
 
--- End of section: financeiro entities (issue 21).
+-- End of section: financeiro entities.
 
 -- ---------------------------------------------------------------------------------------------
--- Section: financeiro lists, searches, views and functions (issue 21).
+-- Section: financeiro lists, searches, views and functions.
 -- ---------------------------------------------------------------------------------------------
 CREATE TABLE [tbl_operacao] (
   [id] INT AUTO_INCREMENT PRIMARY KEY,
@@ -1528,10 +1528,10 @@ BEGIN
            WHERE M.[id] = p_movimento_id);
 END//
 DELIMITER ;
--- End of section: financeiro lists, searches, views and functions (issue 21).
+-- End of section: financeiro lists, searches, views and functions.
 
 -- ---------------------------------------------------------------------------------------------
--- Section: financeiro business procedures (issue 21): cash sessions, movements and balances,
+-- Section: financeiro business procedures: cash sessions, movements and balances,
 -- receivables and payments (check, instalments, charges), card fees, statements, NFS-e.
 -- A refusal raises SQLSTATE 45000 with the message the form shows.
 -- ---------------------------------------------------------------------------------------------
@@ -1991,10 +1991,10 @@ BEGIN
   SELECT LAST_INSERT_ID() AS [id];
 END//
 DELIMITER ;
--- End of section: financeiro business procedures (issue 21).
+-- End of section: financeiro business procedures.
 
 -- ---------------------------------------------------------------------------------------------
--- Section: financeiro reports and chart (issue 21): FinanceiroRelatorioStc, FinanceiroGraficoStc.
+-- Section: financeiro reports and chart: FinanceiroRelatorioStc, FinanceiroGraficoStc.
 -- Plain totals; p_empresa_id 0 or NULL covers the whole group.
 -- ---------------------------------------------------------------------------------------------
 DELIMITER //
@@ -2176,4 +2176,4 @@ BEGIN
    ORDER BY M.[data_movimento];
 END//
 DELIMITER ;
--- End of section: financeiro reports and chart (issue 21).
+-- End of section: financeiro reports and chart.

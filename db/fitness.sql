@@ -1,5 +1,5 @@
 -- ---------------------------------------------------------------------------------------------
--- Section: Totem (issue 17). Written from the callers in 010 TotemFrm.Buscar/Filtrar (the
+-- Section: Totem. Written from the callers in 010 TotemFrm.Buscar/Filtrar (the
 -- student search: grid codigo/nome, rows read by TreinoFrm/AcoesProfessorFrm/OpiniaoRespFrm),
 -- 004 AlunoPst.Pesquisar (the view named by AlunoPst.ViewList) and 010 HorarioAulaFrm.Preencher
 -- with 004 HorarioAulaPst.Preencher (the class timetable of the day). The full fitness schema
@@ -57,10 +57,10 @@ VALUES (1, 'AT', 1, 1, 1, 1, 1, 'ADAPTACAO', 3, CURDATE(), DATE_ADD(CURDATE(), I
 INSERT INTO [tbl_aluno_exercicio_treino] ([status], [aluno_ficha_treino_id], [exercicio_treino_id], [divisao], [serie], [repeticao], [intervalo], [carga], [ordem], [descricao])
 VALUES ('AT', 1, 1, 'A', '3', '12', '60s', '20', 1, 'SUPINO RETO'), ('AT', 1, 2, 'A', '3', '12', '60s', '30', 2, 'PUXADA FRENTE'),
        ('AT', 1, 3, 'B', '3', '15', '60s', '80', 1, 'LEG PRESS'), ('AT', 2, 1, 'A', '3', '12', '60s', '25', 1, 'SUPINO RETO');
--- End of section: Totem (issue 17).
+-- End of section: Totem.
 
 -- ---------------------------------------------------------------------------------------------
--- Section: fitness, part 2 (issue 23): the tables, save/load/search procedures, business
+-- Section: fitness, part 2: the tables, save/load/search procedures, business
 -- procedures, reports and charts of visitors, follow-up programme, training sheets, routines,
 -- classes and attendance, playlists and posts, written from their 004 Fitness *Pst/*Stc callers.
 -- The base tables the students need (tbl_visitante, tbl_ficha_treino, tbl_prog_acomp, ...) are in
@@ -1177,10 +1177,10 @@ BEGIN
    GROUP BY HOUR(C.[data_acesso]) ORDER BY 1;
 END//
 DELIMITER ;
--- End of section: fitness, part 2 (issue 23).
+-- End of section: fitness, part 2.
 
 -- ---------------------------------------------------------------------------------------------
--- Seed (issue 23): a visitor and the visitors' contact motives (classe 5: the mail jobs), an
+-- Seed: a visitor and the visitors' contact motives (classe 5: the mail jobs), an
 -- exercise group, a model training sheet with its exercises (splits A and B) and a routine of it.
 -- The classes are the Totem section's.
 -- ---------------------------------------------------------------------------------------------
@@ -1196,10 +1196,10 @@ VALUES ('AT', 1, 'SUPINO RETO', 'A', '3', '12', '60s', 1, 1, 1), ('AT', 1, 'PUXA
        ('AT', 1, 'LEG PRESS', 'B', '3', '15', '60s', 1, 1, 1), ('AT', 1, 'CADEIRA EXTENSORA', 'B', '3', '12', '45s', 2, 1, 1);
 INSERT INTO [tbl_rotina_treino] ([id], [status], [empresa_id], [descricao]) VALUES (1, 'AT', 1, 'INICIANTE');
 INSERT INTO [tbl_rotina_treino_ficha] ([rotina_treino_id], [ficha_treino_id], [ordem]) VALUES (1, 1, 1);
--- End of section: seed (issue 23).
+-- End of section: seed.
 
 -- ---------------------------------------------------------------------------------------------
--- Section: Treino (issue 16). The unit's parameters the Treino app reads with GetValor and that
+-- Section: Treino. The unit's parameters the Treino app reads with GetValor and that
 -- no other section seeds: Program.CarregarEmpresa (NOMENCLATURA, SINC_EMPRESA_COD), ColetarLicenca
 -- (BILLET_URL_CHECK: empty, so nothing is fetched), the training sheet, stage, assessment,
 -- anamnesis, follow-up programme, class and notify screens. Added only where the name is absent.
@@ -1233,7 +1233,7 @@ CREATE TRIGGER [trg_aluno_carteira_professor] AFTER UPDATE ON [tbl_aluno] FOR EA
   INSERT INTO [administracao].[tbl_funcionario_carteira_log] ([empresa_id], [data_hora], [tipo], [funcionario_origem_id], [funcionario_destino_id], [aluno_id], [auditoria])
   SELECT NEW.[empresa_id], NOW(3), 'PROFESSOR', OLD.[professor_id], NEW.[professor_id], NEW.[id], NEW.[auditoria]
     FROM DUAL WHERE NOT (OLD.[professor_id] <=> NEW.[professor_id]);
--- End of section: Treino (issue 16).
+-- End of section: Treino.
 
 
 -- ---------------------------------------------------------------------------------------------

@@ -7,7 +7,7 @@
 -- Deleting a row that has a [status] marks it 'EX' (the searches filter on [status]).
 
 -- ---------------------------------------------------------------------------------------------
--- Section: fitness tables (issue 22). The base tables the students' views join come first
+-- Section: fitness tables. The base tables the students' views join come first
 -- (tbl_aluno and the tables it points at), then the students' detail tables.
 -- ---------------------------------------------------------------------------------------------
 CREATE TABLE [tbl_aluno] (
@@ -675,10 +675,10 @@ CREATE TABLE [tbl_aluno_avaliacao_base] (
   [classe] SMALLINT NOT NULL,
   [descricao] VARCHAR(255) NULL
 );
--- End of section: fitness tables (issue 22).
+-- End of section: fitness tables.
 
 -- ---------------------------------------------------------------------------------------------
--- Section: students' views (issue 22). viw_aluno is the search view of AlunoPst (ViewList.PADRAO);
+-- Section: students' views. viw_aluno is the search view of AlunoPst (ViewList.PADRAO);
 -- its extra columns are the ones AlunoFrm's grid, 010 TreinoFrm and AutenticarAcesso read
 -- (situacao: 0 liberado, 1 vencido, 3 cancelado, as AlunoPst.ObterSituacaoDic), and the printed
 -- sheet of FitnessRelatorioStc: the teacher's council (professor_conselho) and the plan's due date
@@ -762,10 +762,10 @@ CREATE VIEW [viw_aluno_avaliacao_base_imc] AS
 
 CREATE VIEW [viw_aluno_avaliacao_base_bioimpedancia] AS
   SELECT B.* FROM [fitness].[tbl_aluno_avaliacao_base] AS B WHERE B.[tipo] <> 'IMC';
--- End of section: students' views (issue 22).
+-- End of section: students' views.
 
 -- ---------------------------------------------------------------------------------------------
--- Section: students' save/load/search procedures (issue 22), one group a class (Aluno*Pst).
+-- Section: students' save/load/search procedures, one group a class (Aluno*Pst).
 -- ---------------------------------------------------------------------------------------------
 DELIMITER //
 -- AlunoAgenda (AlunoAgendaPst.cs) -------------------------------------------------------------
@@ -1812,7 +1812,7 @@ BEGIN
 END//
 
 -- ---------------------------------------------------------------------------------------------
--- Section: students' business procedures (issue 22), written from AlunoPst and the Aluno* classes.
+-- Section: students' business procedures, written from AlunoPst and the Aluno* classes.
 -- ---------------------------------------------------------------------------------------------
 -- p_view: the view of AlunoPst.ViewList, e.g. '[fitness].[viw_aluno]'.
 CREATE PROCEDURE [stp_aluno_pesquisar](IN p_view VARCHAR(255))
@@ -2350,10 +2350,10 @@ BEGIN
    WHERE M.[aluno_grupo_id] = p_aluno_grupo_id ORDER BY A.[nome];
 END//
 DELIMITER ;
--- End of section: students' procedures (issue 22).
+-- End of section: students' procedures.
 
 -- ---------------------------------------------------------------------------------------------
--- Seed (issue 22): a third student of the seed company (the Totem section of db/fitness.sql
+-- Seed: a third student of the seed company (the Totem section of db/fitness.sql
 -- seeds students 1 and 2), the contact motives the mail jobs use (classe 7) and the reference
 -- bands of the assessments (IMC as WHO; body fat, skeletal muscle and visceral fat in 4 or 6 classes).
 -- ---------------------------------------------------------------------------------------------
@@ -2383,4 +2383,4 @@ VALUES ('IMC', NULL, 0, 150, 0, 18.49, 0, 'PESO BAIXO'), ('IMC', NULL, 0, 150, 1
        ('GORDURA_VISCERAL', NULL, 0, 150, 0, 4.99, 0, 'BAIXO'), ('GORDURA_VISCERAL', NULL, 0, 150, 5, 9.99, 1, 'NORMAL'),
        ('GORDURA_VISCERAL', NULL, 0, 150, 10, 11.99, 2, 'MÉDIO'), ('GORDURA_VISCERAL', NULL, 0, 150, 12, 14.99, 3, 'ALTO'),
        ('GORDURA_VISCERAL', NULL, 0, 150, 15, 19.99, 4, 'MUITO ALTO'), ('GORDURA_VISCERAL', NULL, 0, 150, 20, 99, 5, 'PERIGOSO');
--- End of section: seed (issue 22).
+-- End of section: seed.

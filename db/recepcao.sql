@@ -1,7 +1,7 @@
 -- ---------------------------------------------------------------------------------------------
--- Section: turnstile access (issue 14, Acesso). Written from the callers in 004 AcessoPst
+-- Section: turnstile access (Acesso). Written from the callers in 004 AcessoPst
 -- (Incluir, ValidarEntrada, Localizar, RegistrarPonto, HoraPesquisar, RankingPesquisar,
--- Detalhar, Listar) and 001 CatracaFrm; the full recepcao schema is issue 24.
+-- Detalhar, Listar) and 001 CatracaFrm; the full recepcao schema follows below.
 -- Person ids reach the procedures with a leading type digit, as CatracaFrm sends them
 -- ("1" + id): the digit is dropped before the lookup.
 -- ---------------------------------------------------------------------------------------------
@@ -209,10 +209,10 @@ INSERT INTO [administracao].[tbl_parametro] ([nome], [valor], [empresa_id])
 SELECT V.[nome], V.[valor], V.[empresa_id] FROM [tmp_parametro_acesso] AS V
  WHERE NOT EXISTS (SELECT 1 FROM [administracao].[tbl_parametro] AS P WHERE P.[nome] = V.[nome] AND P.[empresa_id] <=> V.[empresa_id]);
 DROP TEMPORARY TABLE [tmp_parametro_acesso];
--- End of section: turnstile access (issue 14).
+-- End of section: turnstile access.
 
 -- ---------------------------------------------------------------------------------------------
--- Recepcao entities and business procedures (issue 24): what 004's AcessoPst,
+-- Recepcao entities and business procedures: what 004's AcessoPst,
 -- AcessoBloqueioPst, AcessoBloqueioMotivoPst, RecepcaoRelatorioStc and RecepcaoGraficoStc call
 -- that the turnstile section above does not hold
 -- ---------------------------------------------------------------------------------------------
@@ -662,16 +662,16 @@ DELIMITER ;
 
 INSERT INTO [tbl_acesso_bloqueio_tipo] ([id], [nome]) VALUES (0, 'BLOQUEIO'), (1, 'AUTOMÁTICO'), (2, 'SUSPENSÃO'), (3, 'VALE');
 -- ---------------------------------------------------------------------------------------------
--- End of the issue 24 recepcao section.
+-- End of the recepcao section.
 -- ---------------------------------------------------------------------------------------------
 
 -- ---------------------------------------------------------------------------------------------
--- Section: Acesso reports (issue 14). viw_acesso as RecepcaoRelatorioStc.EmitirAcesso filters it
+-- Section: Acesso reports. viw_acesso as RecepcaoRelatorioStc.EmitirAcesso filters it
 -- and GerencialRelatorioFrm's AcessoRpt reads it: [tipo_usuario] and [referencia] are
 -- AcessoTipoUsuarioEnm (0 student, 1 employee, 2 walk-in: an access of neither), [referencia_desc] its
 -- name as CatracaHistoricoDataFrm filters and shows it (ALUNO, FUNCIONARIO, AVULSO), [matricula] the
 -- student's registration (its id when it has none) or the employee's code (his id when he has none),
--- [empresa_grupo_id] the unit's group. Replaces the issue 24 view above, which counted walk-ins as employees.
+-- [empresa_grupo_id] the unit's group. Replaces the view above, which counted walk-ins as employees.
 -- ---------------------------------------------------------------------------------------------
 CREATE OR REPLACE VIEW [viw_acesso] AS
   SELECT A.*, IFNULL(AL.[nome], F.[nome]) AS [nome],
@@ -685,4 +685,4 @@ CREATE OR REPLACE VIEW [viw_acesso] AS
     LEFT JOIN [administracao].[tbl_funcionario] AS F ON F.[id] = A.[funcionario_id]
     LEFT JOIN [administracao].[tbl_funcionario] AS O ON O.[id] = A.[operador_id]
     LEFT JOIN [administracao].[tbl_empresa] AS E ON E.[id] = A.[empresa_id];
--- End of section: Acesso reports (issue 14).
+-- End of section: Acesso reports.

@@ -25,11 +25,11 @@ DELIMITER ;
 INSERT INTO [tbl_empresa_config] ([empresa_id], [versao], [use_sinc]) VALUES (1, NULL, 0);
 
 -- ---------------------------------------------------------------------------------------------
--- Further sinc objects (issues 19-24) follow below.
+-- Further sinc objects follow below.
 -- ---------------------------------------------------------------------------------------------
 
 -- ---------------------------------------------------------------------------------------------
--- Sinc objects (issue 24): what 002 SincHlp / JobHlp, 009's Automation jobs and 004's
+-- Sinc objects: what 002 SincHlp / JobHlp, 009's Automation jobs and 004's
 -- EmpresaPst / FuncionarioPst / ContratoPst call. The objects replicated between the local and
 -- the central point are rows of tbl_objeto (table, send and receive procedures); none is
 -- registered here, so a run sends and receives nothing.
@@ -332,11 +332,11 @@ BEGIN
 END//
 DELIMITER ;
 -- ---------------------------------------------------------------------------------------------
--- End of the issue 24 sinc section.
+-- End of the sinc section.
 -- ---------------------------------------------------------------------------------------------
 
 -- ---------------------------------------------------------------------------------------------
--- Sinc objects (issue 26): the background job's parameters (009 JobHlp: Start/Configure, JobExec,
+-- Sinc objects: the background job's parameters (009 JobHlp: Start/Configure, JobExec,
 -- Verify, Backup, MailDispatcher) and one replicated object, the employees, for 002 SincHlp's
 -- send (ProcessarEnvio: the rows changed locally, from tbl_sinc_registro) and receive
 -- (Receber: the pack's rows staged in tbl_sinc_funcionario, then applied by the receive
@@ -406,5 +406,5 @@ BEGIN
 END//
 DELIMITER ;
 -- ---------------------------------------------------------------------------------------------
--- End of the issue 26 sinc section.
+-- End of the sinc section.
 -- ---------------------------------------------------------------------------------------------

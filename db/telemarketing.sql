@@ -3,7 +3,7 @@
 -- of administracao.sql).
 
 -- ---------------------------------------------------------------------------------------------
--- Telemarketing entities and business procedures (issue 24): what 004's ConsultorMetaPst,
+-- Telemarketing entities and business procedures: what 004's ConsultorMetaPst,
 -- ContatoScriptPst, ContatoListaPst, TelemarketingRelatorioStc and TelemarketingGraficoStc call.
 -- Contacts themselves are fitness' tbl_aluno_contato / tbl_visitante_contato.
 -- ---------------------------------------------------------------------------------------------
@@ -412,5 +412,5 @@ DELIMITER ;
 INSERT INTO [tbl_contato_hierarquia] ([id], [sigla], [descricao]) VALUES (0, 'VIS', 'VISITANTE'), (1, 'ALV', 'ALUNO INATIVO'), (2, 'ALD', 'ALUNO INADIMPLENTE'),
   (3, 'AGV', 'ALUNO SEM TREINO VÁLIDO'), (4, 'AGC', 'ALUNO SEM TREINOS CONCLUÍDOS'), (5, 'PSV', 'PROSPECT');
 -- ---------------------------------------------------------------------------------------------
--- End of the issue 24 telemarketing section.
+-- End of the telemarketing section.
 -- ---------------------------------------------------------------------------------------------
