@@ -348,12 +348,12 @@ INSERT INTO [tbl_permissao] ([nome], [objeto]) VALUES
 -- ---------------------------------------------------------------------------------------------
 
 -- ---------------------------------------------------------------------------------------------
--- Section: Totem. Written from the callers in 004 OpiniaoPst (Incluir, Parametrizar)
--- and 010 OpiniaoFrm.Confirmar: one row per rated item of the survey.
+-- Section: Totem. Written from the callers in Business's OpiniaoPst (Incluir, Parametrizar)
+-- and Totem's OpiniaoFrm.Confirmar: one row per rated item of the survey.
 -- ---------------------------------------------------------------------------------------------
 -- tbl_opiniao and stp_opiniao_incluir: one copy, in the section below.
 
--- The unit's parameters that the totem screens read (010 TreinoFrm, ModeloTreinoFrm, VerTreinoFrm).
+-- The unit's parameters that the totem screens read (Totem's TreinoFrm, ModeloTreinoFrm, VerTreinoFrm).
 INSERT INTO [tbl_parametro] ([nome], [valor], [empresa_id])
 VALUES ('USE_VALID_AVAL_FISICA_TREINO', '0', 1), ('USE_NOME_ESTAG_TREINO', '0', 1), ('USE_DADOS_EMPRESA_FICHA_TREINO', '0', 1),
        ('USE_VALIDADE_TREINO', '1', 1), ('USE_VENCTO_PLANO_TREINO', '0', 1), ('USE_EXIGE_ACESSO_DIA_TOTEM', '0', 1),
@@ -361,7 +361,7 @@ VALUES ('USE_VALID_AVAL_FISICA_TREINO', '0', 1), ('USE_NOME_ESTAG_TREINO', '0', 
 -- End of section: Totem.
 
 -- ---------------------------------------------------------------------------------------------
--- Administracao entities and business procedures: what 004's Administracao Pst
+-- Administracao entities and business procedures: what Business's Administracao Pst
 -- classes, the apps' forms and the Automation jobs call
 -- ---------------------------------------------------------------------------------------------
 ALTER TABLE [tbl_cargo] ADD COLUMN [empresa_id] INT NULL, ADD COLUMN [codigo_externo] VARCHAR(25) NULL;

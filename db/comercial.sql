@@ -18,7 +18,7 @@ CREATE TABLE IF NOT EXISTS comercial.tbl_link (
 
 -- ---------------------------------------------------------------------------------------------
 -- Section: comercial entities. Tables and the insert/update/delete procedures of the
--- Comercial Pst classes (004), in the order of their COMMON_ATTRIBUTES_INSERT_UPDATE / Parametrizar().
+-- Comercial Pst classes (Business), in the order of their COMMON_ATTRIBUTES_INSERT_UPDATE / Parametrizar().
 -- A *_incluir returns the new id through its OUT parameter (EXEC ... @id OUTPUT).
 -- ---------------------------------------------------------------------------------------------
 CREATE TABLE [tbl_termo_adesao] (

@@ -4,7 +4,7 @@
 
 -- ---------------------------------------------------------------------------------------------
 -- Section: financeiro entities. Tables and the insert/update/delete procedures of the
--- Financeiro Pst classes (004), in the order of their COMMON_ATTRIBUTES_INSERT_UPDATE / Parametrizar().
+-- Financeiro Pst classes (Business), in the order of their COMMON_ATTRIBUTES_INSERT_UPDATE / Parametrizar().
 -- A *_incluir returns the new id through its OUT parameter (EXEC ... @id OUTPUT).
 -- ---------------------------------------------------------------------------------------------
 CREATE TABLE [tbl_banco] (

@@ -1,8 +1,8 @@
 -- ---------------------------------------------------------------------------------------------
--- Section: Totem. Written from the callers in 010 TotemFrm.Buscar/Filtrar (the
+-- Section: Totem. Written from the callers in Totem's TotemFrm.Buscar/Filtrar (the
 -- student search: grid codigo/nome, rows read by TreinoFrm/AcoesProfessorFrm/OpiniaoRespFrm),
--- 004 AlunoPst.Pesquisar (the view named by AlunoPst.ViewList) and 010 HorarioAulaFrm.Preencher
--- with 004 HorarioAulaPst.Preencher (the class timetable of the day). The full fitness schema
+-- Business's AlunoPst.Pesquisar (the view named by AlunoPst.ViewList) and Totem's HorarioAulaFrm.Preencher
+-- with Business's HorarioAulaPst.Preencher (the class timetable of the day). The full fitness schema
 -- belongs to its own issue; objects here are created only where missing.
 -- ---------------------------------------------------------------------------------------------
 -- tbl_aluno and viw_aluno (the view of AlunoPst.ViewList) are in db/fitness_aluno.sql.
@@ -62,7 +62,7 @@ VALUES ('AT', 1, 1, 'A', '3', '12', '60s', '20', 1, 'SUPINO RETO'), ('AT', 1, 2,
 -- ---------------------------------------------------------------------------------------------
 -- Section: fitness, part 2: the tables, save/load/search procedures, business
 -- procedures, reports and charts of visitors, follow-up programme, training sheets, routines,
--- classes and attendance, playlists and posts, written from their 004 Fitness *Pst/*Stc callers.
+-- classes and attendance, playlists and posts, written from their Business Fitness *Pst/*Stc callers.
 -- The base tables the students need (tbl_visitante, tbl_ficha_treino, tbl_prog_acomp, ...) are in
 -- db/fitness_aluno.sql, which loads first; tbl_horario_aula is the Totem section's.
 -- ---------------------------------------------------------------------------------------------
@@ -269,7 +269,7 @@ BEGIN
 END//
 
 -- ExercicioTreino (ExercicioTreinoPst.cs) -----------------------------------------------------
--- A model sheet's exercises come grouped by division in their order (010 ModeloTreinoFrm).
+-- A model sheet's exercises come grouped by division in their order (Totem's ModeloTreinoFrm).
 CREATE PROCEDURE [stp_exercicio_treino_pesquisar]()
 BEGIN
   SELECT 'SELECT A.* FROM [fitness].[tbl_exercicio_treino] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[divisao], A.[ordem];' AS [sql_text];
@@ -305,7 +305,7 @@ BEGIN
 END//
 
 -- FichaTreino (FichaTreinoPst.cs) -------------------------------------------------------------
--- With objetivo_desc (as TreinoObjetivoEnm and the sheet editor's list), sexo_desc (010 ModeloTreinoFrm) and
+-- With objetivo_desc (as TreinoObjetivoEnm and the sheet editor's list), sexo_desc (Totem's ModeloTreinoFrm) and
 -- divisoes, the splits of its active exercises (RotinaTreinoEditorFrm's column), e.g. 'ABC'.
 CREATE PROCEDURE [stp_ficha_treino_pesquisar]()
 BEGIN

@@ -1,6 +1,6 @@
 -- Schema fitness, part 1: the students (MariaDB, read by db/load.sh with sql_mode MSSQL and the
 -- fitness database current; this file loads before db/fitness.sql). Each object is written from
--- its callers in 004 Business (Fitness *Pst classes: Parametrizar, COMMON_ATTRIBUTES_INSERT_UPDATE,
+-- its callers in Business (Fitness *Pst classes: Parametrizar, COMMON_ATTRIBUTES_INSERT_UPDATE,
 -- Preencher) and the forms/jobs that read the results. A *_pesquisar procedure returns the search
 -- text that BaseMdl.Pesquisar completes (%@<sql_where_text>, %@<sql_orderby>); a *_incluir returns
 -- the new id through its OUT parameter; a refusal raises SQLSTATE 45000 with the message shown.
@@ -662,7 +662,7 @@ CREATE TABLE [tbl_rotina_treino_ficha] (
 );
 
 -- The reference bands of the assessments (viw_aluno_avaliacao_base_imc / _bioimpedancia, read by
--- 012 AvaliacaoBioimpedanciaUsc.Classificar): a value of [tipo] in [faixa_inicio, faixa_final] for
+-- Treino's AvaliacaoBioimpedanciaUsc.Classificar): a value of [tipo] in [faixa_inicio, faixa_final] for
 -- the sex (empty: both) and age range falls in [classe].
 CREATE TABLE [tbl_aluno_avaliacao_base] (
   [id] INT AUTO_INCREMENT PRIMARY KEY,
@@ -679,7 +679,7 @@ CREATE TABLE [tbl_aluno_avaliacao_base] (
 
 -- ---------------------------------------------------------------------------------------------
 -- Section: students' views. viw_aluno is the search view of AlunoPst (ViewList.PADRAO);
--- its extra columns are the ones AlunoFrm's grid, 010 TreinoFrm and AutenticarAcesso read
+-- its extra columns are the ones AlunoFrm's grid, Totem's TreinoFrm and AutenticarAcesso read
 -- (situacao: 0 liberado, 1 vencido, 3 cancelado, as AlunoPst.ObterSituacaoDic), and the printed
 -- sheet of FitnessRelatorioStc: the teacher's council (professor_conselho) and the plan's due date
 -- (data_vencto_plano: the access limit, as the recepcao reports), and the last contact (the one
@@ -709,7 +709,7 @@ CREATE VIEW [viw_aluno] AS
     LEFT JOIN [administracao].[tbl_funcionario] AS UO ON UO.[id] = UC.[operador_id]
     LEFT JOIN [fitness].[tbl_visitante] AS VI ON VI.[id] = A.[visitante_id];
 
--- ViewList.AVL_TREINO: with the state of the last assessment (010 TreinoFrm reads "VIGENTE").
+-- ViewList.AVL_TREINO: with the state of the last assessment (Totem's TreinoFrm reads "VIGENTE").
 CREATE VIEW [viw_aluno_avl_treino] AS
   SELECT V.*, (SELECT MAX(AV.[data_validade]) FROM [fitness].[tbl_aluno_avaliacao] AS AV
                 WHERE AV.[aluno_id] = V.[id] AND AV.[status] = 'AT') AS [data_validade_avaliacao],
@@ -743,7 +743,7 @@ CREATE VIEW [viw_aluno_prg_acomp] AS
     LEFT JOIN [fitness].[tbl_prog_acomp] AS P ON P.[id] = PA.[prog_acomp_id];
 
 -- The search view of AlunoFichaTreinoPst (Preencher reads professor_nome); objetivo_desc as
--- TreinoObjetivoEnm (010 TreinoFrm, the printed sheet), the title of the teacher
+-- TreinoObjetivoEnm (Totem's TreinoFrm, the printed sheet), the title of the teacher
 -- (use_designacao_professor: 0 for the trainee group 9, as TreinoFrm) and the next measurement
 -- (the last one plus the unit's DIAS_AFERICAO days).
 CREATE VIEW [viw_aluno_ficha_treino] AS
@@ -1463,7 +1463,7 @@ BEGIN
 END//
 
 -- AlunoExercicioTreino (AlunoExercicioTreinoPst.cs) ------------------------------------------
--- Grouped by division in their order (010 ModeloTreinoFrm lists each division once), with the
+-- Grouped by division in their order (Totem's ModeloTreinoFrm lists each division once), with the
 -- exercise's group and picture (the printed sheet).
 CREATE PROCEDURE [stp_aluno_exercicio_treino_pesquisar]()
 BEGIN
@@ -1874,7 +1874,7 @@ BEGIN
   INSERT INTO [fitness].[tbl_aluno_log] ([aluno_id], [data_log], [log], [host]) VALUES (p_aluno_id, NOW(), p_log, p_host);
 END//
 
--- 003 LogFrm: the log lines of the period, filtered by the texts typed.
+-- Academia's LogFrm: the log lines of the period, filtered by the texts typed.
 CREATE PROCEDURE [stp_aluno_obter_log](IN p_dt_inicio DATE, IN p_dt_final DATE, IN p_txt_log VARCHAR(255), IN p_txt_det VARCHAR(255))
 BEGIN
   SELECT L.[id], L.[data_log], L.[aluno_id], A.[nome] AS [aluno_nome], L.[log], L.[detalhe], L.[host]
@@ -1920,7 +1920,7 @@ BEGIN
   SELECT 9, '[idade]', 'Idade', 8, 2;
 END//
 
--- 003 AlunoFrm detail grids (titulo, detalhe).
+-- Academia's AlunoFrm detail grids (titulo, detalhe).
 CREATE PROCEDURE [stp_aluno_obter_planos](IN p_aluno_id INT)
 BEGIN
   SELECT P.[descricao] AS [titulo],
@@ -1949,7 +1949,7 @@ BEGIN
   SELECT 'Nascimento', DATE_FORMAT([data_nascimento], '%d/%m/%Y') FROM [fitness].[tbl_aluno] WHERE [id] = p_aluno_id;
 END//
 
--- 010 TreinoFrm chart: the exercises done per day of the last sheet (p_use_graf: one row a day).
+-- Totem's TreinoFrm chart: the exercises done per day of the last sheet (p_use_graf: one row a day).
 CREATE PROCEDURE [stp_aluno_obter_treinos](IN p_aluno_id INT, IN p_use_graf BIT)
 BEGIN
   IF IFNULL(p_use_graf, 0) = 1 THEN
@@ -2156,7 +2156,7 @@ BEGIN
           CONCAT('Limite de acesso: ', IFNULL(DATE_FORMAT(p_data_limite_acesso_ant, '%d/%m/%Y'), '-'), ' para ', DATE_FORMAT(p_data_limite_acesso, '%d/%m/%Y')), p_observacao);
 END//
 
--- 001 CatracaFrm (Gympass check-in): the active student of the code gets access today; returns
+-- Acesso's CatracaFrm (Gympass check-in): the active student of the code gets access today; returns
 -- the student's id (none when the code is unknown).
 CREATE PROCEDURE [stp_aluno_liberar_hoje](IN p_aluno_cod VARCHAR(25))
 BEGIN

@@ -1,7 +1,7 @@
 -- ---------------------------------------------------------------------------------------------
--- Section: turnstile access (Acesso). Written from the callers in 004 AcessoPst
+-- Section: turnstile access (Acesso). Written from the callers in Business's AcessoPst
 -- (Incluir, ValidarEntrada, Localizar, RegistrarPonto, HoraPesquisar, RankingPesquisar,
--- Detalhar, Listar) and 001 CatracaFrm; the full recepcao schema follows below.
+-- Detalhar, Listar) and Acesso's CatracaFrm; the full recepcao schema follows below.
 -- Person ids reach the procedures with a leading type digit, as CatracaFrm sends them
 -- ("1" + id): the digit is dropped before the lookup.
 -- ---------------------------------------------------------------------------------------------
@@ -212,7 +212,7 @@ DROP TEMPORARY TABLE [tmp_parametro_acesso];
 -- End of section: turnstile access.
 
 -- ---------------------------------------------------------------------------------------------
--- Recepcao entities and business procedures: what 004's AcessoPst,
+-- Recepcao entities and business procedures: what Business's AcessoPst,
 -- AcessoBloqueioPst, AcessoBloqueioMotivoPst, RecepcaoRelatorioStc and RecepcaoGraficoStc call
 -- that the turnstile section above does not hold
 -- ---------------------------------------------------------------------------------------------
@@ -591,7 +591,7 @@ BEGIN
            GROUP BY A.[empresa_id]) AS T;
 END//
 
--- The unit's management dashboard (001 GerencialDashboardFrm through RecepcaoGraficoStc.EmitirGraficoIndic,
+-- The unit's management dashboard (Acesso's GerencialDashboardFrm through RecepcaoGraficoStc.EmitirGraficoIndic,
 -- which sends the last day of the month asked): one row per chart point of that month, grupo the tab
 -- (1 indicadores, 2 comparativos), tipo the chart within it, x0/y0 the points (x1/y1 and the series
 -- names s0/s1 for the monthly comparison), auditoria when they were gathered.

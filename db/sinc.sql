@@ -29,7 +29,7 @@ INSERT INTO [tbl_empresa_config] ([empresa_id], [versao], [use_sinc]) VALUES (1,
 -- ---------------------------------------------------------------------------------------------
 
 -- ---------------------------------------------------------------------------------------------
--- Sinc objects: what 002 SincHlp / JobHlp, 009's Automation jobs and 004's
+-- Sinc objects: what Automation's SincHlp / JobHlp, Library's Automation jobs and Business's
 -- EmpresaPst / FuncionarioPst / ContratoPst call. The objects replicated between the local and
 -- the central point are rows of tbl_objeto (table, send and receive procedures); none is
 -- registered here, so a run sends and receives nothing.
@@ -336,8 +336,8 @@ DELIMITER ;
 -- ---------------------------------------------------------------------------------------------
 
 -- ---------------------------------------------------------------------------------------------
--- Sinc objects: the background job's parameters (009 JobHlp: Start/Configure, JobExec,
--- Verify, Backup, MailDispatcher) and one replicated object, the employees, for 002 SincHlp's
+-- Sinc objects: the background job's parameters (Library's JobHlp: Start/Configure, JobExec,
+-- Verify, Backup, MailDispatcher) and one replicated object, the employees, for SincHlp's
 -- send (ProcessarEnvio: the rows changed locally, from tbl_sinc_registro) and receive
 -- (Receber: the pack's rows staged in tbl_sinc_funcionario, then applied by the receive
 -- procedure).

@@ -3,7 +3,7 @@
 -- of administracao.sql).
 
 -- ---------------------------------------------------------------------------------------------
--- Telemarketing entities and business procedures: what 004's ConsultorMetaPst,
+-- Telemarketing entities and business procedures: what Business's ConsultorMetaPst,
 -- ContatoScriptPst, ContatoListaPst, TelemarketingRelatorioStc and TelemarketingGraficoStc call.
 -- Contacts themselves are fitness' tbl_aluno_contato / tbl_visitante_contato.
 -- ---------------------------------------------------------------------------------------------

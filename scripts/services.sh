@@ -99,7 +99,7 @@ case "${1:-}" in
     bash stubs/Printer/printer.sh
     mono bin/Gestor.Stubs.SqlServer.exe --settings bin/Settings.xml
     mkdir -p "${TMPDIR:-/tmp}/gestor/storage/templates"
-    cp -u 003_BrivizaGestorDesktopAcademia/src/Templates/*.docx "${TMPDIR:-/tmp}/gestor/storage/templates/"
+    cp -u Briviza.Gestor.Desktop.Academia/src/Templates/*.docx "${TMPDIR:-/tmp}/gestor/storage/templates/"
     ;;
   stop)
     for s in tds gatewaywsv catraca facial; do

@@ -1,6 +1,6 @@
 // Stand-in for the outside calendar control library (namespace System.Windows.Forms.Calendar):
 // a small working week/day view that lays items out by day and time, with only the members that
-// 005 Components' BaseCalendarioFrm uses. Written from those callers.
+// Components' BaseCalendarioFrm uses. Written from those callers.
 using System.Collections.ObjectModel;
 using System.Drawing;
 

@@ -1,6 +1,6 @@
 // Stand-in for the outside calendar control library (namespace System.Windows.Forms.Calendar):
 // a small month grid that selects a day, a work week, a week or a month on click, with only the
-// members that 005 Components' BaseCalendarioFrm uses. Written from those callers.
+// members that Components' BaseCalendarioFrm uses. Written from those callers.
 using System.Drawing;
 using System.Globalization;
 

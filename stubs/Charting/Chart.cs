@@ -1,7 +1,7 @@
 // Stand-in for the chart library System.Windows.Forms.DataVisualization (class Chart): a control
 // that binds its series to DataSource (XValueMember / YValueMembers) when it is set and draws them plainly, as
 // columns, lines with markers, or pie/doughnut slices, with titles, legends and a border. Only the
-// members the dashboards (001/003), the Totem's TreinoFrm and 005 ChartCmp use. Written from those
+// members the dashboards (Acesso/Academia), the Totem's TreinoFrm and Components' ChartCmp use. Written from those
 // callers.
 using System.Collections;
 using System.Collections.Generic;

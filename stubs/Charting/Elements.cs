@@ -1,7 +1,7 @@
 // Stand-in for the chart library System.Windows.Forms.DataVisualization (namespace
 // System.Windows.Forms.DataVisualization.Charting), whose Mono build throws on ChartAreas.Add,
 // Series.Add, Legends.Add, Titles.Add and on adding points: the chart elements and enumerations
-// with only the members the dashboards (001/003), the Totem's TreinoFrm and 005 ChartCmp set.
+// with only the members the dashboards (Acesso/Academia), the Totem's TreinoFrm and Components' ChartCmp set.
 // Written from those callers.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

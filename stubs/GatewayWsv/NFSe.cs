@@ -1,5 +1,5 @@
 // Part of the GatewayWsv stand-in (see Program.cs): the NFS-e operations of the NFS-e screens
-// (BaseNFSeFrm through 008's and 003's NFSeFrm). The unit (AuthWsv Key2, its code) sees its
+// (BaseNFSeFrm through Financeiro's and Academia's NFSeFrm). The unit (AuthWsv Key2, its code) sees its
 // group's providers (financeiro.tbl_movimento_nfse_config), its students' receipts with the last
 // RPS of each (financeiro.tbl_movimento_nfse) and their summary, all in MariaDB. Issuing reserves
 // the RPS number and takes the RPS to send (EM, the screen's answer) unless it lacks what a note

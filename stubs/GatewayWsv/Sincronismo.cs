@@ -1,5 +1,5 @@
 // Part of the GatewayWsv stand-in (see Program.cs): the synchronisation call of the central point
-// (ProcessarRecebimento), which the unit's 002 SincHlp packs are exchanged through. The pack a
+// (ProcessarRecebimento), which the unit's SincHlp packs are exchanged through. The pack a
 // unit sends is stored as DIR/sinc/{unidade}/recebidos/{momento}.xml; the packs queued for the
 // unit in DIR/sinc/{unidade}/fila/*.xml are handed back as one pack (then moved to entregues/), or
 // an empty table "tbl_empty" when none waits, the way SincHlp.ProcessarRecebimento answers.

@@ -1,8 +1,8 @@
 // Stand-in for the report engine Microsoft.Reporting.WinForms (LocalReport, ReportDataSource,
 // ReportParameter): reads the .rdlc definition's data sets, fields and parameters, holds the data
 // sources and parameter values the code supplies, and checks them against the definition. It
-// renders nothing itself; ReportViewer shows the data. Only the members 005 ReportViewerFrm and
-// the report screens (001 GerencialRelatorioFrm, 008 ExtratoRelatorioFrm) use.
+// renders nothing itself; ReportViewer shows the data. Only the members Components' ReportViewerFrm and
+// the report screens (Acesso's GerencialRelatorioFrm, Financeiro's ExtratoRelatorioFrm) use.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -2,7 +2,7 @@
 // shows the definition's parameters (prompt and value) in a header and each data set's rows in a
 // grid with the definition's fields as columns, taken from the data source of the same name. An
 // error (missing definition, data source or column) is shown in the viewer, as a report viewer
-// does. Written from 005 ReportViewerFrm, its one caller.
+// does. Written from Components' ReportViewerFrm, its one caller.
 using System;
 using System.Collections;
 using System.Data;

@@ -15,7 +15,7 @@ using Xunit;
 namespace Library.Tests
 {
     /// <summary>
-    /// 009's JobHlp tasks and 002's SincHlp against the SQL Server stand-in that scripts/services.sh
+    /// Library's JobHlp tasks and Automation's SincHlp against the SQL Server stand-in that scripts/services.sh
     /// starts, with mail to an SMTP listener and SMS/WhatsApp/push to an HTTP listener started here
     /// on 127.0.0.1. One class, so the tests that share the job parameters run one after another.
     /// </summary>

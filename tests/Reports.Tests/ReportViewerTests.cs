@@ -21,7 +21,7 @@ namespace Reports.Tests
         }
 
         /// <summary>
-        /// Each report 001 GerencialRelatorioFrm emits, with the table name it sets and the columns
+        /// Each report Acesso's GerencialRelatorioFrm emits, with the table name it sets and the columns
         /// its RecepcaoRelatorioStc / AcessoPst query returns: the definition's data set must carry
         /// that name and read its fields from those columns.
         /// </summary>

@@ -13,7 +13,7 @@ using Xunit;
 namespace Gestor.Tests.Schema.Admin
 {
     /// <summary>
-    /// The administracao, recepcao, telemarketing, sinc and dbahelper schemas (db/) through 004's
+    /// The administracao, recepcao, telemarketing, sinc and dbahelper schemas (db/) through Business's
     /// own Pst classes, against the SQL Server stand-in that scripts/services.sh starts and loads.
     /// Each test runs in a transaction that is rolled back.
     /// </summary>

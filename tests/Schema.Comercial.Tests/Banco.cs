@@ -10,7 +10,7 @@ using Xunit;
 namespace Gestor.Tests.Schema
 {
     /// <summary>
-    /// The comercial and financeiro schemas (db/) through the Pst classes of 004, against the SQL
+    /// The comercial and financeiro schemas (db/) through the Pst classes of Business, against the SQL
     /// Server stand-in that scripts/services.sh starts.
     /// </summary>
     internal static class Banco

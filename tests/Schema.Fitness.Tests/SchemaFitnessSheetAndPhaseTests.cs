@@ -15,7 +15,7 @@ namespace Gestor.Tests.Schema.Fitness
 {
     /// <summary>
     /// The student's training sheet text and the conclusion of a programme phase booked in the
-    /// agenda, through 004's Fitness classes on the seed (each test rolled back).
+    /// agenda, through Business's Fitness classes on the seed (each test rolled back).
     /// </summary>
     public class SchemaFitnessSheetAndPhaseTests : IDisposable
     {

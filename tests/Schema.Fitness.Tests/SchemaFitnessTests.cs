@@ -12,7 +12,7 @@ using Xunit;
 namespace Gestor.Tests.Schema.Fitness
 {
     /// <summary>
-    /// The fitness schema (db/fitness_aluno.sql, db/fitness.sql) through 004's own Fitness classes,
+    /// The fitness schema (db/fitness_aluno.sql, db/fitness.sql) through Business's own Fitness classes,
     /// against the SQL Server stand-in that scripts/services.sh starts and loads. Each test runs in
     /// a transaction that is rolled back.
     /// </summary>

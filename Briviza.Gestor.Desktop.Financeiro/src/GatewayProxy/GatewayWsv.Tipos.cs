@@ -1,5 +1,5 @@
 // Delegates, *CompletedEventArgs and header/data types that GatewayWsv.cs (the generated client)
-// names and that none of its pieces (Reference.cs, 010's Multiplos.cs, 011's Service.cs) holds.
+// names and that none of its pieces (Reference.cs, Totem's Multiplos.cs, Totem's Service.cs) holds.
 namespace Briviza.Gestor.Desktop.Financeiro.GatewayProxy {
     
     
