@@ -7,7 +7,8 @@
 //   ISNULL(a, b) -> IFNULL(a, b); GETDATE() -> NOW(3); SCOPE_IDENTITY(), @@IDENTITY -> LAST_INSERT_ID()
 //   LEN(x) -> CHAR_LENGTH(RTRIM(x))
 //   CONVERT(type, x[, style])                 -> CAST(x AS type)
-//   x COLLATE name, WITH (NOLOCK)             -> dropped (MariaDB's collation is already CI/AI)
+//   x COLLATE name, WITH (NOLOCK)             -> dropped (MariaDB's collation is already CI/AI); a
+//                                                 case-sensitive one (*_CS_AS) -> COLLATE utf8mb4_bin
 //   IF [NOT] EXISTS (q) statement             -> BEGIN NOT ATOMIC IF [NOT] EXISTS (q) THEN statement; END IF; END
 //   #name, [#name]                            -> [tempdb].[name] (CREATE TABLE #x -> CREATE TEMPORARY TABLE)
 //   IF OBJECT_ID('tempdb..#x') IS NULL CREATE TABLE #x / IS NOT NULL DROP TABLE #x -> IF [NOT] EXISTS forms
@@ -41,7 +42,8 @@ namespace Gestor.Stubs.SqlServer
                 return "SET SESSION innodb_lock_wait_timeout = " + (Ms < 0 ? 1073741824 : Math.Max(1, Ms / 1000));
             }, I);
             s = Regex.Replace(s, @"\s*WITH\s*\(\s*NOLOCK\s*\)", "", I);
-            s = Regex.Replace(s, @"\s+COLLATE\s+\w+", "", I);
+            s = Regex.Replace(s, @"\s+COLLATE\s+\w+_CS_AS\w*", " COLLATE utf8mb4_bin", I);
+            s = Regex.Replace(s, @"\s+COLLATE\s+(?!utf8mb4_bin)\w+", "", I);
             s = Regex.Replace(s, KEYWORD + @"GETDATE\s*\(\s*\)", "NOW(3)", I);
             s = Regex.Replace(s, KEYWORD + @"SCOPE_IDENTITY\s*\(\s*\)|@@IDENTITY\b", "LAST_INSERT_ID()", I);
             s = Regex.Replace(s, KEYWORD + @"ISNULL\s*\(", "IFNULL(", I);

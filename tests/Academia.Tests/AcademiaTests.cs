@@ -129,9 +129,11 @@ namespace Academia.Tests
                 Assert.Contains("a senha são inválidos", Erro.Message);
                 Assert.DoesNotContain("EmpresaPst.ValidarLicenca", Erro.StackTrace);
             }
-            // The start's -u argument with a wrong password goes on to the login screen.
+            // The start's -u argument with a wrong password, or the right one in other case, goes on
+            // to the login screen.
             Assert.True((bool)Program("CarregarEmpresa", "000001"));
             Assert.False((bool)Program("AutenticarAuto", "admin", "errada"));
+            Assert.False((bool)Program("AutenticarAuto", "admin", "ADMIN"));
         }
 
         // The seed unit has no licence: the right password ends at the licence check, on the login
