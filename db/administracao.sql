@@ -810,7 +810,7 @@ CREATE PROCEDURE [stp_funcionario_ativar](IN p_usuario VARCHAR(255), IN p_senha 
 BEGIN
   DECLARE v_id INT DEFAULT NULL;
   SELECT F.[id] INTO v_id FROM [administracao].[tbl_funcionario] AS F
-   WHERE F.[usuario] = p_usuario AND F.[senha] = p_senha AND F.[empresa_id] = p_empresa_id AND F.[status] <> 'EX'
+   WHERE F.[usuario] = p_usuario AND F.[senha] COLLATE utf8mb4_bin = p_senha AND F.[empresa_id] = p_empresa_id AND F.[status] <> 'EX'
    ORDER BY F.[id] DESC LIMIT 1;
   IF v_id IS NULL THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Usuário ou senha não cadastrados nesta unidade.'; END IF;
   UPDATE [administracao].[tbl_funcionario] SET [status] = 'AT' WHERE [id] = v_id;

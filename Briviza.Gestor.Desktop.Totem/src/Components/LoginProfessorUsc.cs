@@ -69,7 +69,7 @@ namespace Briviza.Gestor.Desktop.Totem.Components
                 // Filtro do usuario
                 fun.Filters.Add(new BaseMdl.Filter("[usuario]", BaseMdl.FilterModeEnm.Equal, txtUsuario.Text));
                 // Filtro do senha
-                fun.Filters.Add(new BaseMdl.Filter("[senha]", BaseMdl.FilterModeEnm.Equal, txtSenha.Text));
+                fun.Filters.Add(new BaseMdl.Filter("[senha] COLLATE Latin1_General_CS_AS", BaseMdl.FilterModeEnm.Equal, txtSenha.Text));
                 // Pesquisar
                 tbl = fun.Pesquisar();
                 // Verifica se achou o registro
