@@ -317,11 +317,8 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
 
                         //copiar
                         drc = (this.dtgExerc.DataSource as DataTable).NewRow();
-                        // Negative ids mark rows added here and not yet stored; each copy gets
-                        // one below the smallest id in the grid (-1 at the least), so ids stay
-                        // unique after rows were removed.
-                        object minId = (this.dtgExerc.DataSource as DataTable).Compute("MIN(id)", null);
-                        drc["id"] = (minId == DBNull.Value || Convert.ToInt32(minId) >= 0) ? -1 : Convert.ToInt32(minId) - 1;
+                        // Negative ids mark rows added here and not yet stored.
+                        drc["id"] = NovoIdExercicio();
                         //obter o /próximo valor de ordem para a divisão para a qual está sendo copiado o exercicio de origem
                         object valOrdem = 1;
                         // The next order is read again for every copied row, after the previous

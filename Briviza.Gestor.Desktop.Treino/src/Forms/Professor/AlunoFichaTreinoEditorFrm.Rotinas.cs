@@ -450,11 +450,9 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
                 {
                     NewRowExerc = ((DataTable)dtgExerc.DataSource).NewRow();
                     // New rows get a negative id so they cannot clash with a saved id, which is
-                    // positive. The value is one below the smallest id in the table, starting at
-                    // -1. The grid lookups by "id = ..." depend on
-                    // ids staying unique within the table.
-                    Object MinId = ((DataTable)dtgExerc.DataSource).Compute("MIN(id)", null);
-                    NewRowExerc["id"] = (MinId == null || MinId == DBNull.Value || Convert.ToInt32(MinId) >= 0) ? -1 : Convert.ToInt32(MinId) - 1; //Futuro ID - Não pode existir - Início por -1
+                    // positive. The grid lookups by "id = ..." depend on ids staying unique
+                    // within the table.
+                    NewRowExerc["id"] = NovoIdExercicio(); //Futuro ID - Não pode existir - Início por -1
 
                     //Obtém a maior ordem para a divisão
                     Object NextOrdem = 1; ExercFindRows = ((DataTable)dtgExerc.DataSource).Select("divisao = '" + PDivisao + "'", "ordem DESC");
@@ -550,6 +548,16 @@ namespace Briviza.Gestor.Desktop.Treino.Forms.Professor
             {
                 AlunoExercicio = null; RowId = null; AlunoExercicioEditRow = null;
             }
+        }
+
+        /// <summary>
+        /// The id of a row added to the exercise grid and not yet stored: one below the smallest id
+        /// in the table, starting at -1, so ids stay unique after rows were removed.
+        /// </summary>
+        private int NovoIdExercicio()
+        {
+            Object MinId = ((DataTable)dtgExerc.DataSource).Compute("MIN(id)", null);
+            return (MinId == DBNull.Value || Convert.ToInt32(MinId) >= 0) ? -1 : Convert.ToInt32(MinId) - 1;
         }
         #endregion
     }
