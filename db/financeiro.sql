@@ -1502,9 +1502,12 @@ BEGIN
                 ' AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[data_vencimento];') AS [sql_text];
 END//
 
+-- arquivo_data_nome (the file's date and name) is what the payment editor's attachment list shows.
 CREATE PROCEDURE [stp_pagamento_arquivo_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM [financeiro].[tbl_pagamento_arquivo] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[data_acao];' AS [sql_text];
+  SELECT 'SELECT A.* FROM (SELECT P.*, CONCAT(IFNULL(DATE_FORMAT(R.[data_arquivo], ''%d/%m/%Y %H:%i''), ''''), '' - '', IFNULL(R.[nome], '''')) AS [arquivo_data_nome]
+                            FROM [financeiro].[tbl_pagamento_arquivo] AS P LEFT JOIN [administracao].[tbl_arquivo] AS R ON R.[id] = P.[arquivo_id]) AS A
+           WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[data_acao];' AS [sql_text];
 END//
 
 -- The debtor is the student (fitness, loaded after this file) or else the supplier.

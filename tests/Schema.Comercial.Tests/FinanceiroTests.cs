@@ -96,6 +96,21 @@ namespace Gestor.Tests.Schema
         }
 
         [Fact]
+        public void PaymentAttachmentIsListedByItsFilesDateAndName()
+        {
+            PagamentoPst Pagamento = new PagamentoPst { Status = "AB", Empresa = new EmpresaPst { Id = 1 }, DataEmissao = DateTime.Now,
+                DataVencimento = DateTime.Today, Valor = 40f, Parcela = 1, Parcelas = 1 };
+            Pagamento.Incluir(out int PagamentoId);
+            new ArquivoPst { Status = "AT", Empresa = new EmpresaPst { Id = 1 }, Nome = "Boleto.pdf", NomeRelativo = "boleto.pdf", DataArquivo = new DateTime(2031, 3, 5, 14, 30, 0) }.Incluir(out int ArquivoId);
+            new PagamentoArquivoPst { Status = "AT", DataAcao = DateTime.Now, Arquivo = new ArquivoPst { Id = ArquivoId }, Pagamento = new PagamentoPst { Id = PagamentoId } }.Incluir();
+
+            // The search the payment editor's attachment list makes (PagamentoEditorFrm.Carregar).
+            PagamentoArquivoPst Busca = new PagamentoArquivoPst { Filters = new List<BaseMdl.Filter> { new BaseMdl.Filter("[status]", BaseMdl.FilterModeEnm.Equal, "AT"),
+                new BaseMdl.Filter("[pagamento_id]", BaseMdl.FilterModeEnm.Equal, PagamentoId) } };
+            Assert.Equal("05/03/2031 14:30 - Boleto.pdf", Busca.Pesquisar().Rows[0]["arquivo_data_nome"]);
+        }
+
+        [Fact]
         public void CaixaLeftOpenOnAnEarlierDayBlocksANewOpening()
         {
             CaixaPst Caixa = new CaixaPst { Status = "AT", Empresa = new EmpresaPst { Id = 1 }, Operador = new FuncionarioPst { Id = 1 },
