@@ -372,14 +372,14 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                     }
 
                     // A value of zero or less means a full refund of AsaValor. The refund call
-                    // below is given only the charge Id, not this value.
+                    // below is given the charge Id and this value.
                     if (ValorEstornar <= 0)
                     {
                         ValorEstornar = ((ECommerceMdl)ECommerce).AsaValor;
                     }
 
                     // Enviar o comando de estorno para a Asaas
-                    ret = Asaas.EstornarCobranca(ret.Id);
+                    ret = Asaas.EstornarCobranca(ret.Id, ValorEstornar);
                     if (ret.ListaDeErros != null)
                     {
                         //Alguma crítica?

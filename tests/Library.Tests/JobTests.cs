@@ -383,6 +383,25 @@ namespace Library.Tests
             Assert.Equal("AT", Convert.ToString(Valor("SELECT [status] FROM [comercial].[tbl_ecommerce] WHERE [id] = " + Venda)));
         }
 
+        // A partial refund of an Asaas sale asks the gateway for that value, not the whole charge.
+        [Fact]
+        public void EstornarSendsThePartialValueToAsaas()
+        {
+            Func<string, object> Id = Comando => Valor(Comando + "; SELECT SCOPE_IDENTITY()");
+            object Aluno = Id("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [codigo], [nome], [cpf]) VALUES ('AT', 1, 'E24-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "', 'Aluno do estorno', '12345678909')");
+            object Plano = Id("INSERT INTO [comercial].[tbl_plano] ([status], [empresa_id], [descricao], [cobranca]) VALUES ('AT', 1, 'Plano recorrente', 1)");
+            object Contrato = Id("INSERT INTO [comercial].[tbl_contrato] ([status], [empresa_id], [aluno_id], [plano_id], [data_vigencia_inicio]) VALUES ('AT', 1, " + Aluno + ", " + Plano + ", GETDATE())");
+            using (var Asaas = Servidor.Web(Caminho => Caminho.EndsWith("/refund") ? "{\"id\":\"pay_1\",\"status\":\"REFUNDED\"}" : "{\"data\":[{\"id\":\"pay_1\",\"status\":\"CONFIRMED\"}]}"))
+            {
+                object Venda = Id("INSERT INTO [comercial].[tbl_ecommerce] ([status], [contrato_id], [gateway], [uso_gateway], [uso_gateway_parametros], [data_registro], [acao], [asa_valor]) VALUES ('AT', " + Contrato + ", 7, 7, 'API_KEY=k|URL_GATEWAY=" + Asaas.Url + "', GETDATE(), 0, 99.9)");
+
+                string Resultado = JobHlp.New(1).Estornar(0, Convert.ToInt32(Venda), 1, new[] { "0", "", "1" }, 30);
+
+                Assert.Contains("ESTORNADO EM", Resultado);
+                Assert.Contains("\"value\":30", Asaas.Esperar("/payments/pay_1/refund"));
+            }
+        }
+
         // At start the apps read the unit's version; the sync config records it.
         [Fact]
         public void ObterVersaoEmpresaReadsTheRecordedVersion()

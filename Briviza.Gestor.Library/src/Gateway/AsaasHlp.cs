@@ -379,13 +379,14 @@ namespace Briviza.Gestor.Library.Gateway
             return RetObj;
         }
 
-        public AsaCobrancaRetornoHlp EstornarCobranca(string TransacaoId)
+        public AsaCobrancaRetornoHlp EstornarCobranca(string TransacaoId, float Valor = 0)
         {
             AsaCobrancaRetornoHlp RetObj = new AsaCobrancaRetornoHlp();
             try
             {
-                // The refund is posted with an empty body, which asks for the full refund.
-                string InJson = "";
+                // A Valor above zero is posted as the value to refund. Without one the body is
+                // empty, which asks for the full refund.
+                string InJson = Valor > 0 ? Newtonsoft.Json.JsonConvert.SerializeObject(new { value = Convert.ToDecimal(Valor) }) : "";
 
                 //https://sandbox.asaas.com/api/v3/payments/{ID do Pagamento}/refund
                 PostJSON("payments/" + TransacaoId + "/refund", InJson, out string OutJsonCreditar, out System.Net.HttpStatusCode OutPostMethodLastStatus);

@@ -371,7 +371,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
 					}
 					// The refund request uses the gateway id returned by the lookup, not the
 					// transaction id stored on the record.
-					Resultado = Obj.EstornarCobranca(Resultado.Id);
+					Resultado = Obj.EstornarCobranca(Resultado.Id, ValorEstornar);
 					if (Resultado.ListaDeErros != null)
 					{
 						string Msg = "Transação " + ECommerce.AsaTransacao;
