@@ -50,6 +50,19 @@ namespace Library.Tests
             Assert.Equal(new DateTime(2025, 8, 13, 22, 30, 0), Convert.ToDateTime(Tabela.Rows[0]["DataEmissao"]));
         }
 
+        // A taker in a state's other city gets that city's code (here from the filled cache of
+        // IBGE codes), not the state capital's; the capital keeps its own.
+        [Fact]
+        public void NFSeTakerCityOutsideTheCapitalGetsItsOwnIbgeCode()
+        {
+            var NFSe = new NFSeHlp(null, 0, 0, 0, NFSeHlp.NFSeAcaoEnm.GERAR);
+            var Cache = (Dictionary<string, string>)typeof(NFSeHlp).GetField("IbgeMunicipioList", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(NFSe);
+            Cache.Add("CAMPINAS-SP", "3509502");
+
+            Assert.Equal("3509502", NFSe.ObterMunicipioIbge("SP", "CAMPINAS"));
+            Assert.Equal("3550308", NFSe.ObterMunicipioIbge("SP", "SAO PAULO"));
+        }
+
         // Facilita takes 5001 numbers a request: a broadcast to 5002 goes in two, the last number in the second.
         [Fact]
         public void SmsReachesEveryNumberBeyondTheFirstBatch()

@@ -509,9 +509,9 @@ namespace Briviza.Gestor.Library.Gateway
 
 		#region Métodos auxiliares
 		/// <summary>
-		/// The order of the checks matters. Each branch matches on the UF alone OR the city name,
-		/// so any city in a listed state receives its capital's code, apart from the Pernambuco
-		/// branch. For example, ("SP", "campinas") returns the São Paulo capital code.
+		/// Each branch matches the UF AND its capital's name, so another city of a listed state,
+		/// for example ("SP", "campinas"), goes to the IBGE lookup. The Pernambuco branch matches
+		/// on the UF alone OR "recife" and picks the city by its name.
 		/// </summary>
 		public string ObterMunicipioIbge(string Uf, string Municipio)
 		{
@@ -522,79 +522,79 @@ namespace Briviza.Gestor.Library.Gateway
 			Municipio = (Municipio ?? "").Trim().ToLowerInvariant(); 
 
 			// Prioriza os códigos IBGE dos municípios mais usados
-			if (Uf.Equals("SE") | Municipio.IndexOf("aracaju") > -1)
+			if (Uf.Equals("SE") & Municipio.IndexOf("aracaju") > -1)
 			{
 				retVal = "2800308";
 			}
-			else if (Uf.Equals("PA") | Municipio.IndexOf("belém") > -1 | Municipio.IndexOf("belem") > -1)
+			else if (Uf.Equals("PA") & (Municipio.IndexOf("belém") > -1 | Municipio.IndexOf("belem") > -1))
 			{
 				retVal = "1501402";
 			}
-			else if (Uf.Equals("MG") | Municipio.IndexOf("belo hori") > -1)
+			else if (Uf.Equals("MG") & Municipio.IndexOf("belo hori") > -1)
 			{
 				retVal = "3106200";
 			}
-			else if (Uf.Equals("RR") | Municipio.IndexOf("boa vist") > -1)
+			else if (Uf.Equals("RR") & Municipio.IndexOf("boa vist") > -1)
 			{
 				retVal = "1400100";
 			}
-			else if (Uf.Equals("DF") | Municipio.IndexOf("brasilia") > -1 | Municipio.IndexOf("brasília") > -1)
+			else if (Uf.Equals("DF") & (Municipio.IndexOf("brasilia") > -1 | Municipio.IndexOf("brasília") > -1))
 			{
 				retVal = "5300108";
 			}
-			else if (Uf.Equals("MS") | Municipio.IndexOf("campo gran") > -1)
+			else if (Uf.Equals("MS") & Municipio.IndexOf("campo gran") > -1)
 			{
 				retVal = "5002704";
 			}
-			else if (Uf.Equals("MT") | Municipio.IndexOf("cuiab") > -1)
+			else if (Uf.Equals("MT") & Municipio.IndexOf("cuiab") > -1)
 			{
 				retVal = "5103403";
 			}
-			else if (Uf.Equals("PR") | Municipio.IndexOf("curitib") > -1)
+			else if (Uf.Equals("PR") & Municipio.IndexOf("curitib") > -1)
 			{
 				retVal = "4106902";
 			}
-			else if (Uf.Equals("SC") | Municipio.IndexOf("florian") > -1)
+			else if (Uf.Equals("SC") & Municipio.IndexOf("florian") > -1)
 			{
 				retVal = "4205407";
 			}
-			else if (Uf.Equals("CE") | Municipio.IndexOf("fortaleza") > -1)
+			else if (Uf.Equals("CE") & Municipio.IndexOf("fortaleza") > -1)
 			{
 				retVal = "2304400";
 			}
-			else if (Uf.Equals("GO") | Municipio.IndexOf("goiânia") > -1 | Municipio.IndexOf("goiania") > -1)
+			else if (Uf.Equals("GO") & (Municipio.IndexOf("goiânia") > -1 | Municipio.IndexOf("goiania") > -1))
 			{
 				retVal = "5208707";
 			}
-			else if (Uf.Equals("AL") | Municipio.IndexOf("macei") > -1)
+			else if (Uf.Equals("AL") & Municipio.IndexOf("macei") > -1)
 			{
 				retVal = "2704302";
 			}
-			else if (Uf.Equals("PB") | Municipio.IndexOf("joao pess") > -1 | Municipio.IndexOf("joão pess") > -1)
+			else if (Uf.Equals("PB") & (Municipio.IndexOf("joao pess") > -1 | Municipio.IndexOf("joão pess") > -1))
 			{
 				retVal = "2507507";
 			}
-			else if (Uf.Equals("AP") | Municipio.IndexOf("macapá") > -1 | Municipio.IndexOf("macapa") > -1)
+			else if (Uf.Equals("AP") & (Municipio.IndexOf("macapá") > -1 | Municipio.IndexOf("macapa") > -1))
 			{
 				retVal = "1600303";
 			}
-			else if (Uf.Equals("AM") | Municipio.IndexOf("manaus") > -1)
+			else if (Uf.Equals("AM") & Municipio.IndexOf("manaus") > -1)
 			{
 				retVal = "1302603";
 			}
-			else if (Uf.Equals("RN") | Municipio.IndexOf("natal") > -1)
+			else if (Uf.Equals("RN") & Municipio.IndexOf("natal") > -1)
 			{
 				retVal = "2408102";
 			}
-			else if (Uf.Equals("TO") | Municipio.IndexOf("palmas") > -1)
+			else if (Uf.Equals("TO") & Municipio.IndexOf("palmas") > -1)
 			{
 				retVal = "1721000";
 			}
-			else if (Uf.Equals("RS") | Municipio.IndexOf("porto aleg") > -1)
+			else if (Uf.Equals("RS") & Municipio.IndexOf("porto aleg") > -1)
 			{
 				retVal = "4314902";
 			}
-			else if (Uf.Equals("RO") | Municipio.IndexOf("porto velho") > -1)
+			else if (Uf.Equals("RO") & Municipio.IndexOf("porto velho") > -1)
 			{
 				retVal = "1100205";
 			}
@@ -635,31 +635,31 @@ namespace Briviza.Gestor.Library.Gateway
 					retVal = "2609600";
 				}
 			}
-			else if (Uf.Equals("AC") | Municipio.IndexOf("rio bran") > -1)
+			else if (Uf.Equals("AC") & Municipio.IndexOf("rio bran") > -1)
 			{
 				retVal = "1200401";
 			}
-			else if (Uf.Equals("RJ") | Municipio.IndexOf("rio de jan") > -1)
+			else if (Uf.Equals("RJ") & Municipio.IndexOf("rio de jan") > -1)
 			{
 				retVal = "3304557";
 			}
-			else if (Uf.Equals("BA") | Municipio.IndexOf("salvador") > -1)
+			else if (Uf.Equals("BA") & Municipio.IndexOf("salvador") > -1)
 			{
 				retVal = "2927408";
 			}
-			else if (Uf.Equals("MA") | Municipio.IndexOf("sao luis") > -1 | Municipio.IndexOf("são luís") > -1)
+			else if (Uf.Equals("MA") & (Municipio.IndexOf("sao luis") > -1 | Municipio.IndexOf("são luís") > -1))
 			{
 				retVal = "2111300";
 			}
-			else if (Uf.Equals("SP") | Municipio.IndexOf("sao paulo") > -1 | Municipio.IndexOf("são paulo") > -1)
+			else if (Uf.Equals("SP") & (Municipio.IndexOf("sao paulo") > -1 | Municipio.IndexOf("são paulo") > -1))
 			{
 				retVal = "3550308";
 			}
-			else if (Uf.Equals("PI") | Municipio.IndexOf("teresina") > -1)
+			else if (Uf.Equals("PI") & Municipio.IndexOf("teresina") > -1)
 			{
 				retVal = "2211001";
 			}
-			else if (Uf.Equals("ES") | Municipio.IndexOf("vitoria") > -1 | Municipio.IndexOf("vitória") > -1)
+			else if (Uf.Equals("ES") & (Municipio.IndexOf("vitoria") > -1 | Municipio.IndexOf("vitória") > -1))
 			{
 				retVal = "3205309";
 			}
