@@ -162,5 +162,24 @@ namespace Academia.Screens.Tests
                 Assert.Equal(new[] { "TRANSFERENCIA DE CARTEIRA (CONSULTOR MUDOU PARA 1): ALUNOS (SEQUENCIA DE ID) " + Nota }, Linhas);
             }
         }
+
+        // The student log lists the student's entries of the period whose text has what was typed.
+        [Fact]
+        public void StudentLogListsTheStudentEntriesTyped()
+        {
+            Abrir();
+            string Nota = Marca("LOG ALUNO");
+            string Codigo;
+            var Aluno = new Briviza.Gestor.Library.Business.Classes.Fitness.AlunoPst { Id = NovoAluno(Nota, out Codigo) };
+            Aluno.IncluirLog("FICHA ALTERADA " + Nota, "127.0.0.1");
+            Aluno.IncluirLog("PLANO RENOVADO", "127.0.0.1");
+            using (var Log = new LogFrm { TipoLog = LogFrm.TipoLogEnm.ALUNO })
+            {
+                Mostrar(Log);
+                Campo<Control>(Log, "txtLog").Text = Nota;
+                Log.Buscar();
+                Assert.Equal(new[] { "FICHA ALTERADA " + Nota }, Log.DataGrid.Rows.Cast<DataGridViewRow>().Select(Row => Convert.ToString(Row.Cells["log"].Value)));
+            }
+        }
     }
 }

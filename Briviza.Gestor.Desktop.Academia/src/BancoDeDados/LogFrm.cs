@@ -7,6 +7,7 @@ using Briviza.Gestor.Library.Core.Classes.Base;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Financeiro;
+using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Desktop.Containers;
 using Briviza.Gestor.Library.Components.Windows.Common;
@@ -125,11 +126,17 @@ namespace Briviza.Gestor.Desktop.Academia.BancoDeDados
                                                      this.dtpInicio.Value, this.dtpFinal.Value,
                                                      this.txtLog.Text, this.txtDetalhe.Text);
             }
+            // Log de aluno
+            else if (this.TipoLog == TipoLogEnm.ALUNO)
+            {
+                return new AlunoPst().ObterLOG(this.dtpInicio.Value, this.dtpFinal.Value,
+                                               this.txtLog.Text, this.txtDetalhe.Text);
+            }
             // Outro log
             else
             {
-                // Every type except FUNCIONARIO, ALUNO included, reads the whole log for the
-                // company group and company, ignoring the period and text fields.
+                // The system log reads the whole log for the company group and company, ignoring
+                // the period and text fields.
                 return this.Sql.ReadLog(Global.Empresa.EmpresaGrupo.Id, Global.Empresa.Id);
             }
         }
