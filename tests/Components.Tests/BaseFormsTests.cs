@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Windows.Forms;
 using Briviza.Gestor.Library.Components.Desktop.Forms;
 using Briviza.Gestor.Library.Components.Windows.Common;
 using Briviza.Gestor.Library.Core.Classes;
@@ -74,6 +75,34 @@ namespace Gestor.Tests.Components
 
             protected override void Fechar() { Chamadas.Add("Fechar"); }
             protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+        }
+
+        // A filter as the apps write one: Aplicar counts its runs.
+        private class FiltroFrm : BaseFiltroFrm
+        {
+            public int Aplicacoes;
+            public List<string> Erros = new List<string>();
+            protected override DataActionItf Aplicar(ref string ApplyMessage) { Aplicacoes++; return null; }
+            protected override void ShowApplyedMessage(string ApplyMessage) { }
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+            public void Tecla(Keys Letra) { OnKeyDown(new KeyEventArgs(Keys.Control | Letra)); }
+        }
+
+        [Fact]
+        public void FilterAppliesWithTheKeyItsTooltipShows()
+        {
+            using (FiltroFrm Filtro = new FiltroFrm())
+            {
+                Filtro.Show();
+                for (DateTime Limite = DateTime.Now.AddSeconds(10); !Filtro.IsShowed && DateTime.Now < Limite;) { Application.DoEvents(); }
+                // "[CTRL + S] Aplicar os critérios": the letter before the bracket
+                string Dica = Filtro.mnuAplicar.ToolTipText;
+                Filtro.Tecla((Keys)Dica[Dica.IndexOf(']') - 1]);
+                Application.DoEvents();
+                Assert.Equal(1, Filtro.Aplicacoes);
+                Assert.Empty(Filtro.Erros);
+                Filtro.Close();
+            }
         }
 
         [Fact]

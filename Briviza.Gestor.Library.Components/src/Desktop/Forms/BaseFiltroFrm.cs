@@ -161,7 +161,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
                 Preencher();
 
                 //MENU DE AÇÃO
-                mnuAplicar.ToolTipText = "[CTRL + F] " + mnuAplicar.Text + " os critérios";
+                mnuAplicar.ToolTipText = "[CTRL + S] " + mnuAplicar.Text + " os critérios";
                 // Replaces the designer tooltips with texts built from the current item captions.
                 mnuLimpar.ToolTipText = "[CTRL + L] " + mnuLimpar.Text + " a janela";
             }

@@ -243,7 +243,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
             this.mnuAplicar.Name = "mnuAplicar";
             this.mnuAplicar.Size = new System.Drawing.Size(78, 24);
             this.mnuAplicar.Text = "Aplicar";
-            this.mnuAplicar.ToolTipText = "[CTRL + F] Aplicar os critérios para realizar uma pesquisa";
+            this.mnuAplicar.ToolTipText = "[CTRL + S] Aplicar os critérios para realizar uma pesquisa";
             this.mnuAplicar.UseBackgroundImageAnimation = false;
             this.mnuAplicar.Click += new System.EventHandler(this.mnuAplicar_Click);
             // 

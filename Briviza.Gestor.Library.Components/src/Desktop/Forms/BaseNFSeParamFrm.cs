@@ -180,7 +180,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
                 this.ShowWait();                                                // Exibe a tela de espera
                 this.Inicializar();                                             // Inicializar controles
                 this.Preencher();                                               // Preencher tela
-                this.mnuAplicar.ToolTipText = "[CTRL + F] " + this.mnuAplicar.Text + " os critérios";
+                this.mnuAplicar.ToolTipText = "[CTRL + S] " + this.mnuAplicar.Text + " os critérios";
             }
             catch (Exception ex)
             {

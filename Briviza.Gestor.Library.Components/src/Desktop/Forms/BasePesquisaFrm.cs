@@ -1660,7 +1660,7 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
             this.mnuPesquisar.Name = "mnuPesquisar";
             this.mnuPesquisar.Size = new System.Drawing.Size(94, 24);
             this.mnuPesquisar.Text = "Pesquisar";
-            this.mnuPesquisar.ToolTipText = "[CTRL + F] Pesquisar registros conforme os critérios informados";
+            this.mnuPesquisar.ToolTipText = "[CTRL + P] Pesquisar registros conforme os critérios informados";
             this.mnuPesquisar.UseBackgroundImageAnimation = false;
             this.mnuPesquisar.Click += new EventHandler(this.mnuPesquisar_Click);
 
