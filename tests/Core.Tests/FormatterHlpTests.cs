@@ -28,5 +28,11 @@ namespace Gestor.Tests.Core
             Assert.Equal("%ana%", FormatterHlp.FormatToLikeExpression("ana"));
             Assert.Equal("ana%", FormatterHlp.FormatToLikeExpression("ana%"));
         }
+
+        [Fact]
+        public void TextUrlEncodeGivesEachCharacterItsCodeOnce()
+        {
+            Assert.Equal("%4F%6C%E1%20%31%25", FormatterHlp.TextUrlEncode("Olá 1%"));
+        }
     }
 }

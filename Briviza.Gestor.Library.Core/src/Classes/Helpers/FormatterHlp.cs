@@ -2059,12 +2059,15 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
 
         public static string TextUrlEncode(string Value)
         {
-            string Ret = Value;
+            string Ret = "";
             CreateUrlTableConv();
 
-            foreach (string[] Replace in UrlTableConv)
+            // One pass over the text: each character takes the first "%" code the table gives it,
+            // so the codes already written are not encoded again.
+            foreach (char Letra in Value)
             {
-                Ret = Ret.Replace(Replace[1], Replace[0]);
+                string[] Replace = UrlTableConv.Find(Item => Item[0][0] == '%' && Item[1] == Letra.ToString());
+                Ret += (Replace != null ? Replace[0] : Letra.ToString());
             }
 
             // Repeated encoded spaces are collapsed to one, to match the collapsing in
