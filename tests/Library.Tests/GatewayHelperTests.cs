@@ -37,6 +37,32 @@ namespace Library.Tests
             Assert.Equal(Convert.ToString((int)CieloHlp.TransacaoStatusEnm.NEGADO), Retorno.Status);
         }
 
+        // The fixed test token is a card like any other: the operator's stand-in refuses it.
+        [Fact]
+        public void CieloTestTokenIsNotAuthorizedWithoutTheOperator()
+        {
+            var Cielo = new CieloHlp("http://127.0.0.1:1/", "http://127.0.0.1:1/", Guid.NewGuid().ToString(), "chave", "S");
+            var Retorno = Cielo.CriarTransacao(new CieloHlp.CieTransacaoEnvioHlp
+            {
+                NumeroPedido = "P5", TokenCartao = "#testcard", CodigoSeguranca = "123", Bandeira = 1, Valor = 10f, Parcelas = 1
+            });
+
+            Assert.Equal(Convert.ToString((int)CieloHlp.TransacaoStatusEnm.NEGADO), Retorno.Status);
+        }
+
+        // Outside MaxiPago's test acquirer the fixed test token goes to the gateway, which here declines it.
+        [Fact]
+        public void MaxiPagoTestTokenIsNotAuthorizedOutsideTheTestAcquirer()
+        {
+            using (var Web = Servidor.Web("<transaction-response><responseCode>1</responseCode><responseMessage>DECLINED</responseMessage></transaction-response>"))
+            {
+                var MaxiPago = new MaxiPagoHlp(Web.Url.TrimEnd('/'), "1", "chave", "4", "S");
+                var Retorno = MaxiPago.CriarTransacao(new MaxiPagoHlp.MpgTransacaoEnvioHlp { NumeroPedido = "P6", TokenCartao = "#testcard", Valor = 10f, Parcelas = 1 });
+
+                Assert.NotEqual(Convert.ToString((int)MaxiPagoHlp.TransacaoStatusEnm.AUTORIZADO), Retorno.Status);
+            }
+        }
+
         // A note issued late in the evening in Brazil keeps the day written on it.
         [Fact]
         public void NFSeEmissionDateKeepsTheWrittenDay()

@@ -45,20 +45,6 @@ namespace Briviza.Gestor.Library.Gateway
 				}
 				else
 				{
-					if (Transacao.TokenCartao == "#testcard")
-					{
-						return new CieTransacaoRetornoHlp()
-						{
-							Nsu = "NSU00003",
-							Tid = "TID00003",
-							Autorizacao = "AUT00003",
-							NumeroTransacao = "TRA00003",
-							TokenCartao = "#testcard",
-							Status = "1",
-							CodigoTransacaoOperadora = "OPE00003",
-							MensagemTransacaoOperadora = "AUTORIZADO AUTOMATICO COMO TESTE/CORTESIA"
-						};
-					}
 					cartaoCredito = new CreditCard(
 						cardToken: Transacao.TokenCartao,
 						securityCode: Transacao.CodigoSeguranca,

@@ -523,7 +523,7 @@ namespace Briviza.Gestor.Library.Gateway
          }
          else
          {
-             if (Transacao.TokenCartao == "#testcard")
+             if (_Acquirer == AdquirenteEnm.TEST && Transacao.TokenCartao == "#testcard")
                 { Resultado = new MpgTransacaoRetornoHlp(null) { Status = Convert.ToString(Convert.ToInt16(TransacaoStatusEnm.AUTORIZADO)), Ordem = "TRA00003", Referencia = Transacao.NumeroPedido, Nsu = "N000003", Autorizacao = "A00003", NumeroTransacao = Convert.ToString(DateTime.Now.Ticks), CartaoHash = "#testcard" };
                    return Resultado;
              }
