@@ -63,6 +63,23 @@ namespace Library.Tests
             }
         }
 
+        // A stored card token keeps its fields in place but not the security code.
+        [Fact]
+        public void CardTokensKeepNoSecurityCode()
+        {
+            foreach (string[] Campos in new[] {
+                CieloHlp.GetCardToken(CieloHlp.SetCardToken("4111111111111111", "12/2030", "123", "FULANO D TESTE")),
+                RedecardHlp.GetCardToken(RedecardHlp.SetCardToken("4111111111111111", "12/2030", "123", "FULANO D TESTE")),
+                AsaasHlp.GetCardToken(AsaasHlp.SetCardToken("4111111111111111", "12/2030", "123", "FULANO D TESTE", "12345678909")),
+                MaxiPagoHlp.GetCardToken(MaxiPagoHlp.SetCardToken("4111111111111111", "12/2030", "123", "FULANO D TESTE")),
+                PagarmeHlp.GetCardToken(PagarmeHlp.SetCardToken("4111111111111111", "12/2030", "123", "FULANO D TESTE")) })
+            {
+                Assert.Equal("4111111111111111", Campos[1]);
+                Assert.Equal("", Campos[2]);
+                Assert.Equal("12/2030", Campos[3]);
+            }
+        }
+
         // A note issued late in the evening in Brazil keeps the day written on it.
         [Fact]
         public void NFSeEmissionDateKeepsTheWrittenDay()

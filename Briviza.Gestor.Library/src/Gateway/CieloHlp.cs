@@ -368,7 +368,7 @@ namespace Briviza.Gestor.Library.Gateway
 			return Core.Classes.Helpers.CryptoHlp.Encrypt(("" +
 				NomePortador + "|" +
 				NumeroCartao + "|" +
-				CodigoSeguranca + "|" +
+				"|" +
 				DataValidade).ToUpperInvariant());
 		}
 

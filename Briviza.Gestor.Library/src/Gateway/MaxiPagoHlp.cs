@@ -623,7 +623,7 @@ namespace Briviza.Gestor.Library.Gateway
      public static string SetCardToken(string NumeroCartao, string DataValidade, string CodigoSeguranca, string NomePortador)
      {
          return CryptoHlp.Encrypt(((((((("" + NomePortador + "|")
-             + NumeroCartao + "|") + CodigoSeguranca + "|")
+             + NumeroCartao + "|") + "|")
              + DataValidade).ToUpperInvariant()))));
      }
 

@@ -723,7 +723,7 @@ namespace Briviza.Gestor.Library.Gateway
 
         public static string SetCardToken(string NumeroCartao, string DataValidade, string CodigoSeguranca, string NomePortador, string CpfPortador = "", string CepPortador = "")
         {
-            return CryptoHlp.Encrypt(("" + NomePortador + "|" + NumeroCartao + "|" + CodigoSeguranca + "|" + DataValidade + "|" + CpfPortador + "|" + CepPortador).ToUpperInvariant());
+            return CryptoHlp.Encrypt(("" + NomePortador + "|" + NumeroCartao + "|" + "|" + DataValidade + "|" + CpfPortador + "|" + CepPortador).ToUpperInvariant());
         }
 
         public static string[] GetCardToken(string CardToken)

@@ -362,7 +362,7 @@ namespace Briviza.Gestor.Library.Gateway
             return CryptoHlp.Encrypt(("" +
                     NomePortador + "|" +
                     NumeroCartao + "|" +
-                    CodigoSeguranca + "|" +
+                    "|" +
                     DataValidade
                    ).ToUpperInvariant());
         }
