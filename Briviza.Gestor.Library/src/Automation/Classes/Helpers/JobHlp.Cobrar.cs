@@ -241,6 +241,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                             // Caso este movimento represente um carnê
                                             if (objMov.Parcelas > 1) // Carnê
                                             {
+                                                objMov.Aluno.Carregar();
                                                 objAlu = objMov.Aluno;
                                                 // DiasUtilizacao / 30 is integer division, done
                                                 // before the double conversion. So 59 days gives 1
