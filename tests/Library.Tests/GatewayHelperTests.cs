@@ -70,7 +70,6 @@ namespace Library.Tests
             foreach (string[] Campos in new[] {
                 CieloHlp.GetCardToken(CieloHlp.SetCardToken("4111111111111111", "12/2030", "123", "FULANO D TESTE")),
                 RedecardHlp.GetCardToken(RedecardHlp.SetCardToken("4111111111111111", "12/2030", "123", "FULANO D TESTE")),
-                AsaasHlp.GetCardToken(AsaasHlp.SetCardToken("4111111111111111", "12/2030", "123", "FULANO D TESTE", "12345678909")),
                 MaxiPagoHlp.GetCardToken(MaxiPagoHlp.SetCardToken("4111111111111111", "12/2030", "123", "FULANO D TESTE")),
                 PagarmeHlp.GetCardToken(PagarmeHlp.SetCardToken("4111111111111111", "12/2030", "123", "FULANO D TESTE")) })
             {

@@ -691,18 +691,17 @@ namespace Briviza.Gestor.Library.Gateway
 
         public static string SetCardToken(string NumeroCartao, string DataValidade, string CodigoSeguranca, string NomePortador, string CpfPortador)
         {
-            // The field order here is name, number, an empty slot, expiry, CPF. The security code
-            // is not stored; its slot is kept empty so the indexes stay the same. GetCardToken
+            // The field order here is name, number, security code, expiry, CPF. GetCardToken
             // returns the same order as array indices 0 to 4. A '|' inside any field would shift
             // every index after it.
-            string CardData = NomePortador + "|" + NumeroCartao + "|" + "|" + DataValidade + "|" + CpfPortador;
+            string CardData = NomePortador + "|" + NumeroCartao + "|" + CodigoSeguranca + "|" + DataValidade + "|" + CpfPortador;
             // The whole string is upper-cased before it is encrypted, so the decrypted holder name
             // comes back in capitals.
             return Briviza.Gestor.Library.Core.Classes.Helpers.CryptoHlp.Encrypt(CardData.ToUpperInvariant());
         }
 
         /// <summary>
-        /// Returns the fields in the order SetCardToken wrote them: name, number, an empty slot,
+        /// Returns the fields in the order SetCardToken wrote them: name, number, security code,
         /// expiry, CPF.
         /// </summary>
         public static string[] GetCardToken(string CardToken)
