@@ -1874,15 +1874,16 @@ BEGIN
   INSERT INTO [fitness].[tbl_aluno_log] ([aluno_id], [data_log], [log], [host]) VALUES (p_aluno_id, NOW(), p_log, p_host);
 END//
 
--- Academia's LogFrm: the log lines of the period, filtered by the texts typed.
+-- Academia's LogFrm (ALUNO): the log lines of the period, filtered by the texts typed; its
+-- [detalhe] column is titled "Aluno" and filtered as "Nome do Aluno", so it holds the student's name.
 CREATE PROCEDURE [stp_aluno_obter_log](IN p_dt_inicio DATE, IN p_dt_final DATE, IN p_txt_log VARCHAR(255), IN p_txt_det VARCHAR(255))
 BEGIN
-  SELECT L.[id], L.[data_log], L.[aluno_id], A.[nome] AS [aluno_nome], L.[log], L.[detalhe], L.[host]
+  SELECT L.[id], L.[data_log] AS [data_hora], L.[aluno_id], A.[nome] AS [aluno_nome], L.[log], A.[nome] AS [detalhe], L.[host]
     FROM [fitness].[tbl_aluno_log] AS L
     LEFT JOIN [fitness].[tbl_aluno] AS A ON A.[id] = L.[aluno_id]
    WHERE DATE(L.[data_log]) BETWEEN IFNULL(p_dt_inicio, '1900-01-01') AND IFNULL(p_dt_final, '9999-12-31')
      AND (IFNULL(p_txt_log, '') = '' OR L.[log] LIKE CONCAT('%', p_txt_log, '%'))
-     AND (IFNULL(p_txt_det, '') = '' OR L.[detalhe] LIKE CONCAT('%', p_txt_det, '%'))
+     AND (IFNULL(p_txt_det, '') = '' OR A.[nome] LIKE CONCAT('%', p_txt_det, '%'))
    ORDER BY L.[data_log] DESC;
 END//
 

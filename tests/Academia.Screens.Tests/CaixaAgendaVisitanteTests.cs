@@ -176,9 +176,13 @@ namespace Academia.Screens.Tests
             using (var Log = new LogFrm { TipoLog = LogFrm.TipoLogEnm.ALUNO })
             {
                 Mostrar(Log);
-                Campo<Control>(Log, "txtLog").Text = Nota;
+                Campo<Control>(Log, "txtLog").Text = "FICHA ALTERADA";
+                Campo<Control>(Log, "txtDetalhe").Text = Nota;
                 Log.Buscar();
-                Assert.Equal(new[] { "FICHA ALTERADA " + Nota }, Log.DataGrid.Rows.Cast<DataGridViewRow>().Select(Row => Convert.ToString(Row.Cells["log"].Value)));
+                DataGridViewRow Linha = Assert.Single(Log.DataGrid.Rows.Cast<DataGridViewRow>());
+                Assert.Equal("FICHA ALTERADA " + Nota, Convert.ToString(Linha.Cells["log"].Value));
+                Assert.Equal(Nota, Convert.ToString(Linha.Cells["detalhe"].Value));
+                Assert.Equal(DateTime.Today, Convert.ToDateTime(Linha.Cells["data_hora"].Value).Date);
             }
         }
     }
