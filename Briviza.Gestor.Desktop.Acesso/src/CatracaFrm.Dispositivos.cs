@@ -335,16 +335,18 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                         String QrValue = Convert.ToString(Qr).Trim();
                         if (!String.IsNullOrEmpty(QrValue))
                         {
-                            if (WebCamReleasing != QrValue)
+                            // um QRCODE já liberado não libera de novo, mesmo depois de outro
+                            if (!WebCamReleasing.Contains(QrValue))
                             {
                                 String[] QrValueSplit = QrValue.Split('|');
                                 if (QrValueSplit.Length > 2)
                                 {
                                     DateTime QrDataHora = FormatterHlp.FormatStringToDateTime(QrValueSplit[2], "de geração do QRCODE");
-                                    if (QrCodeTimeout == 0 || (DateTime.Now - QrDataHora).TotalSeconds <= QrCodeTimeout)
+                                    // a validade conta para os dois lados: um QRCODE com data à frente também expira
+                                    if (QrCodeTimeout == 0 || Math.Abs((DateTime.Now - QrDataHora).TotalSeconds) <= QrCodeTimeout)
                                     {
                                         LiberarQrCode(QrValueSplit[0], QrValueSplit[1], QrValueSplit[2]);
-                                        WebCamReleasing = QrValue;
+                                        WebCamReleasing.Add(QrValue);
                                         WebCamLastReleasing = DateTime.Now;
                                     }
                                     else

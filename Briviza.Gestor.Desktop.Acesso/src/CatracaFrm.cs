@@ -109,7 +109,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
         private BarcodeReader QrReader;
         private Bitmap WebCamImage;
         private bool WebCamImageUsing;
-        private string WebCamReleasing;
+        private HashSet<string> WebCamReleasing = new HashSet<string>();
         private DateTime WebCamLastReleasing;
         private PictureBox WebCamPictureShared;
         private List<string> AlunoGympassListLiberado;

@@ -53,9 +53,10 @@ namespace Gestor.Tests.Acesso
         }
 
         // A student's QR code at the camera (the webcam stand-in's image file) lets them in;
-        // one generated an hour ago, past the code's validity, is refused.
+        // one generated an hour ago or dated an hour ahead, past the code's validity, is refused,
+        // and so is the first code shown again after another one let them in.
         [Fact]
-        public void StudentQrCodeAtTheCameraLetsInAndAnExpiredOneIsRefused()
+        public void StudentQrCodeAtTheCameraLetsInAndAnExpiredOrUsedOneIsRefused()
         {
             Sessao();
             int Id = Aluno("QRCODE CAMERA " + DateTime.Now.Ticks, "AT");
@@ -80,7 +81,8 @@ namespace Gestor.Tests.Acesso
                     NaCatraca(Janela =>
                     {
                         int Antes = Recebidas().Count;
-                        Mostrar(DateTime.Now);
+                        DateTime Primeiro = DateTime.Now;
+                        Mostrar(Primeiro);
                         Assert.True(Aguardar(() => Acessos(Id) == 1));
                         Assert.True(Aguardar(() => Recebidas().Skip(Antes).Any(Linha => Linha.StartsWith("< RELEASE"))));
 
@@ -89,6 +91,16 @@ namespace Gestor.Tests.Acesso
                         Assert.True(Aguardar(() => Texto(Janela, "lblAcao").Contains("expirado")));
                         Assert.True(Aguardar(() => Recebidas().Skip(Antes).Any(Linha => Linha.StartsWith("< DENY"))));
                         Assert.Equal(1, Acessos(Id));
+
+                        DateTime Adiante = DateTime.Now.AddHours(1);
+                        Mostrar(Adiante);
+                        Assert.True(Aguardar(() => Texto(Janela, "lblAcao").Contains(Adiante.ToString("dd/MM/yyyy HH:mm:ss"))));
+                        Assert.Equal(1, Acessos(Id));
+                        Mostrar(DateTime.Now.AddSeconds(1));
+                        Assert.True(Aguardar(() => Acessos(Id) == 2));
+                        Mostrar(Primeiro);
+                        Assert.True(Aguardar(() => Texto(Janela, "lblAcao").Contains("usado")));
+                        Assert.Equal(2, Acessos(Id));
                     });
                 }
                 finally
