@@ -339,7 +339,12 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                     // Buscar pessoa apenas se a agenda esta habilitada
                     BuscarPessoa(true);
                 }
-                optTipoAluno.Checked = true;
+                // With the agenda on, no type is checked (as BuscarAgenda leaves them): checking
+                // Aluno would search again and replace the hour's list with an empty one.
+                else
+                {
+                    optTipoAluno.Checked = true;
+                }
                 txtNome.Focus();
             }
         }
