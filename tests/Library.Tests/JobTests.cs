@@ -371,9 +371,7 @@ namespace Library.Tests
         public void EstornarRefusesASaleWithoutGatewayParameters()
         {
             Func<string, object> Id = Comando => Valor(Comando + "; SELECT SCOPE_IDENTITY()");
-            object Aluno = Id("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [codigo], [nome], [cpf]) VALUES ('AT', 1, 'E61-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "', 'Aluno do estorno', '12345678909')");
-            object Plano = Id("INSERT INTO [comercial].[tbl_plano] ([status], [empresa_id], [descricao], [cobranca]) VALUES ('AT', 1, 'Plano recorrente', 1)");
-            object Contrato = Id("INSERT INTO [comercial].[tbl_contrato] ([status], [empresa_id], [aluno_id], [plano_id], [data_vigencia_inicio]) VALUES ('AT', 1, " + Aluno + ", " + Plano + ", GETDATE())");
+            object Contrato = ContratoDoEstorno(Id);
             object Venda = Id("INSERT INTO [comercial].[tbl_ecommerce] ([status], [contrato_id], [gateway], [uso_gateway], [data_registro], [acao]) VALUES ('AT', " + Contrato + ", 3, 3, GETDATE(), 0)");
             Sql.ExecuteNonQuery("DELETE FROM [administracao].[tbl_empresa_gateway] WHERE [empresa_id] = 1 AND [id] = 3");
 
@@ -383,14 +381,20 @@ namespace Library.Tests
             Assert.Equal("AT", Convert.ToString(Valor("SELECT [status] FROM [comercial].[tbl_ecommerce] WHERE [id] = " + Venda)));
         }
 
+        // A recurring plan's contract of a new student, for the refund cases.
+        private static object ContratoDoEstorno(Func<string, object> Id)
+        {
+            object Aluno = Id("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [codigo], [nome], [cpf]) VALUES ('AT', 1, 'E-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "', 'Aluno do estorno', '12345678909')");
+            object Plano = Id("INSERT INTO [comercial].[tbl_plano] ([status], [empresa_id], [descricao], [cobranca]) VALUES ('AT', 1, 'Plano recorrente', 1)");
+            return Id("INSERT INTO [comercial].[tbl_contrato] ([status], [empresa_id], [aluno_id], [plano_id], [data_vigencia_inicio]) VALUES ('AT', 1, " + Aluno + ", " + Plano + ", GETDATE())");
+        }
+
         // A partial refund of an Asaas sale asks the gateway for that value, not the whole charge.
         [Fact]
         public void EstornarSendsThePartialValueToAsaas()
         {
             Func<string, object> Id = Comando => Valor(Comando + "; SELECT SCOPE_IDENTITY()");
-            object Aluno = Id("INSERT INTO [fitness].[tbl_aluno] ([status], [empresa_id], [codigo], [nome], [cpf]) VALUES ('AT', 1, 'E24-" + Guid.NewGuid().ToString("N").Substring(0, 8) + "', 'Aluno do estorno', '12345678909')");
-            object Plano = Id("INSERT INTO [comercial].[tbl_plano] ([status], [empresa_id], [descricao], [cobranca]) VALUES ('AT', 1, 'Plano recorrente', 1)");
-            object Contrato = Id("INSERT INTO [comercial].[tbl_contrato] ([status], [empresa_id], [aluno_id], [plano_id], [data_vigencia_inicio]) VALUES ('AT', 1, " + Aluno + ", " + Plano + ", GETDATE())");
+            object Contrato = ContratoDoEstorno(Id);
             using (var Asaas = Servidor.Web(Caminho => Caminho.EndsWith("/refund") ? "{\"id\":\"pay_1\",\"status\":\"REFUNDED\"}" : "{\"data\":[{\"id\":\"pay_1\",\"status\":\"CONFIRMED\"}]}"))
             {
                 object Venda = Id("INSERT INTO [comercial].[tbl_ecommerce] ([status], [contrato_id], [gateway], [uso_gateway], [uso_gateway_parametros], [data_registro], [acao], [asa_valor]) VALUES ('AT', " + Contrato + ", 7, 7, 'API_KEY=k|URL_GATEWAY=" + Asaas.Url + "', GETDATE(), 0, 99.9)");
