@@ -769,13 +769,22 @@ CREATE VIEW [viw_aluno_avaliacao_base_bioimpedancia] AS
 -- ---------------------------------------------------------------------------------------------
 DELIMITER //
 -- AlunoAgenda (AlunoAgendaPst.cs) -------------------------------------------------------------
+-- The search also gives the manual release's agenda list (RegistroAcessoEditorFrm.CarregarAgenda) the student's
+-- name, matrícula and situation and the unit's name, as stp_acesso_listar_pessoas gives them, and a resumo
+-- "HH:mm descrição", whose hour BuscarPessoa filters by.
 CREATE PROCEDURE [stp_aluno_agenda_pesquisar]()
 BEGIN
   SELECT 'SELECT A.* FROM (SELECT G.*, NULLIF(L.[token_fcm], '''') AS [destinatario_token_fcm],
                                     TIMESTAMPDIFF(MINUTE, NOW(), G.[data_agenda]) AS [tempo_inicio_minuto],
+                                    L.[nome] AS [aluno_nome], CAST(IFNULL(L.[codigo], L.[id]) AS CHAR) AS [aluno_matricula],
+                                    CONCAT(DATE_FORMAT(G.[data_agenda], ''%H:%i''), '' '', IFNULL(G.[descricao], '''')) AS [resumo],
+                                    CASE WHEN EXISTS (SELECT 1 FROM [recepcao].[tbl_acesso_bloqueio] b WHERE b.[aluno_id] = L.[id] AND b.[status] = ''AT''
+                                                        AND IFNULL(b.[data_inicio], CURDATE()) <= CURDATE() AND IFNULL(b.[data_final], CURDATE()) >= CURDATE()) THEN ''bloqueado''
+                                         WHEN L.[data_limite_acesso] < CURDATE() THEN ''vencido'' ELSE ''liberado'' END AS [aluno_situacao], E.[nome] AS [empresa_desc],
                                     C.[nome] AS [colaborador_nome]
                              FROM [fitness].[tbl_aluno_agenda] AS G
                              LEFT JOIN [fitness].[tbl_aluno] AS L ON L.[id] = G.[aluno_id]
+                             LEFT JOIN [administracao].[tbl_empresa] AS E ON E.[id] = G.[empresa_id]
                              LEFT JOIN [administracao].[tbl_funcionario] AS C ON C.[id] = G.[colaborador_id]) AS A
            WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[descricao];' AS [sql_text];
 END//

@@ -160,6 +160,38 @@ namespace Gestor.Tests.Acesso
             });
         }
 
+        // With the agenda check on (INNER_RESERVA_ATIVIDADE 1), the editor opened from the button
+        // lists the hour's bookings; the student booked now is found there and released.
+        [Fact]
+        public void ManualReleaseWithTheAgendaCheckListsTheHoursBookings()
+        {
+            Sessao();
+            string Nome = "AGENDA HORA " + DateTime.Now.Ticks;
+            int Id = Aluno(Nome, "AT");
+            Sql.ExecuteNonQuery("INSERT INTO [fitness].[tbl_aluno_agenda] ([status], [empresa_id], [aluno_id], [tipo], [descricao], [data_agenda]) VALUES ('AB', 1, @id, 'AT', 'SPINNING', GETDATE())",
+                Sql.CreateNumericParameter("@id", Id));
+            Parametro.SetValor("INNER_RESERVA_ATIVIDADE", "1");
+            try
+            {
+                NaCatraca(Janela =>
+                {
+                    List<string> Achados = new List<string>();
+                    Assert.Empty(Liberar(Janela, "", true, Editor =>
+                    {
+                        DataGridView Grade = (DataGridView)Editor.Controls.Find("dtgPessoa", true)[0];
+                        Achados.AddRange(Grade.Rows.Cast<DataGridViewRow>().Select(Row => Convert.ToString(Row.Cells["nome"].Value)));
+                        Grade.CurrentCell = Grade.Rows.Cast<DataGridViewRow>().FirstOrDefault(Row => Convert.ToString(Row.Cells["nome"].Value) == Nome)?.Cells["nome"];
+                    }));
+                    Assert.Contains(Nome, Achados);
+                    Assert.Equal(1, Acessos(Id));
+                });
+            }
+            finally
+            {
+                Parametro.SetValor("INNER_RESERVA_ATIVIDADE", "0");
+            }
+        }
+
         // "#code": the student found by the access code is released with no greeting of
         // another person (the id -1 the release sends named student 1).
         [Fact]
