@@ -770,7 +770,7 @@ CREATE VIEW [viw_aluno_avaliacao_base_bioimpedancia] AS
 DELIMITER //
 -- AlunoAgenda (AlunoAgendaPst.cs) -------------------------------------------------------------
 -- The search also gives the manual release's agenda list (RegistroAcessoEditorFrm.CarregarAgenda) the student's
--- name, matrícula and situation and the unit's name, as stp_acesso_listar_pessoas gives them, and a resumo
+-- name, matrícula and situation (stf_aluno_situacao) and the unit's name, as stp_acesso_listar_pessoas gives them, and a resumo
 -- "HH:mm descrição", whose hour BuscarPessoa filters by.
 CREATE PROCEDURE [stp_aluno_agenda_pesquisar]()
 BEGIN
@@ -778,9 +778,7 @@ BEGIN
                                     TIMESTAMPDIFF(MINUTE, NOW(), G.[data_agenda]) AS [tempo_inicio_minuto],
                                     L.[nome] AS [aluno_nome], CAST(IFNULL(L.[codigo], L.[id]) AS CHAR) AS [aluno_matricula],
                                     CONCAT(DATE_FORMAT(G.[data_agenda], ''%H:%i''), '' '', IFNULL(G.[descricao], '''')) AS [resumo],
-                                    CASE WHEN EXISTS (SELECT 1 FROM [recepcao].[tbl_acesso_bloqueio] b WHERE b.[aluno_id] = L.[id] AND b.[status] = ''AT''
-                                                        AND IFNULL(b.[data_inicio], CURDATE()) <= CURDATE() AND IFNULL(b.[data_final], CURDATE()) >= CURDATE()) THEN ''bloqueado''
-                                         WHEN L.[data_limite_acesso] < CURDATE() THEN ''vencido'' ELSE ''liberado'' END AS [aluno_situacao], E.[nome] AS [empresa_desc],
+                                    [recepcao].[stf_aluno_situacao](L.[id], L.[data_limite_acesso]) AS [aluno_situacao], E.[nome] AS [empresa_desc],
                                     C.[nome] AS [colaborador_nome]
                              FROM [fitness].[tbl_aluno_agenda] AS G
                              LEFT JOIN [fitness].[tbl_aluno] AS L ON L.[id] = G.[aluno_id]

@@ -319,15 +319,23 @@ BEGIN
   HAVING IFNULL([biometria_1], '') <> '' OR [user_face_id] IS NOT NULL;
 END//
 
+-- A student's situation as AlunoPst.ObterSituacaoDic names it: bloqueado while a block is in force
+-- today, vencido once his access limit is past, else liberado.
+CREATE FUNCTION [stf_aluno_situacao](p_aluno_id INT, p_data_limite_acesso DATE) RETURNS VARCHAR(10)
+  READS SQL DATA
+BEGIN
+  RETURN CASE WHEN EXISTS (SELECT 1 FROM [recepcao].[tbl_acesso_bloqueio] b WHERE b.[aluno_id] = p_aluno_id AND b.[status] = 'AT'
+                             AND IFNULL(b.[data_inicio], CURDATE()) <= CURDATE() AND IFNULL(b.[data_final], CURDATE()) >= CURDATE()) THEN 'bloqueado'
+              WHEN p_data_limite_acesso < CURDATE() THEN 'vencido' ELSE 'liberado' END;
+END//
+
 -- The people the manual release (RegistroAcessoEditorFrm) searches, as its grid and filters read them:
 -- [id] the person's own id, [tipo] 0 student, 1 employee or personal (the cargo's name in [detalhe]),
 -- 4 visitor; [codigo] the matrícula; [situacao] as AlunoPst.ObterSituacaoDic names it.
 CREATE PROCEDURE [stp_acesso_listar_pessoas](IN p_empresa_id INT)
 BEGIN
   SELECT A.[id], 0 AS [tipo], A.[nome], 'ALUNO' AS [detalhe], CAST(IFNULL(A.[codigo], A.[id]) AS CHAR) AS [codigo], A.[codigo_acesso],
-         CASE WHEN EXISTS (SELECT 1 FROM [recepcao].[tbl_acesso_bloqueio] b WHERE b.[aluno_id] = A.[id] AND b.[status] = 'AT'
-                             AND IFNULL(b.[data_inicio], CURDATE()) <= CURDATE() AND IFNULL(b.[data_final], CURDATE()) >= CURDATE()) THEN 'bloqueado'
-              WHEN A.[data_limite_acesso] < CURDATE() THEN 'vencido' ELSE 'liberado' END AS [situacao], E.[nome] AS [empresa_nome]
+         [recepcao].[stf_aluno_situacao](A.[id], A.[data_limite_acesso]) AS [situacao], E.[nome] AS [empresa_nome]
     FROM [fitness].[tbl_aluno] AS A
     LEFT JOIN [administracao].[tbl_empresa] AS E ON E.[id] = A.[empresa_id]
    WHERE A.[empresa_id] = p_empresa_id AND A.[status] = 'AT'
@@ -353,9 +361,7 @@ CREATE PROCEDURE [stp_acesso_listar_clubes](IN p_empresa_grupo_id INT, IN p_empr
 BEGIN
   SELECT A.[id], 0 AS [tipo], A.[nome], 'CLUBE' AS [detalhe], CAST(IFNULL(A.[codigo], A.[id]) AS CHAR) AS [codigo], A.[codigo_externo], A.[cpf],
          A.[biometria_1], A.[biometria_2], E.[nome] AS [empresa_nome],
-         CASE WHEN EXISTS (SELECT 1 FROM [recepcao].[tbl_acesso_bloqueio] b WHERE b.[aluno_id] = A.[id] AND b.[status] = 'AT'
-                             AND IFNULL(b.[data_inicio], CURDATE()) <= CURDATE() AND IFNULL(b.[data_final], CURDATE()) >= CURDATE()) THEN 'BLOQUEADO'
-              WHEN A.[data_limite_acesso] < CURDATE() THEN 'VENCIDO' ELSE 'LIBERADO' END AS [situacao]
+         UPPER([recepcao].[stf_aluno_situacao](A.[id], A.[data_limite_acesso])) AS [situacao]
     FROM [fitness].[tbl_aluno] AS A
    INNER JOIN [administracao].[tbl_empresa] AS E ON E.[id] = A.[empresa_id]
    INNER JOIN [comercial].[tbl_contrato] AS C ON C.[id] = A.[ult_contrato_id]
