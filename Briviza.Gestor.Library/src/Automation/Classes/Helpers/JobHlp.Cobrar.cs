@@ -172,7 +172,8 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                     objFunc = null;
                                     // The lookup depends on the SISTEMA filter above. When the
                                     // company has no such row, objFunc stays null and the history
-                                    // records are written without an employee.
+                                    // records and access-limit changes are written without an
+                                    // employee.
                                     var funcRow = dFunc.Select($"empresa_id = {Convert.ToString(empresa_id)}");
                                     if (funcRow != null && funcRow.Length > 0)
                                     {
@@ -310,7 +311,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                                                                          DataLimiteAcesso: objAlu.DataLimiteAcesso,
                                                                                          DataLimiteAcessoAnt: objAlu.DataLimiteAcessoAnt,
                                                                                          Observacao: "",
-                                                                                         OperadorId: objFunc.Id);
+                                                                                         OperadorId: objFunc != null ? objFunc.Id : 0);
                                                             }
                                                             objAlunoHistorico.Incluir();
                                                             Sql.Commit();
@@ -618,7 +619,7 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                                                                          DataLimiteAcesso: objAlu.DataLimiteAcesso,
                                                                                          DataLimiteAcessoAnt: objAlu.DataLimiteAcessoAnt,
                                                                                          Observacao: "",
-                                                                                         OperadorId: objFunc.Id);
+                                                                                         OperadorId: objFunc != null ? objFunc.Id : 0);
                                                             }
                                                             objAlunoHistorico.Incluir();
                                                             Sql.Commit();
