@@ -1097,9 +1097,10 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                     }
                                 }
                             }
-                            // Only batches whose status changed from "AG" are written back. A
-                            // batch still waiting keeps its observation unchanged.
-                            if (config_lote_status != "AG")
+                            // Batches whose status changed from "AG" are written back, as is a
+                            // batch still waiting that this run gave an observation (a query
+                            // that failed keeps it "AG" with the error).
+                            if (config_lote_status != "AG" || !String.IsNullOrEmpty(lote_observacao))
                             {
                                 try
                                 {

@@ -1124,10 +1124,10 @@ namespace Briviza.Gestor.Library.Automation.Classes.Helpers
                                 }
                             }
 
-                            // A batch still "AG" is not written, so its accumulated _Motivo is
-                            // lost and the batch is picked up again by NFSeLoteProcessar("AG") on
-                            // the next run.
-                            if (_Status != "AG") {
+                            // A batch still "AG" is written only when this run gave it a reason
+                            // (a query that failed keeps it "AG" with the error), and it is picked
+                            // up again by NFSeLoteProcessar("AG") on the next run.
+                            if (_Status != "AG" || !string.IsNullOrEmpty(_Motivo)) {
                                 try {
                                     Sql.BeginTransaction();
                                     _Mov.NFSeLoteAlterar(_Id, _Status, _Motivo);
