@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Enums;
+using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Business.Classes.Recepcao;
 using Briviza.Gestor.Library.Business.Classes.Telemarketing;
 using Briviza.Gestor.Library.Core.Classes.Base;
@@ -148,6 +149,22 @@ namespace Gestor.Tests.Schema.Admin
             Assert.True(Parametro.Pesquisar().Rows.Count > 2);
             // The group's other unit has only the global row.
             Assert.Equal("GLOBAL", new ParametroPst(2).GetValor(NomeParametro));
+        }
+
+        // A message altered for two students reaches both: its own row takes the first, a new row the second.
+        [Fact]
+        public void BroadcastAlteredForTwoStudentsReachesBoth()
+        {
+            string Assunto = Nome("Aviso");
+            BroadcastPst Mensagem = new BroadcastPst { Auditoria = "TESTE", Empresa = new EmpresaPst { Id = 1 }, Descricao = Assunto, Funcionario = new FuncionarioPst { Id = 1 } };
+            int MensagemId;
+            Mensagem.Incluir(out MensagemId);
+
+            Mensagem.Id = MensagemId;
+            Mensagem.DestinatarioAlunoList = new List<AlunoPst> { new AlunoPst { Id = 1 }, new AlunoPst { Id = 2 } };
+            Mensagem.Alterar();
+            Assert.Equal("1 2", Convert.ToString(Sql.ExecuteScalar("SELECT GROUP_CONCAT([aluno_id] ORDER BY [aluno_id] SEPARATOR ' ') FROM [administracao].[tbl_broadcast] WHERE [descricao] = @d",
+                Sql.CreateVarcharParameter("@d", 255, Assunto))));
         }
     }
 }

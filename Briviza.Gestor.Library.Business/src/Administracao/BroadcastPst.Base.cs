@@ -88,8 +88,15 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
             }
         }
 
+        /// <summary>
+        /// With recipient lists, the message's own row takes the first recipient and each of the
+        /// others gets a row of its own, as Incluir gives them.
+        /// </summary>
         public void Alterar()
         {
+            Int32 NewId = 0;
+            bool Alterado = false;
+
             if ((DestinatarioFuncionarioList != null && DestinatarioFuncionarioList.Count > 0) ||
                 (DestinatarioAlunoList != null && DestinatarioAlunoList.Count > 0))
             {
@@ -100,8 +107,13 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
                         this.Funcionario = mdl;
                         this.Aluno = null;
 
-                        base.Alterar("EXEC [administracao].[stp_broadcast_alterar] @id, " + COMMON_ATTRIBUTES_INSERT_UPDATE ,
-                            Parametrizar());
+                        if (Alterado)
+                            base.Incluir("EXEC [administracao].[stp_broadcast_incluir] @id OUTPUT, " + COMMON_ATTRIBUTES_INSERT_UPDATE,
+                                Parametrizar(), out NewId);
+                        else
+                            base.Alterar("EXEC [administracao].[stp_broadcast_alterar] @id, " + COMMON_ATTRIBUTES_INSERT_UPDATE ,
+                                Parametrizar());
+                        Alterado = true;
                     }
                 }
 
@@ -112,8 +124,13 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
                         this.Funcionario = null;
                         this.Aluno = mdl;
 
-                        base.Alterar("EXEC [administracao].[stp_broadcast_alterar] @id, " + COMMON_ATTRIBUTES_INSERT_UPDATE ,
-                            Parametrizar());
+                        if (Alterado)
+                            base.Incluir("EXEC [administracao].[stp_broadcast_incluir] @id OUTPUT, " + COMMON_ATTRIBUTES_INSERT_UPDATE,
+                                Parametrizar(), out NewId);
+                        else
+                            base.Alterar("EXEC [administracao].[stp_broadcast_alterar] @id, " + COMMON_ATTRIBUTES_INSERT_UPDATE ,
+                                Parametrizar());
+                        Alterado = true;
                     }
                 }
             }
