@@ -166,5 +166,18 @@ namespace Gestor.Tests.Schema.Admin
             Assert.Equal("1 2", Convert.ToString(Sql.ExecuteScalar("SELECT GROUP_CONCAT([aluno_id] ORDER BY [aluno_id] SEPARATOR ' ') FROM [administracao].[tbl_broadcast] WHERE [descricao] = @d",
                 Sql.CreateVarcharParameter("@d", 255, Assunto))));
         }
+
+        // A file given by Alterar to a record that had none is stored.
+        [Fact]
+        public void ArquivoIsInStorageWhileItsRecordIs()
+        {
+            string NomeRelativo = Guid.NewGuid().ToString("N") + ".txt", Armazenado = ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_PATH) + NomeRelativo;
+            int ArquivoId;
+            new ArquivoPst { Status = "AT", Empresa = new EmpresaPst { Id = 1 }, Nome = "Ficha" }.Incluir(out ArquivoId);
+            ArquivoPst Arquivo = new ArquivoPst(ArquivoId) { NomeRelativo = NomeRelativo, FileObject = new FileInfo(Path.GetTempFileName()) };
+            Arquivo.Alterar();
+            Sql.Commit();
+            Assert.True(File.Exists(Armazenado));
+        }
     }
 }

@@ -148,11 +148,13 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
                 {
                     Arq = new ArquivoPst(this.Id, FillModeEnm.Any);
 
-                    // The stored file is swapped only when the record already had a name and the
-                    // name has changed; an unchanged name leaves the files alone.
-                    if (!string.IsNullOrEmpty(Arq.NomeRelativo) && !Arq.NomeRelativo.Equals(this.NomeRelativo))
+                    // The stored file is swapped only when the name has changed: the old file, if the
+                    // record had one, is removed and the new one stored; an unchanged name leaves the
+                    // files alone.
+                    if (!Arq.NomeRelativo.Equals(this.NomeRelativo))
                     {
-                        this.RemoverArquivoRelativo(Arq.NomeRelativo);
+                        if (!string.IsNullOrEmpty(Arq.NomeRelativo))
+                            this.RemoverArquivoRelativo(Arq.NomeRelativo);
 
                         if (!string.IsNullOrEmpty(this.NomeRelativo))
                             this.IncluirArquivoRelativo(this.NomeRelativo);
