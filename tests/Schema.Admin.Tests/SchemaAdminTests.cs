@@ -167,7 +167,10 @@ namespace Gestor.Tests.Schema.Admin
                 Sql.CreateVarcharParameter("@d", 255, Assunto))));
         }
 
-        // A file given by Alterar to a record that had none is stored.
+        // A record's file is in storage while the record is: a file given by Alterar to a record that had none is
+        // stored, a committed delete moves it away (and nothing brings it back), a record saved outside a
+        // transaction, as the editors save, has its file stored at once, and a delete rolled back leaves it, also
+        // past the next commit.
         [Fact]
         public void ArquivoIsInStorageWhileItsRecordIs()
         {
@@ -176,6 +179,20 @@ namespace Gestor.Tests.Schema.Admin
             new ArquivoPst { Status = "AT", Empresa = new EmpresaPst { Id = 1 }, Nome = "Ficha" }.Incluir(out ArquivoId);
             ArquivoPst Arquivo = new ArquivoPst(ArquivoId) { NomeRelativo = NomeRelativo, FileObject = new FileInfo(Path.GetTempFileName()) };
             Arquivo.Alterar();
+            Sql.Commit();
+            Assert.True(File.Exists(Armazenado));
+            Sql.BeginTransaction();
+            Arquivo.Excluir(ArquivoId);
+            Sql.Commit();
+            Assert.False(File.Exists(Armazenado));
+
+            Arquivo = new ArquivoPst { Status = "AT", Empresa = new EmpresaPst { Id = 1 }, Nome = "Ficha", NomeRelativo = NomeRelativo, FileObject = new FileInfo(Path.GetTempFileName()) };
+            Arquivo.Incluir(out ArquivoId);
+            Assert.True(File.Exists(Armazenado));
+            Sql.BeginTransaction();
+            Arquivo.Excluir(ArquivoId);
+            Sql.Rollback();
+            Sql.BeginTransaction();
             Sql.Commit();
             Assert.True(File.Exists(Armazenado));
         }

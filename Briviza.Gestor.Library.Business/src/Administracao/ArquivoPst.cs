@@ -295,7 +295,8 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
         /// <summary>
         /// Runs on commit: removals are processed before inclusions, so when Alterar queues the old
         /// and the new name and they share a path, the new file is copied after the old one has
-        /// been moved away.
+        /// been moved away. The queues are emptied once processed, so a later commit does not
+        /// replay them.
         /// </summary>
         private void Processar()
         {
@@ -305,6 +306,8 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
                 {
                     this.RemoverArquivoRelativo(NomeRelativo, false);
                 }
+
+                NomeRelativoRemoverList.Clear();
             }
 
             if (NomeRelativoIncluirList != null)
@@ -313,6 +316,8 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
                 {
                     this.IncluirArquivoRelativo(NomeRelativo, false);
                 }
+
+                NomeRelativoIncluirList.Clear();
             }
         }
 
@@ -470,13 +475,14 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
         }
 
         /// <summary>
-        /// When the flag is true the path is only queued; the file is moved to the temp folder when
-        /// Sql_OnCommit runs Processar after the transaction commits, so a rolled-back delete or
-        /// rename leaves the stored file in place.
+        /// When the flag is true and a transaction is active the path is only queued; the file is
+        /// moved to the temp folder when Sql_OnCommit runs Processar after the transaction commits,
+        /// so a rolled-back delete or rename leaves the stored file in place. Outside a transaction
+        /// it is moved at once.
         /// </summary>
         private void RemoverArquivoRelativo(string NomeRelativo, bool UseTransactionActiveCheck)
         {
-            if (UseTransactionActiveCheck)
+            if (UseTransactionActiveCheck && base.Sql.IsTransactionActive)
             {
                 NomeRelativoRemoverList.Add(NomeRelativo);
                 return;
@@ -524,13 +530,13 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
         }
 
         /// <summary>
-        /// When the flag is true the name is only queued for the commit handler; with false, the
-        /// file is copied into the upload folder now and FileObject is cleared afterwards, so each
-        /// later call rebuilds it from the temp upload folder.
+        /// When the flag is true and a transaction is active the name is only queued for the commit
+        /// handler; otherwise the file is copied into the upload folder now and FileObject is
+        /// cleared afterwards, so each later call rebuilds it from the temp upload folder.
         /// </summary>
         private void IncluirArquivoRelativo(string NomeRelativo, bool UseTransactionActiveCheck)
         {
-            if (UseTransactionActiveCheck)
+            if (UseTransactionActiveCheck && base.Sql.IsTransactionActive)
             {
                 NomeRelativoIncluirList.Add(NomeRelativo);
                 return;
@@ -686,7 +692,8 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
 
         /// <summary>
         /// Removing the handler before adding it keeps exactly one subscription per instance, so
-        /// Processar does not run twice for a single commit.
+        /// Processar does not run twice for a single commit. A rollback empties the queues, so the
+        /// next commit does not carry out what was rolled back.
         /// </summary>
         private void CreateSqlOnCommitListener()
         {
@@ -694,6 +701,8 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
             // registering twice.
             base.Sql.OnCommit -= new SqlHlp.OnCommitEvent(Sql_OnCommit);
             base.Sql.OnCommit += new SqlHlp.OnCommitEvent(Sql_OnCommit);
+            base.Sql.OnRollBack -= new SqlHlp.OnRollBackEvent(Sql_OnRollBack);
+            base.Sql.OnRollBack += new SqlHlp.OnRollBackEvent(Sql_OnRollBack);
         }
 
         public void EditarStatus(string NomeRelativo, string Status)
@@ -722,6 +731,12 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
         private void Sql_OnCommit()
         {
             this.Processar();
+        }
+
+        private void Sql_OnRollBack()
+        {
+            this.NomeRelativoRemoverList.Clear();
+            this.NomeRelativoIncluirList.Clear();
         }
     }
 }
