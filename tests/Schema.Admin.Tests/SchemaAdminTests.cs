@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using Briviza.Gestor.Library.Business.Classes.Administracao;
 using Briviza.Gestor.Library.Business.Classes.Enums;
+using Briviza.Gestor.Library.Business.Classes.Fitness;
 using Briviza.Gestor.Library.Business.Classes.Recepcao;
 using Briviza.Gestor.Library.Business.Classes.Telemarketing;
 using Briviza.Gestor.Library.Core.Classes.Base;
@@ -148,6 +149,52 @@ namespace Gestor.Tests.Schema.Admin
             Assert.True(Parametro.Pesquisar().Rows.Count > 2);
             // The group's other unit has only the global row.
             Assert.Equal("GLOBAL", new ParametroPst(2).GetValor(NomeParametro));
+        }
+
+        // A message altered for two students reaches both: its own row takes the first, a new row the second.
+        [Fact]
+        public void BroadcastAlteredForTwoStudentsReachesBoth()
+        {
+            string Assunto = Nome("Aviso");
+            BroadcastPst Mensagem = new BroadcastPst { Auditoria = "TESTE", Empresa = new EmpresaPst { Id = 1 }, Descricao = Assunto, Funcionario = new FuncionarioPst { Id = 1 } };
+            int MensagemId;
+            Mensagem.Incluir(out MensagemId);
+
+            Mensagem.Id = MensagemId;
+            Mensagem.DestinatarioAlunoList = new List<AlunoPst> { new AlunoPst { Id = 1 }, new AlunoPst { Id = 2 } };
+            Mensagem.Alterar();
+            Assert.Equal("1 2", Convert.ToString(Sql.ExecuteScalar("SELECT GROUP_CONCAT([aluno_id] ORDER BY [aluno_id] SEPARATOR ' ') FROM [administracao].[tbl_broadcast] WHERE [descricao] = @d",
+                Sql.CreateVarcharParameter("@d", 255, Assunto))));
+        }
+
+        // A record's file is in storage while the record is: a file given by Alterar to a record that had none is
+        // stored, a committed delete moves it away (and nothing brings it back), a record saved outside a
+        // transaction, as the editors save, has its file stored at once, and a delete rolled back leaves it, also
+        // past the next commit.
+        [Fact]
+        public void ArquivoIsInStorageWhileItsRecordIs()
+        {
+            string NomeRelativo = Guid.NewGuid().ToString("N") + ".txt", Armazenado = ContextHlp.GetSettings(SettingKeyList.STORAGE_FILE_PATH) + NomeRelativo;
+            int ArquivoId;
+            new ArquivoPst { Status = "AT", Empresa = new EmpresaPst { Id = 1 }, Nome = "Ficha" }.Incluir(out ArquivoId);
+            ArquivoPst Arquivo = new ArquivoPst(ArquivoId) { NomeRelativo = NomeRelativo, FileObject = new FileInfo(Path.GetTempFileName()) };
+            Arquivo.Alterar();
+            Sql.Commit();
+            Assert.True(File.Exists(Armazenado));
+            Sql.BeginTransaction();
+            Arquivo.Excluir(ArquivoId);
+            Sql.Commit();
+            Assert.False(File.Exists(Armazenado));
+
+            Arquivo = new ArquivoPst { Status = "AT", Empresa = new EmpresaPst { Id = 1 }, Nome = "Ficha", NomeRelativo = NomeRelativo, FileObject = new FileInfo(Path.GetTempFileName()) };
+            Arquivo.Incluir(out ArquivoId);
+            Assert.True(File.Exists(Armazenado));
+            Sql.BeginTransaction();
+            Arquivo.Excluir(ArquivoId);
+            Sql.Rollback();
+            Sql.BeginTransaction();
+            Sql.Commit();
+            Assert.True(File.Exists(Armazenado));
         }
     }
 }
