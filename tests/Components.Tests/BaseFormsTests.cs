@@ -105,6 +105,48 @@ namespace Gestor.Tests.Components
             }
         }
 
+        // The NFS-e parameters as the apps open them, Aplicar counting its runs.
+        private class NFSeParamFrm : BaseNFSeParamFrm
+        {
+            public int Aplicacoes;
+            public List<string> Erros = new List<string>();
+            protected override DataActionItf Aplicar(ref string ApplyMessage) { Aplicacoes++; return null; }
+            protected override void ShowErrorMessage(Exception Except) { Erros.Add(Except.Message); }
+            public void Tecla(Keys Letra) { OnKeyDown(new KeyEventArgs(Keys.Control | Letra)); }
+        }
+
+        // Ctrl+S pressed while the window prepares, then twice: as a click, it applies once.
+        private static void AplicaUmaVez(BaseFrm Janela, Action CtrlS, Func<int> Aplicacoes)
+        {
+            Janela.Show();
+            CtrlS();
+            for (DateTime Limite = DateTime.Now.AddSeconds(10); !Janela.IsShowed && DateTime.Now < Limite;) { Application.DoEvents(); }
+            CtrlS();
+            CtrlS();
+            Application.DoEvents();
+            Assert.Equal(1, Aplicacoes());
+            Janela.Close();
+        }
+
+        [Fact]
+        public void ApplyKeyStartsNothingWhilePreparingOrWhileAnApplyIsPending()
+        {
+            using (FiltroFrm Filtro = new FiltroFrm())
+            {
+                AplicaUmaVez(Filtro, () => Filtro.Tecla(Keys.S), () => Filtro.Aplicacoes);
+            }
+            DataTable Cim = new DataTable();
+            Cim.Columns.Add("id", typeof(int));
+            Cim.Columns.Add("nome", typeof(string));
+            Cim.Columns.Add("aliquota_iss", typeof(float));
+            Cim.Rows.Add(1, "CIM", 2F);
+            using (NFSeParamFrm Param = new NFSeParamFrm { TableCim = Cim, PrestadorId = 1, DataRps = DateTime.Today })
+            {
+                AplicaUmaVez(Param, () => Param.Tecla(Keys.S), () => Param.Aplicacoes);
+                Assert.Empty(Param.Erros);
+            }
+        }
+
         [Fact]
         public void LoginRefusesAnEmptyUserThenAuthenticatesAndOnlyClosesTheAppWithoutALogin()
         {

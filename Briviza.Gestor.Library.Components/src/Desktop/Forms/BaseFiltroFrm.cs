@@ -386,14 +386,15 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
 
                 if (e.Control)
                 {
-                    // Ctrl+S goes through the same click handler as the menu, including its lock.
-                    if (e.KeyCode == Keys.S)
+                    // Ctrl+S goes through the same click handler as the menu and, as a click, only
+                    // while the item is enabled (not while the window prepares or a run is pending).
+                    if (e.KeyCode == Keys.S && mnuAplicar.Enabled)
                     {
                         mnuAplicar_Click(mnuAplicar, e);
                     }
 
                     // Ctrl+L clears the window through the same path as the menu item.
-                    if (e.KeyCode == Keys.L)
+                    if (e.KeyCode == Keys.L && mnuLimpar.Enabled)
                     {
                         mnuLimpar_Click(mnuLimpar, e);
                     }

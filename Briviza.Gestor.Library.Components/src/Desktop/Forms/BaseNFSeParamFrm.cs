@@ -384,10 +384,10 @@ namespace Briviza.Gestor.Library.Components.Desktop.Forms
             try
             {
                 base.OnKeyDown(e);
-                if (e.Control && e.KeyCode == System.Windows.Forms.Keys.S)
+                if (e.Control && e.KeyCode == System.Windows.Forms.Keys.S && this.mnuAplicar.Enabled)
                 {
                     // Ctrl+S takes the same path as clicking Aplicar, including the menu lock and
-                    // the asynchronous apply.
+                    // the asynchronous apply, and as a click only while the item is enabled.
                     this.mnuAplicar_Click(this.mnuAplicar, e);
                 }
             }
