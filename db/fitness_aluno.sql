@@ -1636,9 +1636,16 @@ BEGIN
 END//
 
 -- AlunoMedida (AlunoMedidaPst.cs) -------------------------------------------------------------
+-- With the student's next measurement (data_prox_medida, as stp_aluno_anamnese_pesquisar gives it), which
+-- the measurement editor shows.
 CREATE PROCEDURE [stp_aluno_medida_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM [fitness].[tbl_aluno_medida] AS A WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[id];' AS [sql_text];
+  SELECT 'SELECT A.* FROM (SELECT M.*, (SELECT DATE_ADD(MAX(X.[data_medida]), INTERVAL IFNULL((SELECT MAX(CAST(PA.[valor] AS INT)) FROM [administracao].[tbl_parametro] AS PA
+                                                                                         WHERE PA.[nome] = ''DIAS_AFERICAO'' AND PA.[empresa_id] = L.[empresa_id]), 0) DAY)
+                                      FROM [fitness].[tbl_aluno_medida] AS X WHERE X.[aluno_id] = M.[aluno_id] AND X.[status] = ''AT'') AS [data_prox_medida]
+                             FROM [fitness].[tbl_aluno_medida] AS M
+                             LEFT JOIN [fitness].[tbl_aluno] AS L ON L.[id] = M.[aluno_id]) AS A
+           WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[id];' AS [sql_text];
 END//
 
 CREATE PROCEDURE [stp_aluno_medida_incluir](OUT p_id INT, IN p_status VARCHAR(2), IN p_auditoria VARCHAR(255), IN p_aluno_id INT, IN p_data_medida DATETIME,

@@ -233,5 +233,28 @@ namespace Treino.Tests
             Assert.Equal(new object[] { "RITA PROFESSORA", "AC", Data.AddHours(3) }, new[] { Marcada["colaborador_nome"], Marcada["tipo"], Marcada["data_agenda"] });
             Assert.Equal(Convert.ToInt32(Marcada["id"]), Convert.ToInt32(Escalar("SELECT [aluno_agenda_id] FROM [fitness].[tbl_prog_acomp_aluno_fase] WHERE [id] = @p0", AlunoFase)));
         }
+
+        // The measurement editor opened on a student's measurement shows it with the next
+        // measurement (its date plus DIAS_AFERICAO) and saves the weight typed over it.
+        [Fact]
+        public void MeasurementOpensWithItsNextDateAndIsSavedOverIt()
+        {
+            Sessao();
+            int Aluno = NovoAluno(Marca("MEDIDA TESTE"));
+            int Medida = Convert.ToInt32(Escalar("INSERT INTO [fitness].[tbl_aluno_medida] ([status], [aluno_id], [data_medida], [peso]) VALUES ('AT', @p0, '2025-03-01', 70); SELECT SCOPE_IDENTITY()", Aluno));
+            string Lido = null;
+            using (var Caixas = new Modais(Janela =>
+            {
+                Lido = Campo<Control>(Janela, "txtPeso").Text + " " + Campo<Control>(Janela, "dtpProxAfericao").Text;
+                Campo<Control>(Janela, "txtPeso").Text = "72";
+                ((AlunoMedidaEditorFrm)Janela).ExecSalvar(true, true, false);
+            }))
+            {
+                new AlunoMedidaEditorFrm { ObjectSelectedList = new List<object> { Aluno }, AlunoMedidaDetalheId = Medida, FormActionType = FormActionTypeList.Edit }.ShowDialog();
+                Assert.Empty(Caixas.Textos);
+            }
+            Assert.Equal("70,00 31/03/2025", Lido);
+            Assert.Equal("72", Convert.ToString(Escalar("SELECT GROUP_CONCAT([peso]) FROM [fitness].[tbl_aluno_medida] WHERE [aluno_id] = @p0", Aluno)));
+        }
     }
 }
