@@ -1,3 +1,4 @@
+using System;
 using Briviza.Gestor.Library.Core.Classes.Helpers;
 using Xunit;
 
@@ -33,6 +34,13 @@ namespace Gestor.Tests.Core
         public void TextUrlEncodeGivesEachCharacterItsCodeOnce()
         {
             Assert.Equal("%4F%6C%E1%20%31%25", FormatterHlp.TextUrlEncode("Olá 1%"));
+        }
+
+        [Fact]
+        public void DbDateTimeWithoutTheTimeGivesTheDefault()
+        {
+            Assert.Equal(new DateTime(2024, 3, 5, 10, 30, 15), FormatterHlp.FormatStringToDateTime("2024-03-05 10:30:15", "data", true));
+            Assert.Equal(new DateTime(), FormatterHlp.FormatStringToDateTime("2024-03-05", "data", true));
         }
     }
 }

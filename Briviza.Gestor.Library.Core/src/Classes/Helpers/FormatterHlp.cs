@@ -255,7 +255,7 @@ namespace Briviza.Gestor.Library.Core.Classes.Helpers
             if (UseDbFormat)
             {
                 var DateParts = Value.Split(' ');
-                if (DateParts.Length > 0)
+                if (DateParts.Length > 1)
                 {
                     var Parts = DateParts[0].Split('-');
                     var PartsTime = DateParts[1].Split(':');
