@@ -12,7 +12,8 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
         /// <summary>
         /// Each frame is cloned for the stored image and for each picture box, so no control holds
         /// the event's frame after the handler. WebCamImageUsing is true only while the handler
-        /// runs. A null frame clears every image, and errors are dropped.
+        /// runs. A null frame clears every image, the images replaced are disposed once nothing
+        /// shows them, and errors are dropped.
         /// </summary>
         private void WebCamFrame_NewFrame(object sender, NewFrameEventArgs eventArgs)
         {
@@ -21,6 +22,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
             try
             {
                 WebCamImageUsing = true;
+                Image[] Anteriores = { WebCamImage, pctWebCam.Image, WebCamPictureShared != null ? WebCamPictureShared.Image : null };
                 if (eventArgs.Frame != null)
                 {
                     WebCamImage = (Bitmap)eventArgs.Frame.Clone();
@@ -41,6 +43,7 @@ namespace Briviza.Gestor.Desktop.Acesso.Forms
                     }
                 }
                 pctWebCam.Refresh(); 
+                foreach (Image Anterior in Anteriores) { if (Anterior != null) { Anterior.Dispose(); } }
             }
             catch 
             { 

@@ -54,7 +54,8 @@ namespace Gestor.Tests.Acesso
 
         // A student's QR code at the camera (the webcam stand-in's image file) lets them in;
         // one generated an hour ago or dated an hour ahead, past the code's validity, is refused,
-        // and so is the first code shown again after another one let them in.
+        // and so is the first code shown again after another one let them in. The camera's
+        // picture releases each frame it replaces.
         [Fact]
         public void StudentQrCodeAtTheCameraLetsInAndAnExpiredOrUsedOneIsRefused()
         {
@@ -85,6 +86,10 @@ namespace Gestor.Tests.Acesso
                         Mostrar(Primeiro);
                         Assert.True(Aguardar(() => Acessos(Id) == 1));
                         Assert.True(Aguardar(() => Recebidas().Skip(Antes).Any(Linha => Linha.StartsWith("< RELEASE"))));
+                        PictureBox Camera = (PictureBox)Janela.Controls.Find("pctWebCam", true)[0];
+                        System.Drawing.Image Quadro = Camera.Image;
+                        Assert.True(Aguardar(() => Camera.Image != Quadro));
+                        Assert.Throws<ArgumentException>(() => Quadro.Width);
 
                         Antes = Recebidas().Count;
                         Mostrar(DateTime.Now.AddHours(-1));

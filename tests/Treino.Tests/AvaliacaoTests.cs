@@ -314,7 +314,8 @@ namespace Treino.Tests
         }
 
         // Posture: a photo taken and accepted is stored as a new file of its view, a view left alone
-        // stores none, and a photo removed marks the stored file of the view for removal.
+        // stores none, and a photo removed marks the stored file of the view for removal. The
+        // camera's preview releases each frame it replaces.
         [Fact]
         public void Postural_AnAcceptedPhotoIsANewFileAndARemovedOneIsMarkedForRemoval()
         {
@@ -324,6 +325,11 @@ namespace Treino.Tests
                 var Postural = Host.Etapa(new AvaliacaoPosturalUsc());
                 Postural.Preencher();
                 Postural.Carregar(Aluno("F", 30), null);
+                Host.Show();
+                Evento(Campo<Control>(Postural, "btnAdicionarImagem1"), "OnClick", EventArgs.Empty);
+                Image Quadro = null;
+                for (DateTime Limite = DateTime.Now.AddSeconds(15); (Quadro == null || Campo<PictureBox>(Postural, "pctImagem1").Image == Quadro) && DateTime.Now < Limite; System.Threading.Thread.Sleep(20)) { Application.DoEvents(); Quadro = Quadro ?? Campo<PictureBox>(Postural, "pctImagem1").Image; }
+                Assert.Throws<ArgumentException>(() => Quadro.Width);
                 Campo<PictureBox>(Postural, "pctImagem1").Image = new Bitmap(640, 480);
                 Evento(Campo<Control>(Postural, "btnAceitarImagem1"), "OnClick", EventArgs.Empty);
                 AlunoAvaliacaoPosturalPst Salvo = Postural.Salvar();

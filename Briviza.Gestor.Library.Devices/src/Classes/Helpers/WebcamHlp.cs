@@ -146,10 +146,11 @@ namespace Briviza.Gestor.Library.Devices.Classes.Helpers
 
                 // Frames are cloned because the capture reuses its frame buffer after the handler
                 // returns; the clone is shown on the preview's thread (frames arrive on the
-                // capture's). A frame that arrives when the preview has no window (after StopDevice)
-                // is dropped.
+                // capture's) and the image it replaces is disposed. A frame that arrives when the
+                // preview has no window (after StopDevice) is dropped.
                 Bitmap Frame = (Bitmap)eventArgs.Frame.Clone();
-                if (!ImagePreview.IsHandleCreated || ImagePreview.IsDisposed) { Frame.Dispose(); } else if (ImagePreview.InvokeRequired) { ImagePreview.BeginInvoke((Action)(() => ImagePreview.Image = Frame)); } else { ImagePreview.Image = Frame; }
+                Action Mostrar = () => { Image Anterior = ImagePreview.Image; ImagePreview.Image = Frame; if (Anterior != null) { Anterior.Dispose(); } };
+                if (!ImagePreview.IsHandleCreated || ImagePreview.IsDisposed) { Frame.Dispose(); } else if (ImagePreview.InvokeRequired) { ImagePreview.BeginInvoke(Mostrar); } else { Mostrar(); }
             }
 
 
