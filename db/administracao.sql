@@ -805,15 +805,16 @@ BEGIN
   UPDATE [administracao].[tbl_funcionario] SET [status] = 'EX', [auditoria] = p_auditoria WHERE [id] = p_id;
 END//
 
--- Activates the account of the login form's user and password in the unit; returns its id.
-CREATE PROCEDURE [stp_funcionario_ativar](IN p_usuario VARCHAR(255), IN p_senha VARCHAR(255), IN p_empresa_id INT)
+-- Activates the account of the login form's user and password in the unit, keeping the e-mail given
+-- for the password reminder; returns its id.
+CREATE PROCEDURE [stp_funcionario_ativar](IN p_usuario VARCHAR(255), IN p_senha VARCHAR(255), IN p_empresa_id INT, IN p_email VARCHAR(255))
 BEGIN
   DECLARE v_id INT DEFAULT NULL;
   SELECT F.[id] INTO v_id FROM [administracao].[tbl_funcionario] AS F
    WHERE F.[usuario] = p_usuario AND F.[senha] COLLATE utf8mb4_bin = p_senha AND F.[empresa_id] = p_empresa_id AND F.[status] <> 'EX'
    ORDER BY F.[id] DESC LIMIT 1;
   IF v_id IS NULL THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Usuário ou senha não cadastrados nesta unidade.'; END IF;
-  UPDATE [administracao].[tbl_funcionario] SET [status] = 'AT' WHERE [id] = v_id;
+  UPDATE [administracao].[tbl_funcionario] SET [status] = 'AT', [email] = p_email WHERE [id] = v_id;
   SELECT v_id AS [id];
 END//
 

@@ -202,6 +202,32 @@ namespace Gestor.Tests.Acesso
             }
         }
 
+        // Cadastrar-se: the e-mail typed when an employee's login is activated is kept, so Lembrar
+        // senha finds the account by it (the login then stops at the licence check).
+        [Fact]
+        public void AccountActivationKeepsTheEmailForThePasswordReminder()
+        {
+            Sessao();
+            string Usuario = "ativar" + DateTime.Now.Ticks % 100000000;
+            int Id = Convert.ToInt32(Sql.ExecuteScalar("INSERT INTO [administracao].[tbl_funcionario] ([status], [empresa_id], [nome], [usuario], [senha]) VALUES ('IN', 1, @usuario, @usuario, 'Senha1'); SELECT SCOPE_IDENTITY()",
+                Sql.CreateParameter("@usuario", SqlDbType.VarChar, Usuario, 255)));
+            using (LoginFrm Login = new LoginFrm())
+            using (System.Windows.Forms.Timer Relogio = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                Relogio.Tick += (Origem, Args) =>
+                {
+                    foreach (Form Caixa in Application.OpenForms.Cast<Form>().Where(F => F.Text == "Ativar usuário" && F.Visible).ToList())
+                    {
+                        Caixa.Controls.OfType<TextBox>().Single().Text = Usuario + "@127.0.0.1";
+                        Caixa.DialogResult = DialogResult.OK;
+                    }
+                };
+                Relogio.Start();
+                Assert.Contains("ValidarLicenca", Assert.ThrowsAny<Exception>(() => Chamar(Login, "Cadastrar", "000001", Usuario, "Senha1")).StackTrace);
+            }
+            Assert.Equal(new[] { Id }, new FuncionarioPst().LembrarAcesso(Usuario + "@127.0.0.1", 1).Rows.Cast<DataRow>().Select(Row => Convert.ToInt32(Row["id"])));
+        }
+
         // The id typed at the turnstile lets an active student in and stores the access; a
         // blocked or unknown id is refused with the rule's message and nothing is stored.
         [Fact]

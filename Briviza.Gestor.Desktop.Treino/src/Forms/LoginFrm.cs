@@ -68,7 +68,7 @@ namespace Briviza.Gestor.Desktop.Treino.Forms
                     if (!string.IsNullOrEmpty(sEMail))
                     {
                         Sql.BeginTransaction();
-                        new FuncionarioPst().AtivarAcesso("ATIVAR CONTA DE ACESSO", ContextHlp.GetIP(), Usuario, Senha, Global.Empresa.Id);
+                        new FuncionarioPst().AtivarAcesso("ATIVAR CONTA DE ACESSO", ContextHlp.GetIP(), Usuario, Senha, sEMail, Global.Empresa.Id);
                         Sql.Commit();
                         Autenticar(Token, Usuario, Senha);
                     }

@@ -556,7 +556,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
             return Pesquisar();
         }
 
-        public void AtivarAcesso(string Log, string HostIp, string Usuario, string Senha, int EmpresaId)
+        public void AtivarAcesso(string Log, string HostIp, string Usuario, string Senha, string EMail, int EmpresaId)
         {
             SqlParameter[] Parameters = null;
 
@@ -564,7 +564,8 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
             {
                 Parameters = new SqlParameter[] {Sql.CreateParameter("@usuario", SqlDbType.VarChar, DBNull.Value, 255),
                                                  Sql.CreateParameter("@senha", SqlDbType.VarChar, DBNull.Value, 255),
-                                                 Sql.CreateParameter("@empresa_id", SqlDbType.Int, EmpresaId)
+                                                 Sql.CreateParameter("@empresa_id", SqlDbType.Int, EmpresaId),
+                                                 Sql.CreateParameter("@email", SqlDbType.VarChar, EMail, 255)
                                                 };
 
                 if (!string.IsNullOrEmpty(Usuario))
@@ -576,7 +577,7 @@ namespace Briviza.Gestor.Library.Business.Classes.Administracao
                     Parameters[1].Value = Senha.Trim();
                 }
 
-                Object Obj = Sql.ExecuteScalar("EXEC [administracao].[stp_funcionario_ativar] @usuario, @senha, @empresa_id", Parameters);
+                Object Obj = Sql.ExecuteScalar("EXEC [administracao].[stp_funcionario_ativar] @usuario, @senha, @empresa_id, @email", Parameters);
                 if (Obj != null)
                 {
                     Id = Convert.ToInt32(Obj);
