@@ -742,6 +742,17 @@ CREATE VIEW [viw_aluno_prg_acomp] AS
                                                                     WHERE X.[aluno_id] = V.[id] AND X.[status] = 'AT')
     LEFT JOIN [fitness].[tbl_prog_acomp] AS P ON P.[id] = PA.[prog_acomp_id];
 
+-- A student's next measurement: his last active one plus the unit's DIAS_AFERICAO days (the training
+-- sheet's view, the anamnesis and the measurement searches).
+DELIMITER //
+CREATE FUNCTION [stf_aluno_prox_medida](p_aluno_id INT, p_empresa_id INT) RETURNS DATETIME READS SQL DATA
+BEGIN
+  RETURN (SELECT DATE_ADD(MAX(M.[data_medida]), INTERVAL IFNULL((SELECT MAX(CAST(PA.[valor] AS INT)) FROM [administracao].[tbl_parametro] AS PA
+                                                                 WHERE PA.[nome] = 'DIAS_AFERICAO' AND PA.[empresa_id] = p_empresa_id), 0) DAY)
+            FROM [fitness].[tbl_aluno_medida] AS M WHERE M.[aluno_id] = p_aluno_id AND M.[status] = 'AT');
+END//
+DELIMITER ;
+
 -- The search view of AlunoFichaTreinoPst (Preencher reads professor_nome); objetivo_desc as
 -- TreinoObjetivoEnm (Totem's TreinoFrm, the printed sheet), the title of the teacher
 -- (use_designacao_professor: 0 for the trainee group 9, as TreinoFrm) and the next measurement
@@ -751,9 +762,7 @@ CREATE VIEW [viw_aluno_ficha_treino] AS
          ELT(F.[objetivo], 'CONDICIONAMENTO', 'HIPERTROFIA', 'EMAGRECIMENTO', 'FORÇA', 'CLÍNICO', 'ESPORTIVO',
              'LOCALIZADO', 'ADAPTAÇÃO', 'MANUTENÇÃO') AS [objetivo_desc],
          CASE WHEN P.[grupo_id] = 9 THEN 0 ELSE 1 END AS [use_designacao_professor],
-         (SELECT DATE_ADD(MAX(M.[data_medida]), INTERVAL IFNULL((SELECT MAX(CAST(PA.[valor] AS INT)) FROM [administracao].[tbl_parametro] AS PA
-                                                               WHERE PA.[nome] = 'DIAS_AFERICAO' AND PA.[empresa_id] = F.[empresa_id]), 0) DAY)
-            FROM [fitness].[tbl_aluno_medida] AS M WHERE M.[aluno_id] = F.[aluno_id] AND M.[status] = 'AT') AS [data_prox_medida]
+         [fitness].[stf_aluno_prox_medida](F.[aluno_id], F.[empresa_id]) AS [data_prox_medida]
     FROM [fitness].[tbl_aluno_ficha_treino] AS F
     LEFT JOIN [administracao].[tbl_funcionario] AS P ON P.[id] = F.[professor_id];
 
@@ -822,9 +831,7 @@ END//
 -- AlunoAnamnese (AlunoAnamnesePst.cs) ---------------------------------------------------------
 CREATE PROCEDURE [stp_aluno_anamnese_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM (SELECT N.*, (SELECT DATE_ADD(MAX(M.[data_medida]), INTERVAL IFNULL((SELECT MAX(CAST(PA.[valor] AS INT)) FROM [administracao].[tbl_parametro] AS PA
-                                                                                         WHERE PA.[nome] = ''DIAS_AFERICAO'' AND PA.[empresa_id] = L.[empresa_id]), 0) DAY)
-                                      FROM [fitness].[tbl_aluno_medida] AS M WHERE M.[aluno_id] = N.[aluno_id] AND M.[status] = ''AT'') AS [data_prox_medida]
+  SELECT 'SELECT A.* FROM (SELECT N.*, [fitness].[stf_aluno_prox_medida](N.[aluno_id], L.[empresa_id]) AS [data_prox_medida]
                              FROM [fitness].[tbl_aluno_anamnese] AS N
                              LEFT JOIN [fitness].[tbl_aluno] AS L ON L.[id] = N.[aluno_id]) AS A
            WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[data_cadastro];' AS [sql_text];
@@ -1636,13 +1643,11 @@ BEGIN
 END//
 
 -- AlunoMedida (AlunoMedidaPst.cs) -------------------------------------------------------------
--- With the student's next measurement (data_prox_medida, as stp_aluno_anamnese_pesquisar gives it), which
--- the measurement editor shows.
+-- With the student's next measurement (data_prox_medida, stf_aluno_prox_medida), which the measurement
+-- editor shows.
 CREATE PROCEDURE [stp_aluno_medida_pesquisar]()
 BEGIN
-  SELECT 'SELECT A.* FROM (SELECT M.*, (SELECT DATE_ADD(MAX(X.[data_medida]), INTERVAL IFNULL((SELECT MAX(CAST(PA.[valor] AS INT)) FROM [administracao].[tbl_parametro] AS PA
-                                                                                         WHERE PA.[nome] = ''DIAS_AFERICAO'' AND PA.[empresa_id] = L.[empresa_id]), 0) DAY)
-                                      FROM [fitness].[tbl_aluno_medida] AS X WHERE X.[aluno_id] = M.[aluno_id] AND X.[status] = ''AT'') AS [data_prox_medida]
+  SELECT 'SELECT A.* FROM (SELECT M.*, [fitness].[stf_aluno_prox_medida](M.[aluno_id], L.[empresa_id]) AS [data_prox_medida]
                              FROM [fitness].[tbl_aluno_medida] AS M
                              LEFT JOIN [fitness].[tbl_aluno] AS L ON L.[id] = M.[aluno_id]) AS A
            WHERE 1 = 1 %@<sql_where_text> %@<sql_orderby> A.[id];' AS [sql_text];
